@@ -1,0 +1,13 @@
+/*
+ * Maps the JSON key PayStatus to whether the deposit order is paid.
+ */
+using Newtonsoft.Json;
+
+namespace TikTokHelper.Enitys
+{
+    public class DepositOrderCheckRresult
+    {
+         [JsonProperty("PayStatus")]
+        public bool PayStatus { get; set; }
+    }
+}

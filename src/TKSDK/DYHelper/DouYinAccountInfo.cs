@@ -1,0 +1,51 @@
+/*
+ * Asks the backend for Douyin account details through the douyin_GetAccountInfo call and logs any
+ * non-200 reply. The constructor stores the cookies and the account Guid, but the request itself
+ * carries no parameters.
+ */
+using System;
+using System.Collections.Generic;
+using TikTokHelper.Helpers;
+using Newtonsoft.Json.Linq;
+namespace TikTokHelper.TKSDK.DYHelper
+{
+    public class DouYinAccountInfo
+    {
+        /// <summary>
+        /// DouYinUid
+        /// </summary>
+        public string DouYinUid { get; private set; }
+        /// <summary>
+        /// 错误信息,正常返回为null
+        /// </summary>
+        public string ErrorMsg { get; private set; }
+        private IDictionary<string, string> _userCookies;
+        /// <summary>
+        /// 账户信息
+        /// </summary>
+        /// <param name="userCooikes"></param>
+        public DouYinAccountInfo(IDictionary<string, string> userCooikes,Guid guid)
+        {
+            _userCookies = userCooikes;
+            this._AccGuid = guid;
+        }
+        Guid _AccGuid;
+        /// <summary>
+        /// 账户信息
+        /// </summary>
+        /// <returns></returns>
+        public bool GetAccountInfo()
+        {
+            var ret = ApiHelpers.PostToServer(null, "douyin_GetAccountInfo");
+            // The account Guid is added to the reply's MsgPack after the call, before the status
+            // code is checked.
+            ret.MsgPack.Add("AccountGuid",_AccGuid);
+            if (ret.Code!="200")
+            {
+                LogHelper.GetLog4Net().Error(ret.Msg);
+            }
+            // Returns true whatever the reply code, so a failure shows only in the log.
+            return true;
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace TikTokHelper.TKSDK
+{
+    class ResourcesHelper
+    {
+        public static string AppName
+        {
+            get
+            {
+                return "SPXZS";
+            }
+        }
+    }
+}

@@ -1,0 +1,42 @@
+/*
+ * Base window built on MaterialSkin's MaterialForm. Every derived form opens centered on screen,
+ * because the constructor sets StartPosition after designer initialization. Any owned components
+ * are disposed with the form.
+ */
+using MaterialSkin;
+using MaterialSkin.Controls;
+using System.Windows.Forms;
+
+namespace TikTokHelper.V2
+{
+    public class BaseForm : MaterialForm
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        public BaseForm()
+        {
+            InitializeComponent();
+            
+            this.StartPosition = FormStartPosition.CenterScreen;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // BaseForm
+            // 
+            this.Name = "BaseForm";
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,330 @@
+/*
+ * Main window. On load it creates the shared Aria2 instance, builds the tab pages, shows the tray
+ * icon, sends a keep-online request on a background worker and starts the default Quartz
+ * scheduler. The account tab hosts the shared Page_Account instance, while every other tab gets a
+ * new page. Closing asks for confirmation, force-kills browser driver processes off the UI thread
+ * and then exits the application. When shown, the window is moved back onto the primary screen if
+ * it lies partly outside it.
+ */
+using CefSharp;
+using CefSharp.WinForms;
+using MaterialSkin.Controls;
+using Microsoft.Win32;
+
+using Quartz;
+using Quartz.Impl;
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.IO.Compression;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using TikTokHelper.Enitys;
+using TikTokHelper.V2.Jobs;
+using TikTokHelper.V2.Parts;
+using TikTokHelper.V2.Parts.Accounts;
+using TikTokHelper.V2.Parts.Bases;
+using TikTokHelper.V2.Parts.Comments;
+using TikTokHelper.V2.Parts.Orders;
+using TikTokHelper.V2.Parts.Pays;
+using TikTokHelper.V2.Parts.Posts;
+using TikTokHelper.V2.Parts.Setting;
+using TikTokHelper.V2.Parts.Stats;
+using TikTokHelper.V2.Parts.Tasks;
+using TikTokHelper.V2.Parts.Upgrades;
+using TikTokHelper.V2.Runtimes;
+using XFramework.Controls;
+using XFramework.Helpers;
+
+namespace TikTokHelper.V2.Forms
+{
+    public partial class Index : BaseForm
+    {
+        private System.ComponentModel.BackgroundWorker keepWorks;
+        private System.Windows.Forms.Timer keepWorkTimer;
+        private System.Windows.Forms.ContextMenu notifyiconMnu;
+        private System.ComponentModel.IContainer components;
+        private MaterialSkin.Controls.MaterialTabControl materialTabControl1;
+        private System.Windows.Forms.ImageList imageList1;
+        private System.Windows.Forms.NotifyIcon notifyIcon1;
+
+        public object TabPages { get; private set; }
+
+        public Index() => InitializeComponent();
+
+        /// <summary>
+        /// Runs TasksExecute.ExecuteRequestOnline once on a pool thread so loading is not blocked.
+        /// The completed handler is empty, so an exception from that call ends up only in the
+        /// ignored Error of the completed event.
+        /// </summary>
+        private void KeepOnlineRquest()
+        {
+            BackgroundWorker worker = new BackgroundWorker();
+            worker.WorkerSupportsCancellation = true;
+            worker.DoWork += new DoWorkEventHandler(CheckServerKeepOnlineWorker);
+            worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler((o, s) => { });
+            worker.RunWorkerAsync();
+        }
+
+        private void Index_Load(object sender, EventArgs e)
+        {
+            #region aria
+             AppConfig.Aria2 = new Aria2();
+            #endregion
+
+            this.ResetMaxSize();
+            this.Text = $@"{Application.ProductName}-{Application.ProductVersion}";
+            this.BuilderMenuTabpage(this.materialTabControl1);
+            this.notifyIcon1.Visible = true;
+            this.notifyIcon1.ContextMenu = this.notifyiconMnu;
+            KeepOnlineRquest();
+
+            #region XScheduler
+            try
+            {
+                // Result waits on the UI thread for the scheduler task to finish.
+                var scheduler = StdSchedulerFactory.GetDefaultScheduler().Result;
+
+                // The cron expression fires at second 0 of every minute, with low priority, for
+                // the job named JobTest.
+                var trigger = TriggerBuilder.Create()
+                                 .WithPriority(TriggerPriority.Low)
+                                 .WithIdentity("Triggers")
+                                 .WithCronSchedule("0 0/1 * * * ?")
+                                 .ForJob(nameof(JobTest))
+                                 .StartNow()
+                                 .Build();
+                // Any exception in this block is discarded, so loading goes on even if the
+                // scheduler cannot start.
+                scheduler.Start();
+
+
+
+            }
+            catch (Exception ex)
+            {
+
+           
+            }
+            #endregion
+        }
+
+        /// <summary>
+        /// Adds tabs in a fixed order: accounts, post analysis, comments, tasks, statistics,
+        /// upgrades only for role supermanag, then settings. Captions come from AppConfig, while
+        /// the Name values stay fixed.
+        /// </summary>
+        private void BuilderMenuTabpage(MaterialSkin.Controls.MaterialTabControl tabPages)
+        {
+
+
+            #region 账号管理
+            var tab = new System.Windows.Forms.TabPage(AppConfig.TabName01) { Name = "TabName01", Padding = new System.Windows.Forms.Padding(0) };
+            tabPages.TabPages.Add(tab);
+            // Creating the singleton here runs its category queries before the next tab is built.
+            tab.Controls.Add(Page_Account.SingleInstance());
+            #endregion
+
+            #region 作品分析
+            tab = new System.Windows.Forms.TabPage(AppConfig.TabName02) { Name = "TabName02", Padding = new System.Windows.Forms.Padding(0) };
+            tabPages.TabPages.Add(tab);
+            tab.Controls.Add(new Page_Post());
+            #endregion
+
+            #region 作品评论
+            tab = new System.Windows.Forms.TabPage(AppConfig.TabName07) { Name = "TabName07", Padding = new System.Windows.Forms.Padding(0) };
+            tabPages.TabPages.Add(tab);
+            tab.Controls.Add(new Page_Comment());
+            #endregion
+
+            #region 任务管理
+            {
+                tab = new System.Windows.Forms.TabPage(AppConfig.TabName04) { Name = "TabName04", Padding = new System.Windows.Forms.Padding(0) };
+                tabPages.TabPages.Add(tab);
+                tab.Controls.Add(new Page_Task());
+            }
+
+            #endregion
+
+            #region 数据统计
+            {
+                tab = new System.Windows.Forms.TabPage(AppConfig.TabName05) { Name = "TabName05", Padding = new System.Windows.Forms.Padding(0) };
+                tabPages.TabPages.Add(tab);
+                tab.Controls.Add(new Page_Stat());
+            }
+            #endregion
+
+            #region 升级管理
+            if (AppConfig.RoleCode == "supermanag")
+            {
+                tab = new System.Windows.Forms.TabPage(AppConfig.TabName06) { Name = "TabName06" };
+                tabPages.TabPages.Add(tab);
+                tab.Controls.Add(new Page_Upgrade());
+            }
+
+            #endregion
+
+            #region 系统设置
+            {
+                tab = new System.Windows.Forms.TabPage(AppConfig.TabName08) { Name = "TabName08", Padding = new System.Windows.Forms.Padding(0) };
+                tabPages.TabPages.Add(tab);
+                tab.Controls.Add(new Page_Setting());
+            }
+
+            #endregion
+
+            tabPages.ImageList = TabIcons;
+            // Every tab gets icon 0, and then the first tab switches to icon 5.
+            foreach (System.Windows.Forms.TabPage TabPage in tabPages.TabPages)
+            {
+                TabPage.ImageIndex = 0;
+            }
+            tabPages.TabPages[0].ImageIndex = 5;
+        }
+
+        #region 退出Chrome驱动
+        private void Index_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            #region Confirm
+            // The prompt runs only when event arguments are present; answering No cancels the
+            // close.
+            if (e != null)
+            {
+                var result = MessageBoxEx.Show(this, $"您确认退出{Application.ProductName}工具嘛！", "友情提示！", MessageBoxButtons.YesNo);
+                if (result == DialogResult.Yes)
+                {
+                    // On Yes, the form is made invisible through Opacity and a centred loading
+                    // indicator appears. The drivers are killed on a worker task, and only after
+                    // that is the UI restored on its own thread and Application.Exit called.
+                    e.Cancel = false;
+                    this.Opacity = 0;
+
+                    EFHelps.StartLoading(this, position: EFHelps.StartLoadingPosition.CenterScreen);
+
+                    Task.Run(() =>
+                    {
+                        this.KillProcess();
+                    }).ContinueWith(_ =>
+                    {
+                        this.InvokeIfRequired(c =>
+                        {
+                            c.Opacity = 1;
+                            c.Invalidate();
+                            c.Refresh();
+                            EFHelps.CloseLoading(c);
+                        });
+                        Application.Exit();
+                    });
+
+                }
+                else
+                {
+                    e.Cancel = true;
+                }
+            }
+            #endregion
+        }
+
+        private void Index_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // Hidden before disposal so the icon leaves the notification area at once.
+            this.notifyIcon1.Visible = false;
+            this.notifyIcon1.Dispose();
+        }
+
+        /// <summary>
+        /// 退出应用脚本
+        /// </summary>
+        private void KillProcess()
+        {
+            // Both taskkill calls use /F with an image name, so every chromedriver.exe and
+            // msedgedriver.exe process ends; each CommonTask is disposed after it runs.
+            CommonTask chromeDriverProcess = new CommonTask(@"chromedriver.exe", @"taskkill.exe","/F", "/Im chromedriver.exe");
+            using (chromeDriverProcess)
+            {
+                
+                chromeDriverProcess.Execute();
+            }
+            CommonTask edgeDriverProcess = new CommonTask(@"msedgedriver.exe", @"taskkill.exe","/F", "/Im msedgedriver.exe");
+            using (edgeDriverProcess)
+            {
+                
+                edgeDriverProcess.Execute();
+            }
+        }
+
+        /// <summary>
+        /// 退出应用时候删除temp目录
+        /// </summary>
+        private void DeleteTempFiles()
+        {
+            // Sends the DeleteTempFiles script with the clear argument, the same command the
+            // scheduled job runs.
+            CommonTask commonTask = new CommonTask(@"TikTokUser_stderr.txt", @"Cmd\DeleteTempFiles.cmd", "clear");
+            using (commonTask)
+            {
+                commonTask.Execute();
+            }
+        }
+
+        #endregion
+        private void Index_Shown(object sender, EventArgs e)
+        {
+            this.ShowFormInDesktop();
+        }
+        private void CheckServerKeepOnlineWorker(object sender, DoWorkEventArgs e)
+        {
+            TasksExecute.ExecuteRequestOnline();
+        }
+
+        private void Index_SizeChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void ShowFormInDesktop()
+        {
+            // Does nothing when VisibleInScreen reports true; otherwise each axis is clamped to
+            // the primary screen.
+            if (!this.VisibleInScreen())
+            {
+                //当然在屏幕,不用人工干预
+                return;
+            }
+
+            // A negative Left is raised by its own size to 0. Past the right edge the form is
+            // aligned to that edge: a 1000-wide form at Left 1200 on a 1920-wide screen moves to
+            // 920.
+            if (this.Left < 0)
+            {
+                this.Left += Math.Abs(this.Left);
+            }
+            else if (this.Left + this.Width > Screen.PrimaryScreen.Bounds.Width)
+            {
+                this.Left = Screen.PrimaryScreen.Bounds.Width - this.Width;
+            }
+
+            // Top is clamped the same way: a negative value becomes 0, and a bottom edge past the
+            // screen height is set exactly on it.
+            if (this.Top < 0)
+            {
+                this.Top = 0;
+            }
+            else if (this.Top + this.Height > Screen.PrimaryScreen.Bounds.Height)
+            {
+                this.Top = Screen.PrimaryScreen.Bounds.Height - this.Height;
+            }
+        }
+
+        private void Index_VisibleChanged(object sender, EventArgs e)
+        {
+            
+        }
+
+        private void notifyIcon1_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            
+            // Only calls Show, so WindowState is left as it was.
+            this.Show();
+        }
+    }
+}
