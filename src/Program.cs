@@ -5,6 +5,7 @@
  */
 using System;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using TikTokHelper.V2.V2Common;
@@ -64,6 +65,20 @@ namespace TikTokHelper
             // branch.
             CefSharp.Cef.Shutdown();
         }
+
+        /// <summary>
+        /// 设置DPI感知：Windows 上由系统按实际像素绘制，其他系统无此设置
+        /// </summary>
+        private static void SetDPIScaling()
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                SetProcessDPIAware();
+            }
+        }
+
+        [DllImport("user32.dll")]
+        private static extern bool SetProcessDPIAware();
 
         private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {

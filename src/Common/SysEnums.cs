@@ -28,6 +28,11 @@ namespace TikTokHelper.Common
             [Description("其他错误")]
             OtherError = -1,
             /// <summary>
+            /// 失败
+            /// </summary>
+            [Description("失败")]
+            Failure = -2,
+            /// <summary>
             /// 成功
             /// </summary>
             [Description("成功")]

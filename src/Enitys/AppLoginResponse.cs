@@ -6,6 +6,7 @@
  */
 using Newtonsoft.Json;
 using System;
+using System.Collections.Generic;
 
 namespace TikTokHelper.Enitys
 {
@@ -102,5 +103,25 @@ namespace TikTokHelper.Enitys
 
         [JsonProperty("isbatchpush")]
         public bool IsBatchPush { get; set; }
+
+        /// <summary>
+        /// 账号登录（V1）的结果与令牌
+        /// </summary>
+        public bool success { get; set; }
+        public int code { get; set; }
+        public string msg { get; set; }
+        public string tocken { get; set; }
+        [JsonIgnore]
+        public string sign { get => Sign; set => Sign = value; }
+        /// <summary>
+        /// 服务器下发的运行参数
+        /// </summary>
+        public List<LoginArgument> arguments { get; set; } = new List<LoginArgument>();
+    }
+
+    public class LoginArgument
+    {
+        public string title { get; set; }
+        public string content { get; set; }
     }
 }

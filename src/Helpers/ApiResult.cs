@@ -9,7 +9,7 @@ using Newtonsoft.Json;
 using TikTokHelper.Common;
 using System.Web;
 using System.Xml.Serialization;
-using TikTokHelper.Common.SysEnums;
+using static TikTokHelper.Common.SysEnums;
 
 namespace TikTokHelper.Helpers
 {
@@ -119,6 +119,16 @@ namespace TikTokHelper.Helpers
             // discards its value, so assigning Success changes nothing; set Code instead.
             get { return this.Code == ErrorCode.Success; }
             set { }
+        }
+
+        /// <summary>
+        /// 是否需要先绑定手机号（卡密尚未注册）
+        /// </summary>
+        [JsonIgnore]
+        [XmlIgnore]
+        public bool IsNeedReg
+        {
+            get { return this.Code == ErrorCode.NotRegister; }
         }
 
         #endregion

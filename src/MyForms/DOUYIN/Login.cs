@@ -246,7 +246,7 @@ namespace TikTokHelper.MyForms.DOUYIN
 
             if (appLoginResponse.success)
             {
-                AUTO.SetAutoIncreaseString(app_Move_FrmMain.AUTO_INC_STRING_NAME);
+                AUTO.SetAutoIncreaseString(Form_Main.AUTO_INC_STRING_NAME);
                 AUTO.SetValue("UserName", txtLoginUserName.Text.Trim());
                 AUTO.SetValue("UserToken", appLoginResponse.tocken);
                 AUTO.SetValue("chk_SavePassword", this.chk_SavePassword.Checked.ToString());
@@ -255,10 +255,10 @@ namespace TikTokHelper.MyForms.DOUYIN
                 AUTO.SetValue("Password", password);
                 AUTO.SetValue("UserName", userName);
 
-                AUTO.SetAutoIncreaseString(app_Move_FrmMain.AUTO_INC_STRING_NAME);
+                AUTO.SetAutoIncreaseString(Form_Main.AUTO_INC_STRING_NAME);
 
                 //加载主面板
-                app_Move_FrmMain frmMain = new app_Move_FrmMain();
+                Form_Main frmMain = new Form_Main();
                 frmMain.Show();
 
                 foreach (var li in appLoginResponse.arguments)
@@ -282,7 +282,7 @@ namespace TikTokHelper.MyForms.DOUYIN
 
                 if (!File.Exists(@"dyserver/runUpdateID.txt"))
                 {
-                    var runTimeObj = new Dictionary<string, int>();
+                    var runTimeObj = new Dictionary<string, long>();
                     runTimeObj.Add("firstRunTime", DateTime.Now.GetTimestampInMillis());
                     
                     Directory.CreateDirectory(@"dyserver");

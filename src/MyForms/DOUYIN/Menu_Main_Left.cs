@@ -29,7 +29,7 @@ namespace TikTokHelper.MyForms.DOUYIN
         /// <param name="e"></param>
         private void menu_Index_Click(object sender, EventArgs e)
         {
-            ((app_Move_FrmMain)this.Parent).ChildFormAddToForm("home", "DOUYIN.Home", ((MetroFramework.Controls.MetroTile)sender).Text);
+            ((Form_Main)this.ParentForm).ChildFormAddToForm("home", "DOUYIN.Home", ((MetroFramework.Controls.MetroTile)sender).Text);
 
             this.Menu_Reset_Colors();
 
@@ -38,7 +38,7 @@ namespace TikTokHelper.MyForms.DOUYIN
 
         private void metroTile2_Click(object sender, EventArgs e)
         {
-            ((app_Move_FrmMain)this.Parent).ChildFormAddToForm("MyAccount", "DOUYIN.MyAccount", ((MetroFramework.Controls.MetroTile)sender).Text);
+            ((Form_Main)this.ParentForm).ChildFormAddToForm("MyAccount", "DOUYIN.MyAccount", ((MetroFramework.Controls.MetroTile)sender).Text);
 
             this.Menu_Reset_Colors();
 
@@ -47,7 +47,7 @@ namespace TikTokHelper.MyForms.DOUYIN
 
         private void metroTile3_Click(object sender, EventArgs e)
         {
-            ((app_Move_FrmMain)this.Parent).ChildFormAddToForm("DYVideoClipMenu", "DOUYIN.DYVideoClipMenu", ((MetroFramework.Controls.MetroTile)sender).Text);
+            ((Form_Main)this.ParentForm).ChildFormAddToForm("DYVideoClipMenu", "DOUYIN.DYVideoClipMenu", ((MetroFramework.Controls.MetroTile)sender).Text);
 
             this.Menu_Reset_Colors();
 
@@ -56,7 +56,7 @@ namespace TikTokHelper.MyForms.DOUYIN
 
         private void metroTile1_Click(object sender, EventArgs e)
         {
-            ((app_Move_FrmMain)this.Parent).ChildFormAddToForm("MusicExtract", "DOUYIN.MusicExtract", ((MetroFramework.Controls.MetroTile)sender).Text);
+            ((Form_Main)this.ParentForm).ChildFormAddToForm("MusicExtract", "DOUYIN.MusicExtract", ((MetroFramework.Controls.MetroTile)sender).Text);
 
             this.Menu_Reset_Colors();
 
@@ -65,7 +65,7 @@ namespace TikTokHelper.MyForms.DOUYIN
 
         private void metroTile4_Click(object sender, EventArgs e)
         {
-            ((app_Move_FrmMain)this.Parent).ChildFormAddToForm("SettingView", "DOUYIN.SettingView", ((MetroFramework.Controls.MetroTile)sender).Text);
+            ((Form_Main)this.ParentForm).ChildFormAddToForm("SettingView", "DOUYIN.SettingView", ((MetroFramework.Controls.MetroTile)sender).Text);
 
             this.Menu_Reset_Colors();
 
@@ -95,7 +95,7 @@ namespace TikTokHelper.MyForms.DOUYIN
             var fname = ((MetroFramework.Controls.MetroTile)sender).Tag.ToString();
             var fnameKey = ((MetroFramework.Controls.MetroTile)sender).Name;
 
-            ((app_Move_FrmMain)this.Parent).ChildFormAddToForm(fnameKey, fname, ((MetroFramework.Controls.MetroTile)sender).Text);
+            ((Form_Main)this.ParentForm).ChildFormAddToForm(fnameKey, fname, ((MetroFramework.Controls.MetroTile)sender).Text);
 
             this.Menu_Reset_Colors();
 

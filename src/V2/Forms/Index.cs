@@ -23,14 +23,11 @@ using TikTokHelper.Enitys;
 using TikTokHelper.V2.Jobs;
 using TikTokHelper.V2.Parts;
 using TikTokHelper.V2.Parts.Accounts;
-using TikTokHelper.V2.Parts.Bases;
 using TikTokHelper.V2.Parts.Comments;
-using TikTokHelper.V2.Parts.Orders;
-using TikTokHelper.V2.Parts.Pays;
 using TikTokHelper.V2.Parts.Posts;
-using TikTokHelper.V2.Parts.Setting;
-using TikTokHelper.V2.Parts.Stats;
-using TikTokHelper.V2.Parts.Tasks;
+using TikTokHelper.V2.Parts.SysConfig;
+using TikTokHelper.V2.Parts.Dashboard;
+using TikTokHelper.V2.Parts.AutoTask;
 using TikTokHelper.V2.Parts.Upgrades;
 using TikTokHelper.V2.Runtimes;
 using XFramework.Controls;
@@ -50,7 +47,28 @@ namespace TikTokHelper.V2.Forms
 
         public object TabPages { get; private set; }
 
-        public Index() => InitializeComponent();
+        private static Index _instance;
+
+        /// <summary>
+        /// 当前主窗口，没有时新建
+        /// </summary>
+        public static Index Instance => (_instance == null || _instance.IsDisposed) ? new Index() : _instance;
+
+        public Index()
+        {
+            InitializeComponent();
+            _instance = this;
+        }
+
+        /// <summary>
+        /// 回到登录窗口，关闭主窗口
+        /// </summary>
+        public void Redirect()
+        {
+            this.notifyIcon1.Visible = false;
+            new User_Login().Show();
+            this.BeginInvoke(new Action(this.Dispose));
+        }
 
         /// <summary>
         /// Runs TasksExecute.ExecuteRequestOnline once on a pool thread so loading is not blocked.
@@ -94,6 +112,7 @@ namespace TikTokHelper.V2.Forms
                                  .ForJob(nameof(JobTest))
                                  .StartNow()
                                  .Build();
+                scheduler.ScheduleJob(JobBuilder.Create<JobTest>().WithIdentity(nameof(JobTest)).Build(), trigger);
                 // Any exception in this block is discarded, so loading goes on even if the
                 // scheduler cannot start.
                 scheduler.Start();
@@ -141,7 +160,7 @@ namespace TikTokHelper.V2.Forms
             {
                 tab = new System.Windows.Forms.TabPage(AppConfig.TabName04) { Name = "TabName04", Padding = new System.Windows.Forms.Padding(0) };
                 tabPages.TabPages.Add(tab);
-                tab.Controls.Add(new Page_Task());
+                tab.Controls.Add(new TaskIndex());
             }
 
             #endregion
@@ -150,7 +169,7 @@ namespace TikTokHelper.V2.Forms
             {
                 tab = new System.Windows.Forms.TabPage(AppConfig.TabName05) { Name = "TabName05", Padding = new System.Windows.Forms.Padding(0) };
                 tabPages.TabPages.Add(tab);
-                tab.Controls.Add(new Page_Stat());
+                tab.Controls.Add(new Analysis());
             }
             #endregion
 
@@ -168,12 +187,12 @@ namespace TikTokHelper.V2.Forms
             {
                 tab = new System.Windows.Forms.TabPage(AppConfig.TabName08) { Name = "TabName08", Padding = new System.Windows.Forms.Padding(0) };
                 tabPages.TabPages.Add(tab);
-                tab.Controls.Add(new Page_Setting());
+                tab.Controls.Add(new SysConfigIndex());
             }
 
             #endregion
 
-            tabPages.ImageList = TabIcons;
+            tabPages.ImageList = imageList1;
             // Every tab gets icon 0, and then the first tab switches to icon 5.
             foreach (System.Windows.Forms.TabPage TabPage in tabPages.TabPages)
             {
@@ -285,7 +304,7 @@ namespace TikTokHelper.V2.Forms
         {
             // Does nothing when VisibleInScreen reports true; otherwise each axis is clamped to
             // the primary screen.
-            if (!this.VisibleInScreen())
+            if (this.VisibleInScreen())
             {
                 //当然在屏幕,不用人工干预
                 return;

@@ -29,7 +29,7 @@ namespace TikTokHelper.V2.Forms
 
         private void OffLine_FormClosed(object sender, FormClosedEventArgs e)
         {
-            MainForm.Instance.Redirect();
+            Index.Instance.Redirect();
         }
     }
 }

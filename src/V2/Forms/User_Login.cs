@@ -6,7 +6,6 @@ using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using TikTokHelper.Enitys;
-using TikTokHelper.Enums;
 using TikTokHelper.Helpers;
 using TikTokHelper.V2.Common;
 using TikTokHelper.V2.Parts.User;
@@ -200,9 +199,9 @@ namespace TikTokHelper.V2.Forms
                             MaterialMessageBox.Show("绑定手机号失败：" + res.Message);
                         }
                     }
-                    var form1 = new Form_v2();
+                    var form1 = new Index();
                     form1.Show();
-                    MainForm.Instance.Close();
+                    this.Close();
                     base.Cursor = Cursors.Default;
                 }
                 else
@@ -274,7 +273,7 @@ namespace TikTokHelper.V2.Forms
             {
                 Environment.SetEnvironmentVariable("UId", this.txtUserAcount.Text, EnvironmentVariableTarget.Machine);
                 Environment.SetEnvironmentVariable("Pwd", this.txtPassword.Text, EnvironmentVariableTarget.Machine);
-                MainForm.Instance.Show();
+                Index.Instance.Show();
                 base.Close();
                 this.Cursor = Cursors.Default;
             }

@@ -25,7 +25,7 @@ namespace TikTokHelper.MyForms.DOUYIN.XControls
         {
             if (string.IsNullOrEmpty(this.ForgetMobile.Text.Trim()))
             {
-                MessageBoxHelp.ShowMessageBoxError("请输入手机号");
+                MessageBoxHelper.ShowMessageBoxError("请输入手机号");
                 return;
             }
             System.Threading.Thread.Sleep(2000);

@@ -1,0 +1,20 @@
+/*
+ * 统一的消息弹窗。
+ */
+using System.Windows.Forms;
+
+namespace TikTokHelper
+{
+    public static class MessageBoxHelper
+    {
+        public static void ErrorAlert(string message)
+        {
+            MessageBox.Show(message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        public static void ShowMessageBoxError(string message)
+        {
+            ErrorAlert(message);
+        }
+    }
+}

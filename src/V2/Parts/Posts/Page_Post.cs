@@ -1,0 +1,9 @@
+/*
+ * 主窗口的标签页（内容待补充）。
+ */
+namespace TikTokHelper.V2.Parts.Posts
+{
+    public class Page_Post : BaseControls
+    {
+    }
+}

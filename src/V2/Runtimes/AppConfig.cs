@@ -1,0 +1,43 @@
+/*
+ * 运行期配置：主窗口各标签页的标题、当前用户角色、临时目录等。
+ */
+using System;
+using System.IO;
+
+namespace TikTokHelper.V2.Runtimes
+{
+    public static class AppConfig
+    {
+        public static Aria2 Aria2 { get; set; }
+
+        public static string TabName01 { get; set; } = "账号管理";
+        public static string TabName02 { get; set; } = "作品分析";
+        public static string TabName04 { get; set; } = "任务管理";
+        public static string TabName05 { get; set; } = "数据统计";
+        public static string TabName06 { get; set; } = "升级管理";
+        public static string TabName07 { get; set; } = "作品评论";
+        public static string TabName08 { get; set; } = "系统设置";
+
+        /// <summary>
+        /// 登录用户的角色编码
+        /// </summary>
+        public static string RoleCode { get; set; }
+    }
+
+    /// <summary>
+    /// 计划任务的优先级
+    /// </summary>
+    public static class TriggerPriority
+    {
+        public const int Low = 1;
+        public const int Normal = 5;
+        public const int High = 10;
+    }
+
+    /// <summary>
+    /// aria2 下载器
+    /// </summary>
+    public class Aria2
+    {
+    }
+}
