@@ -16,9 +16,36 @@ namespace TikTokHelper
         private TikTokHelper.MyForms.DOUYIN.Menu_Main_Left menu_Main_Left1;
         private MetroTabPage menu_Index;
 
+        /// <summary>
+        /// 登录次数的保存键
+        /// </summary>
+        public const string AUTO_INC_STRING_NAME = "LoginTimes";
+
         public Form_Main()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// 按类型名（如 "DOUYIN.Home"）打开页面为标签页；已打开时切换过去
+        /// </summary>
+        public void ChildFormAddToForm(string key, string typeName, string title)
+        {
+            if (!this.metroTabControl_Main.TabPages.ContainsKey(key))
+            {
+                var type = typeof(Form_Main).Assembly.GetType("TikTokHelper.MyForms." + typeName);
+                if (type == null)
+                {
+                    MessageBoxHelper.ErrorAlert($"页面[{title}]不存在");
+                    return;
+                }
+                var page = new MetroTabPage { Name = key, Text = title };
+                var control = (Control)System.Activator.CreateInstance(type);
+                control.Dock = DockStyle.Fill;
+                page.Controls.Add(control);
+                this.metroTabControl_Main.TabPages.Add(page);
+            }
+            this.metroTabControl_Main.SelectedTab = this.metroTabControl_Main.TabPages[key];
         }
 
         protected override void Dispose(bool disposing)
@@ -49,31 +76,39 @@ namespace TikTokHelper
             // metroPanel_Right
             // 
             this.metroPanel_Right.Controls.Add(this.metroTabControl_Main);
+            this.metroPanel_Right.Dock = DockStyle.Fill;
             this.metroPanel_Right.Name = "metroPanel_Right";
             // 
             // metroTabControl_Main
             // 
             this.metroTabControl_Main.Controls.Add(this.menu_Index);
+            this.metroTabControl_Main.Dock = DockStyle.Fill;
             this.metroTabControl_Main.Name = "metroTabControl_Main";
             // 
             // menu_Index
             // 
             this.menu_Index.Name = "menu_Index";
+            this.menu_Index.Text = "首页";
             // 
             // metroPanel_MainMenu
             // 
             this.metroPanel_MainMenu.Controls.Add(this.menu_Main_Left1);
+            this.metroPanel_MainMenu.Dock = DockStyle.Left;
             this.metroPanel_MainMenu.Name = "metroPanel_MainMenu";
+            this.metroPanel_MainMenu.Size = new System.Drawing.Size(180, 640);
             // 
             // menu_Main_Left1
             // 
+            this.menu_Main_Left1.Dock = DockStyle.Fill;
             this.menu_Main_Left1.Name = "menu_Main_Left1";
             // 
             // Form_Main
             // 
             this.Controls.Add(this.metroPanel_Right);
             this.Controls.Add(this.metroPanel_MainMenu);
+            this.ClientSize = new System.Drawing.Size(1100, 640);
             this.Name = "Form_Main";
+            this.Text = Application.ProductName;
             this.metroPanel_Right.ResumeLayout(false);
             this.metroTabControl_Main.ResumeLayout(false);
             this.metroPanel_MainMenu.ResumeLayout(false);

@@ -2,6 +2,7 @@ namespace TikTokHelper.MyForms.DOUYIN
 {
     using System;
     using System.ComponentModel;
+    using System.Linq;
     using System.Windows.Forms;
 
     public class Menu_Main_Left : MetroControlBase
@@ -102,6 +103,17 @@ namespace TikTokHelper.MyForms.DOUYIN
             ((MetroFramework.Controls.MetroTile)sender).Style = MetroFramework.MetroColorStyle.Pink;
         }
         #endregion
+
+        /// <summary>
+        /// 所有菜单恢复默认颜色
+        /// </summary>
+        private void Menu_Reset_Colors()
+        {
+            foreach (var tile in this.Controls.OfType<MetroFramework.Controls.MetroTile>())
+            {
+                tile.Style = MetroFramework.MetroColorStyle.Default;
+            }
+        }
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

@@ -47,7 +47,11 @@ namespace TikTokHelper.V2.Forms
         public Register()
         {
             InitializeComponent();
-            GetSizeOfScreen();
+            // 屏幕分辨率取自 Windows 的 gdi32，其他系统没有
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                GetSizeOfScreen();
+            }
         }
 
         private void Work_SendSMS_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
@@ -74,6 +78,19 @@ namespace TikTokHelper.V2.Forms
             thread.Priority = ThreadPriority.AboveNormal;
             thread.Name = "凑图耗时强制回收线程";
             thread.Start();
+        }
+
+        /// <summary>
+        /// 定时强制回收内存
+        /// </summary>
+        private void ForceRecycle()
+        {
+            while (true)
+            {
+                Thread.Sleep(60000);
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+            }
         }
 
         private void btnRegister_Click(object sender, EventArgs e)

@@ -1,0 +1,80 @@
+// Test helpers: host the stand-in server, answer modal message boxes, pump the UI loop.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace TikTokHelper.Tests
+{
+    public sealed class ServerFixture : IDisposable
+    {
+        private readonly StandInServer.Server server;
+
+        public ServerFixture()
+        {
+            var port = new Uri(Config.AppServerUrl).Port;
+            try
+            {
+                server = new StandInServer.Server(port);
+                server.Start();
+            }
+            catch (Exception e) when (e is SocketException || e is System.Net.HttpListenerException)
+            {
+                server = null; // one is already running on that port
+            }
+        }
+
+        public void Dispose() => server?.Stop();
+    }
+
+    [CollectionDefinition("ui")]
+    public class UiCollection : ICollectionFixture<ServerFixture> { }
+
+    public static class Ui
+    {
+        /// <summary>Runs the action; every message box it opens is read and closed. Returns the texts.</summary>
+        public static List<string> Run(Action action, Func<bool> until = null, int timeoutMs = 10000)
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+                Pump(() => (until?.Invoke() ?? true), timeoutMs);
+                Pump(() => false, 200);
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        /// <summary>Processes UI messages until the condition holds or the time is up.</summary>
+        public static bool Pump(Func<bool> until, int timeoutMs = 10000)
+        {
+            var end = DateTime.Now.AddMilliseconds(timeoutMs);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                if (until()) return true;
+                System.Threading.Thread.Sleep(20);
+            }
+            return until();
+        }
+
+        public static T Find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true).Single();
+    }
+}
