@@ -47,6 +47,14 @@ namespace TikTokHelper.Enitys
         private string _challengeid;
         private int _platformType;
         private string _atData;
+        private string _name;
+        private string _status;
+        private string _cronEx;
+        private string _cronExText;
+        private int _taskMode;
+        private int _accountGroupId;
+        private string _accountGroupName;
+        private DateTime? _endTime;
 
 
         /// <summary>
@@ -259,6 +267,78 @@ namespace TikTokHelper.Enitys
         {
             get { return _atData; }
             set { _atData = value; }
+        }
+
+        /// <summary>
+        /// 任务名称
+        /// </summary>
+        public string Name
+        {
+            get { return _name; }
+            set { _name = value; }
+        }
+
+        /// <summary>
+        /// 任务状态（WorkerStatus 的中文名）
+        /// </summary>
+        public string Status
+        {
+            get { return _status; }
+            set { _status = value; }
+        }
+
+        /// <summary>
+        /// 执行时间（Cron表达式）
+        /// </summary>
+        public string CronEx
+        {
+            get { return _cronEx; }
+            set { _cronEx = value; }
+        }
+
+        /// <summary>
+        /// 执行时间说明
+        /// </summary>
+        public string CronExText
+        {
+            get { return _cronExText; }
+            set { _cronExText = value; }
+        }
+
+        /// <summary>
+        /// 任务模式
+        /// </summary>
+        public int TaskMode
+        {
+            get { return _taskMode; }
+            set { _taskMode = value; }
+        }
+
+        /// <summary>
+        /// 账号分组ID
+        /// </summary>
+        public int AccountGroupId
+        {
+            get { return _accountGroupId; }
+            set { _accountGroupId = value; }
+        }
+
+        /// <summary>
+        /// 账号分组名称
+        /// </summary>
+        public string AccountGroupName
+        {
+            get { return _accountGroupName; }
+            set { _accountGroupName = value; }
+        }
+
+        /// <summary>
+        /// 结束时间
+        /// </summary>
+        public DateTime? EndTime
+        {
+            get { return _endTime; }
+            set { _endTime = value; }
         }
 
     }

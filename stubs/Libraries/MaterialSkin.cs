@@ -1,7 +1,9 @@
 // Stand-in for the MaterialSkin (MaterialSkin.2) control library, which NuGet does not serve here.
 // Only the members the program calls; each control derives from the nearest Windows Forms control.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace MaterialSkin
@@ -10,6 +12,15 @@ namespace MaterialSkin
     public enum Primary { }
     public enum Accent { }
     public enum TextShade { WHITE = 0xFFFFFF, BLACK = 0x212121 }
+    public enum MouseState { HOVER, DOWN, OUT }
+
+    /// <summary>One line of a MaterialListBox; the list shows Id (when set) before Text.</summary>
+    public partial class MaterialListBoxItem
+    {
+        public string Id { get; set; }
+        public string Text { get; set; }
+        public override string ToString() => string.IsNullOrEmpty(Id) ? Text : Id + "  " + Text;
+    }
 
     public partial class ColorScheme
     {
@@ -54,9 +65,16 @@ namespace MaterialSkin.Controls
         public TabControl DrawerTabControl { get; set; }
     }
 
-    public partial class MaterialLabel : Label { }
+    public partial class MaterialLabel : Label
+    {
+        public int Depth { get; set; }
+        public MouseState MouseState { get; set; }
+    }
     public partial class MaterialButton : Button
     {
+        public enum MaterialButtonType { Text, Outlined, Contained }
+        public Image Icon { get; set; }
+        public MouseState MouseState { get; set; }
         public MaterialButtonType Type { get; set; } = MaterialButtonType.Contained;
         public MaterialButtonDensity Density { get; set; }
         public bool HighEmphasis { get; set; } = true;
@@ -69,6 +87,14 @@ namespace MaterialSkin.Controls
     {
         public string Hint { get; set; }
         public bool LeadingIcon { get; set; }
+        public int Depth { get; set; }
+        public MouseState MouseState { get; set; }
+    }
+    public partial class MaterialComboBox : ComboBox
+    {
+        public bool AutoResize { get; set; }
+        public int Depth { get; set; }
+        public MouseState MouseState { get; set; }
     }
     public partial class MaterialMaskedTextBox : MaskedTextBox
     {
@@ -80,7 +106,25 @@ namespace MaterialSkin.Controls
     {
         public TabControl BaseTabControl { get; set; }
     }
-    public partial class MaterialCard : Panel { }
+    public partial class MaterialCard : Panel
+    {
+        public int Depth { get; set; }
+        public MouseState MouseState { get; set; }
+    }
+
+    /// <summary>A list box of MaterialListBoxItem whose SelectedIndexChanged hands over the selected item.</summary>
+    public partial class MaterialListBox : ListBox
+    {
+        public delegate void SelectedIndexChangedEventHandler(object sender, MaterialListBoxItem selectedItem);
+        public new event SelectedIndexChangedEventHandler SelectedIndexChanged;
+        public new List<MaterialListBoxItem> SelectedItems => base.SelectedItems.OfType<MaterialListBoxItem>().ToList();
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            SelectedIndexChanged?.Invoke(this, SelectedItem as MaterialListBoxItem);
+        }
+    }
 
     /// <summary>A plain message box in place of the library's styled one.</summary>
     public static partial class MaterialMessageBox

@@ -23,7 +23,6 @@ using TikTokHelper.V2.JobTasks;
 using TikTokHelper.V2.Parts.CommonPart;
 using TikTokHelper.V2.Service;
 using TikTokHelper.V2.Service.AutoTask;
-using TikTokHelper.V2.Service.OrderSyn;
 using TikTokHelper.V2.Service.TaskConfig;
 using TikTokHelper.V2.Service.TaskConfig.Enums;
 using static TikTokHelper.Enitys.EnumType;

@@ -16,6 +16,21 @@ namespace TikTokHelper.V2.Parts.CommonPart
     {
         public bool ShortTime { get; set; }
 
+        #region 外观设置（设计器中设置）
+        public System.Drawing.Color BehindTheFormColor { get; set; }
+        public System.Drawing.Color BorderColor { get; set; }
+        public System.Drawing.Color DownBackColor { get; set; }
+        public bool IsDisplayBaseInfo { get; set; }
+        public bool IsDisplayFunction { get; set; }
+        public bool IsDisplayTitle { get; set; }
+        public bool IsLanguageTw { get; set; }
+        public bool IsOutsideStyle { get; set; }
+        public bool IsOutsideTheWindow { get; set; }
+        public bool IsRightStyle { get; set; }
+        public Control OpinionPanel { get; set; }
+        public System.Drawing.ContentAlignment TextAlign { get; set; }
+        #endregion
+
         /// <summary>
         /// Off the UI thread, the insert is posted with BeginInvoke and is always stamped with the
         /// short time. On the UI thread, ShortTime chooses between the short time and the full
