@@ -34,7 +34,7 @@ namespace TikTokHelper.Enitys
     /// 抖音账户信息
     /// </summary>
     [Serializable]
-    public class DouYinAccount
+    public partial class DouYinAccount
     {
         /// <summary>
         /// 主键编号

@@ -1,6 +1,8 @@
 /*
- * Holds one page of results as untyped objects plus a total count.
+ * Holds one page of results as untyped objects plus a total count. A local query (DataSource)
+ * answers with isRight and jObject: the page as a JSON array and the count of all matching rows.
  */
+using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 
@@ -12,5 +14,27 @@ namespace TikTokHelper.Enitys
         public int TotalCount { get; set; }
 
         public ICollection<object> Data { get; set; }
+
+        /// <summary>
+        /// 查询是否成功
+        /// </summary>
+        public bool isRight { get; set; }
+
+        /// <summary>
+        /// 本页数据与总条数
+        /// </summary>
+        public XPageData jObject { get; set; }
+
+        public XPageData Response => jObject;
+    }
+
+    /// <summary>
+    /// 本页记录（JSON 数组）与全部页的总条数
+    /// </summary>
+    public class XPageData
+    {
+        public JToken DataSource { get; set; }
+
+        public int RecordCount { get; set; }
     }
 }

@@ -1,7 +1,9 @@
 // Stand-in for the MaterialSkin (MaterialSkin.2) control library, which NuGet does not serve here.
 // Only the members the program calls; each control derives from the nearest Windows Forms control.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace MaterialSkin
@@ -30,6 +32,14 @@ namespace MaterialSkin
         public Color LightPrimaryColor { get; }
         public Color AccentColor { get; }
         public Color TextColor { get; }
+    }
+
+    /// <summary>One line of a MaterialListBox; shown as its Id followed by its Text.</summary>
+    public partial class MaterialListBoxItem
+    {
+        public string Id { get; set; }
+        public string Text { get; set; }
+        public override string ToString() => $"{Id} {Text}";
     }
 
     public partial class MaterialSkinManager
@@ -81,6 +91,35 @@ namespace MaterialSkin.Controls
         public TabControl BaseTabControl { get; set; }
     }
     public partial class MaterialCard : Panel { }
+    public partial class MaterialComboBox : ComboBox { }
+    public partial class MaterialListView : ListView { }
+    public partial class MaterialDivider : Control { }
+
+    /// <summary>A list box of MaterialListBoxItem lines whose selection event hands over the selected item.</summary>
+    public partial class MaterialListBox : ListBox
+    {
+        public delegate void SelectedIndexChangedEventHandler(object sender, MaterialListBoxItem selectedItem);
+        public new event SelectedIndexChangedEventHandler SelectedIndexChanged;
+        public new List<MaterialListBoxItem> SelectedItems => base.SelectedItems.OfType<MaterialListBoxItem>().ToList();
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            SelectedIndexChanged?.Invoke(this, SelectedItem as MaterialListBoxItem);
+        }
+    }
+
+    public static partial class TabPageCollectionExtensions
+    {
+        /// <summary>Tab pages with the given Name, as ControlCollection.Find does for controls.</summary>
+        public static TabPage[] Find(this TabControl.TabPageCollection pages, string key, bool searchAllChildren)
+        {
+            var found = pages.Cast<TabPage>().Where(p => p.Name == key);
+            if (searchAllChildren)
+                found = found.Concat(pages.Cast<TabPage>().SelectMany(p => p.Controls.Find(key, true).OfType<TabPage>()));
+            return found.ToArray();
+        }
+    }
 
     /// <summary>A plain message box in place of the library's styled one.</summary>
     public static partial class MaterialMessageBox

@@ -36,6 +36,17 @@ namespace XFramework.Helpers
             loading.Show(form);
         }
 
+        /// <summary>Waits the given milliseconds while the window keeps handling its messages.</summary>
+        public static void Sleep(int milliseconds)
+        {
+            var end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
         public static void CloseLoading(Form form)
         {
             foreach (Form open in Application.OpenForms)

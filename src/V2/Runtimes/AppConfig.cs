@@ -22,6 +22,16 @@ namespace TikTokHelper.V2.Runtimes
         /// 登录用户的角色编码
         /// </summary>
         public static string RoleCode { get; set; }
+
+        /// <summary>
+        /// 临时目录
+        /// </summary>
+        public static string TempFilePath { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "temp");
+
+        /// <summary>
+        /// 发布方式，1 为需要发布服务令牌
+        /// </summary>
+        public static int TikPublishAction { get; set; }
     }
 
     /// <summary>

@@ -71,7 +71,7 @@ namespace TikTokHelper.V2.Parts.Dashboard
             labVideoUploadCount.Text = info.VideoUploadCount.ToString();
             labAwemeCount.Text = info.AwemeCount.ToString();
             labFansCount.Text = info.FansCount.ToString();
-            labGiveUpCount.Text = info.GiveupCount.ToString();
+            labGiveUpCount.Text = info.GiveUpCount.ToString();
             labTaskCount.Text = info.TaskCount.ToString();
             labTaskExecCount.Text = info.TaskExecCount.ToString();
 

@@ -1,0 +1,64 @@
+/*
+ * 账号分类选择：左边说明文字，右边分类下拉框。分类为固定的 1-14，0 表示全部分类；
+ * 每项后面带本地账号数据里该分类的账号数。
+ */
+using MaterialSkin.Controls;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using TikTokHelper.Enitys;
+using TikTokHelper.V2.DataMehtodHelper;
+
+namespace TikTokHelper.V2.Parts.Accounts
+{
+    public class AccountCategoryCombox : UserControl
+    {
+        /// <summary>
+        /// 分类个数
+        /// </summary>
+        public const int CategoryCount = 14;
+
+        public MaterialLabel lableText;
+        private MaterialComboBox comboCategory;
+
+        public AccountCategoryCombox()
+        {
+            this.lableText = new MaterialLabel { Name = "lableText", Text = "分类", Dock = DockStyle.Left, AutoSize = false, Width = 90, TextAlign = System.Drawing.ContentAlignment.MiddleLeft };
+            this.comboCategory = new MaterialComboBox { Name = "comboCategory", Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList };
+            this.Controls.Add(this.comboCategory);
+            this.Controls.Add(this.lableText);
+            this.Size = new System.Drawing.Size(260, 30);
+            LoadData();
+        }
+
+        /// <summary>
+        /// 本地全部账号
+        /// </summary>
+        public List<DouYinAccount> cateAccounts => DouYinModel.SelectAllAccountList();
+
+        /// <summary>
+        /// 选中的分类编号，0 为全部分类
+        /// </summary>
+        public int CategoryId
+        {
+            get => comboCategory.SelectedIndex < 0 ? 0 : comboCategory.SelectedIndex;
+            set => comboCategory.SelectedIndex = value >= 0 && value <= CategoryCount ? value : 0;
+        }
+
+        /// <summary>
+        /// 重新统计各分类的账号数
+        /// </summary>
+        public void LoadData()
+        {
+            var selected = CategoryId;
+            var counts = cateAccounts.GroupBy(a => a.cate_id).ToDictionary(g => g.Key, g => g.Count());
+            comboCategory.Items.Clear();
+            comboCategory.Items.Add($"全部分类({counts.Values.Sum()})");
+            for (var i = 1; i <= CategoryCount; i++)
+            {
+                comboCategory.Items.Add($"分类{i}({(counts.TryGetValue(i, out var n) ? n : 0)})");
+            }
+            CategoryId = selected;
+        }
+    }
+}
