@@ -42,6 +42,11 @@ namespace TikTokHelper.Tests
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
+                foreach (var notice in Application.OpenForms.OfType<V2.Forms.OffLine>().Where(f => f.Visible).ToList())
+                {
+                    texts.Add(notice.GetType().Name);
+                    notice.Close();
+                }
                 foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
                     texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));

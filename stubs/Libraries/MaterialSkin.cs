@@ -55,7 +55,6 @@ namespace MaterialSkin
 namespace MaterialSkin.Controls
 {
     public enum FormStyles { ActionBar_None, ActionBar_40, ActionBar_48, StatusAndActionBar_None }
-    public enum MaterialButtonType { Text, Outlined, Contained }
     public enum MaterialButtonDensity { Default, Dense }
 
     public partial class MaterialForm : Form
@@ -112,7 +111,10 @@ namespace MaterialSkin.Controls
         public MouseState MouseState { get; set; }
     }
 
-    /// <summary>A list box of MaterialListBoxItem whose SelectedIndexChanged hands over the selected item.</summary>
+    public partial class MaterialListView : ListView { }
+    public partial class MaterialDivider : Control { }
+
+    /// <summary>A list box of MaterialListBoxItem lines whose selection event hands over the selected item.</summary>
     public partial class MaterialListBox : ListBox
     {
         public delegate void SelectedIndexChangedEventHandler(object sender, MaterialListBoxItem selectedItem);
@@ -123,6 +125,18 @@ namespace MaterialSkin.Controls
         {
             base.OnSelectedIndexChanged(e);
             SelectedIndexChanged?.Invoke(this, SelectedItem as MaterialListBoxItem);
+        }
+    }
+
+    public static partial class TabPageCollectionExtensions
+    {
+        /// <summary>Tab pages with the given Name, as ControlCollection.Find does for controls.</summary>
+        public static TabPage[] Find(this TabControl.TabPageCollection pages, string key, bool searchAllChildren)
+        {
+            var found = pages.Cast<TabPage>().Where(p => p.Name == key);
+            if (searchAllChildren)
+                found = found.Concat(pages.Cast<TabPage>().SelectMany(p => p.Controls.Find(key, true).OfType<TabPage>()));
+            return found.ToArray();
         }
     }
 

@@ -11,9 +11,7 @@ namespace TikTokHelper.V2.Parts.CommonPart
             // logBox
             // 
             this.logBox.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.logBox.Location = new System.Drawing.Point(0, 0);
             this.logBox.Name = "logBox";
-            this.logBox.Size = new System.Drawing.Size(400, 150);
             this.logBox.TabIndex = 0;
             this.logBox.SelectedIndexChanged += new MaterialSkin.Controls.MaterialListBox.SelectedIndexChangedEventHandler(this.logBox_SelectedIndexChanged);
             // 
@@ -21,7 +19,7 @@ namespace TikTokHelper.V2.Parts.CommonPart
             // 
             this.Controls.Add(this.logBox);
             this.Name = "LogoBox";
-            this.Size = new System.Drawing.Size(400, 150);
+            this.Size = new System.Drawing.Size(400, 120);
             this.ResumeLayout(false);
         }
     }

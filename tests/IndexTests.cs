@@ -1,0 +1,38 @@
+using System.Linq;
+using System.Windows.Forms;
+using Quartz;
+using Quartz.Impl;
+using TikTokHelper.V2.Forms;
+using TikTokHelper.V2.Parts.Accounts;
+using Xunit;
+
+namespace TikTokHelper.Tests
+{
+    [Collection("ui")]
+    public class IndexTests
+    {
+        [Fact]
+        public void MainWindowShowsItsTabsSchedulesJobTestAndIsSentBackToSignInWhenOffline()
+        {
+            var index = new Index();
+            string[] tabs = null;
+            Control first = null;
+            var shown = Ui.Run(() =>
+            {
+                index.Show();
+                var pages = Ui.Find<TabControl>(index, "materialTabControl1").TabPages.Cast<TabPage>().ToArray();
+                tabs = pages.Select(t => t.Text).ToArray();
+                first = pages[0].Controls[0];
+            }, () => index.IsDisposed);
+            Assert.Equal(new[] { "账号管理", "作品分析", "作品评论", "任务管理", "数据统计", "系统设置" }, tabs);
+            Assert.IsType<Page_Account>(first);
+            var scheduler = StdSchedulerFactory.GetDefaultScheduler().GetAwaiter().GetResult();
+            Assert.True(scheduler.IsStarted);
+            Assert.Single(scheduler.GetTriggersOfJob(new JobKey("JobTest")).GetAwaiter().GetResult());
+            // the stand-in knows no sign-in, so keep-online answers "not logged in": OffLine, then back to sign-in
+            Assert.Equal(new[] { nameof(OffLine) }, shown);
+            Assert.True(index.IsDisposed);
+            Application.OpenForms.OfType<User_Login>().Single().Close();
+        }
+    }
+}
