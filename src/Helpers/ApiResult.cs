@@ -87,6 +87,13 @@ namespace TikTokHelper.Helpers
         private object _data;
 
         /// <summary>
+        /// 返回的值（如协议信息的 JSON）
+        /// </summary>
+        [JsonProperty("value")]
+        [XmlElement("value")]
+        public object value { get; set; }
+
+        /// <summary>
         /// 响应数据格式
         /// </summary>
         [JsonIgnore]

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace TikTokHelper.V2
 {
-    public class BaseControls : UserControl
+    public partial class BaseControls : UserControl
     {
         private System.ComponentModel.IContainer components = null;
 

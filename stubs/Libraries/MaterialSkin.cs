@@ -6,10 +6,32 @@ using System.Windows.Forms;
 
 namespace MaterialSkin
 {
-    public enum Themes { LIGHT, DARK }
-    public enum Primary { }
+    public enum Primary
+    {
+        Black = 0x000000,
+        Red100 = 0xFFCDD2, Red200 = 0xEF9A9A, Red300 = 0xE57373, Red500 = 0xF44336, Red700 = 0xD32F2F, Red900 = 0xB71C1C,
+        Pink200 = 0xF48FB1, Pink500 = 0xE91E63, Pink700 = 0xC2185B,
+        Purple200 = 0xCE93D8, Purple500 = 0x9C27B0, Purple700 = 0x7B1FA2,
+        DeepPurple100 = 0xD1C4E9, DeepPurple200 = 0xB39DDB, DeepPurple500 = 0x673AB7, DeepPurple700 = 0x512DA8, DeepPurple800 = 0x4527A0,
+        Indigo100 = 0xC5CAE9, Indigo500 = 0x3F51B5, Indigo700 = 0x303F9F,
+        Blue200 = 0x90CAF9, Blue300 = 0x64B5F6, Blue500 = 0x2196F3, Blue700 = 0x1976D2,
+        LightBlue200 = 0x81D4FA, LightBlue500 = 0x03A9F4, LightBlue700 = 0x0288D1, LightBlue800 = 0x0277BD, LightBlueA200 = 0x40C4FF,
+        Cyan200 = 0x80DEEA, Cyan500 = 0x00BCD4, Cyan600 = 0x00ACC1, Cyan700 = 0x0097A7, CyanA200 = 0x18FFFF, CyanA400 = 0x00E5FF,
+        Teal200 = 0x80CBC4, Teal500 = 0x009688, Teal700 = 0x00796B,
+        Green200 = 0xA5D6A7, Green500 = 0x4CAF50, Green700 = 0x388E3C,
+        LightGreen200 = 0xC5E1A5, LightGreen500 = 0x8BC34A, LightGreen600 = 0x7CB342, LightGreen700 = 0x689F38, LightGreen800 = 0x558B2F, LightGreen900 = 0x33691E,
+        Lime200 = 0xE6EE9C, Lime500 = 0xCDDC39, Lime600 = 0xC0CA33, Lime700 = 0xAFB42B, Lime900 = 0x827717,
+        Yellow200 = 0xFFF59D, Yellow500 = 0xFFEB3B, Yellow700 = 0xFBC02D, Yellow900 = 0xF57F17,
+        Amber200 = 0xFFE082, Amber500 = 0xFFC107, Amber600 = 0xFFB300, Amber700 = 0xFFA000,
+        Orange200 = 0xFFCC80, Orange500 = 0xFF9800, Orange700 = 0xF57C00, Orange900 = 0xE65100,
+        DeepOrange100 = 0xFFCCBC, DeepOrange200 = 0xFFAB91, DeepOrange300 = 0xFF8A65, DeepOrange400 = 0xFF7043, DeepOrange500 = 0xFF5722, DeepOrange700 = 0xE64A19, DeepOrange900 = 0xBF360C,
+        Brown200 = 0xBCAAA4, Brown300 = 0xA1887F, Brown500 = 0x795548, Brown900 = 0x3E2723,
+        Grey100 = 0xF5F5F5, Grey200 = 0xEEEEEE, Grey300 = 0xE0E0E0, Grey500 = 0x9E9E9E, Grey600 = 0x757575, Grey800 = 0x424242,
+        BlueGrey200 = 0xB0BEC5, BlueGrey500 = 0x607D8B, BlueGrey700 = 0x455A64, BlueGrey800 = 0x37474F, BlueGrey900 = 0x263238,
+    }
     public enum Accent { }
     public enum TextShade { WHITE = 0xFFFFFF, BLACK = 0x212121 }
+    public enum MouseState { HOVER, DOWN, OUT }
 
     public partial class ColorScheme
     {
@@ -30,12 +52,19 @@ namespace MaterialSkin
         public Color LightPrimaryColor { get; }
         public Color AccentColor { get; }
         public Color TextColor { get; }
+
+        /// <summary>The palette entry of the dark / light primary colour (its name, or the number when it is not in the palette).</summary>
+        public Primary DarkPrimary => (Primary)(DarkPrimaryColor.ToArgb() & 0xFFFFFF);
+        public Primary LightPrimary => (Primary)(LightPrimaryColor.ToArgb() & 0xFFFFFF);
     }
 
     public partial class MaterialSkinManager
     {
+        public enum Themes { LIGHT, DARK }
         public static MaterialSkinManager Instance { get; } = new MaterialSkinManager();
         public Themes Theme { get; set; } = Themes.LIGHT;
+        /// <summary>Indigo 500/700/100 with a Pink A200 accent and white text, as the library starts.</summary>
+        public ColorScheme ColorScheme { get; set; } = new ColorScheme(Color.FromArgb(0x3F51B5), Color.FromArgb(0x303F9F), Color.FromArgb(0xC5CAE9), Color.FromArgb(0xFF4081), TextShade.WHITE);
         public bool EnforceBackcolorOnAllComponents { get; set; }
         public void AddFormToManage(Form form) { }
     }
@@ -75,12 +104,46 @@ namespace MaterialSkin.Controls
         public string Hint { get; set; }
     }
     public partial class MaterialCheckbox : CheckBox { }
+    public partial class MaterialSwitch : CheckBox { }
+    public partial class MaterialRadioButton : RadioButton { }
+    public partial class MaterialComboBox : ComboBox { }
     public partial class MaterialTabControl : TabControl { }
     public partial class MaterialTabSelector : Control
     {
         public TabControl BaseTabControl { get; set; }
     }
     public partial class MaterialCard : Panel { }
+
+    // Depth and MouseState, which the designer code sets on the controls, only keep their values here.
+    public partial class MaterialLabel { public int Depth { get; set; } public MouseState MouseState { get; set; } }
+    public partial class MaterialCard { public int Depth { get; set; } public MouseState MouseState { get; set; } }
+    public partial class MaterialCheckbox { public int Depth { get; set; } public MouseState MouseState { get; set; } }
+    public partial class MaterialComboBox
+    {
+        public int Depth { get; set; }
+        public MouseState MouseState { get; set; }
+
+        /// <summary>The library paints its own items; here owner-drawn items are painted as plain text.</summary>
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0) TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.VerticalCenter);
+            base.OnDrawItem(e);
+        }
+    }
+    public partial class MaterialRadioButton { public int Depth { get; set; } public MouseState MouseState { get; set; } }
+    public partial class MaterialSwitch { public int Depth { get; set; } public MouseState MouseState { get; set; } }
+    public partial class MaterialTabControl { public int Depth { get; set; } public MouseState MouseState { get; set; } }
+    public partial class MaterialTabSelector { public int Depth { get; set; } public MouseState MouseState { get; set; } }
+    public partial class MaterialTextBox2 { public int Depth { get; set; } public MouseState MouseState { get; set; } }
+    public partial class MaterialButton
+    {
+        public MouseState MouseState { get; set; }
+        /// <summary>Shown as the button's image.</summary>
+        public Image Icon { get => Image; set => Image = value; }
+        /// <summary>Older API's emphasis flag.</summary>
+        public bool Primary { get; set; }
+    }
 
     /// <summary>A plain message box in place of the library's styled one.</summary>
     public static partial class MaterialMessageBox

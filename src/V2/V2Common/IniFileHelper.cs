@@ -42,5 +42,48 @@ namespace TikTokHelper.V2.V2Common
             }
             return string.Empty;
         }
+
+        /// <summary>
+        /// 写入 [section] 下 key 的值，文件、节或键不存在时新建
+        /// </summary>
+        public void IniWriteValue(string section, string key, string value)
+        {
+            var lines = File.Exists(path) ? new System.Collections.Generic.List<string>(File.ReadAllLines(path)) : new System.Collections.Generic.List<string>();
+            string current = null;
+            int sectionEnd = -1;
+            for (int i = 0; i < lines.Count; i++)
+            {
+                var line = lines[i].Trim();
+                if (line.StartsWith("[") && line.EndsWith("]"))
+                {
+                    current = line.Substring(1, line.Length - 2).Trim();
+                    continue;
+                }
+                if (!string.Equals(current, section, StringComparison.OrdinalIgnoreCase))
+                {
+                    continue;
+                }
+                sectionEnd = i + 1;
+                int eq = line.IndexOf('=');
+                if (eq > 0 && string.Equals(line.Substring(0, eq).Trim(), key, StringComparison.OrdinalIgnoreCase))
+                {
+                    lines[i] = key + "=" + value;
+                    File.WriteAllLines(path, lines);
+                    return;
+                }
+            }
+            if (sectionEnd < 0)
+            {
+                sectionEnd = lines.FindIndex(l => string.Equals(l.Trim(), "[" + section + "]", StringComparison.OrdinalIgnoreCase)) + 1;
+            }
+            if (sectionEnd <= 0)
+            {
+                lines.Add("[" + section + "]");
+                sectionEnd = lines.Count;
+            }
+            lines.Insert(sectionEnd, key + "=" + value);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllLines(path, lines);
+        }
     }
 }

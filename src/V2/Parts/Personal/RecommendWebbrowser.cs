@@ -6,7 +6,6 @@ using CefSharp;
 using CefSharp.WinForms;
 using System;
 using System.Windows.Forms;
-using TikTokHelper.V2.Helper;
 
 namespace TikTokHelper.V2.Parts.Personal
 {

@@ -18,13 +18,13 @@ namespace TikTokHelper.V2.Parts.SysConfig
         private System.Windows.Forms.TabPage tabPage1;
         private sysPerformance sysPerformance1;
         private System.Windows.Forms.TabPage tabPage2;
-        private AliyunSettings aliyunSettings1;
+        private RegionalLife.ServiceProvider.AliyunSettings aliyunSettings1;
         private System.Windows.Forms.TabPage tabPage3;
         private volcengine volcengine1;
         private System.Windows.Forms.TabPage tabUserCenter;
         private UserCenter userCenter1;
         private System.Windows.Forms.TabPage tabPage4;
-        private MyForms.UC.RecommendWebbrowser recommendWebbrowser1;
+        private Personal.RecommendWebbrowser recommendWebbrowser1;
 
 
         #region 组件设计器生成的代码
@@ -46,13 +46,13 @@ namespace TikTokHelper.V2.Parts.SysConfig
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.sysPerformance1 = new sysPerformance();
             this.tabPage2 = new System.Windows.Forms.TabPage();
-            this.aliyunSettings1 = new AliyunSettings();
+            this.aliyunSettings1 = new RegionalLife.ServiceProvider.AliyunSettings();
             this.tabPage3 = new System.Windows.Forms.TabPage();
             this.volcengine1 = new volcengine();
             this.tabUserCenter = new System.Windows.Forms.TabPage();
             this.userCenter1 = new UserCenter();
             this.tabPage4 = new System.Windows.Forms.TabPage();
-            this.recommendWebbrowser1 = new MyForms.UC.RecommendWebbrowser();
+            this.recommendWebbrowser1 = new Personal.RecommendWebbrowser();
             this.materialCard1.SuspendLayout();
             this.tableLayoutPanel1.SuspendLayout();
             this.materialTabControl2.SuspendLayout();

@@ -31,6 +31,7 @@ namespace TikTokHelper.V2.Parts.SysConfig
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
         private MaterialSkin.Controls.MaterialButton btnSaveCostom;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel4;
+        private TikTokHelper.panel.ThemePanel rightPanel;
         #region 组件设计器生成的代码
 
         /// <summary> 
@@ -63,6 +64,7 @@ namespace TikTokHelper.V2.Parts.SysConfig
             this.listText = new MaterialSkin.Controls.MaterialComboBox();
             this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
             this.btnSaveCostom = new MaterialSkin.Controls.MaterialButton();
+            this.rightPanel = new TikTokHelper.panel.ThemePanel();
             this.tableLayoutPanel4.SuspendLayout();
             this.panel1.SuspendLayout();
             this.tableLayoutPanel1.SuspendLayout();
@@ -372,11 +374,19 @@ namespace TikTokHelper.V2.Parts.SysConfig
             this.btnSaveCostom.UseVisualStyleBackColor = true;
             this.btnSaveCostom.Click += new System.EventHandler(this.btnSaveCostom_Click);
             // 
+            // rightPanel
+            // 
+            this.rightPanel.Dock = System.Windows.Forms.DockStyle.Right;
+            this.rightPanel.Name = "rightPanel";
+            this.rightPanel.Size = new System.Drawing.Size(200, 520);
+            this.rightPanel.TabIndex = 1;
+            // 
             // SysTheme
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 17F);
             this.BackColor = System.Drawing.Color.White;
             this.Controls.Add(this.tableLayoutPanel4);
+            this.Controls.Add(this.rightPanel);
             this.Name = "SysTheme";
             this.Size = new System.Drawing.Size(589, 520);
             this.Load += new System.EventHandler(this.SysTheme_Load);
