@@ -92,16 +92,10 @@ namespace MaterialSkin.Controls
         public TabControl DrawerTabControl { get; set; }
     }
 
-    public partial class MaterialLabel : Label
-    {
-        public int Depth { get; set; }
-        public MouseState MouseState { get; set; }
-    }
+    public partial class MaterialLabel : Label { }
     public partial class MaterialButton : Button
     {
         public enum MaterialButtonType { Text, Outlined, Contained }
-        public Image Icon { get; set; }
-        public MouseState MouseState { get; set; }
         public MaterialButtonType Type { get; set; } = MaterialButtonType.Contained;
         public MaterialButtonDensity Density { get; set; }
         public bool HighEmphasis { get; set; } = true;
@@ -114,14 +108,10 @@ namespace MaterialSkin.Controls
     {
         public string Hint { get; set; }
         public bool LeadingIcon { get; set; }
-        public int Depth { get; set; }
-        public MouseState MouseState { get; set; }
     }
     public partial class MaterialComboBox : ComboBox
     {
         public bool AutoResize { get; set; }
-        public int Depth { get; set; }
-        public MouseState MouseState { get; set; }
     }
     public partial class MaterialMaskedTextBox : MaskedTextBox
     {
@@ -130,17 +120,12 @@ namespace MaterialSkin.Controls
     public partial class MaterialCheckbox : CheckBox { }
     public partial class MaterialSwitch : CheckBox { }
     public partial class MaterialRadioButton : RadioButton { }
-    public partial class MaterialComboBox : ComboBox { }
     public partial class MaterialTabControl : TabControl { }
     public partial class MaterialTabSelector : Control
     {
         public TabControl BaseTabControl { get; set; }
     }
-    public partial class MaterialCard : Panel
-    {
-        public int Depth { get; set; }
-        public MouseState MouseState { get; set; }
-    }
+    public partial class MaterialCard : Panel { }
 
     public partial class MaterialListView : ListView { }
     public partial class MaterialDivider : Control { }

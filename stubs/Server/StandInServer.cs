@@ -1,11 +1,12 @@
 // Stand-in server for the program's back end (sign-in, SMS, registration, mobile binding, version check,
-// keep-online) on 127.0.0.1. Every answer is computed from the request; sign-in always refuses, as a licence
+// keep-online, user centre, local-service agreements) on 127.0.0.1. Every answer is computed from the request; sign-in always refuses, as a licence
 // server that knows no card key or account would.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Security.Cryptography;
 using System.Text;
@@ -37,6 +38,9 @@ namespace StandInServer
             routes["/api/version"] = f => Ok("", new { version = LatestVersion.ToString(), description = $"最新版本 {LatestVersion}", pop_times = 0, msg = $"当前版本 {f["version"]}" });
             routes["/api/app/login"] = f => new { success = false, code = -2, msg = Empty(f["username"]) || Empty(f["password"]) ? "账号和密码不能为空" : "账号或密码错误" };
             routes["/api/app/sms"] = AppSms;
+            routes["/localService/agreementInfo"] = f => new { msg = "", code = 0, value = (f["keys"] ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToDictionary(k => k, k => new object[0]) };
+            routes["/capi/Account/UserLogin"] = f => new { Code = -1, Msg = "账号或密码错误" };
+            routes["/capi/Account/GetAccountStatics"] = f => new { Code = -1, Msg = "请先登录" };
             routes["/api/app/checkUpdate"] = f => Older(f["version"])
                 ? (object)new { success = true, data = new { Version = LatestVersion.ToString(), Content = $"更新内容：版本 {LatestVersion}", PhotoHeight = "0", PhotoWidth = "0", PhotoColor = "0", DatePickerClr = "0", DatePickerClrText = "0", DouYin_ChatNum = "0" } }
                 : new { success = false, data = (object)null };
@@ -77,6 +81,7 @@ namespace StandInServer
                 string body;
                 using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8)) body = reader.ReadToEnd();
                 var form = HttpUtility.ParseQueryString(body, Encoding.UTF8);
+                form.Add(context.Request.QueryString);
                 var path = context.Request.Url.AbsolutePath;
                 if (routes.TryGetValue(path, out var route)) reply = route(form);
                 else { status = 404; reply = new { msg = "not found: " + path, code = 404 }; }

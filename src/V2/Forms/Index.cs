@@ -25,6 +25,7 @@ using TikTokHelper.V2.Parts;
 using TikTokHelper.V2.Parts.Accounts;
 using TikTokHelper.V2.Parts.Comments;
 using TikTokHelper.V2.Parts.Posts;
+using TikTokHelper.V2.Parts.SysConfig;
 using TikTokHelper.V2.Parts.Dashboard;
 using TikTokHelper.V2.Parts.AutoTask;
 using TikTokHelper.V2.Parts.Upgrades;
@@ -186,6 +187,7 @@ namespace TikTokHelper.V2.Forms
             {
                 tab = new System.Windows.Forms.TabPage(AppConfig.TabName08) { Name = "TabName08", Padding = new System.Windows.Forms.Padding(0) };
                 tabPages.TabPages.Add(tab);
+                tab.Controls.Add(new SysConfigIndex());
             }
 
             #endregion
