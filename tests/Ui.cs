@@ -13,6 +13,9 @@ namespace TikTokHelper.Tests
     {
         private readonly StandInServer.Server server;
 
+        /// <summary>The hosted stand-in, or null when one was already running.</summary>
+        public StandInServer.Server Server => server;
+
         public ServerFixture()
         {
             var port = new Uri(Config.AppServerUrl).Port;

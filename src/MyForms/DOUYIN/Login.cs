@@ -422,7 +422,9 @@ namespace TikTokHelper.MyForms.DOUYIN
             this.tabUserLogin.Controls.Add(this.metroTabPage1);
             this.tabUserLogin.Controls.Add(this.metroTabPage2);
             this.tabUserLogin.Controls.Add(this.metroTabPage3);
+            this.tabUserLogin.Location = new System.Drawing.Point(20, 60);
             this.tabUserLogin.Name = "tabUserLogin";
+            this.tabUserLogin.Size = new System.Drawing.Size(420, 330);
             this.tabUserLogin.TabIndex = 0;
             // 
             // metroTabPage1
@@ -434,36 +436,53 @@ namespace TikTokHelper.MyForms.DOUYIN
             this.metroTabPage1.Controls.Add(this.chk_SavePassword);
             this.metroTabPage1.Controls.Add(this.btnLogin);
             this.metroTabPage1.Name = "metroTabPage1";
+            this.metroTabPage1.Text = "登录";
             // 
             // txtLoginUserPwd
             // 
+            this.txtLoginUserPwd.Location = new System.Drawing.Point(120, 73);
             this.txtLoginUserPwd.Name = "txtLoginUserPwd";
+            this.txtLoginUserPwd.Size = new System.Drawing.Size(240, 26);
             this.txtLoginUserPwd.PasswordChar = '*';
             // 
             // txtLoginUserName
             // 
+            this.txtLoginUserName.Location = new System.Drawing.Point(120, 28);
             this.txtLoginUserName.Name = "txtLoginUserName";
+            this.txtLoginUserName.Size = new System.Drawing.Size(240, 26);
             // 
             // metroLabel2
             // 
             this.metroLabel2.AutoSize = true;
+            this.metroLabel2.Location = new System.Drawing.Point(30, 75);
             this.metroLabel2.Name = "metroLabel2";
+            this.metroLabel2.Size = new System.Drawing.Size(80, 24);
+            this.metroLabel2.Text = "密码";
             // 
             // metroLabel1
             // 
             this.metroLabel1.AutoSize = true;
+            this.metroLabel1.Location = new System.Drawing.Point(30, 30);
             this.metroLabel1.Name = "metroLabel1";
+            this.metroLabel1.Size = new System.Drawing.Size(80, 24);
+            this.metroLabel1.Text = "用户名";
             // 
             // btnLogin
             // 
             this.btnLogin.ActiveControl = null;
+            this.btnLogin.Location = new System.Drawing.Point(120, 150);
             this.btnLogin.Name = "btnLogin";
+            this.btnLogin.Size = new System.Drawing.Size(240, 44);
+            this.btnLogin.Text = "登录";
             this.btnLogin.Click += new System.EventHandler(this.btnLogin_Click);
             // 
             // chk_SavePassword
             // 
             this.chk_SavePassword.AutoSize = true;
+            this.chk_SavePassword.Location = new System.Drawing.Point(120, 115);
             this.chk_SavePassword.Name = "chk_SavePassword";
+            this.chk_SavePassword.Size = new System.Drawing.Size(160, 24);
+            this.chk_SavePassword.Text = "记住密码";
             // 
             // metroTabPage2
             // 
@@ -482,81 +501,119 @@ namespace TikTokHelper.MyForms.DOUYIN
             this.metroTabPage2.Controls.Add(this.metroLabel9);
             this.metroTabPage2.Controls.Add(this.btnRegister);
             this.metroTabPage2.Name = "metroTabPage2";
+            this.metroTabPage2.Text = "注册";
             // 
             // txtRegPwd2
             // 
+            this.txtRegPwd2.Location = new System.Drawing.Point(120, 83);
             this.txtRegPwd2.Name = "txtRegPwd2";
+            this.txtRegPwd2.Size = new System.Drawing.Size(240, 26);
             this.txtRegPwd2.PasswordChar = '*';
             // 
             // metroLabel6
             // 
             this.metroLabel6.AutoSize = true;
+            this.metroLabel6.Location = new System.Drawing.Point(30, 85);
             this.metroLabel6.Name = "metroLabel6";
+            this.metroLabel6.Size = new System.Drawing.Size(80, 24);
+            this.metroLabel6.Text = "确认密码";
             // 
             // btnSendSms
             // 
+            this.btnSendSms.Location = new System.Drawing.Point(260, 117);
             this.btnSendSms.Name = "btnSendSms";
+            this.btnSendSms.Size = new System.Drawing.Size(100, 28);
             this.btnSendSms.Text = "获取验证码";
             this.btnSendSms.Click += new System.EventHandler(this.btnSendSms_Click);
             // 
             // txtVerifyCode
             // 
+            this.txtVerifyCode.Location = new System.Drawing.Point(120, 118);
             this.txtVerifyCode.Name = "txtVerifyCode";
+            this.txtVerifyCode.Size = new System.Drawing.Size(130, 26);
             // 
             // metroLabel5
             // 
             this.metroLabel5.AutoSize = true;
+            this.metroLabel5.Location = new System.Drawing.Point(30, 120);
             this.metroLabel5.Name = "metroLabel5";
+            this.metroLabel5.Size = new System.Drawing.Size(80, 24);
+            this.metroLabel5.Text = "验证码";
             // 
             // btnRegister
             // 
             this.btnRegister.ActiveControl = null;
+            this.btnRegister.Location = new System.Drawing.Point(120, 212);
             this.btnRegister.Name = "btnRegister";
+            this.btnRegister.Size = new System.Drawing.Size(240, 40);
+            this.btnRegister.Text = "注册";
             this.btnRegister.Click += new System.EventHandler(this.btnRegister_Click);
             // 
             // txtRegPwd
             // 
+            this.txtRegPwd.Location = new System.Drawing.Point(120, 48);
             this.txtRegPwd.Name = "txtRegPwd";
+            this.txtRegPwd.Size = new System.Drawing.Size(240, 26);
             this.txtRegPwd.PasswordChar = '*';
             // 
             // txtRegMobile
             // 
+            this.txtRegMobile.Location = new System.Drawing.Point(120, 13);
             this.txtRegMobile.Name = "txtRegMobile";
+            this.txtRegMobile.Size = new System.Drawing.Size(240, 26);
             // 
             // metroLabel3
             // 
             this.metroLabel3.AutoSize = true;
+            this.metroLabel3.Location = new System.Drawing.Point(30, 15);
             this.metroLabel3.Name = "metroLabel3";
+            this.metroLabel3.Size = new System.Drawing.Size(80, 24);
+            this.metroLabel3.Text = "手机号";
             // 
             // metroLabel4
             // 
             this.metroLabel4.AutoSize = true;
+            this.metroLabel4.Location = new System.Drawing.Point(30, 50);
             this.metroLabel4.Name = "metroLabel4";
+            this.metroLabel4.Size = new System.Drawing.Size(80, 24);
+            this.metroLabel4.Text = "密码";
             // 
             // txtInvite
             // 
+            this.txtInvite.Location = new System.Drawing.Point(120, 153);
             this.txtInvite.Name = "txtInvite";
+            this.txtInvite.Size = new System.Drawing.Size(200, 26);
             // 
             // metroLabel7
             // 
             this.metroLabel7.AutoSize = true;
+            this.metroLabel7.Location = new System.Drawing.Point(30, 155);
             this.metroLabel7.Name = "metroLabel7";
+            this.metroLabel7.Size = new System.Drawing.Size(80, 24);
+            this.metroLabel7.Text = "邀请码";
             // 
             // btnGetInviteHelp
             // 
+            this.btnGetInviteHelp.Location = new System.Drawing.Point(330, 152);
             this.btnGetInviteHelp.Name = "btnGetInviteHelp";
+            this.btnGetInviteHelp.Size = new System.Drawing.Size(30, 28);
+            this.btnGetInviteHelp.Text = "?";
             this.btnGetInviteHelp.Click += new System.EventHandler(this.btnGetInviteHelp_Click);
             // 
             // metroLabel9
             // 
             this.metroLabel9.AutoSize = true;
+            this.metroLabel9.Location = new System.Drawing.Point(120, 185);
             this.metroLabel9.Name = "metroLabel9";
+            this.metroLabel9.Size = new System.Drawing.Size(200, 20);
+            this.metroLabel9.Text = "获取邀请码";
             this.metroLabel9.Click += new System.EventHandler(this.metroLabel9_Click);
             // 
             // metroTabPage3
             // 
             this.metroTabPage3.Controls.Add(this.forgetPassword1);
             this.metroTabPage3.Name = "metroTabPage3";
+            this.metroTabPage3.Text = "忘记密码";
             // 
             // forgetPassword1
             // 
@@ -580,20 +637,26 @@ namespace TikTokHelper.MyForms.DOUYIN
             // 
             // lab_UpdateMsg
             // 
+            this.lab_UpdateMsg.Location = new System.Drawing.Point(20, 395);
             this.lab_UpdateMsg.Name = "lab_UpdateMsg";
+            this.lab_UpdateMsg.Size = new System.Drawing.Size(300, 20);
             this.lab_UpdateMsg.Click += new System.EventHandler(this.metroLink1_Click);
             // 
             // copyRightText
             // 
             this.copyRightText.AutoSize = true;
+            this.copyRightText.Location = new System.Drawing.Point(20, 420);
             this.copyRightText.Name = "copyRightText";
+            this.copyRightText.Size = new System.Drawing.Size(300, 20);
             // 
             // Login
             // 
             this.Controls.Add(this.tabUserLogin);
             this.Controls.Add(this.lab_UpdateMsg);
             this.Controls.Add(this.copyRightText);
+            this.ClientSize = new System.Drawing.Size(460, 450);
             this.Name = "Login";
+            this.Text = "用户登录";
             this.Load += new System.EventHandler(this.Login_Load);
             this.tabUserLogin.ResumeLayout(false);
             this.metroTabPage1.ResumeLayout(false);
