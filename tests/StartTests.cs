@@ -89,6 +89,8 @@ namespace TikTokHelper.Tests
         [Fact]
         public void LogWriterAppendsToTheLogFile()
         {
+            AppLogHelper.ErrorWithNoWrite("crash report");
+            Assert.EndsWith("ERROR crash report", File.ReadAllLines(Directory.GetFiles(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Logs"), "app_*.log").Single()).Last());
             Log.LogWriter.WriteLog("first line");
             Log.LogWriter.WriteLog("second line");
             var file = Directory.GetFiles(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Logs"), "log_*.log").Single();

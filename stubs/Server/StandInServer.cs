@@ -35,6 +35,7 @@ namespace StandInServer
             routes["/api/user/register"] = Register;
             routes["/api/user/bindMobile"] = BindMobile;
             routes["/api/user/keepOnline"] = f => new { msg = "登录已失效，请重新登录", code = 1, data = (object)null };
+            routes["/api/user/service"] = f => new { msg = "请先登录", code = 1, data = (object)null };
             routes["/api/version"] = f => Ok("", new { version = LatestVersion.ToString(), description = $"最新版本 {LatestVersion}", pop_times = 0, msg = $"当前版本 {f["version"]}" });
             routes["/api/app/login"] = f => new { success = false, code = -2, msg = Empty(f["username"]) || Empty(f["password"]) ? "账号和密码不能为空" : "账号或密码错误" };
             routes["/api/app/sms"] = AppSms;

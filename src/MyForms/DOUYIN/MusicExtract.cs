@@ -133,7 +133,7 @@ namespace TikTokHelper.MyForms.DOUYIN
                 return;
             }
 
-            foreach (Control item in ((app_Move_FrmMain)this.Parent).Controls)
+            foreach (Control item in ((Form_Main)this.Parent).Controls)
             {
                 if (item.Controls.ContainsKey("main_view_container"))
                 {

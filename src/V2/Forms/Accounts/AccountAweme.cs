@@ -519,7 +519,7 @@ namespace TikTokHelper.V2.Forms.Accounts
             if (MessageBoxEx.ShowQuestion("短视频助手", $"将执行所有未删除的视频{dataList.Count}个，视频是每小时执行一个，直到将视频执行完成,播放量也将增加"))
             {
                 // A null owner skips opening the task manager.
-                var form = (MainForm)this.Owner;
+                var form = (Index)this.Owner;
 
                 var taskManagerNewForm = SingleTonFormFactory.GetInstance<TaskManagerNewForm>();
                 if (form != null)

@@ -525,7 +525,7 @@ namespace TikTokHelper.V2.Parts.DouYin
                             _cookieContainer.Add(co);
                         }
                     }
-                    FormMain.Instance.RenderChromiumPage(RouteConfig.DouYin.UserInfo_Home + DouYinUID, _cookieContainer);
+                    V2.Forms.Index.Instance.RenderChromiumPage(RouteConfig.DouYin.UserInfo_Home + DouYinUID, _cookieContainer);
                 }
             });
         }

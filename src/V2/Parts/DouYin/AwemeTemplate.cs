@@ -4,7 +4,7 @@
  * write-only properties after construction, and the cover is downloaded when the control loads.
  * Delete and withdraw share one button: its text, "删除" or "撤回", decides which branch runs on the
  * next click. Both actions record the outcome locally through DbAccessService.SetAwemeState. Both
- * also report to the user through FormMain.Instance.ShowMessage.
+ * also report to the user through V2.Forms.Index.Instance.ShowMessage.
  */
 using MaterialSkin.Controls;
 using System;
@@ -134,7 +134,7 @@ namespace TikTokHelper.V2.Parts.DouYin
             if (this.btnDeleteAweme.Text == "撤回")
             {
                 DbAccessService.SetAwemeState(this.Aweme_Id, 0);
-                FormMain.Instance.ShowMessage("视频已成功撤回");
+                V2.Forms.Index.Instance.ShowMessage("视频已成功撤回");
                 this.btnStatus.Text = "视频状态：正常";
                 this.btnDeleteAweme.Text = "删除";
             }
@@ -151,7 +151,7 @@ namespace TikTokHelper.V2.Parts.DouYin
                     if (deleted_Status == 5 || deleted_Status == 6)
                     {
                         DbAccessService.SetAwemeState(this.Aweme_Id, 1);
-                        FormMain.Instance.ShowMessage("视频已成功删除");
+                        V2.Forms.Index.Instance.ShowMessage("视频已成功删除");
                     }
                 }
                 // These labels switch to deleted and withdraw whatever the remote result was, so
@@ -175,13 +175,13 @@ namespace TikTokHelper.V2.Parts.DouYin
                 var code = ((dynamic)Newtonsoft.Json.JsonConvert.DeserializeObject(res)).status_code;
                 if (code == 0)
                 {
-                    FormMain.Instance.ShowMessage("操作成功，若需查看私密视频请至 我的—>发布列表—>私密作品");
+                    V2.Forms.Index.Instance.ShowMessage("操作成功，若需查看私密视频请至 我的—>发布列表—>私密作品");
                     this.btnStatus.Text = "状态：私密";
                     DbAccessService.SetAwemeState(Aweme_Id, 0, LoginPhoneNumber: AccountManager.CurrentLoginAccount);
                 }
                 else
                 {
-                    FormMain.Instance.ShowMessage($"操作失败，错误码：{code}");
+                    V2.Forms.Index.Instance.ShowMessage($"操作失败，错误码：{code}");
                 }
             }
         }
