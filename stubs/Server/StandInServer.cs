@@ -17,7 +17,7 @@ using Newtonsoft.Json;
 
 namespace StandInServer
 {
-    public class Server
+    public partial class Server
     {
         private readonly HttpListener listener = new HttpListener();
         private readonly Dictionary<string, Func<NameValueCollection, object>> routes = new Dictionary<string, Func<NameValueCollection, object>>();
