@@ -37,7 +37,7 @@ namespace TikTokHelper.Common
         {
             // The key goes into the pattern unescaped, so regex metacharacters in it act as
             // syntax; only the first match is used, trimmed and with double quotes removed.
-            var unit = Getunit(header, "(?<========>" + key + ".*?)\n");
+            var unit = Getunit(header, "(?im)(?<=^" + key + ":).*?\n");
             if (unit.Any())
                 return unit[0].Trim().Replace("\"", "");
             return "";

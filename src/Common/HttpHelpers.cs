@@ -281,10 +281,9 @@ namespace TikTokHelper.Common
             // body is written.
             _webrequest = GetWebRequest(url, cookieColl);
             _webrequest.Method = "POST";
-            // The form type is replaced at once by the ContentType property, so the Content-Type
-            // header sent comes from that property.
+            // The form type is sent unless the ContentType property is set, which then replaces it.
             _webrequest.ContentType = "application/x-www-form-urlencoded; charset=utf-8";
-            _webrequest.ContentType = ContentType;
+            if (ContentType != null) _webrequest.ContentType = ContentType;
             // The body is BuildQuery's output in UTF-8, e.g. {a: "1", b: "2"} sends "a=1&b=2";
             // with null textParams no body is written. The body must be written and its stream
             // closed before GetResponse is called.
@@ -341,7 +340,7 @@ namespace TikTokHelper.Common
             _webrequest = GetWebRequest(url, cookieColl);
             _webrequest.Method = "POST";
             _webrequest.ContentType = "application/x-www-form-urlencoded; charset=utf-8";
-            _webrequest.ContentType = ContentType;
+            if (ContentType != null) _webrequest.ContentType = ContentType;
             if (textParams != null)
             {
                 Byte[] data = Encoding.UTF8.GetBytes(BuildQuery(textParams));
@@ -574,7 +573,7 @@ namespace TikTokHelper.Common
                 }
                 // The closing delimiter "--" + boundary + "--" marks the end of the multipart
                 // body.
-                var foot = Encoding.UTF8.GetBytes(String.Format("\r\n--{0}--\r\n", boundary));
+                var foot = Encoding.UTF8.GetBytes(String.Format("--{0}--\r\n", boundary));
                 stream.Write(foot, 0, foot.Length);
             }
             if (_clientcertificates != null)
@@ -646,7 +645,7 @@ namespace TikTokHelper.Common
                     var item = Encoding.UTF8.GetBytes(String.Format(tpl, boundary, kvp.Key, kvp.Value));
                     stream.Write(item, 0, item.Length);
                 }
-                var foot = Encoding.UTF8.GetBytes(String.Format("\r\n--{0}--\r\n", boundary));
+                var foot = Encoding.UTF8.GetBytes(String.Format("--{0}--\r\n", boundary));
                 stream.Write(foot, 0, foot.Length);
             }
             if (_clientcertificates != null)

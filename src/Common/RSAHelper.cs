@@ -1,9 +1,11 @@
 /*
  * Encrypt encodes the input with Encoding.Default, encrypts it with OAEP padding under the key
- * pair of a provider created inside the call, and returns the ciphertext as lowercase hex.
- * CommonDecrypt passes the input's Encoding.Default bytes to a new provider's Decrypt with PKCS#1
- * v1.5 padding and hex-encodes the result.
+ * pair of one provider shared by the class, and returns the ciphertext as lowercase hex.
+ * CommonDecrypt turns that hex back into bytes, decrypts them with the same key and OAEP padding
+ * and returns the Encoding.Default text.
  */
+using System;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 
@@ -11,12 +13,13 @@ namespace TikTokHelper.Common
 {
     class RSAHelper
     {
+        private static readonly RSACryptoServiceProvider rsa = new RSACryptoServiceProvider();
         public static string Encrypt(string input)
         {
             // The provider's default 1024-bit key yields 128 bytes of ciphertext, so 256 hex
             // characters. With OAEP and SHA-1 the input can be at most 128 - 42 = 86 bytes, and
             // longer input throws CryptographicException.
-            var bytes = new RSACryptoServiceProvider().Encrypt(Encoding.Default.GetBytes(input), true);
+            var bytes = rsa.Encrypt(Encoding.Default.GetBytes(input), true);
 
             var sBuilder = new StringBuilder();
 
@@ -32,7 +35,7 @@ namespace TikTokHelper.Common
 
         public static string CommonDecrypt(string input)
         {
-            var bytes = new RSACryptoServiceProvider().Decrypt(Encoding.Default.GetBytes(input), false);
+            var bytes = rsa.Decrypt(Enumerable.Range(0, input.Length / 2).Select(i => Convert.ToByte(input.Substring(i * 2, 2), 16)).ToArray(), true);
 
             var sBuilder = new StringBuilder();
 
@@ -43,7 +46,7 @@ namespace TikTokHelper.Common
                 sBuilder.Append(t.ToString("x2"));
 
             }
-            return sBuilder.ToString();
+            return Encoding.Default.GetString(bytes);
         }
     }
 }

@@ -10,9 +10,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using TikTokHelper.Common;
-using TikTokHelper.chset;
-using Aliyun.OSS;
-using TikTokHelper.Interface;
 
 namespace TikTokHelper.Common
 {

@@ -30,6 +30,7 @@ namespace StandInServer
             Port = port;
             LatestVersion = new Version(latestVersion);
             listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+            AddCommonRoutes();
             routes["/api/user/login"] = f => Empty(f["account"]) || Empty(f["cardKey"]) ? Fail("账号和卡密不能为空") : Fail("卡密无效或已过期，请联系客服");
             routes["/api/user/sendSms"] = f => SendCode(f["mobile"]) ? Ok($"验证码已发送至 {f["mobile"]}") : Fail("手机号格式不正确");
             routes["/api/user/register"] = Register;
@@ -75,6 +76,7 @@ namespace StandInServer
 
         private void Handle(HttpListenerContext context)
         {
+            if (rawRoutes.TryGetValue(context.Request.Url.AbsolutePath, out var rawRoute)) { rawRoute(context); return; }
             int status = 200;
             object reply;
             try

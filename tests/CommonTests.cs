@@ -1,0 +1,259 @@
+// Tests for Common: the HTTP client against the stand-in echo endpoint, AES/RSA/MD5, serializers, file and string helpers,
+// and the raw-header parser.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using Newtonsoft.Json.Linq;
+using TikTokHelper.Common;
+using Xunit;
+
+namespace TikTokHelper.Tests
+{
+    [Collection("ui")]
+    public class CommonTests
+    {
+        public CommonTests(ServerFixture fixture) { }
+
+        private static string EchoUrl => Config.AppServerUrl + "/common/echo";
+
+        private static string Md5(byte[] bytes)
+        {
+            using (var md5 = MD5.Create()) return BitConverter.ToString(md5.ComputeHash(bytes)).Replace("-", "").ToLowerInvariant();
+        }
+
+        private static string TempDir()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "common-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        [Fact]
+        public void GetSendsTheQueryAndDecodesTheGb2312Reply()
+        {
+            var reply = JObject.Parse(new HttpHelpers().DoGet(EchoUrl, new Dictionary<string, string> { ["charset"] = "gb2312", ["name"] = "张三" }));
+            Assert.Equal("GET", (string)reply["method"]);
+            Assert.Equal("张三", (string)reply["query"]["name"]);
+        }
+
+        [Fact]
+        public void FormPostSendsAUrlEncodedForm()
+        {
+            var reply = new HttpHelpers().DoPostJson<JObject>(EchoUrl + "?charset=gb2312", new Dictionary<string, string> { ["title"] = "你好", ["age"] = "18" });
+            Assert.StartsWith("application/x-www-form-urlencoded", (string)reply["contentType"]);
+            Assert.Equal("你好", (string)reply["fields"]["title"]);
+            Assert.Equal("18", (string)reply["fields"]["age"]);
+        }
+
+        [Fact]
+        public void JsonPostSendsTheBodyWithTheGivenContentType()
+        {
+            var http = new HttpHelpers(null, Encoding.UTF8) { ContentType = "application/json; charset=utf-8" };
+            var reply = http.DoPostStream<JObject>(EchoUrl + "?charset=utf-8", "{\"标题\":\"你好\"}");
+            Assert.Equal("POST", (string)reply["method"]);
+            Assert.Equal("application/json; charset=utf-8", (string)reply["contentType"]);
+            Assert.Equal("你好", (string)JObject.Parse((string)reply["body"])["标题"]);
+        }
+
+        [Fact]
+        public void StreamPostSendsTheStreamBytes()
+        {
+            using (var body = new MemoryStream(Encoding.UTF8.GetBytes("第一行\n第二行")))
+            {
+                var reply = JObject.Parse(new HttpHelpers().DoPostStream(EchoUrl + "?charset=gb2312", body));
+                Assert.Equal("第一行\n第二行", (string)reply["body"]);
+            }
+        }
+
+        [Fact]
+        public void MultipartPostSendsFilePartsThenTextFields()
+        {
+            var dir = TempDir();
+            var path = Path.Combine(dir, "clip.mp4");
+            var bytes = Enumerable.Range(0, 5000).Select(i => (byte)(i * 7)).ToArray();
+            File.WriteAllBytes(path, bytes);
+            var reply = JObject.Parse(new HttpHelpers().DoPost(EchoUrl + "?charset=gb2312",
+                new Dictionary<string, FileItem> { ["video"] = new FileItem(path) },
+                new Dictionary<string, string> { ["title"] = "你好", ["tag"] = "a" }));
+            Directory.Delete(dir, true);
+            Assert.StartsWith("multipart/form-data", (string)reply["contentType"]);
+            var file = (JObject)reply["files"].Single();
+            Assert.Equal("clip.mp4", (string)file["filename"]);
+            Assert.Equal("application/octet-stream", (string)file["contentType"]);
+            Assert.Equal(Md5(bytes), (string)file["md5"]);
+            Assert.Equal("你好", (string)reply["fields"]["title"]);
+            Assert.Equal("a", (string)reply["fields"]["tag"]);
+        }
+
+        [Fact]
+        public void AesDecryptsWhatItEncryptedOnlyWithTheSameKey()
+        {
+            var plain = "卡号 abc-123";
+            var cipher = AESHelper.Encrypt(plain, "密钥", "向量");
+            Assert.NotEqual(plain, cipher);
+            Assert.Equal(plain, AESHelper.Decrypt(cipher, "密钥", "向量"));
+            string wrong;
+            try { wrong = AESHelper.Decrypt(cipher, "别的密钥", "向量"); }
+            catch (CryptographicException) { wrong = null; }
+            Assert.NotEqual(plain, wrong);
+        }
+
+        [Fact]
+        public void RsaDecryptsWhatItEncrypted()
+        {
+            var first = RSAHelper.Encrypt("hello 你好");
+            var second = RSAHelper.Encrypt("hello 你好");
+            Assert.NotEqual(first, second);
+            Assert.Equal("hello 你好", RSAHelper.CommonDecrypt(first));
+            Assert.Equal("hello 你好", RSAHelper.CommonDecrypt(second));
+        }
+
+        [Fact]
+        public void Md5DigestsMatchTheStandardMd5()
+        {
+            var text = "抖音 abc";
+            Assert.Equal(Md5(Encoding.UTF8.GetBytes(text)), MD5X.MD5Encrypt(text));
+            Assert.Equal(Md5(Encoding.GetEncoding("GB2312").GetBytes(text)), MD5X.MD5Encrypt(text, "GB2312"));
+            Assert.Equal(Md5(Encoding.UTF8.GetBytes(text)).Substring(8, 16), MD5X.MD5Encrypt16(text));
+            Assert.Equal(Md5(Encoding.UTF8.GetBytes(text + "salt")), MD5X.MD5SaltEncrypt(text, "salt"));
+            var dir = TempDir();
+            var path = Path.Combine(dir, "a.bin");
+            var bytes = Encoding.UTF8.GetBytes(text);
+            File.WriteAllBytes(path, bytes);
+            Assert.Equal(Md5(bytes), MD5X.MD5File(path));
+            Assert.Equal(Md5(bytes), MD5X.MD5Stream(path));
+            Assert.Equal(Md5(bytes), MD5X.MD5Stream(bytes));
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void Md5OfAMissingFileIsNullFromMd5StreamAndThrowsFromMd5File()
+        {
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Assert.Null(MD5X.MD5Stream(path));
+            Assert.Throws<FileNotFoundException>(() => MD5X.MD5File(path));
+        }
+
+        public class Sample
+        {
+            public int Id { get; set; }
+            public string Name { get; set; }
+            public List<string> Tags { get; set; }
+            public IDictionary<string, int> Counts { get; set; }
+            public long? Views { get; set; }
+        }
+
+        [Fact]
+        public void ObjectsRoundTripThroughJsonAndXml()
+        {
+            var sample = new Sample { Id = 0, Name = "视频<1>", Tags = new List<string> { "a", "b" } };
+            var json = SerializerHelpers.SerializeToJson(sample);
+            Assert.DoesNotContain("\"Id\"", json);
+            var back = SerializerHelpers.DeserializeByJson<Sample>(json);
+            Assert.Equal("视频<1>", back.Name);
+            Assert.Equal(new[] { "a", "b" }, back.Tags);
+
+            var xmlSample = new XmlSample { Id = 7, Name = "视频<1>" };
+            var fromXml = SerializerHelpers.DeserializeByXml<XmlSample>(SerializerHelpers.SerializerToXml(xmlSample));
+            Assert.Equal(7, fromXml.Id);
+            Assert.Equal("视频<1>", fromXml.Name);
+        }
+
+        public class XmlSample
+        {
+            public int Id { get; set; }
+            public string Name { get; set; }
+        }
+
+        private static DataTable Table()
+        {
+            var table = new DataTable();
+            table.Columns.Add("Id", typeof(int));
+            table.Columns.Add("Name", typeof(string));
+            table.Columns.Add("Flag", typeof(bool));
+            table.Columns.Add("Note", typeof(string));
+            table.Columns.Add("Counts", typeof(string));
+            table.Columns.Add("Views", typeof(int));
+            table.Rows.Add(1, "他说\"好\"\n", true, "TRUE", "{\"a\":2}", 5);
+            table.Rows.Add(2, "b", false, "x", DBNull.Value, DBNull.Value);
+            return table;
+        }
+
+        [Fact]
+        public void DataReaderRowsBecomeJsonAndObjects()
+        {
+            var rows = JArray.Parse(SerializerHelpers.DataReaderToJsons(Table().CreateDataReader()));
+            Assert.Equal(2, rows.Count);
+            Assert.Equal(1, (int)rows[0]["Id"]);
+            Assert.Equal("他说\"好\"", (string)rows[0]["Name"]);
+            Assert.True((bool)rows[0]["Flag"]);
+            Assert.Equal(JTokenType.Boolean, rows[0]["Note"].Type);
+            Assert.False((bool)rows[1]["Flag"]);
+
+            var items = SerializerHelpers.Deserializes<Sample>(Table().CreateDataReader());
+            Assert.Equal(new[] { 1, 2 }, items.Select(i => i.Id));
+            Assert.Equal(2, items[0].Counts["a"]);
+            Assert.Equal(5L, items[0].Views);
+            Assert.Null(items[1].Counts);
+            Assert.Null(items[1].Views);
+        }
+
+        [Fact]
+        public void FileHelpersListSizesWriteAndDelete()
+        {
+            var dir = TempDir();
+            File.WriteAllBytes(Path.Combine(dir, "a.mp4"), new byte[2 * 1024 * 1024]);
+            Assert.True(FilesHelper.WriteFile(Path.Combine(dir, "b.txt"), "文本"));
+            Directory.CreateDirectory(Path.Combine(dir, "sub"));
+            File.WriteAllBytes(Path.Combine(dir, "sub", "c.mp4"), new byte[3 * 1024 * 1024]);
+
+            var mp4s = FilesHelper.GetFolderFiles(dir, new Dictionary<string, long>(), ".mp4", true);
+            Assert.Equal(new Dictionary<string, long> { [Path.Combine(dir, "a.mp4")] = 2, [Path.Combine(dir, "sub", "c.mp4")] = 3 }, mp4s);
+            var top = FilesHelper.GetFolderFilesName(dir, new Dictionary<string, string>());
+            Assert.Equal(new[] { "a.mp4", "b.txt" }, top.Keys.OrderBy(k => k));
+            Assert.Equal("2", top["a.mp4"]);
+            Assert.Equal(6, FilesHelper.GetFileSize(Path.Combine(dir, "b.txt")));
+            Assert.Equal("文本", File.ReadAllText(Path.Combine(dir, "b.txt")));
+            Assert.Equal(1.5, FilesHelper.ConvertSize(1536, "K"));
+
+            Assert.True(new DirectoryInfo(dir).DeleteDirContent());
+            Assert.False(Directory.Exists(dir));
+            Assert.Null(FilesHelper.GetFolderFiles("", new Dictionary<string, long>()));
+        }
+
+        [Fact]
+        public void StringValidatorsAcceptWellFormedValuesOnly()
+        {
+            Assert.True("13800138000".IsMobile());
+            Assert.False("12800138000".IsMobile());
+            Assert.True("010-12345678".IsTelephone());
+            Assert.False("010-123".IsTelephone());
+            Assert.True("110101199003071234".IsIDcard());
+            Assert.False("11010119900307123X".IsIDcard());
+            Assert.True("100000".IsPostalcode());
+            Assert.False("012345".IsPostalcode());
+            Assert.True("0123".IsNumber());
+            Assert.False("12a".IsNumber());
+            Assert.True(StringHelper.IsUrl("https://www.douyin.com/video/1?a=b"));
+            Assert.False(StringHelper.IsUrl("www.douyin.com"));
+        }
+
+        [Fact]
+        public void HeaderBlockParsesIntoRequestedKeys()
+        {
+            var raw = "GET /aweme HTTP/1.1\r\nHost: www.douyin.com\r\nX-Accept: no\r\nUser-Agent: Mozilla/5.0 (X11)\r\nCookie: a=1; b=\"2\"\r\naccept: */*";
+            var dic = AnalysisHeaderHelper.GetHeaderDic(new[] { "Host", "user-agent", "Cookie", "accept", "Referer" }, raw);
+            Assert.Equal(new Dictionary<string, string>
+            {
+                ["host"] = "www.douyin.com",
+                ["user-agent"] = "Mozilla/5.0 (X11)",
+                ["cookie"] = "a=1; b=2",
+                ["accept"] = "*/*"
+            }, dic);
+        }
+    }
+}
