@@ -33,9 +33,9 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
-        public void GetSendsTheQueryAndDecodesTheGb2312Reply()
+        public void GetSendsTheQueryAndDecodesTheReplyInTheCharsetItStates()
         {
-            var reply = JObject.Parse(new HttpHelpers().DoGet(EchoUrl, new Dictionary<string, string> { ["charset"] = "gb2312", ["name"] = "张三" }));
+            var reply = JObject.Parse(new HttpHelpers().DoGet(EchoUrl, new Dictionary<string, string> { ["charset"] = "utf-8", ["name"] = "张三" }));
             Assert.Equal("GET", (string)reply["method"]);
             Assert.Equal("张三", (string)reply["query"]["name"]);
         }

@@ -766,8 +766,13 @@ namespace TikTokHelper.Common
         /// <returns></returns>
         public static string GetResponseAsString(HttpWebResponse rsp, Encoding encoding)
         {
-            // Decodes with the given encoding rather than any charset named by the response, and
+            // Decodes with the charset named by the response, else with the given encoding, and
             // reads the whole body into memory; a null stream gives an empty string.
+            var charset = System.Text.RegularExpressions.Regex.Match(rsp.ContentType ?? "", @"charset=([\w-]+)", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            if (charset.Success)
+            {
+                encoding = Encoding.GetEncoding(charset.Groups[1].Value);
+            }
             var stream = rsp.GetResponseStream();
             if (stream != null)
             {
