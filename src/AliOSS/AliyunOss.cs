@@ -3,8 +3,7 @@
  * check objects, upload with progress reporting, list keys and delete objects. Most failures turn
  * into false. Where an out parameter exists, an exception message that contains "403" after its
  * first character sets it to "invalidKeyId". Upload progress lives in a static percentage, which
- * the transfer callback updates before it invokes GetUploadProgress. That action must therefore be
- * set before UploadFileToOss is called.
+ * the transfer callback updates before it invokes GetUploadProgress, when that action is set.
  */
 using Aliyun.OSS;
 using System;
@@ -16,7 +15,7 @@ using TikTokHelper.AliOSS;
 
 namespace TikTokHelper.AliOSS
 {
-    public class AliyunOss
+    public partial class AliyunOss
     {
         /// <summary>
         /// Shared by every instance; the latest progress event from any upload decides the value.
@@ -139,7 +138,7 @@ namespace TikTokHelper.AliOSS
             progress = (int)(((double)(args.TransferredBytes) / args.TotalBytes) * 100);
 
             // Invoked on every progress event.
-            Upload();
+            Upload?.Invoke();
             Console.WriteLine("\nProgressCallback - Progress: {0}%, ConsumedBytes: {1}, TotalBytes {2}, {3}",
                          (int)(((double)(args.TransferredBytes) / args.TotalBytes) * 100),
                          args.TransferredBytes,

@@ -14,7 +14,7 @@ using System.Linq;
 
 namespace TikTokHelper.FFmpeg
 {
-    public class MediaMuxer : IMediaMuxer
+    public partial class MediaMuxer : IMediaMuxer
     {
         protected readonly IProcessManagerFactory factory;
         protected readonly IFileSystemService fileSystem;
@@ -83,11 +83,11 @@ namespace TikTokHelper.FFmpeg
             // advance while those enumerations run.
             int i = 0, v = 0, a = 0, s = 0;
             var command = $"{string.Join(" ", mediaStreams.Select(f => "-i \"" + f.Path + "\""))}";
-            command += $" {string.Join(" ", mediaStreams.Select(f => $"-{map} {i++} {f.StreamType.GetChar().ToLower()}"))}";
-            // Each map index is the running count of earlier streams of the same type: for inputs
-            // video, audio, video the counters give 0, 0 and 1 (v, a, v), and every entry adds a
-            // copy codec switch for its type.
-            command += $" {string.Join(" ", mediaStreams.Select(f => $"-{map} {(f.StreamType == FFmpegStreamType.Audio ? a++ : f.StreamType == FFmpegStreamType.Subtitle ? s++ : v++)}:{f.StreamIndex} -c:{f.StreamType.GetChar().ToLower()} copy"))}";
+            command += $" {string.Join(" ", mediaStreams.Select(f => $"-{map} {i++}:{f.StreamType.GetChar().ToLower()}"))}";
+            // Each output stream of a type is numbered by the running count of earlier streams of
+            // that type: for inputs video, audio, video the counters give 0, 0 and 1 (-c:v:0,
+            // -c:a:0, -c:v:1), and every entry adds a copy codec switch for its stream.
+            command += $" {string.Join(" ", mediaStreams.Select(f => $"-c:{f.StreamType.GetChar().ToLower()}:{(f.StreamType == FFmpegStreamType.Audio ? a++ : f.StreamType == FFmpegStreamType.Subtitle ? s++ : v++)} copy"))}";
             // -y makes the encoder overwrite an existing destination file without prompting.
             command = $"{command} -strict -2 -y \"{destination}\"";
 
