@@ -10,6 +10,7 @@ using System.Security.Cryptography.X509Certificates;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using TikTokHelper.Common;
+using Aliyun.OSS;
 
 namespace TikTokHelper.Common
 {
