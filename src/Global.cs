@@ -14,5 +14,10 @@ namespace TikTokHelper
         /// 配色序号，0 为默认
         /// </summary>
         public static int ColorSchemeIndex { get; set; }
+
+        /// <summary>
+        /// 客户端设置
+        /// </summary>
+        public static ClientModel ClientModel { get; set; } = new ClientModel();
     }
 }

@@ -23,6 +23,8 @@ namespace TikTokHelper.Common
         #region 取得基本硬件及系统信息
         public ComputerHelper()
         {
+            IpAddress = GetIPAddress();
+            ComputerName = GetComputerName();
         }
 
         /// <summary>

@@ -58,6 +58,8 @@ namespace TikTokHelper.Common
             // Progress reporting and cancellation are enabled, so the running job can call
             // ReportProgress and respond to CancelAsync.
             SelfBackgroundWorker = new BackgroundWorker() { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+            SelfBackgroundWorker.DoWork += (s, e) => ManagedAsyncUtils.DoWork((Object[])e.Argument);
+            SelfBackgroundWorker.RunWorkerCompleted += (s, e) => RunWorkerAsync();
             WaiteQueue = new Queue<Object[]>();
             Lock = new object();
         }

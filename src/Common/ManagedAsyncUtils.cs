@@ -50,7 +50,7 @@ namespace TikTokHelper.Common
                             invokeCompleted(default(TResult), Ex);
                     }
                 }
-            }, businessObject, methodName, args, isSelfAsy);
+            }, businessObject, null, args, isSelfAsy);
         }
 
     }

@@ -1,0 +1,144 @@
+// Common helpers: background invocation, pager, transition table, machine facts, settings, SD event args.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using StableDiffusionSharp;
+using TikTokHelper.Common;
+using Xunit;
+
+namespace TikTokHelper.Tests
+{
+    [Collection("ui")]
+    public class CommonTests
+    {
+        public class Worker
+        {
+            public int Calls;
+            public List<int> Threads = new List<int>();
+            public int Twice(int n) { Calls++; Threads.Add(Thread.CurrentThread.ManagedThreadId); return n * 2; }
+            public int Fail(int n) { Calls++; throw new InvalidOperationException("坏了 " + n); }
+            public void Step(int n) { Calls++; Threads.Add(n); ManagedAsyncUtilsWithReport<int>.Report(n * 10, null); }
+        }
+
+        private static void OnUiContext(Action action)
+        {
+            var old = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            try { action(); } finally { SynchronizationContext.SetSynchronizationContext(old); }
+        }
+
+        [Fact]
+        public void GenericInvokeRunsTheMethodOnceOffTheUiThreadAndHandsBackResultOrException()
+        {
+            OnUiContext(() =>
+            {
+                var ui = Thread.CurrentThread.ManagedThreadId;
+                var worker = new Worker();
+                var results = new List<Tuple<int, Exception>>();
+                ManagedAsyncUtils<int>.Invoke((r, ex) => { lock (results) results.Add(Tuple.Create(r, ex)); }, worker, "Twice", new object[] { 21 });
+                Assert.True(Ui.Pump(() => results.Count == 1));
+                Ui.Pump(() => false, 300);
+                Assert.Equal(42, results.Single().Item1);
+                Assert.Null(results.Single().Item2);
+                Assert.Equal(1, worker.Calls);
+                Assert.NotEqual(ui, worker.Threads.Single());
+
+                results.Clear();
+                ManagedAsyncUtilsWithReport<int, string>.Invoke((r, ex) => { lock (results) results.Add(Tuple.Create(r, ex)); }, null, worker, "Fail", new object[] { 7 });
+                Assert.True(Ui.Pump(() => results.Count == 1));
+                Ui.Pump(() => false, 300);
+                Assert.Equal(0, results.Single().Item1);
+                Assert.Equal("坏了 7", Assert.IsType<InvalidOperationException>(results.Single().Item2).Message);
+                Assert.Equal(2, worker.Calls);
+            });
+        }
+
+        [Fact]
+        public void QueuedJobsAllRunInOrderAndReportProgress()
+        {
+            OnUiContext(() =>
+            {
+                var worker = new Worker();
+                var reports = new List<int>();
+                var done = new List<Exception>();
+                for (int i = 1; i <= 3; i++)
+                    ManagedAsyncUtilsWithReport<int>.Invoke(ex => { lock (done) done.Add(ex); }, (r, ex) => { lock (reports) reports.Add(r); }, worker, "Step", new object[] { i });
+                Assert.True(Ui.Pump(() => done.Count == 3));
+                Assert.Equal(new[] { 1, 2, 3 }, worker.Threads);
+                Assert.Equal(new[] { 10, 20, 30 }, reports);
+                Assert.All(done, Assert.Null);
+
+                ManagedAsyncUtils.Invoke(ex => { lock (done) done.Add(ex); }, worker, "Missing", new object[0]);
+                Assert.True(Ui.Pump(() => done.Count == 4));
+                Assert.IsType<NullReferenceException>(done[3]);
+            });
+        }
+
+        [Fact]
+        public void ListPageWalksRoundedUpPages()
+        {
+            var pager = new ListPage<int>(Enumerable.Range(1, 10).ToList());
+            var pages = new List<List<int>>();
+            while (pager.HasNextPage) pages.Add(pager.NextPage());
+            Assert.Equal(new[] { 4, 4, 2 }, pages.Select(p => p.Count));
+            Assert.Equal(new[] { 9, 10 }, pages[2]);
+            Assert.Empty(pager.getPage(-1));
+            Assert.False(new ListPage<int>(new List<int> { 1 }, 0).HasNextPage);
+        }
+
+        [Fact]
+        public void TransitionTableMapsCodesAndEachCallGetsItsOwnCopy()
+        {
+            var table = VideoClipData.TransitionEffect();
+            Assert.Equal("f", table["fcy"]);
+            Assert.Equal("zoomin", table["fj"]);
+            table.Remove("fcy");
+            Assert.Equal(8, VideoClipData.TransitionEffect().Count);
+        }
+
+        [Fact]
+        public void MachineFactsComeFromWhatMonoCanRead()
+        {
+            var asm = typeof(ListPage<>).Assembly;
+            var computer = Activator.CreateInstance(asm.GetType("TikTokHelper.Common.ComputerHelper"));
+            Assert.Equal(Environment.MachineName, computer.GetType().GetField("ComputerName").GetValue(computer));
+            Assert.False(string.IsNullOrEmpty((string)computer.GetType().GetField("IpAddress").GetValue(computer)));
+            var system = asm.GetType("TikTokHelper.Common.SystemHelper");
+            Assert.Equal(Environment.CurrentDirectory + "\\", system.GetMethod("CurrDirectory").Invoke(null, null));
+            Assert.Equal(Environment.Is64BitOperatingSystem ? 1 : 0, system.GetMethod("Distinguish64or32System").Invoke(null, null));
+            Assert.False((bool)system.GetMethod("IsDesignMode").Invoke(null, null));
+        }
+
+        [Fact]
+        public void LowerRightCornerSettingAndErrorBox()
+        {
+            Global.ClientModel.LowerRightCorner = "0";
+            Assert.False(WinFormHelper.LowerRightCornerIsOpen());
+            Global.ClientModel.LowerRightCorner = "1";
+            Assert.True(WinFormHelper.LowerRightCornerIsOpen());
+            Assert.Equal(new[] { "上传失败" }, Ui.Run(() => WinFormHelper.ShowError("上传失败")));
+        }
+
+        [Fact]
+        public void KeepOnlineReplyMapsLowercaseKeys()
+        {
+            var r = JsonConvert.DeserializeObject<KeepOnlineResult>("{\"nickname\":\"小明\",\"availableamount\":12.5,\"freezingamount\":\"3\",\"points\":7,\"waitwithdrawamount\":0.1}");
+            Assert.Equal(new object[] { "小明", 12.5m, 3m, 7m, 0.1m }, new object[] { r.NickName, r.AvailableAmount, r.FreezingAmount, r.Points, r.WaitWithdrawAmount });
+        }
+
+        [Fact]
+        public void StableDiffusionProgressIsStepOverSteps()
+        {
+            var progress = new StableDiffusionEventArgs.StableDiffusionProgressEventArgs { Step = 5, Steps = 20, Time = 2f };
+            Assert.Equal(0.25, progress.Progress);
+            EventHandler<StableDiffusionEventArgs.StableDiffusionLogEventArgs> log = null;
+            var seen = new List<string>();
+            log += (s, e) => seen.Add(e.Level + ":" + e.Text);
+            log(null, new StableDiffusionEventArgs.StableDiffusionLogEventArgs { Level = Structs.SdLogLevel.Warn, Text = "vae" });
+            Assert.Equal(new[] { "Warn:vae" }, seen);
+        }
+    }
+}
