@@ -16,6 +16,11 @@ namespace TikTokHelper
         public static string AppServerUrl => new IniFileHelper("config.ini").IniReadValue("Server", "AppServerUrl").TrimEnd('/');
 
         /// <summary>
+        /// IP 查询服务地址，读取 config.ini [Server] IpServiceUrl
+        /// </summary>
+        public static string IpServiceUrl => new IniFileHelper("config.ini").IniReadValue("Server", "IpServiceUrl").TrimEnd('/');
+
+        /// <summary>
         /// ffmpeg 可执行文件，在 PATH 中查找
         /// </summary>
         public static string FFmpegPath => FindOnPath("ffmpeg");

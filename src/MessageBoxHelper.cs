@@ -12,6 +12,11 @@ namespace TikTokHelper
             MessageBox.Show(message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
+        public static void ErrorAlert(IWin32Window owner, string message, string title)
+        {
+            MessageBox.Show(owner, message, title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
         public static void ShowMessageBoxError(string message)
         {
             ErrorAlert(message);

@@ -297,6 +297,12 @@ namespace TikTokHelper.Enitys
         }
 
         /// <summary>
+        /// 重复计划：即任务的 Cron 表达式（CronEx）
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public string RepeatPlan => CronEx;
+
+        /// <summary>
         /// 执行时间说明
         /// </summary>
         public string CronExText

@@ -35,17 +35,17 @@ namespace TikTokHelper.V2.V2Common
 
         public void Init()
         {
-            // Enumerable.Range takes a start and a count rather than an end, so Year begins at
-            // 2018 and holds Max_Year values. The +1 on the next three lines makes their upper
+            // Enumerable.Range takes a start and a count rather than an end, so Year runs from
+            // 2018 through Max_Year. The +1 on the next three lines makes their upper
             // bound inclusive: a bound of 5 gives 0 through 5. A negative count throws
             // ArgumentOutOfRangeException.
-            Year = Enumerable.Range(2018, Max_Year).ToArray();
+            Year = Enumerable.Range(2018, Max_Year - 2018 + 1).ToArray();
             Seconds = Enumerable.Range(0, Max_Before_Minute + 1).ToArray();
             Minutes = Enumerable.Range(0, Max_Before_Hour + 1).ToArray();
             Hours = Enumerable.Range(0, Max_Before_Day + 1).ToArray();
-            Days = Enumerable.Range(Min_Month, Max_Month).ToArray();
-            Month = Enumerable.Range(Min_Day_Week, Max_Day_Week).ToArray();
-            Weeks = Enumerable.Range(Min_Year, Max_Min_Sec).ToArray();
+            Days = Enumerable.Range(Min_Day, Max_Day).ToArray();
+            Month = Enumerable.Range(Min_Month, Max_Month).ToArray();
+            Weeks = Enumerable.Range(Min_Day_Week, Max_Day_Week).ToArray();
         }
     }
 }

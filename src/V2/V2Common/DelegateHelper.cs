@@ -95,7 +95,7 @@ namespace TikTokHelper.V2.V2Common
             };
 
             if (_form.InvokeRequired)
-                _form.Invoke(act, _text);
+                _form.Invoke(act, new object[] { _text });
             else
                 act(_text);
         }

@@ -31,7 +31,7 @@ namespace TikTokHelper.V2.V2Common
 
             try
             {
-                string Url = $"http://ip.taobao.com/service/getIpInfo.php?ip={ipAddress}";
+                string Url = $"{Config.IpServiceUrl}/service/getIpInfo.php?ip={ipAddress}";
                 HttpClient client = new HttpClient();
                 // .Result blocks until the request completes; network or HTTP failures surface
                 // here as exceptions and are caught below.
@@ -68,7 +68,7 @@ namespace TikTokHelper.V2.V2Common
         {
             string ipStringResult = "";
 
-            Uri siteUrl = new Uri("http://ip.taobao.com/service/getIpInfo.php?ip=myip");
+            Uri siteUrl = new Uri($"{Config.IpServiceUrl}/service/getIpInfo.php?ip=myip");
             HttpWebRequest request = HttpWebRequest.Create(siteUrl) as HttpWebRequest;
 
             request.UserAgent = ".NET Framework Example Client";

@@ -85,5 +85,22 @@ namespace TikTokHelper.V2.V2Common
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             File.WriteAllLines(path, lines);
         }
+
+        /// <summary>
+        /// 读取 [section] 下 key 的值，没有或为空时返回 defaultValue
+        /// </summary>
+        public string ReadString(string section, string key, string defaultValue)
+        {
+            var value = IniReadValue(section, key);
+            return value.Length == 0 ? defaultValue : value;
+        }
+
+        /// <summary>
+        /// 写入 [section] 下 key 的值
+        /// </summary>
+        public void WriteString(string section, string key, string value)
+        {
+            IniWriteValue(section, key, value);
+        }
     }
 }

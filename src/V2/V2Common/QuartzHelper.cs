@@ -146,13 +146,14 @@ namespace TikTokHelper.V2.V2Common
             var jobDetail = JobBuilder.Create<VideUploadJob>()
             .WithIdentity(name, gName).Build();
 
-            IJobDataMap map = new JobDataMap();
+            JobDataMap map = new JobDataMap();
             map.Add("taskInfo", taskInfo);
 
             // The trigger shares the job's group and stores the cron text in its own data map,
             // where a running job can read it through the merged job data.
             var jobTrigger = TriggerBuilder.Create()
                 .WithIdentity(tigger, gName)
+                 .UsingJobData(map)
                  .UsingJobData("cron", cron)
                  .WithCronSchedule(cron)
                 .Build();
@@ -187,11 +188,12 @@ namespace TikTokHelper.V2.V2Common
             var jobDetail = JobBuilder.Create<VideUploadJob>()
             .WithIdentity(name, gName).Build();
 
-            IJobDataMap map = new JobDataMap();
+            JobDataMap map = new JobDataMap();
             map.Add("taskInfo", taskInfo);
 
             var jobTrigger = TriggerBuilder.Create()
                 .WithIdentity(tigger, gName)
+                 .UsingJobData(map)
                  .UsingJobData("cron", cron)
                  .WithCronSchedule(cron)
                 .Build();
