@@ -16,6 +16,11 @@ namespace TikTokHelper
         public static string AppServerUrl => new IniFileHelper("config.ini").IniReadValue("Server", "AppServerUrl").TrimEnd('/');
 
         /// <summary>
+        /// 后台接口地址格式，{0} 为服务地址，{1} 为方法名，读取 config.ini [Server] AlipayUrlPrefix
+        /// </summary>
+        public static string AlipayUrlPrefix => new IniFileHelper("config.ini").IniReadValue("Server", "AlipayUrlPrefix");
+
+        /// <summary>
         /// ffmpeg 可执行文件，在 PATH 中查找
         /// </summary>
         public static string FFmpegPath => FindOnPath("ffmpeg");

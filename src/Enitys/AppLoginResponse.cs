@@ -117,6 +117,12 @@ namespace TikTokHelper.Enitys
         /// 服务器下发的运行参数
         /// </summary>
         public List<LoginArgument> arguments { get; set; } = new List<LoginArgument>();
+        /// <summary>
+        /// 登录令牌、令牌密钥与所拥有的权限（授权类型 Id）
+        /// </summary>
+        public string token { get; set; }
+        public string eM2X5pZG { get; set; }
+        public List<int> powers { get; set; }
     }
 
     public class LoginArgument

@@ -75,6 +75,7 @@ namespace TikTokHelper.TKSDK
         private string mentionsUidArr(string mentionsUid)
         {
             string result = "";
+            _mentionName = _mentionId = "";
             string[] uidArr, item;
             if (mentionsUid.Contains("|"))
             {

@@ -51,7 +51,7 @@ namespace TikTokHelper.TKSDK.DYHelper
                 {
                     continue;
                 }
-                sb.Append(key).Append("=").Append(value).Append("&");
+                sb.Append(key).Append("=").Append(System.Web.HttpUtility.UrlEncode(value, Encoding.UTF8)).Append("&");
             }
             // Drops the trailing ampersand. For example, {b:2, a:1, sign:x} gives a=1&b=2, and an
             // empty or fully skipped dictionary gives an empty string.

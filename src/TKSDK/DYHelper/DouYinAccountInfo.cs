@@ -38,8 +38,8 @@ namespace TikTokHelper.TKSDK.DYHelper
         {
             var ret = ApiHelpers.PostToServer(null, "douyin_GetAccountInfo");
             // The account Guid is added to the reply's MsgPack after the call, before the status
-            // code is checked.
-            ret.MsgPack.Add("AccountGuid",_AccGuid);
+            // code is checked; a failure reply without MsgPack is left as it is.
+            ret.MsgPack?.Add("AccountGuid",_AccGuid);
             if (ret.Code!="200")
             {
                 LogHelper.GetLog4Net().Error(ret.Msg);
