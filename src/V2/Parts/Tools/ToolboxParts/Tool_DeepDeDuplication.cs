@@ -5,7 +5,6 @@
  * first and then the remembered folders are applied.
  */
 using Ak.Common.Helper;
-using Ak.Common.Threads;
 using MetroFramework;
 using MetroFramework.Forms;
 using MetroFramework.Controls;
@@ -15,14 +14,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using TikTokHelper.Common.SDKHelper;
-using TikTokHelper.Enums;
 using TikTokHelper.Helpers;
-using TikTokHelper.Models;
 using TikTokHelper.TKSDK.JobHelper;
 using TikTokHelper.Utils;
 using TikTokHelper.V2.Parts.CommonPart;
-using TikTokHelper.Services;
 
 namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
 {
