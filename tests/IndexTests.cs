@@ -16,16 +16,21 @@ namespace TikTokHelper.Tests
         {
             var index = new Index();
             string[] tabs = null;
-            Control first = null;
+            Control first = null, tool = null;
             var shown = Ui.Run(() =>
             {
                 index.Show();
                 var pages = Ui.Find<TabControl>(index, "materialTabControl1").TabPages.Cast<TabPage>().ToArray();
                 tabs = pages.Select(t => t.Text).ToArray();
                 first = pages[0].Controls[0];
+                // the toolbox tab shows the clicked tool beside its menu
+                var menu = Ui.Find<V2.Parts.Tools.ToolboxParts.ToolboxMenu>(index, "toolboxMenu");
+                menu.ToolboxMenuItems.Single(i => i.ItemKey == "Tool_FormatConversion").ItemClick();
+                tool = Ui.Find<Panel>(index, "toolboxContent").Controls.Cast<Control>().Single();
             }, () => index.IsDisposed);
-            Assert.Equal(new[] { "账号管理", "作品分析", "作品评论", "任务管理", "数据统计", "系统设置" }, tabs);
+            Assert.Equal(new[] { "账号管理", "作品分析", "作品评论", "任务管理", "数据统计", "工具箱", "系统设置" }, tabs);
             Assert.IsType<Page_Account>(first);
+            Assert.IsType<V2.Parts.Tools.ToolboxParts.Tool_FormatConversion>(tool);
             var scheduler = StdSchedulerFactory.GetDefaultScheduler().GetAwaiter().GetResult();
             Assert.True(scheduler.IsStarted);
             Assert.Single(scheduler.GetTriggersOfJob(new JobKey("JobTest")).GetAwaiter().GetResult());

@@ -95,12 +95,12 @@ namespace MaterialSkin.Controls
     public partial class MaterialLabel : Label { }
     public partial class MaterialButton : Button
     {
-        public enum MaterialButtonType { Text, Outlined, Contained }
+        public enum MaterialButtonType { Text, Outlined, Contained, ImageButton }
         public MaterialButtonType Type { get; set; } = MaterialButtonType.Contained;
         public MaterialButtonDensity Density { get; set; }
         public bool HighEmphasis { get; set; } = true;
         public bool UseAccentColor { get; set; }
-        public bool NoAccentTextColor { get; set; }
+        public System.Drawing.Color NoAccentTextColor { get; set; }
         public bool DrawShadows { get; set; }
         public int Depth { get; set; }
     }
@@ -217,5 +217,29 @@ namespace MaterialSkin.Controls
             timer.Tick += (s, e) => { timer.Dispose(); owner.Controls.Remove(this); Dispose(); };
             timer.Start();
         }
+    }
+}
+
+namespace MaterialSkin.Controls
+{
+    public partial class MaterialButton
+    {
+        /// <summary>Back colour used when UseCustomBackColor is set.</summary>
+        public Color ButtonColor { get => BackColor; set => BackColor = value; }
+        public bool UseCustomBackColor { get; set; }
+    }
+
+    /// <summary>A 0-100 slider.</summary>
+    public partial class MaterialSlider : TrackBar
+    {
+        public MaterialSlider() { Maximum = 100; TickStyle = TickStyle.None; }
+        public int Depth { get; set; }
+        public MouseState MouseState { get; set; }
+    }
+
+    public partial class MaterialProgressBar : ProgressBar
+    {
+        public int Depth { get; set; }
+        public MouseState MouseState { get; set; }
     }
 }

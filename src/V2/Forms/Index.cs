@@ -28,6 +28,7 @@ using TikTokHelper.V2.Parts.Posts;
 using TikTokHelper.V2.Parts.SysConfig;
 using TikTokHelper.V2.Parts.Dashboard;
 using TikTokHelper.V2.Parts.AutoTask;
+using TikTokHelper.V2.Parts.Tools.ToolboxParts;
 using TikTokHelper.V2.Parts.Upgrades;
 using TikTokHelper.V2.Runtimes;
 using XFramework.Controls;
@@ -170,6 +171,50 @@ namespace TikTokHelper.V2.Forms
                 tab = new System.Windows.Forms.TabPage(AppConfig.TabName05) { Name = "TabName05", Padding = new System.Windows.Forms.Padding(0) };
                 tabPages.TabPages.Add(tab);
                 tab.Controls.Add(new Analysis());
+            }
+            #endregion
+
+            #region 工具箱
+            {
+                tab = new System.Windows.Forms.TabPage(AppConfig.TabName09) { Name = "TabName09", Padding = new System.Windows.Forms.Padding(0) };
+                tabPages.TabPages.Add(tab);
+                var toolPanel = new System.Windows.Forms.Panel { Name = "toolboxContent", Dock = System.Windows.Forms.DockStyle.Fill };
+                var toolboxMenu = new ToolboxMenu { Name = "toolboxMenu", Dock = System.Windows.Forms.DockStyle.Left, Width = 220 };
+                tab.Controls.Add(toolPanel);
+                tab.Controls.Add(toolboxMenu);
+                // 按类型名创建工具（打开过的保留），尚未编入程序的工具点击后不显示；取色器是全屏窗体，取到的颜色显示在右侧
+                var tools = new[] { "Tool_BgMusic|自动加背景音乐", "Tool_ChangeHighDefinition|改善画质", "Tool_FormatConversion|视频格式转换", "ColorPicker|屏幕取色",
+                    "Tool_DeepDeDuplication|深度去重", "Tool_VideoRepair|字幕添加与提取", "Tool_WatermarkRemoval|去除水印", "Tool_AliTTS|阿里云语音合成" };
+                var opened = new System.Collections.Generic.Dictionary<string, System.Windows.Forms.Control>();
+                foreach (var tool in tools)
+                {
+                    var item = new ToolboxMenuItem { ItemKey = tool.Split('|')[0], ItemText = tool.Split('|')[1], Width = 200 };
+                    item.ItemClick = () =>
+                    {
+                        var type = typeof(ToolboxMenu).Assembly.GetType(typeof(ToolboxMenu).Namespace + "." + item.ItemKey);
+                        System.Windows.Forms.Control control;
+                        if (type == typeof(ColorPicker))
+                        {
+                            using (var picker = new ColorPicker())
+                            {
+                                if (picker.ShowDialog(this) != DialogResult.OK || !picker.Color.HasValue) return;
+                                var c = picker.Color.Value;
+                                control = new System.Windows.Forms.Label { Name = "pickedColor", Dock = System.Windows.Forms.DockStyle.Top, BackColor = c, Text = $"#{c.R:X2}{c.G:X2}{c.B:X2}" };
+                            }
+                        }
+                        else if (!opened.TryGetValue(item.ItemKey, out control))
+                        {
+                            if (type == null) return;
+                            control = (System.Windows.Forms.Control)Activator.CreateInstance(type);
+                            control.Dock = System.Windows.Forms.DockStyle.Fill;
+                            opened[item.ItemKey] = control;
+                        }
+                        toolboxMenu.ToolboxMenuItems.ForEach(m => m.IsSelected = m == item);
+                        toolPanel.Controls.Clear();
+                        toolPanel.Controls.Add(control);
+                    };
+                    toolboxMenu.AddMenuItem(item);
+                }
             }
             #endregion
 

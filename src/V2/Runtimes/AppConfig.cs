@@ -17,6 +17,7 @@ namespace TikTokHelper.V2.Runtimes
         public static string TabName06 { get; set; } = "升级管理";
         public static string TabName07 { get; set; } = "作品评论";
         public static string TabName08 { get; set; } = "系统设置";
+        public static string TabName09 { get; set; } = "工具箱";
 
         /// <summary>
         /// 登录用户的角色编码

@@ -22,15 +22,12 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using TikTokHelper.Common.SDKHelper;
 using TikTokHelper.Enums;
 using TikTokHelper.Helpers;
-using TikTokHelper.Models;
 using TikTokHelper.TKSDK.JobHelper;
 using TikTokHelper.Utils;
 using TikTokHelper.V2.Parts.CommonPart;
 using System.IO;
-using TikTokHelper.Services;
 
 namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
 {
@@ -144,7 +141,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
         private string GetMusicFile(bool workMode = true)
         {
             // With a single entry, an .mp3 path is returned unchanged; any other entry is treated
-            // as a folder, and the name from Tools.GetMusicFile is appended after a backslash.
+            // as a folder, and the name from Tools.GetMusicFile is appended to it.
             if (folderSelect_bgm.SelectePath.Contains("|") == false)
             {
                 if (folderSelect_bgm.SelectePath.ToFileInfo().Extension.ToLower().Contains(".mp3"))
@@ -154,7 +151,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
                 }
                 else
                 {
-                    return folderSelect_bgm.SelectePath + "\\" + Tools.GetMusicFile(folderSelect_bgm.SelectePath);
+                    return Path.Combine(folderSelect_bgm.SelectePath, Tools.GetMusicFile(folderSelect_bgm.SelectePath));
                 }
             }
 
@@ -169,7 +166,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
             }
             else
             {
-                return newBgm + "\\" + Tools.GetMusicFile(newBgm);
+                return Path.Combine(newBgm, Tools.GetMusicFile(newBgm));
             }
         }
 
@@ -422,8 +419,8 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
         {
             // The output path is the output folder plus a 32-hex-digit GUID ("N" format) placed
             // before the file name, so clip.mp4 becomes <guid>clip.mp4 and runs do not overwrite
-            // each other. The input is rebuilt from the source folder and that file name, and the
-            // new path is returned unless a stop was flagged.
+            // each other. The input is the file the music step wrote, and the new path is returned
+            // unless a stop was flagged.
             if (this.isStop == true)
             {
                 this.StopWork();
@@ -432,7 +429,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
 
             string fileName = workPath.ToFileInfo().Name;
 
-            string realSourcePath = this.folderSelect_Source.SelectePath + @"\" + fileName;
+            string realSourcePath = workPath;
             workPath = this.folderSelect_OutPut.SelectePath + @"\" + Guid.NewGuid().ToString("N") + fileName;
 
             string workStatus;
@@ -452,7 +449,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
         //修改背景音乐大小
         private string ChangeBgmVol(string workPath)
         {
-            // Uses the same GUID naming and source-folder input as ChangeSourceVol, with a track
+            // Uses the same GUID naming as ChangeSourceVol and the source-folder input, with a track
             // resolved again through GetMusicFile and the bgmVol value passed as text.
             if (this.isStop == true)
             {

@@ -20,14 +20,11 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using TikTokHelper.Common.SDKHelper;
 using TikTokHelper.Enums;
 using TikTokHelper.Helpers;
-using TikTokHelper.Models;
 using TikTokHelper.TKSDK.JobHelper;
 using TikTokHelper.Utils;
 using TikTokHelper.V2.Parts.CommonPart;
-using TikTokHelper.Services;
 
 namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
 {
@@ -314,7 +311,8 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
         //锐性
         private string VideoSharpening(string workPath)
         {
-            // Same naming and result rule as To60Fps, using FFmpegHelper.Sharpen.
+            // Same naming and result rule as To60Fps, using FFmpegHelper.Sharpen on the previous
+            // pass's output.
             if (this.isStop == true)
             {
                 this.StopWork();
@@ -323,7 +321,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
 
             string fileName = workPath.ToFileInfo().Name;
 
-            string realSourcePath = this.folderSelect_Source.SelectePath + @"\" + fileName;
+            string realSourcePath = workPath;
             workPath = this.folderSelect_OutPut.SelectePath + @"\" + Guid.NewGuid().ToString("N") + fileName;
 
             string workStatus;
@@ -353,7 +351,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
 
             string fileName = workPath.ToFileInfo().Name;
 
-            string realSourcePath = this.folderSelect_Source.SelectePath + @"\" + fileName;
+            string realSourcePath = workPath;
             workPath = this.folderSelect_OutPut.SelectePath + @"\" + Guid.NewGuid().ToString("N") + fileName;
 
             string workStatus;

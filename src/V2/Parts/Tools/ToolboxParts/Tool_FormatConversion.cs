@@ -22,14 +22,11 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using TikTokHelper.Common.SDKHelper;
 using TikTokHelper.Enums;
 using TikTokHelper.Helpers;
-using TikTokHelper.Models;
 using TikTokHelper.TKSDK.JobHelper;
 using TikTokHelper.Utils;
 using TikTokHelper.V2.Parts.CommonPart;
-using TikTokHelper.Services;
 
 namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
 {
@@ -326,9 +323,9 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
             string fileName = workPath.ToFileInfo().Name;
 
             // The input is the same-named file in the source folder, and the output is the output
-            // folder plus a GUID ("N" format) placed before that file name.
+            // folder plus a GUID ("N" format) placed before that file name, given the .mp4 extension.
             string realSourcePath = this.folderSelect_Source.SelectePath + @"\" + fileName;
-            workPath = this.folderSelect_OutPut.SelectePath + @"\" + Guid.NewGuid().ToString("N") + fileName;
+            workPath = this.folderSelect_OutPut.SelectePath + @"\" + Guid.NewGuid().ToString("N") + System.IO.Path.ChangeExtension(fileName, ".mp4");
 
             workStatus = FFmpegHelper.MovToMp4(realSourcePath, workPath);
 
@@ -339,9 +336,9 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
             }
 
 
-            // Gives "" when the output file is missing or the helper returned true, and the new
+            // Gives "" when the output file is missing or the helper returned false, and the new
             // path otherwise.
-            return workPath.ToFileInfo().Exists == false || workStatus == true ? "" : workPath;
+            return workPath.ToFileInfo().Exists == false || workStatus == false ? "" : workPath;
         }
 
         //调整分辨率大小
@@ -370,9 +367,9 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
                 return "";
             }
 
-            // Gives "" when the output file is missing or the helper returned true, and the new
+            // Gives "" when the output file is missing or the helper returned false, and the new
             // path otherwise.
-            return workPath.ToFileInfo().Exists == false || workStatus == true ? "" : workPath;
+            return workPath.ToFileInfo().Exists == false || workStatus == false ? "" : workPath;
         }
 
         //视频压缩
@@ -400,7 +397,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
                 return "";
             }
 
-            return workPath.ToFileInfo().Exists == false || workStatus == true ? "" : workPath;
+            return workPath.ToFileInfo().Exists == false || workStatus == false ? "" : workPath;
         }
 
         //停止工作

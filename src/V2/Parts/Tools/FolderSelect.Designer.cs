@@ -1,0 +1,65 @@
+namespace TikTokHelper.V2.Parts.Tools
+{
+    partial class FolderSelect
+    {
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        private MaterialSkin.Controls.MaterialTextBox2 txtFolder;
+        private MaterialSkin.Controls.MaterialButton btnSelect;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+            this.txtFolder = new MaterialSkin.Controls.MaterialTextBox2();
+            this.btnSelect = new MaterialSkin.Controls.MaterialButton();
+            this.tableLayoutPanel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // tableLayoutPanel1
+            // 
+            this.tableLayoutPanel1.ColumnCount = 2;
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 90F));
+            this.tableLayoutPanel1.Controls.Add(this.txtFolder, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.btnSelect, 1, 0);
+            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.tableLayoutPanel1.RowCount = 1;
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(400, 40);
+            // 
+            // txtFolder
+            // 
+            this.txtFolder.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtFolder.Hint = "请选择目录";
+            this.txtFolder.Name = "txtFolder";
+            this.txtFolder.TextChanged += new System.EventHandler(this.txtFolder_TextChanged);
+            // 
+            // btnSelect
+            // 
+            this.btnSelect.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btnSelect.Name = "btnSelect";
+            this.btnSelect.Text = "选择";
+            this.btnSelect.Click += new System.EventHandler(this.btnSelect_Click);
+            // 
+            // FolderSelect
+            // 
+            this.Controls.Add(this.tableLayoutPanel1);
+            this.Name = "FolderSelect";
+            this.Size = new System.Drawing.Size(400, 40);
+            this.tableLayoutPanel1.ResumeLayout(false);
+            this.tableLayoutPanel1.PerformLayout();
+            this.ResumeLayout(false);
+        }
+    }
+}
