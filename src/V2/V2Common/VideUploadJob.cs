@@ -20,6 +20,21 @@ namespace TikTokHelper.V2.V2Common
                 taskInfo.LastExecuteTime = DateTime.Now;
                 taskInfo.NextExecuteTime = context.NextFireTimeUtc?.LocalDateTime;
                 Log.LogWriter.WriteLog($"任务 {taskInfo.Id} {taskInfo.Name} 开始上传：{taskInfo.VideoPath}");
+                var upload = new TKSDK.DouYinVideoUpload
+                {
+                    douYinUid = taskInfo.TaskAccount,
+                    video_DefaultDir = taskInfo.VideoPath,
+                    textTag = taskInfo.VideoTopic,
+                    challengeId = taskInfo.ChanllengeId,
+                    poiId = taskInfo.PoiId,
+                    poiName = taskInfo.PoiName,
+                    videoLink = taskInfo.VideoLink,
+                    anchorType = taskInfo.VideoLinkType,
+                    mentions = taskInfo.AtData,
+                };
+                // 平台类型 0 为抖音，其他为快手
+                var ok = taskInfo.PlatformType == 0 ? upload.DouYinUpload(out string uploadMsg) : upload.KuaiShouUpload(out uploadMsg);
+                Log.LogWriter.WriteLog($"任务 {taskInfo.Id} 上传{(ok ? "成功" : "失败")}：{uploadMsg}");
             }
             return Task.CompletedTask;
         }
