@@ -19,7 +19,6 @@ using System.Net;
 using System.Runtime.Remoting.Contexts;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
-using TikTokHelper.AliOSS;
 using TikTokHelper.Enitys;
 using TikTokHelper.Tools;
 using static TikTokHelper.Tools.ClsWindowsAPI;

@@ -63,6 +63,26 @@ namespace TikTokHelper.CEF
             _source.TrySetResult(_cookies);
         }
 
+        /// <summary>
+        /// 遍历全部cookie
+        /// </summary>
+        public Task<List<Cookie>> VisitAllCookiesAsync(ICookieManager cookieManager)
+        {
+            if (!cookieManager.VisitAllCookies(this))
+                _source.TrySetResult(_cookies);
+            return Task;
+        }
+
+        /// <summary>
+        /// 遍历网址的cookie
+        /// </summary>
+        public Task<List<Cookie>> GetCookiesCollectionAsync(ICookieManager cookieManager, string url)
+        {
+            if (!cookieManager.VisitUrlCookies(url, true, this))
+                _source.TrySetResult(_cookies);
+            return Task;
+        }
+
         public CookieCollector()
         {
             _source = new TaskCompletionSource<List<Cookie>>();

@@ -16,7 +16,7 @@ namespace TikTokHelper.Enitys
     /// <summary>
     /// 抖音账户扩展信息
     /// </summary>
-    public class DouYinAccountExtend : DouYinAccount
+    public partial class DouYinAccountExtend : DouYinAccount
     {
         /// <summary>
         /// 需要授权存储的Cookies

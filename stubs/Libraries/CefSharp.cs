@@ -3,7 +3,12 @@
 // it and keeps the cookies set through its request context's cookie manager; it renders nothing.
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Linq;
+using System.Net;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace CefSharp
@@ -98,12 +103,160 @@ namespace CefSharp
         public ICookieManager GetCookieManager(ICompletionCallback callback) { callback?.OnComplete(); return manager; }
     }
 
-    public interface IRequestHandler { }
+    public interface IRequestHandler
+    {
+        bool OnBeforeBrowse(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, IRequest request, bool userGesture, bool isRedirect);
+        bool OnCertificateError(IWebBrowser chromiumWebBrowser, IBrowser browser, CefErrorCode errorCode, string requestUrl, ISslInfo sslInfo, IRequestCallback callback);
+        bool OnOpenUrlFromTab(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, string targetUrl, WindowOpenDisposition targetDisposition, bool userGesture);
+        void OnRenderProcessTerminated(IWebBrowser chromiumWebBrowser, IBrowser browser, CefTerminationStatus status);
+        void OnRenderViewReady(IWebBrowser chromiumWebBrowser, IBrowser browser);
+        bool OnSelectClientCertificate(IWebBrowser chromiumWebBrowser, IBrowser browser, bool isProxy, string host, int port, X509Certificate2Collection certificates, ISelectClientCertificateCallback callback);
+        void OnDocumentAvailableInMainFrame(IWebBrowser chromiumWebBrowser, IBrowser browser);
+        IResourceRequestHandler GetResourceRequestHandler(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, IRequest request, bool isNavigation, bool isDownload, string requestInitiator, ref bool disableDefaultHandling);
+        bool GetAuthCredentials(IWebBrowser chromiumWebBrowser, IBrowser browser, string originUrl, bool isProxy, string host, int port, string realm, string scheme, IAuthCallback callback);
+    }
+
+    public interface IResourceRequestHandler
+    {
+        CefReturnValue OnBeforeResourceLoad(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, IRequest request, IRequestCallback callback);
+    }
+
+    public enum CefReturnValue { Continue = 1 }
+    public enum CefErrorCode { }
+    public enum CefTerminationStatus { }
+    public enum WindowOpenDisposition { }
+    public enum ReferrerPolicy { Default }
+    public enum CefFileDialogMode { }
+    public enum KeyType { RawKeyDown }
+    [Flags] public enum CefEventFlags { }
+    /// <summary>Menu command ids (the program casts its own numbers to it).</summary>
+    public enum CefMenuCommand { }
+
+    public interface ISslInfo { }
+    public interface IRequestCallback { }
+    public interface ISelectClientCertificateCallback { }
+    public interface IAuthCallback { }
+    public interface IPopupFeatures { }
+    public interface IWindowInfo { }
+    public interface IBrowserSettings { }
+    public interface IContextMenuParams { }
+    public interface IRunContextMenuCallback { }
+    public interface IBrowserHost : IDisposable { }
+
+    public interface IBrowser
+    {
+        bool IsDisposed { get; }
+        void Reload();
+        IBrowserHost GetHost();
+    }
+
+    public interface IFrame
+    {
+        string Url { get; }
+    }
+
+    public interface IPostDataElement
+    {
+        byte[] Bytes { get; }
+    }
+
+    public interface IPostData
+    {
+        IList<IPostDataElement> Elements { get; }
+        bool RemoveElement(IPostDataElement element);
+        bool AddData(byte[] bytes);
+    }
+
+    public interface IRequest
+    {
+        string Url { get; }
+        string Method { get; }
+        NameValueCollection Headers { get; set; }
+        IPostData PostData { get; }
+        void SetReferrer(string referrerUrl, ReferrerPolicy policy);
+        void SetHeaderByName(string name, string value, bool overwrite);
+    }
+
+    public interface IFileDialogCallback
+    {
+        void Continue(List<string> filePaths);
+    }
+
+    public interface IDialogHandler
+    {
+        bool OnFileDialog(IWebBrowser chromiumWebBrowser, IBrowser browser, CefFileDialogMode mode, string title, string defaultFilePath, List<string> acceptFilters, IFileDialogCallback callback);
+    }
+
+    public interface IKeyboardHandler
+    {
+        bool OnKeyEvent(IWebBrowser chromiumWebBrowser, IBrowser browser, KeyType type, int windowsKeyCode, int nativeKeyCode, CefEventFlags modifiers, bool isSystemKey);
+        bool OnPreKeyEvent(IWebBrowser chromiumWebBrowser, IBrowser browser, KeyType type, int windowsKeyCode, int nativeKeyCode, CefEventFlags modifiers, bool isSystemKey, ref bool isKeyboardShortcut);
+    }
+
+    public interface ILifeSpanHandler
+    {
+        bool DoClose(IWebBrowser chromiumWebBrowser, IBrowser browser);
+        void OnAfterCreated(IWebBrowser chromiumWebBrowser, IBrowser browser);
+        void OnBeforeClose(IWebBrowser chromiumWebBrowser, IBrowser browser);
+        bool OnBeforePopup(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, string targetUrl, string targetFrameName, WindowOpenDisposition targetDisposition, bool userGesture, IPopupFeatures popupFeatures, IWindowInfo windowInfo, IBrowserSettings browserSettings, ref bool noJavascriptAccess, out IWebBrowser newBrowser);
+    }
+
+    public interface IMenuModel
+    {
+        bool Clear();
+        bool Remove(CefMenuCommand commandId);
+        bool RemoveAt(int index);
+        bool AddItem(CefMenuCommand commandId, string label);
+    }
+
+    public interface IContextMenuHandler
+    {
+        void OnBeforeContextMenu(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, IContextMenuParams parameters, IMenuModel model);
+        bool OnContextMenuCommand(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, IContextMenuParams parameters, CefMenuCommand commandId, CefEventFlags eventFlags);
+        void OnContextMenuDismissed(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame);
+        bool RunContextMenu(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, IContextMenuParams parameters, IMenuModel model, IRunContextMenuCallback callback);
+    }
+
+    public partial class DownloadItem
+    {
+        public string SuggestedFileName { get; set; }
+        public bool IsInProgress { get; set; }
+        public bool IsCancelled { get; set; }
+    }
+
+    public interface IBeforeDownloadCallback : IDisposable
+    {
+        bool IsDisposed { get; }
+        void Continue(string downloadPath, bool showDialog);
+    }
+
+    public interface IDownloadItemCallback : IDisposable
+    {
+        bool IsDisposed { get; }
+        void Cancel();
+    }
+
+    public interface IDownloadHandler
+    {
+        bool CanDownload(IWebBrowser chromiumWebBrowser, IBrowser browser, string url, string requestMethod);
+        void OnBeforeDownload(IWebBrowser chromiumWebBrowser, IBrowser browser, DownloadItem downloadItem, IBeforeDownloadCallback callback);
+        void OnDownloadUpdated(IWebBrowser chromiumWebBrowser, IBrowser browser, DownloadItem downloadItem, IDownloadItemCallback callback);
+    }
 
     public interface IWebBrowser
     {
         string Address { get; }
         void Load(string url);
+    }
+
+    public static partial class WebBrowserExtensions
+    {
+        /// <summary>The main frame's source: the stand-in renders nothing, so it is read from the address itself (http or file).</summary>
+        public static Task<string> GetSourceAsync(this IWebBrowser browser)
+        {
+            var address = new Uri(browser.Address);
+            return Task.Run(() => { using (var client = new WebClient { Encoding = Encoding.UTF8 }) return client.DownloadString(address); });
+        }
     }
 
     public partial class LoadingStateChangedEventArgs : EventArgs
@@ -134,8 +287,37 @@ namespace CefSharp
 
 namespace CefSharp.Handler
 {
-    /// <summary>Base request handler; the stand-in browser makes no requests, so nothing is called.</summary>
-    public partial class RequestHandler : IRequestHandler { }
+    /// <summary>Base request handler: every callback keeps CEF's default (the stand-in browser makes no requests itself).</summary>
+    public partial class RequestHandler : IRequestHandler
+    {
+        protected virtual bool OnBeforeBrowse(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, IRequest request, bool userGesture, bool isRedirect) => false;
+        protected virtual bool OnCertificateError(IWebBrowser chromiumWebBrowser, IBrowser browser, CefErrorCode errorCode, string requestUrl, ISslInfo sslInfo, IRequestCallback callback) => false;
+        protected virtual bool OnOpenUrlFromTab(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, string targetUrl, WindowOpenDisposition targetDisposition, bool userGesture) => false;
+        protected virtual void OnRenderProcessTerminated(IWebBrowser chromiumWebBrowser, IBrowser browser, CefTerminationStatus status) { }
+        protected virtual void OnRenderViewReady(IWebBrowser chromiumWebBrowser, IBrowser browser) { }
+        protected virtual bool OnSelectClientCertificate(IWebBrowser chromiumWebBrowser, IBrowser browser, bool isProxy, string host, int port, X509Certificate2Collection certificates, ISelectClientCertificateCallback callback) => false;
+        protected virtual void OnDocumentAvailableInMainFrame(IWebBrowser chromiumWebBrowser, IBrowser browser) { }
+        protected virtual IResourceRequestHandler GetResourceRequestHandler(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, IRequest request, bool isNavigation, bool isDownload, string requestInitiator, ref bool disableDefaultHandling) => null;
+        protected virtual bool GetAuthCredentials(IWebBrowser chromiumWebBrowser, IBrowser browser, string originUrl, bool isProxy, string host, int port, string realm, string scheme, IAuthCallback callback) => false;
+
+        bool IRequestHandler.OnBeforeBrowse(IWebBrowser w, IBrowser b, IFrame f, IRequest r, bool g, bool d) => OnBeforeBrowse(w, b, f, r, g, d);
+        bool IRequestHandler.OnCertificateError(IWebBrowser w, IBrowser b, CefErrorCode e, string u, ISslInfo i, IRequestCallback c) => OnCertificateError(w, b, e, u, i, c);
+        bool IRequestHandler.OnOpenUrlFromTab(IWebBrowser w, IBrowser b, IFrame f, string u, WindowOpenDisposition d, bool g) => OnOpenUrlFromTab(w, b, f, u, d, g);
+        void IRequestHandler.OnRenderProcessTerminated(IWebBrowser w, IBrowser b, CefTerminationStatus s) => OnRenderProcessTerminated(w, b, s);
+        void IRequestHandler.OnRenderViewReady(IWebBrowser w, IBrowser b) => OnRenderViewReady(w, b);
+        bool IRequestHandler.OnSelectClientCertificate(IWebBrowser w, IBrowser b, bool p, string h, int port, X509Certificate2Collection c, ISelectClientCertificateCallback cb) => OnSelectClientCertificate(w, b, p, h, port, c, cb);
+        void IRequestHandler.OnDocumentAvailableInMainFrame(IWebBrowser w, IBrowser b) => OnDocumentAvailableInMainFrame(w, b);
+        IResourceRequestHandler IRequestHandler.GetResourceRequestHandler(IWebBrowser w, IBrowser b, IFrame f, IRequest r, bool n, bool d, string i, ref bool x) => GetResourceRequestHandler(w, b, f, r, n, d, i, ref x);
+        bool IRequestHandler.GetAuthCredentials(IWebBrowser w, IBrowser b, string o, bool p, string h, int port, string r, string s, IAuthCallback c) => GetAuthCredentials(w, b, o, p, h, port, r, s, c);
+    }
+
+    /// <summary>Base resource handler: lets every request continue unchanged.</summary>
+    public partial class ResourceRequestHandler : IResourceRequestHandler
+    {
+        protected virtual CefReturnValue OnBeforeResourceLoad(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, IRequest request, IRequestCallback callback) => CefReturnValue.Continue;
+
+        CefReturnValue IResourceRequestHandler.OnBeforeResourceLoad(IWebBrowser w, IBrowser b, IFrame f, IRequest r, IRequestCallback c) => OnBeforeResourceLoad(w, b, f, r, c);
+    }
 }
 
 namespace CefSharp.WinForms
