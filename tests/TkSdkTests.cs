@@ -152,5 +152,28 @@ namespace TikTokHelper.Tests
                 LoginUserData.LoginUser = null;
             }
         }
+
+        [Fact]
+        public void ControlsHelperFindsNestedControlsAndSetsButtonsFromAnyThread()
+        {
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var panel = new System.Windows.Forms.Panel();
+                var inner = new System.Windows.Forms.Button { Name = "inner" };
+                panel.Controls.Add(inner);
+                form.Controls.Add(panel);
+                form.Controls.Add(new System.Windows.Forms.Button { Name = "outer" });
+                form.Show();
+                var names = new List<string>();
+                ControlsHelper.FindCtl<System.Windows.Forms.Button>(form, b => names.Add(b.Name));
+                Assert.Equal(new[] { "inner", "outer" }, names.OrderBy(n => n));
+                Assert.Same(panel, ControlsHelper.FindCtlNotFound<System.Windows.Forms.Panel>(form));
+                System.Threading.Tasks.Task.Run(() => ControlsHelper.SetButtonStatus(inner, false)).Wait();
+                Assert.True(Ui.Pump(() => inner.Text == "请稍后" && !inner.Enabled, 3000));
+                ControlsHelper.SetButtonStatus(inner, true);
+                Assert.Equal("开始", inner.Text);
+                Assert.True(inner.Enabled);
+            }
+        }
     }
 }
