@@ -17,7 +17,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using TikTokHelper.MyForms.UC;
-using TikTokHelper.TKSDK.FFmpeg;
 using TikTokHelper.TKSDK.JobHelper;
 using TikTokHelper.TKSDK.UCData;
 using TikTokHelper.Utils;

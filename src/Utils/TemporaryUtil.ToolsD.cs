@@ -1,0 +1,56 @@
+/*
+ * 临时批处理：为每一项建立上下文，界面线程取数据，队列中处理，界面线程更新进度和状态。
+ */
+using System;
+using System.Threading;
+using TikTokHelper.TKSDK.JobHelper;
+
+namespace TikTokHelper.Utils
+{
+    public static partial class TemporaryUtil
+    {
+        /// <summary>
+        /// 批处理
+        /// </summary>
+        /// <param name="uiTask">一项开始前（界面线程）：按 index 填写 Key/Value，返回 false 时跳过这一项（如已停止）</param>
+        /// <param name="work">队列中处理一项</param>
+        /// <param name="progress">一项处理完后（界面线程）</param>
+        /// <param name="status">一项开始处理时（界面线程）</param>
+        /// <param name="count">项数</param>
+        public static QueueManager TaskWork(Func<TaskContext, bool> uiTask, Action<TaskContext> work, Action<TaskContext> progress, Action<TaskContext> status, int count)
+        {
+            var ui = SynchronizationContext.Current;
+            Action<Action> post = a => { if (ui != null) ui.Post(_ => a(), null); else a(); };
+            Action<Action> send = a => { if (ui != null) ui.Send(_ => a(), null); else a(); };
+            var manager = new QueueManager(1);
+            manager.Start();
+            for (int i = 0; i < count; i++)
+            {
+                var ctx = new TaskContext { index = i };
+                manager.AddTask(() =>
+                {
+                    bool go = false;
+                    send(() => go = uiTask(ctx));
+                    if (!go) return;
+                    post(() => status(ctx));
+                    work(ctx);
+                }, done => post(() => progress(ctx)));
+            }
+            return manager;
+        }
+    }
+
+    /// <summary>
+    /// 批处理中一项的数据
+    /// </summary>
+    public partial class TaskContext
+    {
+        public string Key;
+        public long Value;
+        public int index;
+
+        public static implicit operator int(TaskContext ctx) => ctx.index;
+
+        public override string ToString() => (index + 1).ToString();
+    }
+}
