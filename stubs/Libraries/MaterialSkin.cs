@@ -241,5 +241,11 @@ namespace MaterialSkin.Controls
     {
         public int Depth { get; set; }
         public MouseState MouseState { get; set; }
+
+        /// <summary>Colour of the unfilled part (the bar's BackColor).</summary>
+        public Color CoverColor { get => BackColor; set => BackColor = value; }
+
+        /// <summary>Colour of the filled part (the bar's ForeColor).</summary>
+        public Color ProgressColor { get => ForeColor; set => ForeColor = value; }
     }
 }
