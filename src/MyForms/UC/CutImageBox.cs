@@ -20,7 +20,7 @@ namespace TikTokHelper.MyForms.UC
     /// rectangles, and a snapshot taken on mouse-down. Every drag step is measured against that
     /// snapshot, not against the previous step.
     /// </summary>
-    public class CutImageBox : PictureBox
+    public partial class CutImageBox : PictureBox
     {
         #region 私有字段
 

@@ -19,14 +19,10 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using TikTokHelper.MyForms.UC;
-using TikTokHelper.TKSDK.FFmpeg;
 using TikTokHelper.TKSDK.JobHelper;
 using TikTokHelper.TKSDK.UCData;
 using TikTokHelper.Utils;
 using TikTokHelper.V2.Parts.CommonPart;
-using TikTokHelper.V2.Parts.Community.HUB;
-using TikTokHelper.V2.UControls;
-using TikTokHelper.V2.UControls.AliyunAPI;
 
 namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
 {

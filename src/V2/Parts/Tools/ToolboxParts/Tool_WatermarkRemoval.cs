@@ -21,8 +21,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using TikTokHelper.MyForms.UC;
-using TikTokHelper.TikTokViews;
-using TikTokHelper.TKSDK.FFmpeg;
 using TikTokHelper.TKSDK.JobHelper;
 using TikTokHelper.TKSDK.UCData;
 using TikTokHelper.Utils;
@@ -42,9 +40,8 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
         string FontsFolder = Consts.FontsFolder;
 
         /// <summary>
-        /// GetDrawTextToCMD stores a drawtext filter fragment here, ChangeVideo saves it under
-        /// "DrawText" and tests it as a file path, and DeLogo joins it with the video's folder as a
-        /// file name.
+        /// GetDrawTextToCMD stores a drawtext filter fragment here, and ChangeVideo saves it under
+        /// "DrawText" and tests it as a file path.
         /// </summary>
         string DrawTextCommand = "";
         bool isStop = false;
@@ -274,6 +271,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
                     // Clearing mediaPic forces a new frame for the newly chosen video.
                     mediaPic = null;
                     souceMedia = openFileDialog.FileName;
+                    duration = FFmpegHelper.GetVideoDuration(souceMedia) * 1000;
                     CutPic();
                 }
             }
@@ -446,9 +444,9 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
             // The GUID suffix gives each call a distinct output name, even for the same source.
             var outpath = Path.Combine(Path.GetDirectoryName(workPath), Tools_Utils.GetOutputPathExt(Path.GetFileNameWithoutExtension(workPath) + "_" + Guid.NewGuid().ToString()));
 
-            // The input is the file named by DrawTextCommand in the video's folder; if it is
-            // missing or under 1024 bytes, "" is returned and FFmpeg is not run.
-            var FilePath = Path.Combine(Path.GetDirectoryName(workPath), DrawTextCommand);
+            // The input is the video itself; if it is missing or under 1024 bytes, "" is returned
+            // and FFmpeg is not run.
+            var FilePath = workPath;
 
             //检验文件大小
             if (!(File.Exists(FilePath) && new FileInfo(FilePath).Length >= 1024))
@@ -458,7 +456,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
             else
             {
                 //修改工作路径
-                workPath = Path.Combine(Path.GetDirectoryName(workPath), DrawTextCommand);
+                workPath = FilePath;
 
                 // An async lambda stored as an Action runs as async void: action() returns at its
                 // first await, so outpath is returned before FFmpeg finishes and the file may not
