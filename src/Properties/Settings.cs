@@ -1,5 +1,5 @@
 /*
- * 用户设置（保存在用户配置文件中）：阿里云语音识别的密钥与字幕样式。
+ * 用户设置（保存在用户配置文件中）：模板目录，阿里云语音识别的密钥与字幕样式。
  */
 using System.Configuration;
 
@@ -10,6 +10,12 @@ namespace TikTokHelper.Properties
         private static Settings defaultInstance = (Settings)Synchronized(new Settings());
 
         public static Settings Default => defaultInstance;
+
+        /// <summary>
+        /// 模板目录
+        /// </summary>
+        [UserScopedSetting, DefaultSettingValue("")]
+        public string TemplatePath { get => (string)this[nameof(TemplatePath)]; set => this[nameof(TemplatePath)] = value; }
 
         [UserScopedSetting, DefaultSettingValue("")]
         public string AliyunKeyId { get => (string)this[nameof(AliyunKeyId)]; set => this[nameof(AliyunKeyId)] = value; }

@@ -12,25 +12,26 @@ namespace TikTokHelper.Utils
         /// <summary>
         /// 批处理
         /// </summary>
-        /// <param name="uiTask">一项开始前（界面线程）：按 index 填写 Key/Value，返回 false 时跳过这一项（如已停止）</param>
+        /// <param name="uiTask">界面线程：按 index 填写 Key/Value，返回 false 时没有这一项（已取完或已停止）</param>
         /// <param name="work">队列中处理一项</param>
         /// <param name="progress">一项处理完后（界面线程）</param>
         /// <param name="status">一项开始处理时（界面线程）</param>
-        /// <param name="count">项数</param>
-        public static QueueManager TaskWork(Func<TaskContext, bool> uiTask, Action<TaskContext> work, Action<TaskContext> progress, Action<TaskContext> status, int count)
+        /// <param name="count">项数，每项开始前才取数据；isThreads 为 true 时为线程数，项先取到 uiTask 返回 false 为止</param>
+        public static QueueManager TaskWork(Func<TaskContext, bool> uiTask, Action<TaskContext> work, Action<TaskContext> progress, Action<TaskContext> status, int count, bool isThreads = false)
         {
             var ui = SynchronizationContext.Current;
             Action<Action> post = a => { if (ui != null) ui.Post(_ => a(), null); else a(); };
             Action<Action> send = a => { if (ui != null) ui.Send(_ => a(), null); else a(); };
-            var manager = new QueueManager(1);
+            var manager = new QueueManager(isThreads ? count : 1);
             manager.Start();
-            for (int i = 0; i < count; i++)
+            for (int i = 0; isThreads || i < count; i++)
             {
                 var ctx = new TaskContext { index = i };
+                if (isThreads && !uiTask(ctx)) break;
                 manager.AddTask(() =>
                 {
-                    bool go = false;
-                    send(() => go = uiTask(ctx));
+                    bool go = true;
+                    if (!isThreads) send(() => go = uiTask(ctx));
                     if (!go) return;
                     post(() => status(ctx));
                     work(ctx);
@@ -43,7 +44,7 @@ namespace TikTokHelper.Utils
     /// <summary>
     /// 批处理中一项的数据
     /// </summary>
-    public partial class TaskContext
+    public class TaskContext
     {
         public string Key;
         public long Value;
@@ -51,6 +52,6 @@ namespace TikTokHelper.Utils
 
         public static implicit operator int(TaskContext ctx) => ctx.index;
 
-        public override string ToString() => (index + 1).ToString();
+        public override string ToString() => Key ?? (index + 1).ToString();
     }
 }

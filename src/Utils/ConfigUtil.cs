@@ -28,7 +28,7 @@ namespace TikTokHelper.Utils
             /// <summary>
             /// 默认输出目录
             /// </summary>
-            public static string VideoOutputPath => Path.Combine(Application.StartupPath, "Output");
+            public static string VideoOutputPath => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Output");
         }
 
         public static partial class LogHelper
@@ -53,6 +53,14 @@ namespace TikTokHelper.Utils
         public static Color GetColor(this string html)
         {
             return ColorTranslator.FromHtml(html);
+        }
+
+        /// <summary>
+        /// Color 转 #RRGGBB
+        /// </summary>
+        public static string ToHexString(this Color color)
+        {
+            return $"#{color.R:X2}{color.G:X2}{color.B:X2}";
         }
     }
 }
