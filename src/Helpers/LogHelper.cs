@@ -3,7 +3,7 @@
  */
 namespace TikTokHelper.Helpers
 {
-    public static class LogHelper
+    public static partial class LogHelper
     {
         private static readonly Logger logger = new Logger();
 

@@ -218,6 +218,16 @@ namespace TikTokHelper.V2.Forms
             }
             #endregion
 
+            #region 热门模板
+            {
+                tab = new System.Windows.Forms.TabPage(AppConfig.TabName11) { Name = "TabName11", Padding = new System.Windows.Forms.Padding(0) };
+                tabPages.TabPages.Add(tab);
+                var hotTemplate = new TikTokHelper.V2.Parts.Video.VideoHotTemplate_Index();
+                hotTemplate.Dock = System.Windows.Forms.DockStyle.Fill;
+                tab.Controls.Add(hotTemplate);
+            }
+            #endregion
+
             #region 升级管理
             if (AppConfig.RoleCode == "supermanag")
             {

@@ -11,27 +11,19 @@ using System.Windows.Forms;
 using System.IO;
 using TikTokHelper.Helpers;
 using static TikTokHelper.Helpers.Utilities;
-using TikTokHelper.V2.Common.Enum;
-using MetroFramework.Components;
 using TikTokHelper.TKSDK;
 using Newtonsoft.Json;
 using System.Web;
-using AlibabaCloud.OpenApiClient.Models;
 using Newtonsoft.Json.Linq;
 using System.Drawing.Imaging;
 using TikTokHelper.V2.Common;
 using System.Drawing;
 using MaterialSkin.Controls;
-using TikTokHelper.V2.Common.MaterialSkin.Controls;
 using TikTokHelper.V2.Parts.CommonPart;
-using TikTokHelper.TKSDK.UploadHelper;
-using TikTokHelper.V2.Parts.Plugin;
 using TikTokHelper.TKSDK.JobHelper;
 using TikTokHelper.V2.Parts.Tools;
 using System.Runtime.Remoting.Messaging;
-using TikTokHelper.V2.Common.MaterialSkin.Extensions;
 using System.Net.Http;
-using AlibabaCloud.SDK.Alimt20181012.Models;
 using System.Collections.Concurrent;
 
 namespace TikTokHelper.V2.Parts.Video

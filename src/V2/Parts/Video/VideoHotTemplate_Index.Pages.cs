@@ -1,0 +1,58 @@
+/*
+ * 模板首页：在主体区显示页面、提示信息、打开模板详情。
+ */
+using System;
+using System.Windows.Forms;
+
+namespace TikTokHelper.V2.Parts.Video
+{
+    public partial class VideoHotTemplate_Index
+    {
+        /// <summary>
+        /// 在主体区显示页面；传入主体区本身时只把它显示到最前
+        /// </summary>
+        public void LoadControl(Control control)
+        {
+            if (control != this.panel_Body)
+            {
+                this.panel_Body.Controls.Clear();
+                control.Dock = DockStyle.Fill;
+                this.panel_Body.Controls.Add(control);
+            }
+            this.panel_Body.Visible = true;
+            this.panel_Body.BringToFront();
+        }
+
+        public void AddMsg(string msg)
+        {
+            ShowInfo(msg, true, true);
+        }
+
+        /// <summary>
+        /// 打开模板详情（VideoTemplateDetail 按类型名创建，尚未编入程序时提示）
+        /// </summary>
+        public void InitParams(string catId)
+        {
+            var type = GetType().Assembly.GetType("TikTokHelper.V2.Parts.Tools.VideoTemplateDetail");
+            if (type == null)
+            {
+                AddMsg("模板详情尚未加入程序：" + catId);
+                return;
+            }
+            var detail = (Control)Activator.CreateInstance(type);
+            type.GetProperty("Tid").SetValue(detail, catId);
+            LoadControl(detail);
+        }
+
+        /// <summary>
+        /// 模板卡片：点击后由本页打开详情
+        /// </summary>
+        internal static VideoHotTemplate_Item CreateItem(VideoHotTemplate_Index father, string id, string name, string thumb)
+        {
+            var item = new VideoHotTemplate_Item { Name = "tpl_" + id, FatherControl = father, CatId = id, CatName = name };
+            item.Controls.Find("txtBtn", true)[0].Text = name;
+            item.CatPic = thumb;
+            return item;
+        }
+    }
+}
