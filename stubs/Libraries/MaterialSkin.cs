@@ -185,6 +185,8 @@ namespace MaterialSkin.Controls
         public Image Icon { get => Image; set => Image = value; }
         /// <summary>Older API's emphasis flag.</summary>
         public bool Primary { get; set; }
+        /// <summary>The fill colour, shown as the background.</summary>
+        public Color FillColor { get => BackColor; set => BackColor = value; }
     }
 
     /// <summary>A plain message box in place of the library's styled one.</summary>
