@@ -178,6 +178,11 @@ namespace TikTokHelper.V2.Forms.Video
 		/// </summary>
 		private void Application_Idle(object sender, EventArgs e)
 		{
+			// 播放器窗口还没有句柄（或不在 Windows 上）时无可嵌入
+			if (this.WindowHandle == IntPtr.Zero)
+			{
+				return;
+			}
 			if (this.WindowHandle != IntPtr.Zero)
 			{
 				// -16 selects the window-style slot; replacing the whole style with the WS_VISIBLE
@@ -205,9 +210,20 @@ namespace TikTokHelper.V2.Forms.Video
 			processStartInfo.RedirectStandardInput = true;
 			processStartInfo.RedirectStandardOutput = true;
 			processStartInfo.RedirectStandardError = true;
-			// Relative path to the bundled player executable.
-			processStartInfo.FileName = "Bin\\ffplay.exe";
-			processStartInfo.Arguments = "  " + cmd + " -window_title \"" + fileInfo.Name + "\" \"" + video + "\"";
+			// ffplay 在 PATH 中查找
+			processStartInfo.FileName = MiscHelper.FFplayPath;
+			processStartInfo.Arguments = MiscHelper.FFplayArgs(video, cmd);
+			// 换滤镜时先停掉正在播放的播放器
+			try
+			{
+				if (this.ffplay != null && !this.ffplay.HasExited)
+				{
+					this.ffplay.Kill();
+				}
+			}
+			catch (Exception)
+			{
+			}
 			this.ffplay = new Process();
 			this.ffplay.StartInfo = processStartInfo;
 			this.ffplay.EnableRaisingEvents = true;
@@ -224,7 +240,7 @@ namespace TikTokHelper.V2.Forms.Video
 			this.proApp = this.ffplay;
 			this.WindowHandle = this.ffplay.MainWindowHandle;
 			Application.Idle += this.Application_Idle;
-			return IntPtr.Zero;
+			return playParent;
 		}
 		/// <summary>
 		/// Only records the host control and the process; the reparenting itself is done by
@@ -275,8 +291,7 @@ namespace TikTokHelper.V2.Forms.Video
 		}
 
 		/// <summary>
-		/// Each filter button starts a new player with its filter; only this form's closing and the
-		/// first-frame button kill a running one.
+		/// Each filter button starts a new player with its filter, which replaces the running one.
 		/// </summary>
 		private void materialButton4_Click(object sender, EventArgs e)
 		{
@@ -487,6 +502,8 @@ namespace TikTokHelper.V2.Forms.Video
 			this.panel_list.Controls.Add(this.materialButton10);
 			this.panel_list.Controls.Add(this.materialButton11);
 			this.panel_list.Controls.Add(this.materialButton12);
+			this.panel_list.Controls.Add(this.tbfind);
+			this.panel_list.Controls.Add(this.tbx);
 			this.panel_list.Dock = DockStyle.Fill;
 			this.panel_list.FlowDirection = FlowDirection.TopDown;
 			this.panel_list.Name = "panel_list";

@@ -19,7 +19,7 @@ using TikTokHelper.V2.Tools;
 
 namespace TikTokHelper.V2.Forms.Video
 {
-	public class VideoPreview : Form
+	public partial class VideoPreview : Form
 	{
 		/// <summary>
 		/// Set by the caller before showing the form; Load reads it for both the label and
