@@ -187,6 +187,15 @@ namespace MaterialSkin.Controls
         public bool Primary { get; set; }
         /// <summary>The fill colour, shown as the background.</summary>
         public Color FillColor { get => BackColor; set => BackColor = value; }
+
+        private bool highlight;
+
+        /// <summary>Toggled state; a highlighted button draws in the accent colour.</summary>
+        public bool Highlight
+        {
+            get => highlight;
+            set { highlight = value; UseAccentColor = value; Invalidate(); }
+        }
     }
 
     /// <summary>A plain message box in place of the library's styled one.</summary>
