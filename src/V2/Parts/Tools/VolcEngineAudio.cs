@@ -155,6 +155,9 @@ namespace TikTokHelper.V2.Parts.Tools
             this.txtPitch.Text = Properties.Settings.Default.VolcEngineInglection;
 
             this.txtVolume.Text = Properties.Settings.Default.VolcEngineVolume;
+            // Binds the list to ttsEmotion as it stands after the radio buttons were set above, before
+            // the saved voice is selected so that rebinding does not reset it.
+            this.BindEnumToComboBox(this.cbbVoiceType, this.ttsEmotion);
             if (Properties.Settings.Default.VolcEngineTts == "emotion")
             {
                 // Enum.Parse throws ArgumentException when the stored voice name is not a member
@@ -166,8 +169,6 @@ namespace TikTokHelper.V2.Parts.Tools
                 this.cbbVoiceType.SelectedValue = (TikTokHelper.Enums.VolcEngineNormalVoiceType)Enum.Parse(typeof(TikTokHelper.Enums.VolcEngineNormalVoiceType), Properties.Settings.Default.VolcEngineVoiceType);
             }
 
-            // Binds the list to ttsEmotion as it stands after the radio buttons were set above.
-            this.BindEnumToComboBox(this.cbbVoiceType, this.ttsEmotion);
         }
 
         /// <summary>
