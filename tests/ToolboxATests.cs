@@ -44,17 +44,7 @@ namespace TikTokHelper.Tests
             return double.Parse(line.Substring(line.IndexOf(':') + 1).Replace("dB", "").Trim(), System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        private static Form Host(Control tool)
-        {
-            var form = new Form { Size = new Size(900, 700) };
-            tool.Dock = DockStyle.Fill;
-            form.Controls.Add(tool);
-            form.Show();
-            return form;
-        }
 
-        private static void SetFolder(Control tool, string name, string path) =>
-            Ui.Find<MaterialTextBox2>(Ui.Find<Control>(tool, name), "txtFolder").Text = path;
 
         private static string[] Log(Control tool) =>
             Ui.Find<MaterialListBox>(tool, "logBox").Items.Cast<MaterialSkin.MaterialListBoxItem>().Select(i => i.Text).ToArray();
@@ -81,12 +71,12 @@ namespace TikTokHelper.Tests
             foreach (var ascending in new[] { false, true })
             {
                 var tool = new Tool_BgMusic();
-                var form = Host(tool);
+                var form = Ui.Host(tool);
                 var outDir = Dir();
-                SetFolder(tool, "folderSelect_Source", src);
-                SetFolder(tool, "folderSelect_OutPut", outDir);
+                Ui.SetFolder(tool, "folderSelect_Source", src);
+                Ui.SetFolder(tool, "folderSelect_OutPut", outDir);
                 // 大文件优先 with one chosen mp3, 挨个选用 with the music folder
-                SetFolder(tool, "folderSelect_bgm", ascending ? music : Path.Combine(music, "m1.mp3"));
+                Ui.SetFolder(tool, "folderSelect_bgm", ascending ? music : Path.Combine(music, "m1.mp3"));
                 Ui.Find<MaterialRadioButton>(tool, "RadBgmAsc").Checked = ascending;
                 var outs = StartAndWait(tool, outDir, 2);
                 Assert.Equal(2, outs.Length);
@@ -107,9 +97,9 @@ namespace TikTokHelper.Tests
             Exec("ffmpeg", $"-v error -y -f lavfi -i testsrc=duration=0.5:size=64x36:rate=10 \"{Path.Combine(src, "x.mp4")}\"");
             var outDir = Dir();
             var tool = new Tool_ChangeHighDefinition();
-            var form = Host(tool);
-            SetFolder(tool, "folderSelect_Source", src);
-            SetFolder(tool, "folderSelect_OutPut", outDir);
+            var form = Ui.Host(tool);
+            Ui.SetFolder(tool, "folderSelect_Source", src);
+            Ui.SetFolder(tool, "folderSelect_OutPut", outDir);
             var outs = StartAndWait(tool, outDir, 3, 120000);
             Assert.Equal("3840,2160,60/1", Probe(Assert.Single(outs), "stream=width,height,r_frame_rate"));
             form.Close();
@@ -122,10 +112,10 @@ namespace TikTokHelper.Tests
             foreach (var mode in new[] { "radioMovToMp4", "materialRadioButton1", "materialRadioButton2", "materialRadioButton3" })
             {
                 var tool = new Tool_FormatConversion();
-                var form = Host(tool);
+                var form = Ui.Host(tool);
                 var outDir = Dir();
-                SetFolder(tool, "folderSelect_Source", src);
-                SetFolder(tool, "folderSelect_OutPut", outDir);
+                Ui.SetFolder(tool, "folderSelect_Source", src);
+                Ui.SetFolder(tool, "folderSelect_OutPut", outDir);
                 Ui.Find<MaterialRadioButton>(tool, mode).Checked = true;
                 var o = Assert.Single(StartAndWait(tool, outDir, 1));
                 var size = Probe(o, "stream=width,height").Split('\n')[0].Split(',').Select(int.Parse).ToArray();
@@ -156,20 +146,20 @@ namespace TikTokHelper.Tests
         {
             var empty = Dir();
             var tool = new Tool_ChangeHighDefinition();
-            var form = Host(tool);
-            SetFolder(tool, "folderSelect_Source", empty);
-            SetFolder(tool, "folderSelect_OutPut", Dir());
+            var form = Ui.Host(tool);
+            Ui.SetFolder(tool, "folderSelect_Source", empty);
+            Ui.SetFolder(tool, "folderSelect_OutPut", Dir());
             Click(tool, "btnStart");
             Ui.Pump(() => false, 200);
             Assert.Contains("当前目录下没有mp4视频文件！", Log(tool));
-            SetFolder(tool, "folderSelect_OutPut", "");
+            Ui.SetFolder(tool, "folderSelect_OutPut", "");
             Click(tool, "btnStart");
             Ui.Pump(() => false, 200);
             Assert.Equal("请先选择“输出目录”", Log(tool)[0]);
             form.Close();
 
             var conv = new Tool_FormatConversion();
-            form = Host(conv);
+            form = Ui.Host(conv);
             Click(conv, "btnStart");
             Ui.Pump(() => false, 200);
             Assert.Equal("请先选择要处理的方式", Log(conv)[0]);
@@ -181,10 +171,10 @@ namespace TikTokHelper.Tests
             var music = Dir();
             Exec("ffmpeg", $"-v error -y -f lavfi -i sine=frequency=1500:duration=1 \"{Path.Combine(music, "m.mp3")}\"");
             var bgm = new Tool_BgMusic();
-            form = Host(bgm);
-            SetFolder(bgm, "folderSelect_Source", src);
-            SetFolder(bgm, "folderSelect_OutPut", outDir);
-            SetFolder(bgm, "folderSelect_bgm", Path.Combine(music, "m.mp3"));
+            form = Ui.Host(bgm);
+            Ui.SetFolder(bgm, "folderSelect_Source", src);
+            Ui.SetFolder(bgm, "folderSelect_OutPut", outDir);
+            Ui.SetFolder(bgm, "folderSelect_bgm", Path.Combine(music, "m.mp3"));
             Click(bgm, "btnStart");
             Click(bgm, "btnStop");
             Ui.Pump(() => false, 3000);

@@ -45,22 +45,13 @@ namespace TikTokHelper.Tests
         private static string Probe(string file, string entries) =>
             Run("ffprobe", $"-v error -select_streams v:0 -show_entries {entries} -of default=nw=1:nk=1 \"{file}\"").Trim();
 
-        private static Form Host(Control tool)
-        {
-            var form = new Form { Size = new System.Drawing.Size(900, 800) };
-            tool.Dock = DockStyle.Fill;
-            form.Controls.Add(tool);
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
 
         [Fact]
         public void DeepDeDuplication_TrimsAndBordersEachClip()
         {
             Clip("a.mp4");
             var tool = new Tool_DeepDeDuplication();
-            using (var form = Host(tool))
+            using (var form = Ui.Host(tool))
             {
                 Ui.Find<FolderSelect>(tool, "folderSelect_Input").SetPath(input);
                 Ui.Find<FolderSelect>(tool, "folderSelect_Output").SetPath(output);
@@ -92,7 +83,7 @@ namespace TikTokHelper.Tests
         public void DeepDeDuplication_RefusesEmptyInputAndMissingOutput()
         {
             var tool = new Tool_DeepDeDuplication();
-            using (var form = Host(tool))
+            using (var form = Ui.Host(tool))
             {
                 Ui.Find<FolderSelect>(tool, "folderSelect_Input").SetPath(input);
                 Ui.Find<FolderSelect>(tool, "folderSelect_Output").SetPath(Path.Combine(dir, "none"));

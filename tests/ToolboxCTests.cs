@@ -34,17 +34,7 @@ namespace TikTokHelper.Tests
             return dir;
         }
 
-        private static Form Host(Control tool)
-        {
-            var form = new Form { Size = new Size(900, 900) };
-            tool.Dock = DockStyle.Fill;
-            form.Controls.Add(tool);
-            form.Show();
-            return form;
-        }
 
-        private static void SetFolder(Control tool, string name, string path) =>
-            Ui.Find<MaterialTextBox2>(Ui.Find<Control>(tool, name), "txtFolder").Text = path;
 
         private static void Set(object o, string field, object value) =>
             o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, value);
@@ -60,9 +50,9 @@ namespace TikTokHelper.Tests
         private static Tool_WatermarkRemoval Watermark(string src, string outDir, out Form form)
         {
             var tool = new Tool_WatermarkRemoval();
-            form = Host(tool);
-            SetFolder(tool, "folderSelect_Source", src);
-            SetFolder(tool, "folderSelect_OutPut", outDir);
+            form = Ui.Host(tool);
+            Ui.SetFolder(tool, "folderSelect_Source", src);
+            Ui.SetFolder(tool, "folderSelect_OutPut", outDir);
             return tool;
         }
 
@@ -138,14 +128,14 @@ namespace TikTokHelper.Tests
         public void AliTtsListsVoicesAndQueuesOneJobPerLine()
         {
             var tool = new Tool_AliTTS();
-            var form = Host(tool);
+            var form = Ui.Host(tool);
             var panel = Ui.Find<Panel>(tool, "panel2");
             Assert.NotEmpty(panel.Controls);
             Ui.Run(() => Ui.Find<MaterialLabel>(tool, "materialLabel4").GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Find<MaterialLabel>(tool, "materialLabel4"), new object[] { EventArgs.Empty }));
             var voice = panel.Controls.Cast<Control>().First().Controls.OfType<MaterialLabel>().First();
             Assert.Equal("小云", voice.Text);
             voice.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(voice, new object[] { EventArgs.Empty });
-            SetFolder(tool, "folderSelect_OutPut", Dir());
+            Ui.SetFolder(tool, "folderSelect_OutPut", Dir());
             Ui.Find<MaterialTextBox2>(tool, "material_Txt1").Text = "第一句\r\n第二句\r\n第三句";
             var bar = Ui.Find<MaterialProgressBar>(tool, "progressBar1");
             var texts = Ui.Run(() => Ui.Find<MaterialButton>(tool, "btnStart").PerformClick(), () => bar.Value == 3, 20000);
@@ -169,10 +159,10 @@ namespace TikTokHelper.Tests
                 form.Close();
             }
             var tts = new Tool_AliTTS();
-            var f2 = Host(tts);
-            SetFolder(tts, "folderSelect_OutPut", missing);
+            var f2 = Ui.Host(tts);
+            Ui.SetFolder(tts, "folderSelect_OutPut", missing);
             Assert.Equal(new[] { "输出目录不存在" }, Ui.Run(() => Ui.Find<MaterialButton>(tts, "btnStart").PerformClick()));
-            SetFolder(tts, "folderSelect_OutPut", empty);
+            Ui.SetFolder(tts, "folderSelect_OutPut", empty);
             Assert.Equal(new[] { "无工作可做 - 文本文件" }, Ui.Run(() => Ui.Find<MaterialButton>(tts, "btnStart").PerformClick()));
             f2.Close();
         }

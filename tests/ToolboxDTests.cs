@@ -31,19 +31,11 @@ namespace TikTokHelper.Tests
             return dir;
         }
 
-        private static Form Host(Control tool)
-        {
-            var form = new Form { Size = new Size(900, 700) };
-            tool.Dock = DockStyle.Fill;
-            form.Controls.Add(tool);
-            form.Show();
-            return form;
-        }
 
         private static Tool_VideoRepair Tool(string src, string outDir, bool add)
         {
             var tool = new Tool_VideoRepair();
-            Host(tool);
+            Ui.Host(tool);
             Ui.Find<MaterialTextBox2>(Ui.Find<Control>(tool, "folderSelect_Source"), "txtFolder").Text = src;
             Ui.Find<MaterialTextBox2>(Ui.Find<Control>(tool, "folderSelect_OutPut"), "txtFolder").Text = outDir;
             Ui.Find<MaterialRadioButton>(tool, add ? "RadioAddSrt" : "RadioExtSrt").Checked = true;

@@ -84,5 +84,20 @@ namespace TikTokHelper.Tests
         }
 
         public static T Find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true).Single();
+
+        /// <summary>Shows a tool page filling a form of its own.</summary>
+        public static Form Host(Control tool)
+        {
+            var form = new Form { Size = new System.Drawing.Size(900, 900) };
+            tool.Dock = DockStyle.Fill;
+            form.Controls.Add(tool);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Fills the folder a FolderSelect named name would pick.</summary>
+        public static void SetFolder(Control tool, string name, string path) =>
+            Find<MaterialSkin.Controls.MaterialTextBox2>(Find<Control>(tool, name), "txtFolder").Text = path;
     }
 }
