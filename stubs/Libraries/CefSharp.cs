@@ -18,6 +18,7 @@ namespace CefSharp
         public string CachePath { get; set; }
         public string Locale { get; set; }
         public string UserAgent { get; set; }
+        public string BrowserSubprocessPath { get; set; }
     }
 
     public static partial class Cef
@@ -287,6 +288,12 @@ namespace CefSharp
 
 namespace CefSharp.Handler
 {
+    /// <summary>Default file-dialog handler: hands every dialog back to the browser.</summary>
+    public partial class DialogHandler : IDialogHandler
+    {
+        public virtual bool OnFileDialog(IWebBrowser chromiumWebBrowser, IBrowser browser, CefFileDialogMode mode, string title, string defaultFilePath, List<string> acceptFilters, IFileDialogCallback callback) => false;
+    }
+
     /// <summary>Base request handler: every callback keeps CEF's default (the stand-in browser makes no requests itself).</summary>
     public partial class RequestHandler : IRequestHandler
     {
@@ -334,6 +341,9 @@ namespace CefSharp.WinForms
         public string Address { get; private set; }
         public IRequestContext RequestContext { get; }
         public IRequestHandler RequestHandler { get; set; }
+        public IDialogHandler DialogHandler { get; set; }
+        public IDownloadHandler DownloadHandler { get; set; }
+        public ILifeSpanHandler LifeSpanHandler { get; set; }
         public bool IsBrowserInitialized => IsHandleCreated;
 
         public event EventHandler<AddressChangedEventArgs> AddressChanged;

@@ -96,6 +96,7 @@ namespace MaterialSkin.Controls
     public partial class MaterialButton : Button
     {
         public enum MaterialButtonType { Text, Outlined, Contained, ImageButton }
+        public enum MaterialButtonDensity { Default, Dense }
         public MaterialButtonType Type { get; set; } = MaterialButtonType.Contained;
         public MaterialButtonDensity Density { get; set; }
         public bool HighEmphasis { get; set; } = true;
@@ -173,7 +174,7 @@ namespace MaterialSkin.Controls
             base.OnDrawItem(e);
         }
     }
-    public partial class MaterialRadioButton { public int Depth { get; set; } public MouseState MouseState { get; set; } }
+    public partial class MaterialRadioButton { public int Depth { get; set; } public MouseState MouseState { get; set; } public Point MouseLocation { get; set; } public bool Ripple { get; set; } = true; }
     public partial class MaterialSwitch { public int Depth { get; set; } public MouseState MouseState { get; set; } }
     public partial class MaterialTabControl { public int Depth { get; set; } public MouseState MouseState { get; set; } }
     public partial class MaterialTabSelector { public int Depth { get; set; } public MouseState MouseState { get; set; } }

@@ -228,6 +228,16 @@ namespace TikTokHelper.V2.Forms
             }
             #endregion
 
+            #region 图片转视频
+            {
+                tab = new System.Windows.Forms.TabPage(AppConfig.TabName10) { Name = "TabName10", Padding = new System.Windows.Forms.Padding(0) };
+                tabPages.TabPages.Add(tab);
+                var imageToVideo = new TikTokHelper.V2.Parts.Video.ImageToVideo();
+                imageToVideo.Dock = System.Windows.Forms.DockStyle.Fill;
+                tab.Controls.Add(imageToVideo);
+            }
+            #endregion
+
             #region 升级管理
             if (AppConfig.RoleCode == "supermanag")
             {

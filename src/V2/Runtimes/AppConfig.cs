@@ -18,6 +18,7 @@ namespace TikTokHelper.V2.Runtimes
         public static string TabName07 { get; set; } = "作品评论";
         public static string TabName08 { get; set; } = "系统设置";
         public static string TabName09 { get; set; } = "工具箱";
+        public static string TabName10 { get; set; } = "图片转视频";
         public static string TabName11 { get; set; } = "热门模板";
 
         /// <summary>

@@ -7,6 +7,8 @@ using System.Windows.Forms;
 using TikTokHelper;
 using TikTokHelper.Helpers;
 using TikTokHelper.V2.Common;
+using DownLoad = TikTokHelper.CEF.DownloadHandler;
+using PopHandler = TikTokHelper.CEF.CefLifeSpanHandler;
 
 namespace TikTokHelper.V2.Forms.Video
 {

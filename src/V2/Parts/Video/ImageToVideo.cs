@@ -349,11 +349,10 @@ namespace TikTokHelper.V2.Parts.Video
             int ScaleHeight = 1080;
 
             var arr = VideoScale.Split('*');
-            // The first part goes to ScaleHeight and the second to ScaleWidth, so "1080*1920"
-            // gives ScaleHeight 1080 and ScaleWidth 1920. MergeFilesToOneVideo then receives 1080
-            // then 1920, and prependReleaseVideo2 receives 1920 then 1080.
-            ScaleHeight = arr[0].Trim().ToInt(1920);
-            ScaleWidth = arr[1].Trim().ToInt(1080);
+            // The first part goes to ScaleWidth and the second to ScaleHeight, so "1080*1920"
+            // gives ScaleWidth 1080 and ScaleHeight 1920, as InputPathChange reads it.
+            ScaleHeight = arr[1].Trim().ToInt(1920);
+            ScaleWidth = arr[0].Trim().ToInt(1080);
             //FFMpeg命令行 进行图片转视频 然后转 视频拼接
 
             string result = "";
@@ -387,8 +386,8 @@ namespace TikTokHelper.V2.Parts.Video
             // from the first input and the sound from the music. -shortest ends the output with
             // the shorter stream, which with endless music is the video.
             result = platform + " -y -i " + repalceFileName(workPath) //添加背景音乐
-                + " -stream_loop -1 -i " + repalceFileName(this.getMusicFile())
-                + " -c:v copy -c:a aac -filter_complex amerge -map 0:v -map 1:a -shortest " + repalceFileName(this.folderSelect_Output.Folder + "\\" + Guid.NewGuid().ToString() + ".mp4");
+                + " -stream_loop -1 -i " + repalceFileName(this.GetMusicFile())
+                + " -c:v copy -c:a aac -map 0:v -map 1:a -shortest " + repalceFileName(this.folderSelect_Output.Folder + "\\" + Guid.NewGuid().ToString() + ".mp4");
             var read = CMDHelper.CMD(result);
 
             return repalceFileName(result);

@@ -1,0 +1,97 @@
+// Video parts C: the browser window, images → slideshow videos with music.
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CefSharp.WinForms;
+using MaterialSkin.Controls;
+using TikTokHelper.V2.Forms.Video;
+using TikTokHelper.V2.Parts.Tools;
+using TikTokHelper.V2.Parts.Video;
+using TikTokHelper.V2.V2Common;
+using Xunit;
+
+namespace TikTokHelper.Tests
+{
+    [Collection("ui")]
+    public class VideoCTests
+    {
+        private static string Run(string exe, string args)
+        {
+            var p = Process.Start(new ProcessStartInfo(exe, args) { UseShellExecute = false, RedirectStandardOutput = true });
+            var text = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return text;
+        }
+
+        private static string Folder()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "vC_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        [Fact]
+        public void CefWindow_OpensPage_WithDownloadAndPopupHandlers()
+        {
+            var form = new CefWindow { webUrl = "http://127.0.0.1/page" };
+            form.Show();
+            var browser = form.Controls.OfType<ChromiumWebBrowser>().Single();
+            Assert.Equal("http://127.0.0.1/page", browser.Address);
+            Assert.IsType<TikTokHelper.CEF.DownloadHandler>(browser.DownloadHandler);
+            Assert.IsType<TikTokHelper.CEF.CefLifeSpanHandler>(browser.LifeSpanHandler);
+            form.Close();
+        }
+
+        private static ImageToVideo Part(string source, string music, string output)
+        {
+            var part = new ImageToVideo();
+            Ui.Find<FolderSelect>(part, "folderSelect_Source").Folder = source;
+            Ui.Find<FolderSelect>(part, "folderSelect_Musics").Folder = music;
+            Ui.Find<FolderSelect>(part, "folderSelect_Output").Folder = output;
+            return part;
+        }
+
+        [Fact]
+        public void ImageToVideo_SlicesTallImages_MakesSizedVideosWithMusic()
+        {
+            new IniFileHelper("config.ini").IniWriteValue("Video", "VideoChangeScaleVertical", "90*160");
+            string src = Folder(), music = Folder(), output = Folder();
+            Run("ffmpeg", $"-v error -f lavfi -i color=red:size=64x64 -frames:v 1 \"{src}/a.png\"");
+            Run("ffmpeg", $"-v error -f lavfi -i color=blue:size=90x330 -frames:v 1 \"{src}/b.jpg\"");
+            Run("ffmpeg", $"-v error -f lavfi -i color=green:size=50x30 -frames:v 1 \"{src}/c.bmp\"");
+            Run("ffmpeg", $"-v error -f lavfi -i sine=duration=1 \"{music}/m.mp3\"");
+            var form = new Form { Size = new System.Drawing.Size(1100, 700) };
+            var part = Part(src, music, output);
+            form.Controls.Add(part);
+            form.Show();
+            Ui.Find<MaterialRadioButton>(part, "radVideo").Checked = true;
+            Ui.Find<MaterialRadioButton>(part, "radio1080x1920").Checked = true;
+            Ui.Find<MaterialTextBox2>(part, "txtImagePlaySecond").Text = "1";
+            part.txtCountNumber.Text = "1";
+            Ui.Find<MaterialButton>(part, "btnStart").PerformClick();
+            Assert.True(File.Exists(Path.Combine(src, "b_0.png")) && File.Exists(Path.Combine(src, "b_1.png")), "tall image cut into two 90x160 slices");
+            Assert.True(Ui.Pump(() => Directory.GetFiles(output, "*.mp4").Length == 1, 60000));
+            Ui.Pump(() => false, 1000);
+            var video = Directory.GetFiles(output, "*.mp4").Single();
+            var info = Run("ffprobe", $"-v error -show_entries stream=codec_type,width,height:format=duration -of compact \"{video}\"");
+            Assert.Contains("codec_type=video|width=90|height=160", info);
+            Assert.Contains("codec_type=audio", info);
+            var seconds = double.Parse(info.Split(new[] { "duration=" }, StringSplitOptions.None)[1].Trim(), System.Globalization.CultureInfo.InvariantCulture);
+            Assert.InRange(seconds, 2.5, 3.6); // 3 images (square + 2 slices; the small one dropped) × 1 s
+            form.Close();
+        }
+
+        [Fact]
+        public void ImageToVideo_MissingSourceFolder_IsRefusedWithItsMessage()
+        {
+            var part = Part(Path.Combine(Path.GetTempPath(), "no_such_" + Guid.NewGuid().ToString("N")), Folder(), Folder());
+            var click = typeof(ImageToVideo).GetMethod("btnStart_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+            var e = Assert.Throws<TargetInvocationException>(() => click.Invoke(part, new object[] { null, EventArgs.Empty }));
+            Assert.IsType<DirectoryNotFoundException>(e.InnerException);
+            Assert.Equal("文件夹不存在", e.InnerException.Message);
+        }
+    }
+}
