@@ -13,27 +13,21 @@ using System.IO;
 using TikTokHelper.Helpers;
 using static TikTokHelper.Helpers.Utilities;
 using TikTokHelper.V2.Common.Enum;
-using MetroFramework.Components;
 using TikTokHelper.TKSDK;
 using TikTokHelper.TKSDK.AliHelper;
 using Newtonsoft.Json;
 using System.Web;
-using AlibabaCloud.OpenApiClient.Models;
 using Newtonsoft.Json.Linq;
 using System.Drawing.Imaging;
 using TikTokHelper.V2.Common;
 using MaterialSkin.Controls;
-using TikTokHelper.V2.Common.MaterialSkin.Controls;
 using TikTokHelper.V2.Parts.CommonPart;
-using TikTokHelper.TKSDK.UploadHelper;
-using TikTokHelper.V2.Parts.Plugin;
 using TikTokHelper.TKSDK.JobHelper;
 using TikTokHelper.V2.Parts.Tools;
 using System.Runtime.Remoting.Messaging;
 using TikTokHelper.V2.Common.MaterialSkin.Extensions;
 using System.Threading.Tasks;
 using System.Net.Http;
-using AlibabaCloud.SDK.Alimt20181012.Models;
 using System.Collections.Concurrent;
 
 namespace TikTokHelper.V2.Parts.Video
@@ -208,7 +202,7 @@ namespace TikTokHelper.V2.Parts.Video
                     // -shortest at the video length; the loop size is 44100 times the duration,
                     // e.g. a 30-second video gives size=1323000. amerge joins the video's own
                     // audio [0:a] with the looped music [a1].
-                    string cmd = $"-y -i \"{workPath}\" -i \"{txtMusic.Text}\"  -t {second} -filter_complex  \"[1:a]volume={vol},aloop=loop=-1:size={(int)(44100 * second)}[a1];[0:a][a1]amerge=inputs=2[a]\" -map \"[a]\" -c:v copy -shortest -crf 0 -r 25 \"{outPath}\"";
+                    string cmd = $"-y -i \"{workPath}\" -i \"{txtMusic.Text}\"  -t {second} -filter_complex  \"[1:a]volume={vol},aloop=loop=-1:size={(int)(44100 * second)}[a1];[0:a][a1]amerge=inputs=2[a]\" -map 0:v -map \"[a]\" -c:v copy -shortest -crf 0 -r 25 \"{outPath}\"";
                     return cmd;
                 }
             }
