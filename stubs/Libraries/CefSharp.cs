@@ -258,6 +258,9 @@ namespace CefSharp
             var address = new Uri(browser.Address);
             return Task.Run(() => { using (var client = new WebClient { Encoding = Encoding.UTF8 }) return client.DownloadString(address); });
         }
+
+        /// <summary>No script engine behind the stand-in: the script is accepted and nothing runs.</summary>
+        public static void ExecuteScriptAsync(this IWebBrowser browser, string script) { }
     }
 
     public partial class LoadingStateChangedEventArgs : EventArgs
@@ -277,6 +280,27 @@ namespace CefSharp
     {
         public FrameLoadStartEventArgs(string url) { Url = url; }
         public string Url { get; }
+    }
+
+    public partial class TitleChangedEventArgs : EventArgs
+    {
+        public TitleChangedEventArgs(string title) { Title = title; }
+        public string Title { get; }
+    }
+
+    public enum CefState { Default, Enabled, Disabled }
+
+    public partial class BrowserSettings
+    {
+        public CefState WebGl { get; set; }
+        public CefState WebSecurity { get; set; }
+        public CefState TabToLinks { get; set; }
+        public CefState Javascript { get; set; }
+    }
+
+    public static partial class CefSharpSettings
+    {
+        public static bool ConcurrentTaskExecution { get; set; }
     }
 
     public partial class AddressChangedEventArgs : EventArgs
@@ -350,6 +374,8 @@ namespace CefSharp.WinForms
         public event EventHandler<FrameLoadStartEventArgs> FrameLoadStart;
         public event EventHandler<FrameLoadEndEventArgs> FrameLoadEnd;
         public event EventHandler<LoadingStateChangedEventArgs> LoadingStateChanged;
+        public event EventHandler<TitleChangedEventArgs> TitleChanged;
+        public BrowserSettings BrowserSettings { get; set; }
 
         /// <summary>Takes the address and raises the load events for it, in the order a browser would.</summary>
         public void Load(string url)
@@ -360,6 +386,13 @@ namespace CefSharp.WinForms
             FrameLoadStart?.Invoke(this, new FrameLoadStartEventArgs(url));
             FrameLoadEnd?.Invoke(this, new FrameLoadEndEventArgs(url));
             LoadingStateChanged?.Invoke(this, new LoadingStateChangedEventArgs(false));
+            // 标题取自页面的 <title>（http 或 file），像浏览器一样在别的线程上报
+            if (TitleChanged != null && Uri.TryCreate(url, UriKind.Absolute, out var uri) && (uri.IsFile || uri.Scheme.StartsWith("http")))
+                this.GetSourceAsync().ContinueWith(t =>
+                {
+                    var m = t.Status == TaskStatus.RanToCompletion ? System.Text.RegularExpressions.Regex.Match(t.Result, "<title>(.*?)</title>", System.Text.RegularExpressions.RegexOptions.Singleline) : null;
+                    if (m != null && m.Success) TitleChanged?.Invoke(this, new TitleChangedEventArgs(m.Groups[1].Value.Trim()));
+                });
         }
     }
 }

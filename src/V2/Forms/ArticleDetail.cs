@@ -9,6 +9,7 @@ using System;
 using System.Windows.Forms;
 using TikTokHelper.Enitys;
 using TikTokHelper.V2.Runtimes;
+using BrowserLifeSpanHandler = TikTokHelper.CEF.CefLifeSpanHandler;
 
 namespace TikTokHelper.V2.Forms
 {

@@ -1,6 +1,7 @@
 using CefSharp;
 using CefSharp.WinForms;
 using TikTokHelper.V2.V2Common;
+using TikTokHelper.V2.Common;
 
 namespace TikTokHelper.V2.Forms
 {

@@ -1,6 +1,7 @@
 using CefSharp;
 using CefSharp.WinForms;
 using System;
+using TikTokHelper.V2.Common;
 
 namespace TikTokHelper.V2.Forms
 {

@@ -7,7 +7,7 @@ using TikTokHelper.V2.DataMehtodHelper;
 
 namespace TikTokHelper.V2.Runtimes
 {
-    public static class TaskInfoUtils
+    public static partial class TaskInfoUtils
     {
         /// <summary>
         /// 发布服务令牌，由 VersonUpdate.GetBaseandService 取得

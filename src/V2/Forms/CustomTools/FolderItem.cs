@@ -8,7 +8,6 @@ using MaterialSkin.Controls;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using TikTokHelper.ExecTask;
 using TikTokHelper.Utils;
 
 namespace TikTokHelper.V2.Forms.CustomTools
