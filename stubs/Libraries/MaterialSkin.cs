@@ -88,6 +88,7 @@ namespace MaterialSkin.Controls
     public partial class MaterialForm : Form
     {
         public FormStyles FormStyle { get; set; }
+        public string Title { get => Text; set => Text = value; }
         public bool Sizable { get; set; } = true;
         public TabControl DrawerTabControl { get; set; }
     }
