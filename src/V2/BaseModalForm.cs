@@ -9,7 +9,7 @@ using MaterialSkin.Controls;
 
 namespace TikTokHelper.V2
 {
-    public class BaseModalForm : BaseForm
+    public partial class BaseModalForm : BaseForm
     {
         private System.ComponentModel.IContainer components = null;
 

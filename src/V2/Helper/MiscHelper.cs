@@ -7,7 +7,7 @@ using System.IO;
 
 namespace TikTokHelper.V2.Helper
 {
-    public static class MiscHelper
+    public static partial class MiscHelper
     {
         /// <summary>
         /// 最近一次启动的播放进程

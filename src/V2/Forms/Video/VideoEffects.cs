@@ -179,7 +179,7 @@ namespace TikTokHelper.V2.Forms.Video
 							{
 								Task.Run(delegate
 								{
-									cutPic = ImgHelper.GetPreViewImage(file.Key);
+									ImgHelper.GetPreViewImage(file.Key);
 								});
 							}
 							if (!File.Exists(bgPicPath))
