@@ -1,0 +1,32 @@
+/*
+ * 已选账号面板：以 MiniAccountItem 小标签列出选中的账号，并显示已选数量。
+ */
+using System.Linq;
+using System.Windows.Forms;
+
+namespace TikTokHelper.V2.Parts.Accounts
+{
+    public class AccountSelectPanel : BaseControls
+    {
+        private FlowLayoutPanel flowAccounts;
+        private Label lblCount;
+
+        public AccountSelectPanel()
+        {
+            this.flowAccounts = new FlowLayoutPanel { Name = "flowAccounts", Dock = DockStyle.Fill };
+            this.lblCount = new Label { Name = "lblCount", Dock = DockStyle.Top, Text = "已选 0 个账号" };
+            this.Controls.Add(this.flowAccounts);
+            this.Controls.Add(this.lblCount);
+            this.Name = "AccountSelectPanel";
+        }
+
+        /// <summary>
+        /// 重新统计已选账号标签数量
+        /// </summary>
+        public void RefreshCount()
+        {
+            var count = flowAccounts.Controls.OfType<MiniAccountItem>().Count();
+            lblCount.Text = string.Format("已选 {0} 个账号", count);
+        }
+    }
+}
