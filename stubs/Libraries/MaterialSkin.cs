@@ -109,11 +109,17 @@ namespace MaterialSkin.Controls
     public partial class MaterialTextBox2 : TextBox
     {
         public string Hint { get; set; }
-        public bool LeadingIcon { get; set; }
+        public System.Drawing.Image LeadingIcon { get; set; }
+        public System.Drawing.Image TrailingIcon { get; set; }
+        public bool AnimateReadOnly { get; set; }
+        /// <summary>A text box cannot be see-through; a transparent back colour is ignored.</summary>
+        public new Color BackColor { get => base.BackColor; set { if (value.A == 255) base.BackColor = value; } }
     }
     public partial class MaterialComboBox : ComboBox
     {
         public bool AutoResize { get; set; }
+        /// <summary>Selected index set once items are added.</summary>
+        public int StartIndex { get => SelectedIndex; set { if (value < Items.Count) SelectedIndex = value; } }
     }
     public partial class MaterialMaskedTextBox : MaskedTextBox
     {
@@ -127,7 +133,7 @@ namespace MaterialSkin.Controls
     {
         public TabControl BaseTabControl { get; set; }
     }
-    public partial class MaterialCard : Panel { }
+    public partial class MaterialCard : Panel { public bool AnimateShadow { get; set; } }
 
     public partial class MaterialListView : ListView { }
     public partial class MaterialDivider : Control { }

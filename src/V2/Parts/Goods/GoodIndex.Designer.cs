@@ -28,7 +28,6 @@ namespace TikTokHelper.V2.Parts.Goods
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GoodIndex));
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.materialCard1 = new MaterialSkin.Controls.MaterialCard();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
@@ -46,7 +45,7 @@ namespace TikTokHelper.V2.Parts.Goods
             this.txtBeginPrice = new MaterialSkin.Controls.MaterialTextBox2();
             this.txtEndPrice = new MaterialSkin.Controls.MaterialTextBox2();
             this.btnSort = new MaterialSkin.Controls.MaterialButton();
-            this.xPages1 = new TikTokHelper.V2.Parts.Goods.XPages();
+            this.xPages1 = new TikTokHelper.V2.Parts.CommonPart.XPages();
             this.panel2 = new System.Windows.Forms.Panel();
             this.panel_Goods = new System.Windows.Forms.FlowLayoutPanel();
             this.tableLayoutPanel1.SuspendLayout();
@@ -60,13 +59,13 @@ namespace TikTokHelper.V2.Parts.Goods
             // 
             // tableLayoutPanel1
             // 
-            resources.ApplyResources(this.tableLayoutPanel1, "tableLayoutPanel1");
+            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Top; this.tableLayoutPanel1.Height = 130;
             this.tableLayoutPanel1.Controls.Add(this.materialCard1, 0, 0);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             // 
             // materialCard1
             // 
-            resources.ApplyResources(this.materialCard1, "materialCard1");
+            this.materialCard1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.materialCard1.AnimateShadow = false;
             this.materialCard1.Controls.Add(this.tableLayoutPanel2);
             this.materialCard1.Depth = 0;
@@ -75,7 +74,7 @@ namespace TikTokHelper.V2.Parts.Goods
             // 
             // tableLayoutPanel2
             // 
-            resources.ApplyResources(this.tableLayoutPanel2, "tableLayoutPanel2");
+            this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill; this.tableLayoutPanel2.ColumnCount = 2; this.tableLayoutPanel2.RowCount = 2;
             this.tableLayoutPanel2.Controls.Add(this.materialLabel1, 0, 0);
             this.tableLayoutPanel2.Controls.Add(this.materialLabel2, 0, 1);
             this.tableLayoutPanel2.Controls.Add(this.panel_Cat, 1, 0);
@@ -84,38 +83,38 @@ namespace TikTokHelper.V2.Parts.Goods
             // 
             // materialLabel1
             // 
-            resources.ApplyResources(this.materialLabel1, "materialLabel1");
+            this.materialLabel1.Text = "类目";
             this.materialLabel1.Depth = 0;
             this.materialLabel1.MouseState = MaterialSkin.MouseState.HOVER;
             this.materialLabel1.Name = "materialLabel1";
             // 
             // materialLabel2
             // 
-            resources.ApplyResources(this.materialLabel2, "materialLabel2");
+            this.materialLabel2.Text = "排序";
             this.materialLabel2.Depth = 0;
             this.materialLabel2.MouseState = MaterialSkin.MouseState.HOVER;
             this.materialLabel2.Name = "materialLabel2";
             // 
             // panel_Cat
             // 
-            resources.ApplyResources(this.panel_Cat, "panel_Cat");
+            this.panel_Cat.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel_Cat.Name = "panel_Cat";
             // 
             // flowLayoutPanel1
             // 
-            resources.ApplyResources(this.flowLayoutPanel1, "flowLayoutPanel1");
+            this.flowLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flowLayoutPanel1.Controls.Add(this.tableLayoutPanel3);
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
             // 
             // tableLayoutPanel3
             // 
-            resources.ApplyResources(this.tableLayoutPanel3, "tableLayoutPanel3");
+            this.tableLayoutPanel3.AutoSize = true;
             this.tableLayoutPanel3.Controls.Add(this.panel1, 1, 0);
             this.tableLayoutPanel3.Name = "tableLayoutPanel3";
             // 
             // panel1
             // 
-            resources.ApplyResources(this.panel1, "panel1");
+            this.panel1.Size = new System.Drawing.Size(820, 40);
             this.panel1.Controls.Add(this.sort_New);
             this.panel1.Controls.Add(this.combox__Sort_SalesVolume);
             this.panel1.Controls.Add(this.sort_Rate);
@@ -128,7 +127,7 @@ namespace TikTokHelper.V2.Parts.Goods
             // 
             // sort_New
             // 
-            resources.ApplyResources(this.sort_New, "sort_New");
+            this.sort_New.Text = "最新"; this.sort_New.Location = new System.Drawing.Point(0, 5);
             this.sort_New.Depth = 0;
             this.sort_New.MouseLocation = new System.Drawing.Point(-1, -1);
             this.sort_New.MouseState = MaterialSkin.MouseState.HOVER;
@@ -138,7 +137,7 @@ namespace TikTokHelper.V2.Parts.Goods
             // 
             // combox__Sort_SalesVolume
             // 
-            resources.ApplyResources(this.combox__Sort_SalesVolume, "combox__Sort_SalesVolume");
+            this.combox__Sort_SalesVolume.Location = new System.Drawing.Point(140, 5);
             this.combox__Sort_SalesVolume.AutoResize = false;
             this.combox__Sort_SalesVolume.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             this.combox__Sort_SalesVolume.Depth = 0;
@@ -146,11 +145,10 @@ namespace TikTokHelper.V2.Parts.Goods
             this.combox__Sort_SalesVolume.DropDownHeight = 174;
             this.combox__Sort_SalesVolume.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.combox__Sort_SalesVolume.DropDownWidth = 121;
-            resources.ApplyResources(this.combox__Sort_SalesVolume, "combox__Sort_SalesVolume");
             this.combox__Sort_SalesVolume.Items.AddRange(new object[] {
-            resources.GetString("combox__Sort_SalesVolume.Items"),
-            resources.GetString("combox__Sort_SalesVolume.Items1"),
-            resources.GetString("combox__Sort_SalesVolume.Items2")});
+            "日销量",
+            "周销量",
+            "月销量"});
             this.combox__Sort_SalesVolume.MaxDropDownItems = 4;
             this.combox__Sort_SalesVolume.MouseState = MaterialSkin.MouseState.OUT;
             this.combox__Sort_SalesVolume.Name = "combox__Sort_SalesVolume";
@@ -158,7 +156,7 @@ namespace TikTokHelper.V2.Parts.Goods
             // 
             // sort_Rate
             // 
-            resources.ApplyResources(this.sort_Rate, "sort_Rate");
+            this.sort_Rate.Text = "销量"; this.sort_Rate.Location = new System.Drawing.Point(70, 5);
             this.sort_Rate.Depth = 0;
             this.sort_Rate.MouseLocation = new System.Drawing.Point(-1, -1);
             this.sort_Rate.MouseState = MaterialSkin.MouseState.HOVER;
@@ -168,7 +166,7 @@ namespace TikTokHelper.V2.Parts.Goods
             // 
             // combox_Sort_Price
             // 
-            resources.ApplyResources(this.combox_Sort_Price, "combox_Sort_Price");
+            this.combox_Sort_Price.Location = new System.Drawing.Point(270, 5);
             this.combox_Sort_Price.AutoResize = false;
             this.combox_Sort_Price.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             this.combox_Sort_Price.Depth = 0;
@@ -176,11 +174,10 @@ namespace TikTokHelper.V2.Parts.Goods
             this.combox_Sort_Price.DropDownHeight = 174;
             this.combox_Sort_Price.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.combox_Sort_Price.DropDownWidth = 121;
-            resources.ApplyResources(this.combox_Sort_Price, "combox_Sort_Price");
             this.combox_Sort_Price.Items.AddRange(new object[] {
-            resources.GetString("combox_Sort_Price.Items"),
-            resources.GetString("combox_Sort_Price.Items1"),
-            resources.GetString("combox_Sort_Price.Items2")});
+            "价格不限",
+            "按价格区间",
+            "按佣金区间"});
             this.combox_Sort_Price.MaxDropDownItems = 4;
             this.combox_Sort_Price.MouseState = MaterialSkin.MouseState.OUT;
             this.combox_Sort_Price.Name = "combox_Sort_Price";
@@ -188,14 +185,14 @@ namespace TikTokHelper.V2.Parts.Goods
             // 
             // materialLabel3
             // 
-            resources.ApplyResources(this.materialLabel3, "materialLabel3");
+            this.materialLabel3.Text = "价格"; this.materialLabel3.Location = new System.Drawing.Point(400, 10);
             this.materialLabel3.Depth = 0;
             this.materialLabel3.MouseState = MaterialSkin.MouseState.HOVER;
             this.materialLabel3.Name = "materialLabel3";
             // 
             // txtBeginPrice
             // 
-            resources.ApplyResources(this.txtBeginPrice, "txtBeginPrice");
+            this.txtBeginPrice.Location = new System.Drawing.Point(450, 5);
             this.txtBeginPrice.AnimateReadOnly = false;
             this.txtBeginPrice.BackColor = System.Drawing.Color.Transparent;
             this.txtBeginPrice.Depth = 0;
@@ -212,7 +209,7 @@ namespace TikTokHelper.V2.Parts.Goods
             // 
             // txtEndPrice
             // 
-            resources.ApplyResources(this.txtEndPrice, "txtEndPrice");
+            this.txtEndPrice.Location = new System.Drawing.Point(560, 5);
             this.txtEndPrice.AnimateReadOnly = false;
             this.txtEndPrice.BackColor = System.Drawing.Color.Transparent;
             this.txtEndPrice.Depth = 0;
@@ -229,7 +226,7 @@ namespace TikTokHelper.V2.Parts.Goods
             // 
             // btnSort
             // 
-            resources.ApplyResources(this.btnSort, "btnSort");
+            this.btnSort.Text = "筛选"; this.btnSort.Location = new System.Drawing.Point(670, 5);
             this.btnSort.AutoSize = false;
             this.btnSort.Depth = 0;
             this.btnSort.Icon = null;
@@ -241,26 +238,26 @@ namespace TikTokHelper.V2.Parts.Goods
             // 
             // xPages1
             // 
-            resources.ApplyResources(this.xPages1, "xPages1");
-            this.xPages1.Index = 1;
-            this.xPages1.MaxIndex = 10;
+            this.xPages1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.xPages1.PageIndex = 1;
+            this.xPages1.PageSize = 10;
             this.xPages1.Name = "xPages1";
             // 
             // panel2
             // 
-            resources.ApplyResources(this.panel2, "panel2");
+            this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel2.Controls.Add(this.xPages1);
             this.panel2.Controls.Add(this.panel_Goods);
             this.panel2.Name = "panel2";
             // 
             // panel_Goods
             // 
-            resources.ApplyResources(this.panel_Goods, "panel_Goods");
+            this.panel_Goods.Dock = System.Windows.Forms.DockStyle.Fill; this.panel_Goods.AutoScroll = true;
             this.panel_Goods.Name = "panel_Goods";
             // 
             // GoodIndex
             // 
-            resources.ApplyResources(this, "$this");
+            this.Size = new System.Drawing.Size(956, 324);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.tableLayoutPanel1);
@@ -298,7 +295,7 @@ namespace TikTokHelper.V2.Parts.Goods
         private MaterialSkin.Controls.MaterialTextBox2 txtBeginPrice;
         private MaterialSkin.Controls.MaterialTextBox2 txtEndPrice;
         private MaterialSkin.Controls.MaterialButton btnSort;
-        private XPages xPages1;
+        private TikTokHelper.V2.Parts.CommonPart.XPages xPages1;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.FlowLayoutPanel panel_Goods;
     }

@@ -48,8 +48,8 @@ namespace TikTokHelper.V2.Parts.Goods
             catList.ForEach(cat =>
             {
                 var chip = new Chip();
-                chip.Text = cat.CategoryName;
-                chip.Tag = cat.ID;
+                chip.Text = cat.CatName;
+                chip.Tag = cat.CatId;
                 chip.Click += cat_Click;
                 this.panel_Cat.Controls.Add(chip);
             });
@@ -112,6 +112,17 @@ namespace TikTokHelper.V2.Parts.Goods
             int current = 1;
             var cost = TKSDK.BaseHttpRequest.Instance.GoodsList(catId, sortType, staticsTotal, priceDis, minPriceDis, maxPriceDis, 10, current);
             cost.ContinueWith(t => requestFinish(t), TaskScheduler.FromCurrentSynchronizationContext());
+        }
+        private void requestFinish(Task<XPageResponse> t)
+        {
+            // 显示本页商品，分页条显示总数
+            this.goodsList = t.Result;
+            this.xPages1.TotalCount = goodsList.TotalCount;
+            foreach (var item in goodsList.Data)
+            {
+                var good = (Newtonsoft.Json.Linq.JObject)item;
+                this.panel_Goods.Controls.Add(new MaterialLabel { AutoSize = true, Name = "good_" + good["ID"], Text = $"{good["Title"]}  ￥{good["Price"]}", Tag = good });
+            }
         }
         private void btnSort_Click(object sender, EventArgs e)
         {
