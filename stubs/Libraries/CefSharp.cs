@@ -16,7 +16,6 @@ namespace CefSharp
     public partial class CefSettings
     {
         public string CachePath { get; set; }
-        public string Locale { get; set; }
         public string UserAgent { get; set; }
         public string BrowserSubprocessPath { get; set; }
     }
@@ -263,12 +262,6 @@ namespace CefSharp
         public static void ExecuteScriptAsync(this IWebBrowser browser, string script) { }
     }
 
-    public partial class LoadingStateChangedEventArgs : EventArgs
-    {
-        public LoadingStateChangedEventArgs(bool isLoading) { IsLoading = isLoading; }
-        public bool IsLoading { get; }
-    }
-
     public partial class FrameLoadEndEventArgs : EventArgs
     {
         public FrameLoadEndEventArgs(string url) { Url = url; }
@@ -373,7 +366,6 @@ namespace CefSharp.WinForms
         public event EventHandler<AddressChangedEventArgs> AddressChanged;
         public event EventHandler<FrameLoadStartEventArgs> FrameLoadStart;
         public event EventHandler<FrameLoadEndEventArgs> FrameLoadEnd;
-        public event EventHandler<LoadingStateChangedEventArgs> LoadingStateChanged;
         public event EventHandler<TitleChangedEventArgs> TitleChanged;
         public BrowserSettings BrowserSettings { get; set; }
 
@@ -382,10 +374,8 @@ namespace CefSharp.WinForms
         {
             Address = url;
             AddressChanged?.Invoke(this, new AddressChangedEventArgs(url));
-            LoadingStateChanged?.Invoke(this, new LoadingStateChangedEventArgs(true));
             FrameLoadStart?.Invoke(this, new FrameLoadStartEventArgs(url));
             FrameLoadEnd?.Invoke(this, new FrameLoadEndEventArgs(url));
-            LoadingStateChanged?.Invoke(this, new LoadingStateChangedEventArgs(false));
             // 标题取自页面的 <title>（http 或 file），像浏览器一样在别的线程上报
             if (TitleChanged != null && Uri.TryCreate(url, UriKind.Absolute, out var uri) && (uri.IsFile || uri.Scheme.StartsWith("http")))
                 this.GetSourceAsync().ContinueWith(t =>

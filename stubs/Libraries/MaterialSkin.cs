@@ -76,7 +76,6 @@ namespace MaterialSkin
         /// <summary>Indigo 500/700/100 with a Pink A200 accent and white text, as the library starts.</summary>
         public ColorScheme ColorScheme { get; set; } = new ColorScheme(Color.FromArgb(0x3F51B5), Color.FromArgb(0x303F9F), Color.FromArgb(0xC5CAE9), Color.FromArgb(0xFF4081), TextShade.WHITE);
         public bool EnforceBackcolorOnAllComponents { get; set; }
-        public void AddFormToManage(Form form) { }
     }
 }
 
@@ -90,7 +89,6 @@ namespace MaterialSkin.Controls
         public FormStyles FormStyle { get; set; }
         public string Title { get => Text; set => Text = value; }
         public bool Sizable { get; set; } = true;
-        public TabControl DrawerTabControl { get; set; }
     }
 
     public partial class MaterialLabel : Label { }
@@ -103,7 +101,6 @@ namespace MaterialSkin.Controls
         public bool HighEmphasis { get; set; } = true;
         public bool UseAccentColor { get; set; }
         public System.Drawing.Color NoAccentTextColor { get; set; }
-        public bool DrawShadows { get; set; }
         public int Depth { get; set; }
     }
     public partial class MaterialTextBox2 : TextBox

@@ -14,7 +14,7 @@ namespace StandInServer
         /// <summary>What the last author application for a mobile sent (its ext), or null.</summary>
         public string ShareCreatorExt(string mobile) => shareCreators.TryGetValue(mobile ?? "", out var ext) ? ext : null;
 
-        private void AddTemplateSubmit2Routes()
+        private void AddTemplateAuthorRoutes()
         {
             routes["/xmp/shareCreator"] = f => ShareCreator(f, false);
             routes["/xmp/shareCreatorV1"] = f => ShareCreator(f, true);

@@ -13,7 +13,7 @@ using Xunit;
 namespace TikTokHelper.Tests
 {
     [Collection("ui")]
-    public class ToolboxDTests
+    public class VideoRepairTests
     {
         private static void Exec(string args)
         {

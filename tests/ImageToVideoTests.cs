@@ -16,7 +16,7 @@ using Xunit;
 namespace TikTokHelper.Tests
 {
     [Collection("ui")]
-    public class VideoCTests
+    public class ImageToVideoTests
     {
         private static string Run(string exe, string args)
         {

@@ -6,7 +6,7 @@ using Xunit;
 namespace TikTokHelper.Tests
 {
     [Collection("ui")]
-    public class MatrixTests
+    public class MiniAccountItemTests
     {
         [Fact]
         public void RemovingAnAccountTagTakesItOutAndRecountsThePanel()

@@ -13,12 +13,12 @@ using Xunit;
 namespace TikTokHelper.Tests
 {
     [Collection("ui")]
-    public class ToolboxBTests : IDisposable
+    public class DeDuplicationTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "toolsB-" + Guid.NewGuid().ToString("N"));
         private readonly string input, output;
 
-        public ToolboxBTests(ServerFixture fixture)
+        public DeDuplicationTests(ServerFixture fixture)
         {
             input = Directory.CreateDirectory(Path.Combine(dir, "in")).FullName;
             output = Directory.CreateDirectory(Path.Combine(dir, "out")).FullName;

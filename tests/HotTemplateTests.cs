@@ -6,7 +6,7 @@ using Xunit;
 namespace TikTokHelper.Tests
 {
     [Collection("ui")]
-    public class VideoBTests
+    public class HotTemplateTests
     {
         private static string[] Tiles(Control panel) => panel.Controls.OfType<VideoHotTemplate_Item>().Select(i => i.Name).ToArray();
 

@@ -9,7 +9,7 @@ using Xunit;
 namespace TikTokHelper.Tests
 {
     [Collection("ui")]
-    public class VideoDTests
+    public class TemplateCreatorTests
     {
         private static string Tool(string exe, string args)
         {

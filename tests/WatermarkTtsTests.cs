@@ -14,7 +14,7 @@ using Xunit;
 namespace TikTokHelper.Tests
 {
     [Collection("ui")]
-    public class ToolboxCTests
+    public class WatermarkTtsTests
     {
         private static byte[] Exec(string exe, string args)
         {

@@ -13,7 +13,7 @@ using Xunit;
 namespace TikTokHelper.Tests
 {
     [Collection("ui")]
-    public class ToolboxATests
+    public class ToolboxTests
     {
         private static string Exec(string exe, string args)
         {

@@ -12,7 +12,7 @@ using Xunit;
 namespace TikTokHelper.Tests
 {
     [Collection("ui")]
-    public class VideoATests
+    public class PlayerTests
     {
         private static string Clip()
         {
