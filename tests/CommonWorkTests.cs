@@ -23,10 +23,12 @@ namespace TikTokHelper.Tests
             public void Step(int n) { Calls++; Threads.Add(n); ManagedAsyncUtilsWithReport<int>.Report(n * 10, null); }
         }
 
+        // The shared worker posts its completion to the context it started under; a plain context runs
+        // it on the pool, whatever thread the runner gives this test (a WinForms one may belong to another).
         private static void OnUiContext(Action action)
         {
             var old = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
             try { action(); } finally { SynchronizationContext.SetSynchronizationContext(old); }
         }
 

@@ -112,7 +112,7 @@ namespace TikTokHelper.Tests
             {
                 Assert.True(Ui.Pump(() => task.LastExecuteTime.HasValue, 5000));
                 Assert.True(task.NextExecuteTime > task.LastExecuteTime.Value.AddMilliseconds(-1500));
-                Assert.True(Ui.Pump(() => File.ReadAllText(log).Contains("任务 90734 上传成功：http"), 5000));
+                Assert.True(Ui.Pump(() => File.Exists(log) && File.ReadAllText(log).Contains("任务 90734 上传成功：http"), 5000));
             }
             finally
             {
