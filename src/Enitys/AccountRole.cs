@@ -34,5 +34,10 @@ namespace TikTokHelper.Enitys
         /// 账号升级所需要的时长单位
         /// </summary>
         public int UpgradeTimeUnit { get; set; }
+
+        /// <summary>
+        /// 是否已激活，1 为已激活
+        /// </summary>
+        public int flag { get; set; }
     }
 }

@@ -31,5 +31,35 @@ namespace TikTokHelper.Enitys
 
         [JsonProperty("Summary")]
         public string Summary { get; set; }
+
+        /// <summary>
+        /// 同 Title
+        /// </summary>
+        [JsonIgnore]
+        public string ArticleTitle { get => Title; set => Title = value; }
+
+        /// <summary>
+        /// 同 Summary
+        /// </summary>
+        [JsonIgnore]
+        public string ArticleSummary { get => Summary; set => Summary = value; }
+
+        /// <summary>
+        /// 同 Pic
+        /// </summary>
+        [JsonIgnore]
+        public string ArticlePic { get => Pic; set => Pic = value; }
+
+        /// <summary>
+        /// 同 ArticleId（数字）
+        /// </summary>
+        [JsonIgnore]
+        public int ID { get => int.TryParse(ArticleId, out var id) ? id : 0; set => ArticleId = value.ToString(); }
+
+        /// <summary>
+        /// 来源标签（如“通知 ”）
+        /// </summary>
+        [JsonIgnore]
+        public string FromUrlParse { get; set; }
     }
 }

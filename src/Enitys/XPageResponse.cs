@@ -26,6 +26,24 @@ namespace TikTokHelper.Enitys
         public XPageData jObject { get; set; }
 
         public XPageData Response => jObject;
+
+        /// <summary>
+        /// 文章查询是否成功
+        /// </summary>
+        public bool IsSuccess { get; set; }
+
+        /// <summary>
+        /// 本页文章
+        /// </summary>
+        public XPageArticles XData { get; set; }
+    }
+
+    /// <summary>
+    /// 一页文章
+    /// </summary>
+    public class XPageArticles
+    {
+        public List<ArticleInfo> pages { get; set; }
     }
 
     /// <summary>

@@ -112,6 +112,11 @@ namespace MaterialSkin.Controls
         /// <summary>A text box cannot be see-through; a transparent back colour is ignored.</summary>
         public new Color BackColor { get => base.BackColor; set { if (value.A == 255) base.BackColor = value; } }
     }
+    /// <summary>A multi-line text box.</summary>
+    public partial class MaterialMultiLineTextBox2 : TextBox
+    {
+        public MaterialMultiLineTextBox2() { Multiline = true; }
+    }
     public partial class MaterialComboBox : ComboBox
     {
         public bool AutoResize { get; set; }

@@ -97,6 +97,8 @@ namespace TikTokHelper.V2.Forms
             this.notifyIcon1.Visible = true;
             this.notifyIcon1.ContextMenu = this.notifyiconMnu;
             KeepOnlineRquest();
+            // 右下角任务通知，随主窗口关闭
+            if (TikTokHelper.Common.WinFormHelper.LowerRightCornerIsOpen()) new NotificationPanel.LowerRightCorner().Show(this);
 
             #region XScheduler
             try
@@ -246,6 +248,22 @@ namespace TikTokHelper.V2.Forms
                 tab.Controls.Add(new Page_Upgrade());
             }
 
+            #endregion
+
+            #region 个人中心
+            {
+                tab = new System.Windows.Forms.TabPage(AppConfig.TabName20) { Name = "TabName20", Padding = new System.Windows.Forms.Padding(0) };
+                tabPages.TabPages.Add(tab);
+                tab.Controls.Add(new TikTokHelper.V2.Parts.Personal.PersonalIndex { Dock = System.Windows.Forms.DockStyle.Fill });
+            }
+            #endregion
+
+            #region 使用教程
+            {
+                tab = new System.Windows.Forms.TabPage(AppConfig.TabName21) { Name = "TabName21", Padding = new System.Windows.Forms.Padding(0) };
+                tabPages.TabPages.Add(tab);
+                tab.Controls.Add(new TikTokHelper.V2.Parts.Personal.TeachMain { Dock = System.Windows.Forms.DockStyle.Fill });
+            }
             #endregion
 
             #region 系统设置

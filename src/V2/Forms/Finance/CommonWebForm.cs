@@ -31,6 +31,7 @@ namespace TikTokHelper.V2.Forms.Finance
             SetWeb();
             webBrowser1.DocumentCompleted += webBrowser1_DocumentCompleted;
             webBrowser1.ObjectForScripting = this;
+            if (!string.IsNullOrEmpty(WebUrl)) webBrowser1.Navigate(WebUrl);
         }
         
         private void SetWeb()

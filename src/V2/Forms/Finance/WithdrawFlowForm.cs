@@ -39,6 +39,8 @@ namespace TikTokHelper.V2.Forms.Finance
             // adding one column per entity property.
             gridWithdrawList.AutoGenerateColumns = false;
             gridUserMoneyList.AutoGenerateColumns = false;
+            // 打开时读取余额、提现记录和资金流水
+            this.Load += (s, e) => { GetUserAmount(); LoadWithdrawFlow(); LoadUserMoneyFlowList(); };
         }
 
         private void GetUserAmount()
@@ -82,7 +84,7 @@ namespace TikTokHelper.V2.Forms.Finance
                         {
                             OuterTradeId = item["out_trade_no"].ToString(),
                             WithdrawPayTypeName = item["pay_type_name"].ToString(),
-                            Amount = ToolHelper.ToDouble(item["amount"]),
+                            Amount = (decimal)ToolHelper.ToDouble(item["amount"]),
                             WithdrawStatusComment = item["comment"].ToString(),
                             CreateDateTime = ToolHelper.ToDateTime(item["create_date_time"])
                         });
@@ -113,7 +115,7 @@ namespace TikTokHelper.V2.Forms.Finance
                             CreateDateTime = ToolHelper.ToDateTime(item["create_date_time"]),
                             Title = item["title"].ToString(),
                             PayTypeName = item["pay_type_name"].ToString(),
-                            Amount = ToolHelper.ToDouble(item["amount"])
+                            Amount = (decimal)ToolHelper.ToDouble(item["amount"])
                         });
                     }
                     this.Invoke(new Action(() =>
@@ -149,7 +151,7 @@ namespace TikTokHelper.V2.Forms.Finance
                 int code = ToolHelper.ToInt32(rr["code"]);
                 if (code == 200)
                 {
-                    MetroMessageBox.Show(this, rr["message"].ToString(), "短视频助手", MessageBoxButtons.OK);
+                    this.Invoke(new Action(() => MetroMessageBox.Show(this, rr["message"].ToString(), "短视频助手", MessageBoxButtons.OK)));
 
                     this.Invoke(new Action(() =>
                     {

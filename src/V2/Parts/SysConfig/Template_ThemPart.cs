@@ -37,6 +37,15 @@ namespace TikTokHelper.V2.Parts.SysConfig
 
         }
 
+        /// <summary>
+        /// 选择使用：换成序号为 ThemeKey 的配色
+        /// </summary>
+        private void btnSetTheme_Click(object sender, EventArgs e)
+        {
+            Global.ColorSchemeIndex = this.ThemeKey;
+            V2.V2Common.ThemeHelper.UpdateColor(Global.IsDark, this.ThemeKey);
+        }
+
 
         /// <summary>
         /// Releases the designer container only on an explicit dispose, then lets the base class
@@ -54,7 +63,6 @@ namespace TikTokHelper.V2.Parts.SysConfig
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            var resources = new System.ComponentModel.ComponentResourceManager(typeof(Index));
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.btnSetTheme = new MaterialSkin.Controls.MaterialButton();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
@@ -65,7 +73,6 @@ namespace TikTokHelper.V2.Parts.SysConfig
             this.pictureBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.pictureBox1.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox1.Image")));
             this.pictureBox1.Location = new System.Drawing.Point(0, 0);
             this.pictureBox1.Margin = new System.Windows.Forms.Padding(0);
             this.pictureBox1.Name = "pictureBox1";
@@ -87,6 +94,7 @@ namespace TikTokHelper.V2.Parts.SysConfig
             this.btnSetTheme.TabIndex = 7;
             this.btnSetTheme.Text = "选择使用";
             this.btnSetTheme.UseVisualStyleBackColor = true;
+            this.btnSetTheme.Click += new System.EventHandler(this.btnSetTheme_Click);
             // 
             // Template_ThemPart
             // 

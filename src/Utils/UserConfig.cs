@@ -1,0 +1,44 @@
+/*
+ * 当前用户的资料：余额、注册时间（登录或刷新资料时写入）。
+ */
+using System;
+
+namespace TikTokHelper.Utils
+{
+    public class UserConfig
+    {
+        public static UserConfig UserInfo { get; } = new UserConfig();
+
+        /// <summary>
+        /// 账户余额
+        /// </summary>
+        public double Balance { get; set; }
+
+        /// <summary>
+        /// 注册时间
+        /// </summary>
+        public DateTime? CreateDateTime { get; set; }
+    }
+
+    /// <summary>
+    /// 当前用户的推荐码与选号
+    /// </summary>
+    public static class AppSetting
+    {
+        public static string RegInviteCode { get; set; }
+
+        public static string NiceNumber { get; set; }
+    }
+
+    public static class DateTimeHelper
+    {
+        /// <summary>
+        /// 从该时间（UTC 或本地）到现在的天数文字，如“12天”
+        /// </summary>
+        public static string GetDateTextByUTC(DateTime time)
+        {
+            var local = time.Kind == DateTimeKind.Utc ? time.ToLocalTime() : time;
+            return Math.Max(0, (int)(DateTime.Now - local).TotalDays) + "天";
+        }
+    }
+}
