@@ -17,11 +17,13 @@ namespace TikTokHelper.Tests
             var index = new Index();
             string[] tabs = null;
             Control first = null, tool = null;
+            Form corner = null;
             var shown = Ui.Run(() =>
             {
                 index.Show();
                 var pages = Ui.Find<TabControl>(index, "materialTabControl1").TabPages.Cast<TabPage>().ToArray();
                 tabs = pages.Select(t => t.Text).ToArray();
+                corner = index.OwnedForms.OfType<V2.Forms.NotificationPanel.LowerRightCorner>().SingleOrDefault();
                 first = pages[0].Controls[0];
                 // the toolbox tab shows the clicked tool beside its menu
                 var menu = Ui.Find<V2.Parts.Tools.ToolboxParts.ToolboxMenu>(index, "toolboxMenu");
@@ -30,6 +32,8 @@ namespace TikTokHelper.Tests
             }, () => index.IsDisposed);
             Assert.Equal(new[] { "账号管理", "作品分析", "作品评论", "任务管理", "数据统计", "工具箱", "热门模板", "图片转视频", "个人中心", "使用教程", "系统设置" }, tabs);
             Assert.IsType<Page_Account>(first);
+            Assert.NotNull(corner); // the corner notices open with the main window unless switched off
+
             Assert.IsType<V2.Parts.Tools.ToolboxParts.Tool_FormatConversion>(tool);
             var scheduler = StdSchedulerFactory.GetDefaultScheduler().GetAwaiter().GetResult();
             Assert.True(scheduler.IsStarted);
