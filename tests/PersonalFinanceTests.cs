@@ -188,7 +188,7 @@ namespace TikTokHelper.Tests
             var balanceLabel = Ui.Find<MaterialLabel>(form, "labUserBalance");
             var flow = Ui.Find<DataGridView>(form, "gridUserMoneyList");
             var history = Ui.Find<DataGridView>(form, "gridWithdrawList");
-            Assert.True(Ui.Pump(() => balanceLabel.Text != "0" && flow.Rows.Count >= 2)));
+            Assert.True(Ui.Pump(() => balanceLabel.Text != "0" && flow.Rows.Count >= 2));
             var balance = decimal.Parse(balanceLabel.Text);
             var withdrawn = history.Rows.Count;
             var amount = Ui.Find<MaterialTextBox2>(form, "txtWithdrawAmount");
@@ -200,14 +200,14 @@ namespace TikTokHelper.Tests
             Assert.Contains("您的余额不足", Snacks());
             amount.Text = "abc";
             confirm.PerformClick();
-            Assert.True(Ui.Pump(() => Snacks().Contains("提现金额不正确"))));
+            Assert.True(Ui.Pump(() => Snacks().Contains("提现金额不正确")));
             amount.Text = "10";
             var shown = Ui.Run(confirm.PerformClick, () => history.Rows.Count == withdrawn + 1 && balanceLabel.Text == (balance - 10).ToString());
             Assert.Equal(new[] { "提现申请已提交，请等待审核" }, shown);
             Assert.Equal("", amount.Text);
             Assert.Equal(10m, history.Rows[0].Cells["col_Amount"].Value);
             // the personal centre reloads its balance
-            Assert.True(Ui.Pump(() => Ui.Find<MaterialLabel>(centre, "labUserInfo").Text.StartsWith("余额：" + (balance - 10)))));
+            Assert.True(Ui.Pump(() => Ui.Find<MaterialLabel>(centre, "labUserInfo").Text.StartsWith("余额：" + (balance - 10))));
             form.Close();
             host.Close();
         }
