@@ -12,6 +12,13 @@ namespace TikTokHelper.V2.Parts.Personal
 {
     public partial class PersonalIndex
     {
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            LoadUserProfile();
+            RefeshModifyeRcommend();
+        }
+
         /// <summary>
         /// 重新读取余额（可在任意线程调用）
         /// </summary>
