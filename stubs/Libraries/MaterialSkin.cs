@@ -115,6 +115,7 @@ namespace MaterialSkin.Controls
     public partial class MaterialComboBox : ComboBox
     {
         public bool AutoResize { get; set; }
+        public string Hint { get; set; }
         /// <summary>Selected index set once items are added.</summary>
         public int StartIndex { get => SelectedIndex; set { if (value < Items.Count) SelectedIndex = value; } }
     }

@@ -1,6 +1,8 @@
 /*
  * 已选账号面板：以 MiniAccountItem 小标签列出选中的账号，并显示已选数量。
  */
+using Newtonsoft.Json.Linq;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -18,6 +20,35 @@ namespace TikTokHelper.V2.Parts.Accounts
             this.Controls.Add(this.flowAccounts);
             this.Controls.Add(this.lblCount);
             this.Name = "AccountSelectPanel";
+        }
+
+        /// <summary>
+        /// 已选账号的名称
+        /// </summary>
+        public List<string> seledAcccounts => flowAccounts.Controls.OfType<MiniAccountItem>().Select(c => c.DouYinName).ToList();
+
+        /// <summary>
+        /// 按名称列表选中账号（替换原有选择）
+        /// </summary>
+        public void SetCheckText(JArray accounts)
+        {
+            while (flowAccounts.Controls.Count > 0)
+            {
+                flowAccounts.Controls[0].Dispose();
+            }
+            foreach (var name in accounts)
+            {
+                flowAccounts.Controls.Add(new MiniAccountItem { DouYinName = name.ToString(), ParentObj = this });
+            }
+            RefreshCount();
+        }
+
+        /// <summary>
+        /// 已选账号名称，以逗号分隔
+        /// </summary>
+        public string getCheckedAccounts()
+        {
+            return string.Join(",", seledAcccounts);
         }
 
         /// <summary>

@@ -1,31 +1,27 @@
 /*
- * 添加/修改自动任务的窗口（内容待补充）。
+ * 添加/修改抖音任务的窗口：即任务设置窗口 TaskSetForm，按任务编号打开。
  */
-using System.Drawing;
+using TikTokHelper.V2.Forms.TaskForms;
 
 namespace TikTokHelper.V2.Parts.AutoTask
 {
-    public class AutoTaskAddAndModify : BaseModalForm
+    public class AutoTaskAddAndModify : TaskSetForm
     {
         /// <summary>
         /// 修改的任务ID，添加时为0
         /// </summary>
-        public int TaskId { get; }
+        public int TaskId => AutoTaskId;
 
         public int PlatformType { get; }
 
         public AutoTaskAddAndModify()
         {
-            this.Name = "AutoTaskAddAndModify";
-            this.Size = new Size(800, 600);
-            this.FormTitle = "添加任务";
         }
 
         public AutoTaskAddAndModify(int taskId, int platForm) : this()
         {
-            TaskId = taskId;
+            AutoTaskId = taskId;
             PlatformType = platForm;
-            this.FormTitle = "修改任务";
         }
     }
 }

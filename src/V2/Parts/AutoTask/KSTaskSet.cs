@@ -22,10 +22,11 @@ using TikTokHelper.Enums;
 using TikTokHelper.Helpers;
 using TikTokHelper.V2.Parts.Accounts;
 using TikTokHelper.V2.Parts.Tasks;
+using TikTokHelper.V2.V2Common;
 
 namespace TikTokHelper.V2.Parts.AutoTask
 {
-    public class KSTaskSet : BaseControls
+    public partial class KSTaskSet : BaseControls
     {
         /// <summary>
         /// Set to false by the RadioContentType1 handler and to true by the RadioContentType2
@@ -136,7 +137,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
 
                 // The stored account list becomes a JArray that the account picker uses to re-tick
                 // its entries.
-                var accounts = JArray.FromObject(getData.TaskAccount);
+                var accounts = JArray.Parse(getData.TaskAccount);
                 accountSelectPanel1.SetCheckText(accounts);
 
 
@@ -319,10 +320,9 @@ namespace TikTokHelper.V2.Parts.AutoTask
         }
 
         /// <summary>
-        /// Maps taskCycleType to the stored schedule string: a fixed cron string for each of the
-        /// first three cycles, the marker "ACTIVE" for EVE, and taskTimeCron for Cascade. Example:
-        /// with the second radio checked, TOMORROW yields "0 0 24 * * ?", which btnSave_Click then
-        /// passes to QuartzHelper.IsValidCronExpression.
+        /// Maps taskCycleType to the stored schedule string: daily midnight for TODAY, midnight of
+        /// that date for TOMORROW and NEXT, the marker "ACTIVE" for EVE, and taskTimeCron for
+        /// Cascade. btnSave_Click passes the result to QuartzHelper.IsValidCronExpression.
         /// </summary>
         private string GetQuartz()
         {
@@ -333,10 +333,10 @@ namespace TikTokHelper.V2.Parts.AutoTask
                     re = "0 0 0 * * ?";
                     break;
                 case TaskCycleType.TOMORROW:
-                    re = "0 0 24 * * ?";
+                    re = CycleSelect_Day.DateCron(DateTime.Today.AddDays(1));
                     break;
                 case TaskCycleType.NEXT:
-                    re = "0 0 48 * * ?";
+                    re = CycleSelect_Day.DateCron(DateTime.Today.AddDays(2));
                     break;
                 case TaskCycleType.EVE:
                     re = "ACTIVE";
@@ -529,6 +529,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
             this.materialLabel8 = new MaterialSkin.Controls.MaterialLabel();
             this.ksVideoPoi1 = new KSVideoPoi();
             this.btnSave = new MaterialSkin.Controls.MaterialButton();
+            this.cycleSelect_Day1 = new CycleSelect_Day();
             this.panel1.SuspendLayout();
             this.materialCard1.SuspendLayout();
             this.tableLayoutPanel1.SuspendLayout();
@@ -579,20 +580,28 @@ namespace TikTokHelper.V2.Parts.AutoTask
             // 
             this.materialLabel1.AutoSize = true;
             this.materialLabel1.Name = "materialLabel1";
+            this.materialLabel1.Text = "任务名称";
             this.materialLabel2.AutoSize = true;
             this.materialLabel2.Name = "materialLabel2";
+            this.materialLabel2.Text = "任务类型";
             this.materialLabel3.AutoSize = true;
             this.materialLabel3.Name = "materialLabel3";
+            this.materialLabel3.Text = "视频内容";
             this.materialLabel4.AutoSize = true;
             this.materialLabel4.Name = "materialLabel4";
+            this.materialLabel4.Text = "执行周期";
             this.materialLabel5.AutoSize = true;
             this.materialLabel5.Name = "materialLabel5";
+            this.materialLabel5.Text = "自定义视频";
             this.materialLabel6.AutoSize = true;
             this.materialLabel6.Name = "materialLabel6";
+            this.materialLabel6.Text = "选择账号";
             this.materialLabel7.AutoSize = true;
             this.materialLabel7.Name = "materialLabel7";
+            this.materialLabel7.Text = "商品";
             this.materialLabel8.AutoSize = true;
             this.materialLabel8.Name = "materialLabel8";
+            this.materialLabel8.Text = "位置";
             // 
             // txtTaskName
             // 
@@ -607,6 +616,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
             this.radTaskType.AutoSize = true;
             this.radTaskType.Dock = System.Windows.Forms.DockStyle.Left;
             this.radTaskType.Name = "radTaskType";
+            this.radTaskType.Text = "定时任务";
             // 
             // panel3
             // 
@@ -617,10 +627,12 @@ namespace TikTokHelper.V2.Parts.AutoTask
             this.RadioContentType1.AutoSize = true;
             this.RadioContentType1.Dock = System.Windows.Forms.DockStyle.Left;
             this.RadioContentType1.Name = "RadioContentType1";
+            this.RadioContentType1.Text = "常驻任务视频";
             this.RadioContentType1.CheckedChanged += new System.EventHandler(this.materialRadioButton1_CheckedChanged);
             this.RadioContentType2.AutoSize = true;
             this.RadioContentType2.Dock = System.Windows.Forms.DockStyle.Left;
             this.RadioContentType2.Name = "RadioContentType2";
+            this.RadioContentType2.Text = "自定义视频目录";
             this.RadioContentType2.CheckedChanged += new System.EventHandler(this.materialRadioButton2_CheckedChanged);
             // 
             // panel_CycleConfig
@@ -632,6 +644,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
             this.tableLayoutPanel2.AutoSize = true;
             this.tableLayoutPanel2.ColumnCount = 1;
             this.tableLayoutPanel2.Controls.Add(this.cyclePanel, 0, 0);
+            this.tableLayoutPanel2.Controls.Add(this.cycleSelect_Day1, 0, 1);
             this.tableLayoutPanel2.Name = "tableLayoutPanel2";
             this.cyclePanel.AutoSize = true;
             this.cyclePanel.Name = "cyclePanel";
@@ -649,12 +662,14 @@ namespace TikTokHelper.V2.Parts.AutoTask
             this.btnSelectVideoPath.AutoSize = true;
             this.btnSelectVideoPath.Dock = System.Windows.Forms.DockStyle.Left;
             this.btnSelectVideoPath.Name = "btnSelectVideoPath";
+            this.btnSelectVideoPath.Text = "选择视频目录";
             this.btnSelectVideoPath.Click += new System.EventHandler(this.btnSelectVideoPath_Click);
             this.txtTextPath.Dock = System.Windows.Forms.DockStyle.Left;
             this.txtTextPath.Name = "txtTextPath";
             this.btnSelectTextPath.AutoSize = true;
             this.btnSelectTextPath.Dock = System.Windows.Forms.DockStyle.Left;
             this.btnSelectTextPath.Name = "btnSelectTextPath";
+            this.btnSelectTextPath.Text = "选择文案目录";
             this.btnSelectTextPath.Click += new System.EventHandler(this.btnSelectTextPath_Click);
             // 
             // accountSelectPanel1
@@ -676,12 +691,15 @@ namespace TikTokHelper.V2.Parts.AutoTask
             // 
             this.btnSave.AutoSize = true;
             this.btnSave.Name = "btnSave";
+            this.btnSave.Text = "保存";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // KSTaskSet
             // 
             this.Controls.Add(this.panel1);
             this.Name = "KSTaskSet";
+            this.Size = new System.Drawing.Size(900, 900);
+            this.cycleSelect_Day1.Name = "cycleSelect_Day1";
             this.VisibleChanged += new System.EventHandler(this.KSTaskSet_VisibleChanged);
             this.panel_Custom.ResumeLayout(false);
             this.tableLayoutPanel2.ResumeLayout(false);

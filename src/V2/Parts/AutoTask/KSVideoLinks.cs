@@ -114,12 +114,14 @@ namespace TikTokHelper.V2.Parts.AutoTask
             // 
             this.radioNo.AutoSize = true;
             this.radioNo.Name = "radioNo";
+            this.radioNo.Text = "不添加商品";
             this.radioNo.CheckedChanged += new System.EventHandler(this.radioNo_CheckedChanged);
             // 
             // RadioAddGoods
             // 
             this.RadioAddGoods.AutoSize = true;
             this.RadioAddGoods.Name = "RadioAddGoods";
+            this.RadioAddGoods.Text = "添加商品";
             this.RadioAddGoods.CheckedChanged += new System.EventHandler(this.RadioAddGoods_CheckedChanged);
             // 
             // cbbGoodsList

@@ -1,11 +1,20 @@
 /*
- * 任务管理页的任务卡片列表。
+ * 任务管理页的任务卡片列表：每个任务一张 TaskTemplate 卡片，双击卡片修改任务；
+ * 以及卡片调用的刷新、停止、删除。
  */
+using Newtonsoft.Json.Linq;
 using System.Collections.Generic;
-using System.Drawing;
+using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
-using MaterialSkin.Controls;
 using TikTokHelper.Enitys;
+using TikTokHelper.Enums;
+using TikTokHelper.TaskEvents.Model;
+using TikTokHelper.V2.Extends;
+using TikTokHelper.V2.Forms.TaskForms;
+using TikTokHelper.V2.Parts.Tasks;
+using TikTokHelper.V2.Service.AutoTask;
+using static TikTokHelper.Enitys.EnumType;
 
 namespace TikTokHelper.V2.Parts.AutoTask
 {
@@ -17,7 +26,18 @@ namespace TikTokHelper.V2.Parts.AutoTask
         private Form AccountForm;
 
         /// <summary>
-        /// 清空任务列表，每个任务显示一张卡片（名称、状态、执行时间、账号分组、结束时间）
+        /// 首页的任务区（卡片显示“上传信息/运行信息”按钮）；任务管理页为 false
+        /// </summary>
+        public bool PageIndexTask { get; set; }
+
+        /// <summary>
+        /// 首页任务区所在的页面（仅 PageIndexTask 时设置）
+        /// </summary>
+        internal TaskPageHost parentObject;
+        internal TaskPageHost _taskSet;
+
+        /// <summary>
+        /// 清空任务列表，每个任务显示一张卡片；没有作业的任务（如程序重新启动后）重新安排作业
         /// </summary>
         public void InitTask(List<AutoTaskResponse> list)
         {
@@ -26,23 +46,97 @@ namespace TikTokHelper.V2.Parts.AutoTask
             {
                 flowLayoutPanelTaskList.Controls[0].Dispose();
             }
+            var index = 0;
             foreach (var t in list)
             {
-                var card = new MaterialCard
+                var card = new TaskTemplate
                 {
                     Name = "task" + t.Id,
-                    Size = new Size(flowLayoutPanelTaskList.ClientSize.Width - 30, 56),
-                    Padding = new Padding(14, 8, 14, 8)
+                    Id = t.Id,
+                    PlatformType = t.PlatformType,
+                    ParentObjec = this,
+                    IndexNum = ++index,
+                    TaskName = t.Name,
+                    TaskCycleType = CycleSelect_Day.CycleText(t.CronEx) + "  " + t.CronEx,
+                    AccountList = JArray.Parse(string.IsNullOrEmpty(t.TaskAccount) ? "[]" : t.TaskAccount),
+                    LastUpload = t.LastExecuteTime?.ToString("yyyy-MM-dd HH:mm") ?? "",
+                    AccStatus = t.Status == WorkerStatus.Running.GetCnName() ? AccQuartzStatus.运行中 : AccQuartzStatus.未运行
                 };
-                card.Controls.Add(new MaterialLabel
-                {
-                    Dock = DockStyle.Fill,
-                    TextAlign = ContentAlignment.MiddleLeft,
-                    Text = $"{t.Name}    状态：{t.Status}    执行时间：{(string.IsNullOrEmpty(t.CronExText) ? t.CronEx : t.CronExText)}    账号分组：{t.AccountGroupName}    结束时间：{t.EndTime:yyyy-MM-dd HH:mm}"
-                });
+                WireEdit(card, t);
                 flowLayoutPanelTaskList.Controls.Add(card);
+                Task.Run(() => TaskJobs.EnsureScheduled(t));
             }
             flowLayoutPanelTaskList.ResumeLayout();
+        }
+
+        /// <summary>
+        /// 双击卡片修改任务：抖音任务用 TaskSetForm，快手任务用 KSTaskSetForm
+        /// </summary>
+        private void WireEdit(Control ctrl, AutoTaskResponse t)
+        {
+            ctrl.DoubleClick += (s, e) => EditTask(t.Id, t.PlatformType);
+            foreach (Control c in ctrl.Controls)
+            {
+                WireEdit(c, t);
+            }
+        }
+
+        internal void EditTask(int taskId, int platForm)
+        {
+            if (platForm == 0)
+            {
+                ShowEditForm(taskId, platForm);
+                return;
+            }
+            AccountForm = new KSTaskSetForm { AutoTaskId = taskId };
+            AccountForm.ShowDialog();
+            if (this.IsHandleCreated)
+            {
+                GvDataBind();
+            }
+        }
+
+        /// <summary>
+        /// 重新读取任务列表
+        /// </summary>
+        public void getIndexTack()
+        {
+            GvDataBind();
+        }
+
+        /// <summary>
+        /// 结束任务：暂停任务的作业，状态写为已停止
+        /// </summary>
+        public void EndTask(StoredTaskQueue queue, bool single)
+        {
+            TaskJobs.Stop(queue.Id, false).Wait();
+        }
+
+        /// <summary>
+        /// 卡片删除任务后：移除卡片，删除任务的作业和任务列表中的一行
+        /// </summary>
+        public async void RemoveForm(TaskTemplate card)
+        {
+            var id = card.Id;
+            card.Dispose();
+            await TaskJobs.Delete(id);
+            var response = await AutoTaskService.Delete(id);
+            log_TaskBox.AddLog(response.IsSuccess ? $"任务{id}删除任务成功！" : $"任务{id}删除任务失败！");
+            GvDataBind();
+        }
+    }
+
+    /// <summary>
+    /// 首页任务区所在的页面
+    /// </summary>
+    public class TaskPageHost : BaseControls
+    {
+        public TaskPageHost parentObject;
+        public Panel panel_LogWork;
+        public Panel panel_CreateTask;
+
+        public void SetTabIndex(int index)
+        {
         }
     }
 }

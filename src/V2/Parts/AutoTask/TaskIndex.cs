@@ -19,6 +19,7 @@ using Quartz.Impl;
 using TikTokHelper.Enitys;
 using TikTokHelper.Helper;
 using TikTokHelper.V2.Extends;
+using TikTokHelper.V2.Forms.TaskForms;
 using TikTokHelper.V2.JobTasks;
 using TikTokHelper.V2.Parts.CommonPart;
 using TikTokHelper.V2.Service;
@@ -71,7 +72,8 @@ namespace TikTokHelper.V2.Parts.AutoTask
             // here is one of the jobs they later resume or pause.
             IScheduler _Scheduler = await StdSchedulerFactory.GetDefaultScheduler();
             TaskConfigBase _taskServiceBase = CommonExtends.CreateTasker(TaskMode.AutoTask, 0, _Scheduler, log_TaskBox);
-            await _Scheduler.ScheduleJob(_taskServiceBase.JobDetail, _taskServiceBase.Trigger);
+            if (!await _Scheduler.CheckExists(_taskServiceBase.JobDetail.Key))
+                await _Scheduler.ScheduleJob(_taskServiceBase.JobDetail, _taskServiceBase.Trigger);
         }
 
         private void XPages1_EventPaging(EventArgs e)
@@ -336,6 +338,12 @@ namespace TikTokHelper.V2.Parts.AutoTask
 
         private void btnAddksTask_Click(object sender, EventArgs e)
         {
+            AccountForm = new KSTaskSetForm();
+            AccountForm.ShowDialog();
+            if (this.IsHandleCreated)
+            {
+                GvDataBind();
+            }
         }
 
         protected override void Dispose(bool disposing)

@@ -22,11 +22,12 @@ using TikTokHelper.Enums;
 using TikTokHelper.Helpers;
 using TikTokHelper.V2.Parts.Accounts;
 using TikTokHelper.V2.Parts.Tasks;
+using TikTokHelper.V2.V2Common;
 using static TikTokHelper.V2.Parts.AutoTask.VideoTopic;
 
 namespace TikTokHelper.V2.Parts.AutoTask
 {
-    public class TaskSet : BaseControls
+    public partial class TaskSet : BaseControls
     {
 
         /// <summary>
@@ -376,10 +377,10 @@ namespace TikTokHelper.V2.Parts.AutoTask
                     re = "0 0 0 * * ?";
                     break;
                 case TaskCycleType.TOMORROW:
-                    re = "0 0 24 * * ?";
+                    re = CycleSelect_Day.DateCron(DateTime.Today.AddDays(1));
                     break;
                 case TaskCycleType.NEXT:
-                    re = "0 0 48 * * ?";
+                    re = CycleSelect_Day.DateCron(DateTime.Today.AddDays(2));
                     break;
                 case TaskCycleType.EVE:
                     re = "ACTIVE";
@@ -719,6 +720,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
             this.txtMentions = new MaterialSkin.Controls.MaterialTextBox2();
             this.txtMentionsUid = new MaterialSkin.Controls.MaterialTextBox2();
             this.btnSave = new MaterialSkin.Controls.MaterialButton();
+            this.cycleSelect_Day1 = new CycleSelect_Day();
             this.panel1.SuspendLayout();
             this.materialCard1.SuspendLayout();
             this.tableLayoutPanel1.SuspendLayout();
@@ -771,20 +773,28 @@ namespace TikTokHelper.V2.Parts.AutoTask
             // 
             this.materialLabel1.AutoSize = true;
             this.materialLabel1.Name = "materialLabel1";
+            this.materialLabel1.Text = "任务名称";
             this.materialLabel2.AutoSize = true;
             this.materialLabel2.Name = "materialLabel2";
+            this.materialLabel2.Text = "任务类型";
             this.materialLabel3.AutoSize = true;
             this.materialLabel3.Name = "materialLabel3";
+            this.materialLabel3.Text = "视频内容";
             this.materialLabel4.AutoSize = true;
             this.materialLabel4.Name = "materialLabel4";
+            this.materialLabel4.Text = "执行周期";
             this.materialLabel5.AutoSize = true;
             this.materialLabel5.Name = "materialLabel5";
+            this.materialLabel5.Text = "自定义视频";
             this.materialLabel6.AutoSize = true;
             this.materialLabel6.Name = "materialLabel6";
+            this.materialLabel6.Text = "选择账号";
             this.materialLabel7.AutoSize = true;
             this.materialLabel7.Name = "materialLabel7";
+            this.materialLabel7.Text = "视频链接";
             this.materialLabel8.AutoSize = true;
             this.materialLabel8.Name = "materialLabel8";
+            this.materialLabel8.Text = "视频话题";
             // 
             // txtTaskName
             // 
@@ -799,6 +809,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
             this.radTaskType.AutoSize = true;
             this.radTaskType.Dock = System.Windows.Forms.DockStyle.Left;
             this.radTaskType.Name = "radTaskType";
+            this.radTaskType.Text = "定时任务";
             // 
             // panel3
             // 
@@ -809,10 +820,12 @@ namespace TikTokHelper.V2.Parts.AutoTask
             this.RadioContentType1.AutoSize = true;
             this.RadioContentType1.Dock = System.Windows.Forms.DockStyle.Left;
             this.RadioContentType1.Name = "RadioContentType1";
+            this.RadioContentType1.Text = "常驻任务视频";
             this.RadioContentType1.CheckedChanged += new System.EventHandler(this.materialRadioButton1_CheckedChanged);
             this.RadioContentType2.AutoSize = true;
             this.RadioContentType2.Dock = System.Windows.Forms.DockStyle.Left;
             this.RadioContentType2.Name = "RadioContentType2";
+            this.RadioContentType2.Text = "自定义视频目录";
             this.RadioContentType2.CheckedChanged += new System.EventHandler(this.materialRadioButton2_CheckedChanged);
             // 
             // panel_CycleConfig
@@ -824,6 +837,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
             this.tableLayoutPanel2.AutoSize = true;
             this.tableLayoutPanel2.ColumnCount = 1;
             this.tableLayoutPanel2.Controls.Add(this.cyclePanel, 0, 0);
+            this.tableLayoutPanel2.Controls.Add(this.cycleSelect_Day1, 0, 1);
             this.tableLayoutPanel2.Name = "tableLayoutPanel2";
             this.cyclePanel.AutoSize = true;
             this.cyclePanel.Name = "cyclePanel";
@@ -841,12 +855,14 @@ namespace TikTokHelper.V2.Parts.AutoTask
             this.btnSelectVideoPath.AutoSize = true;
             this.btnSelectVideoPath.Dock = System.Windows.Forms.DockStyle.Left;
             this.btnSelectVideoPath.Name = "btnSelectVideoPath";
+            this.btnSelectVideoPath.Text = "选择视频目录";
             this.btnSelectVideoPath.Click += new System.EventHandler(this.btnSelectVideoPath_Click);
             this.txtTextPath.Dock = System.Windows.Forms.DockStyle.Left;
             this.txtTextPath.Name = "txtTextPath";
             this.btnSelectTextPath.AutoSize = true;
             this.btnSelectTextPath.Dock = System.Windows.Forms.DockStyle.Left;
             this.btnSelectTextPath.Name = "btnSelectTextPath";
+            this.btnSelectTextPath.Text = "选择文案目录";
             this.btnSelectTextPath.Click += new System.EventHandler(this.btnSelectTextPath_Click);
             // 
             // accountSelectPanel1
@@ -879,12 +895,15 @@ namespace TikTokHelper.V2.Parts.AutoTask
             // 
             this.btnSave.AutoSize = true;
             this.btnSave.Name = "btnSave";
+            this.btnSave.Text = "保存";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // TaskSet
             // 
             this.Controls.Add(this.panel1);
             this.Name = "TaskSet";
+            this.Size = new System.Drawing.Size(900, 1100);
+            this.cycleSelect_Day1.Name = "cycleSelect_Day1";
             this.VisibleChanged += new System.EventHandler(this.TaskSet_VisibleChanged);
             this.panel2.ResumeLayout(false);
             this.panel_Custom.ResumeLayout(false);

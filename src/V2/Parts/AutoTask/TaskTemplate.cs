@@ -39,6 +39,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
         private MaterialSkin.Controls.MaterialButton btnLastUpload;
         private MaterialSkin.Controls.MaterialButton btnStartTask;
         private MaterialSkin.Controls.MaterialButton btnDel;
+        private MaterialSkin.Controls.MaterialButton btnStopTask;
         private MaterialSkin.Controls.MaterialLabel labTaskType;
         private MaterialSkin.Controls.MaterialLabel txtStatus;
         private MaterialSkin.Controls.MaterialLabel materialLabel1;
@@ -504,6 +505,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
             this.btnStartTask = new MaterialSkin.Controls.MaterialButton();
             this.btnLastUpload = new MaterialSkin.Controls.MaterialButton();
             this.btnDel = new MaterialSkin.Controls.MaterialButton();
+            this.btnStopTask = new MaterialSkin.Controls.MaterialButton();
             this.materialCard1.SuspendLayout();
             this.tableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
@@ -531,6 +533,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
             this.tableLayoutPanel1.Controls.Add(this.btnStartTask, 0, 6);
             this.tableLayoutPanel1.Controls.Add(this.btnLastUpload, 1, 6);
             this.tableLayoutPanel1.Controls.Add(this.btnDel, 1, 7);
+            this.tableLayoutPanel1.Controls.Add(this.btnStopTask, 0, 7);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             // 
@@ -540,22 +543,27 @@ namespace TikTokHelper.V2.Parts.AutoTask
             this.txtIndex.Name = "txtIndex";
             this.materialLabel1.AutoSize = true;
             this.materialLabel1.Name = "materialLabel1";
+            this.materialLabel1.Text = "任务名称";
             this.labTaskName.AutoSize = true;
             this.labTaskName.Name = "labTaskName";
             this.materialLabel2.AutoSize = true;
             this.materialLabel2.Name = "materialLabel2";
+            this.materialLabel2.Text = "任务类型";
             this.labTaskType.AutoSize = true;
             this.labTaskType.Name = "labTaskType";
             this.materialLabel3.AutoSize = true;
             this.materialLabel3.Name = "materialLabel3";
+            this.materialLabel3.Text = "任务账号";
             this.txtTaskAccs.AutoSize = true;
             this.txtTaskAccs.Name = "txtTaskAccs";
             this.materialLabel4.AutoSize = true;
             this.materialLabel4.Name = "materialLabel4";
+            this.materialLabel4.Text = "任务状态";
             this.txtStatus.AutoSize = true;
             this.txtStatus.Name = "txtStatus";
             this.materialLabel5.AutoSize = true;
             this.materialLabel5.Name = "materialLabel5";
+            this.materialLabel5.Text = "最近上传";
             this.txtNextRunTime.AutoSize = true;
             this.txtNextRunTime.Name = "txtNextRunTime";
             // 
@@ -563,6 +571,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
             // 
             this.btnStartTask.AutoSize = true;
             this.btnStartTask.Name = "btnStartTask";
+            this.btnStartTask.Text = "启动任务";
             this.btnStartTask.Click += new System.EventHandler(this.btnStartTask_Click);
             // 
             // btnLastUpload
@@ -575,12 +584,18 @@ namespace TikTokHelper.V2.Parts.AutoTask
             // 
             this.btnDel.AutoSize = true;
             this.btnDel.Name = "btnDel";
+            this.btnDel.Text = "删除任务";
             this.btnDel.Click += new System.EventHandler(this.btnDel_Click);
             // 
             // TaskTemplate
             // 
             this.Controls.Add(this.materialCard1);
             this.Name = "TaskTemplate";
+            this.Size = new System.Drawing.Size(340, 380);
+            this.btnStopTask.AutoSize = true;
+            this.btnStopTask.Name = "btnStopTask";
+            this.btnStopTask.Text = "停止任务";
+            this.btnStopTask.Click += new System.EventHandler(this.btnStopTask_Click);
             this.tableLayoutPanel1.ResumeLayout(false);
             this.tableLayoutPanel1.PerformLayout();
             this.materialCard1.ResumeLayout(false);

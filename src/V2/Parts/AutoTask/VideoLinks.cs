@@ -9,11 +9,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using MetroFramework.Components;
 using TikTokHelper.DataSet;
-using TikTokHelper.DataSet.Entitys;
-using TikTokHelper.Entitys;
-using TikTokHelper.Entitys.Config;
 using TikTokHelper.Enums;
 
 namespace TikTokHelper.V2.Parts.AutoTask

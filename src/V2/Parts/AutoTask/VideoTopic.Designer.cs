@@ -4,11 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using TikTokHelper.Crawl;
 using TikTokHelper.DataSet;
-using TikTokHelper.DataSet.Entitys;
-using TikTokHelper.Entitys;
-using TikTokHelper.Entitys.Config;
 using TikTokHelper.Enums;
 
 namespace TikTokHelper.V2.Parts.AutoTask

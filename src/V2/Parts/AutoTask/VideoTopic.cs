@@ -8,9 +8,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using TikTokHelper.DataSet;
-using TikTokHelper.DataSet.Entitys;
-using TikTokHelper.Entitys;
-using TikTokHelper.Entitys.Config;
 using TikTokHelper.Enums;
 
 namespace TikTokHelper.V2.Parts.AutoTask

@@ -85,6 +85,21 @@ namespace TikTokHelper.V2.Service.AutoTask
         }
 
         /// <summary>
+        /// 添加任务，编号已存在时替换
+        /// </summary>
+        public static Task<ServiceResult<bool>> Save(AutoTaskResponse task)
+        {
+            return Run(() =>
+            {
+                var list = Load();
+                list.RemoveAll(x => x.Id == task.Id);
+                list.Add(task);
+                Save(list);
+                return new ServiceResult<bool> { IsSuccess = true, Result = true };
+            });
+        }
+
+        /// <summary>
         /// 删除任务
         /// </summary>
         public static Task<ServiceResult<bool>> Delete(int id)
