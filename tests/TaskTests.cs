@@ -1,0 +1,290 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Quartz;
+using Quartz.Impl;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using TikTokHelper.Enitys;
+using TikTokHelper.V2;
+using TikTokHelper.V2.Forms.TaskForms;
+using TikTokHelper.V2.Parts.Accounts;
+using TikTokHelper.V2.Parts.AutoTask;
+using TikTokHelper.V2.Parts.Tasks;
+using TikTokHelper.V2.Service.AutoTask;
+using Xunit;
+using static TikTokHelper.V2.Parts.AutoTask.VideoTopic;
+using Timer = System.Windows.Forms.Timer;
+
+namespace TikTokHelper.Tests
+{
+    [Collection("ui")]
+    public class TaskTests
+    {
+        private static string Base => AppDomain.CurrentDomain.BaseDirectory;
+
+        public TaskTests(ServerFixture fixture)
+        {
+            // 抖音账号 7101、快手账号 7102
+            var file = Path.Combine(Base, "data", "accounts.json");
+            var list = File.Exists(file) ? JsonConvert.DeserializeObject<List<DouYinAccount>>(File.ReadAllText(file)) : new List<DouYinAccount>();
+            list.RemoveAll(a => a.Id == 7101 || a.Id == 7102);
+            list.Add(new DouYinAccount { Id = 7101, PlatformType = 0, AccountNickName = "任务号甲", DouYinUID = "7101001" });
+            list.Add(new DouYinAccount { Id = 7102, PlatformType = 1, AccountNickName = "快手号乙", DouYinUID = "7102001" });
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, JsonConvert.SerializeObject(list));
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            var type = o.GetType();
+            while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) == null) type = type.BaseType;
+            return (T)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static string Unique(string name) => name + Guid.NewGuid().ToString("N").Substring(0, 6);
+
+        private static AutoTaskResponse Listed(string name) => AutoTaskService.GetList().Result.Result.Single(t => t.Name == name);
+
+        private static TriggerState State(int id)
+        {
+            var scheduler = StdSchedulerFactory.GetDefaultScheduler().Result;
+            return scheduler.GetTriggerState(new TriggerKey(TaskJobs.Key(id).Name, "0")).Result;
+        }
+
+        /// <summary>Each time a form of type T shows, runs fill on it once.</summary>
+        private static Timer OnForm<T>(Action<T> fill) where T : Form
+        {
+            var seen = new HashSet<Form>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.OfType<T>().Where(f => f.Visible && seen.Add(f)).ToList()) fill(f);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static void Check(Control panel, string text) =>
+            panel.Controls.OfType<RadioButton>().Single(r => r.Text == text).Checked = true;
+
+        private static TaskIndex OpenIndex(out Form host)
+        {
+            var index = new TaskIndex();
+            host = Ui.Host(index);
+            Ui.Pump(() => index.Controls.Find("flowLayoutPanelTaskList", true)[0].Controls.Count == AutoTaskService.GetList().Result.Result.Count);
+            return index;
+        }
+
+        private static int NewDouyinTask(string name, string mentions = "")
+        {
+            Assert.True(BaseControls.Events.AutoTask.CreateTask(name, "task", new List<int> { 7101 }, new PushValue { Title = "标题", TalkTag = "#定时" }, "0 0 3 * * ?", 0, mentions));
+            return Db.SettingAuto.Single(c => c.TaskName == name).Id;
+        }
+
+        [Fact]
+        public void DouyinTaskIsSavedListedScheduledAndLoadedBackForEdit()
+        {
+            var name = Unique("抖音任务");
+            var video = Path.Combine(Path.GetTempPath(), name + ".mp4");
+            File.WriteAllBytes(video, new byte[] { 1 });
+            var index = OpenIndex(out var host);
+            List<string> texts;
+            using (OnForm<TaskSetForm>(f =>
+            {
+                var set = Field<TaskSet>(f, "taskSet1");
+                Ui.Find<TextBox>(set, "txtTaskName").Text = name;
+                Field<AccountSelectPanel>(set, "accountSelectPanel1").SetCheckText(new JArray("任务号甲"));
+                Field<VideoLinks>(set, "videoLinks1").SetMediaList(new List<MediaListExtend> { new MediaListExtend { type = "VIDEO", file_path = video } });
+                Field<VideoTopic>(set, "videoTopic1").TopicTag = "#春天";
+                Check(Field<FlowLayoutPanel>(set, "cyclePanel"), "明天");
+                Ui.Find<Button>(set, "btnSave").PerformClick();
+            }))
+            {
+                texts = Ui.Run(() => Ui.Find<Button>(index, "btnAddTask").PerformClick());
+            }
+            Assert.Equal(new[] { "操作成功" }, texts);
+
+            var row = Db.SettingAuto.Single(c => c.TaskName == name);
+            var tomorrow = DateTime.Today.AddDays(1);
+            Assert.Equal($"0 0 0 {tomorrow.Day} {tomorrow.Month} ? {tomorrow.Year}", row.Cron);
+            Assert.Equal(new[] { "任务号甲" }, JsonConvert.DeserializeObject<string[]>(row.TaskAccount));
+            Assert.Equal("#春天", row.TalkTag);
+            Assert.Equal("已停止", Listed(name).Status);
+            Assert.Equal(TriggerState.Paused, State(row.Id));
+            Assert.True(Ui.Pump(() => index.Controls.Find("task" + row.Id, true).Length == 1));
+
+            string loadedName = null, cycle = null;
+            List<string> accounts = null;
+            using (OnForm<TaskSetForm>(f =>
+            {
+                var set = Field<TaskSet>(f, "taskSet1");
+                loadedName = Ui.Find<TextBox>(set, "txtTaskName").Text;
+                cycle = Field<FlowLayoutPanel>(set, "cyclePanel").Controls.OfType<RadioButton>().Single(r => r.Checked).Text;
+                accounts = Field<AccountSelectPanel>(set, "accountSelectPanel1").seledAcccounts;
+                f.Close();
+            }))
+            {
+                Ui.Run(() => index.EditTask(row.Id, 0));
+            }
+            Assert.Equal(name, loadedName);
+            Assert.Equal("明天", cycle);
+            Assert.Equal(new[] { "任务号甲" }, accounts);
+            host.Close();
+        }
+
+        [Fact]
+        public void KuaishouTaskSavesTheTickedDailyHoursAsItsCron()
+        {
+            var name = Unique("快手任务");
+            var index = OpenIndex(out var host);
+            using (OnForm<KSTaskSetForm>(f =>
+            {
+                var set = Field<KSTaskSet>(f, "ksTaskSet1");
+                Ui.Find<TextBox>(set, "txtTaskName").Text = name;
+                Field<AccountSelectPanel>(set, "accountSelectPanel1").SetCheckText(new JArray("快手号乙"));
+                Check(Field<FlowLayoutPanel>(set, "cyclePanel"), "自定义");
+                var day = Field<CycleSelect_Day>(set, "cycleSelect_Day1");
+                Ui.Find<CheckBox>(day, "15").Checked = true;
+                Ui.Find<CheckBox>(day, "8").Checked = true;
+                Ui.Find<TextBox>(day, "txtMinture").Text = "30";
+                Ui.Find<Button>(set, "btnSave").PerformClick();
+            }))
+            {
+                Assert.Equal(new[] { "操作成功" }, Ui.Run(() => Ui.Find<Button>(index, "btnAddksTask").PerformClick()));
+            }
+            var row = Db.SettingKsAuto.Single(c => c.TaskName == name);
+            Assert.Equal("0 30 8,15 * * ?", row.Cron);
+            Assert.Equal(1, Listed(name).PlatformType);
+            Assert.Equal(TriggerState.Paused, State(row.Id));
+
+            string hours = null;
+            using (OnForm<KSTaskSetForm>(f =>
+            {
+                hours = Field<CycleSelect_Day>(Field<KSTaskSet>(f, "ksTaskSet1"), "cycleSelect_Day1").Hours;
+                f.Close();
+            }))
+            {
+                Ui.Run(() => index.EditTask(row.Id, 1));
+            }
+            Assert.Equal("8,15", hours);
+            host.Close();
+        }
+
+        [Fact]
+        public void SavingIsRefusedWithoutAccountNameOrAValidCron()
+        {
+            var set = new TaskSet();
+            var host = Ui.Host(set);
+            set.AutoTaskId = 0;
+            var save = Ui.Find<Button>(set, "btnSave");
+            Assert.Equal(new[] { "请选择账户" }, Ui.Run(() => save.PerformClick()));
+            Field<AccountSelectPanel>(set, "accountSelectPanel1").SetCheckText(new JArray("任务号甲"));
+            Assert.Equal(new[] { "请输入任务名称" }, Ui.Run(() => save.PerformClick()));
+            host.Close();
+
+            var ks = new KSTaskSet();
+            host = Ui.Host(ks);
+            ks.AutoTaskId = 0;
+            Ui.Find<TextBox>(ks, "txtTaskName").Text = Unique("无时间");
+            Field<AccountSelectPanel>(ks, "accountSelectPanel1").SetCheckText(new JArray("快手号乙"));
+            Check(Field<FlowLayoutPanel>(ks, "cyclePanel"), "自定义");
+            Assert.Equal(new[] { "规则不正确0 0  * * ?" }, Ui.Run(() => Ui.Find<Button>(ks, "btnSave").PerformClick()));
+            host.Close();
+        }
+
+        [Fact]
+        public void StartAllAndStopAllResumeAndPauseTheTaskJobs()
+        {
+            var id = NewDouyinTask(Unique("全部启动"));
+            var index = OpenIndex(out var host);
+            Ui.Run(() => Ui.Find<Button>(index, "btnStartAll").PerformClick(), () => Listed(Db.SettingAuto.Single(c => c.Id == id).TaskName).Status == "运行中");
+            Assert.Equal(TriggerState.Normal, State(id));
+            Assert.True(Ui.Pump(() => Field<Label>(index.Controls.Find("task" + id, true).Single(), "txtStatus").Text == "运行中"));
+
+            Ui.Run(() => Ui.Find<Button>(index, "btnStopAll").PerformClick(), () => State(id) == TriggerState.Paused);
+            Assert.Equal(TriggerState.Paused, State(id));
+            Assert.True(Ui.Pump(() => AutoTaskService.GetList().Result.Result.Single(t => t.Id == id).Status == "已停止"));
+            host.Close();
+        }
+
+        [Fact]
+        public void ACardStartsItsTaskWhichPublishesWhenFiredAndStopsIt()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), Unique("task_video"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllBytes(Path.Combine(dir, "a.mp4"), Guid.NewGuid().ToByteArray());
+            var id = NewDouyinTask(Unique("卡片启动"), "[{\"uid\":\"123\",\"userName\":\"张三\"}]");
+            Db.SettingAutoVideoType.Add(new SettingAutoVideoTypeEntity { TaskId = id, Vid = "v" + id });
+            Db.SettingAutoVideoList.Add(new SettingAutoVideoListEntity { TaskId = id.ToString(), VideoType = "v" + id, Type = "VIDEO", FilePath = Path.Combine(dir, "a.mp4") });
+            if (!Db.Config.Any(c => c.Name == "BrowserPath" && c.User == null))
+            {
+                Db.Config.Add(new ConfigEntity { Name = "BrowserPath", Value = Path.GetTempPath() });
+                Db.Config.Add(new ConfigEntity { Name = "BrowserPath", User = "任务号甲", Value = Path.GetTempPath() });
+            }
+            Db.SaveChanges();
+            var index = OpenIndex(out var host);
+            var card = (TaskTemplate)index.Controls.Find("task" + id, true).Single();
+
+            Assert.Equal(new[] { "启动好了" }, Ui.Run(() => Ui.Find<Button>(card, "btnStartTask").PerformClick(), () => State(id) == TriggerState.Normal));
+            Assert.Equal("运行中", Db.SettingAuto.Single(c => c.Id == id).AccQuartzStatus);
+            Assert.False(Ui.Find<Button>(card, "btnStartTask").Visible);
+
+            StdSchedulerFactory.GetDefaultScheduler().Result.Start().Wait();
+            StdSchedulerFactory.GetDefaultScheduler().Result.TriggerJob(TaskJobs.Key(id)).Wait();
+            Assert.True(Ui.Pump(() => Db.AutoLog.Any(l => l.TaskId == id), 10000));
+            Assert.Contains("任务号甲 上传成功：http", Db.AutoLog.First(l => l.TaskId == id).Message);
+
+            Assert.Equal(new[] { "已关闭" }, Ui.Run(() => Ui.Find<Button>(card, "btnStopTask").PerformClick(), () => State(id) == TriggerState.Paused));
+            Assert.Equal("未运行", Db.SettingAuto.Single(c => c.Id == id).AccQuartzStatus);
+            host.Close();
+        }
+
+        [Fact]
+        public void DeletingACardRemovesTheTaskItsRowsAndItsJob()
+        {
+            var id = NewDouyinTask(Unique("删除"));
+            Db.AutoLog.Add(new AutoLogEntity { TaskId = id, Message = "旧日志" });
+            Db.SettingAutoVideoType.Add(new SettingAutoVideoTypeEntity { TaskId = id, Vid = "d" + id });
+            Db.SaveChanges();
+            var index = OpenIndex(out var host);
+            var card = index.Controls.Find("task" + id, true).Single();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                        box.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.OK || b.Text == "OK").PerformClick();
+                };
+                timer.Start();
+                Ui.Find<Button>(card, "btnDel").PerformClick();
+            }
+            Assert.True(Ui.Pump(() => !AutoTaskService.GetList().Result.Result.Any(t => t.Id == id)));
+            Assert.False(Db.SettingAuto.Any(c => c.Id == id));
+            Assert.False(Db.AutoLog.Any(c => c.TaskId == id));
+            Assert.False(Db.SettingAutoVideoType.Any(c => c.TaskId == id));
+            Assert.False(StdSchedulerFactory.GetDefaultScheduler().Result.CheckExists(TaskJobs.Key(id)).Result);
+            Assert.True(Ui.Pump(() => index.Controls.Find("task" + id, true).Length == 0));
+            host.Close();
+        }
+
+        [Fact]
+        public void SearchShowsTheTasksWhoseNameHoldsTheKeyAndRefreshShowsAll()
+        {
+            var key = Unique("搜索");
+            var id = NewDouyinTask(key + "一");
+            NewDouyinTask(Unique("其他"));
+            var index = OpenIndex(out var host);
+            var flow = index.Controls.Find("flowLayoutPanelTaskList", true)[0];
+            Ui.Find<TextBox>(index, "txtSearchKey").Text = key;
+            Ui.Find<Button>(index, "btnSearch").PerformClick();
+            Assert.Equal(new[] { "task" + id }, flow.Controls.Cast<Control>().Select(c => c.Name));
+            Ui.Find<Button>(index, "btnRefrsh").PerformClick();
+            Assert.True(Ui.Pump(() => flow.Controls.Count == AutoTaskService.GetList().Result.Result.Count && flow.Controls.Count > 1));
+            host.Close();
+        }
+    }
+}
