@@ -64,6 +64,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
                 };
                 WireEdit(card, t);
                 flowLayoutPanelTaskList.Controls.Add(card);
+                card.PerformLayout();
                 Task.Run(() => TaskJobs.EnsureScheduled(t));
             }
             flowLayoutPanelTaskList.ResumeLayout();
@@ -88,8 +89,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
                 ShowEditForm(taskId, platForm);
                 return;
             }
-            AccountForm = new KSTaskSetForm { AutoTaskId = taskId };
-            AccountForm.ShowDialog();
+            new KSTaskSetForm { AutoTaskId = taskId }.ShowDialog();
             if (this.IsHandleCreated)
             {
                 GvDataBind();

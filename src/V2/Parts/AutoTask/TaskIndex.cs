@@ -338,8 +338,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
 
         private void btnAddksTask_Click(object sender, EventArgs e)
         {
-            AccountForm = new KSTaskSetForm();
-            AccountForm.ShowDialog();
+            new KSTaskSetForm().ShowDialog();
             if (this.IsHandleCreated)
             {
                 GvDataBind();
