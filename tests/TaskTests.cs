@@ -102,6 +102,7 @@ namespace TikTokHelper.Tests
                 Field<VideoTopic>(set, "videoTopic1").TopicTag = "#春天";
                 Check(Field<FlowLayoutPanel>(set, "cyclePanel"), "明天");
                 Ui.Find<Button>(set, "btnSave").PerformClick();
+                if (f.Visible) f.Close();
             }))
             {
                 texts = Ui.Run(() => Ui.Find<Button>(index, "btnAddTask").PerformClick());
@@ -152,6 +153,7 @@ namespace TikTokHelper.Tests
                 Ui.Find<CheckBox>(day, "8").Checked = true;
                 Ui.Find<TextBox>(day, "txtMinture").Text = "30";
                 Ui.Find<Button>(set, "btnSave").PerformClick();
+                if (f.Visible) f.Close();
             }))
             {
                 Assert.Equal(new[] { "操作成功" }, Ui.Run(() => Ui.Find<Button>(index, "btnAddksTask").PerformClick()));
