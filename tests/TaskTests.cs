@@ -36,6 +36,11 @@ namespace TikTokHelper.Tests
             list.Add(new DouYinAccount { Id = 7102, PlatformType = 1, AccountNickName = "快手号乙", DouYinUID = "7102001" });
             Directory.CreateDirectory(Path.GetDirectoryName(file));
             File.WriteAllText(file, JsonConvert.SerializeObject(list));
+            // 每个测试从空的任务列表开始
+            File.Delete(Path.Combine(Base, "dyserver", "autotask.json"));
+            Db.SettingAuto.RemoveRange(Db.SettingAuto.ToList());
+            Db.SettingKsAuto.RemoveRange(Db.SettingKsAuto.ToList());
+            Db.SaveChanges();
         }
 
         private static T Field<T>(object o, string name)
