@@ -46,5 +46,66 @@ namespace TikTokHelper
         {
             return (long)(time.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds;
         }
+    
+        public static bool IsNullOrEmpty(this string value)
+        {
+            return string.IsNullOrEmpty(value);
+        }
+
+        /// <summary>
+        /// 空引用或空串（字符串）为 true
+        /// </summary>
+        public static bool IsNull(this object obj)
+        {
+            return obj == null || (obj is string s && s.Length == 0);
+        }
+
+        /// <summary>
+        /// UTF-8 字节的十六进制串（用作临时文件名）
+        /// </summary>
+        public static string HexEncode(this string value)
+        {
+            return BitConverter.ToString(System.Text.Encoding.UTF8.GetBytes(value ?? "")).Replace("-", "");
+        }
+
+        /// <summary>
+        /// yyyy-MM-dd HH:mm:ss
+        /// </summary>
+        public static string ToStandardTimeString(this DateTime time)
+        {
+            return time.ToString("yyyy-MM-dd HH:mm:ss");
+        }
+
+        /// <summary>
+        /// 列表转为 DataTable：每个公开属性一列（可空类型取其基础类型）
+        /// </summary>
+        public static System.Data.DataTable ToDataTable<T>(this System.Collections.Generic.IEnumerable<T> list)
+        {
+            var table = new System.Data.DataTable(typeof(T).Name);
+            var props = typeof(T).GetProperties();
+            foreach (var p in props)
+            {
+                table.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
+            }
+            foreach (var item in list)
+            {
+                var row = table.NewRow();
+                foreach (var p in props)
+                {
+                    row[p.Name] = p.GetValue(item) ?? DBNull.Value;
+                }
+                table.Rows.Add(row);
+            }
+            return table;
+        }
+
+        /// <summary>
+        /// 表格绑定列表
+        /// </summary>
+        public static void BindSourceList(this System.Windows.Forms.DataGridView grid, System.Collections.IList list)
+        {
+            grid.DataSource = null;
+            grid.DataSource = list;
+        }
     }
 }

@@ -21,5 +21,10 @@ namespace TikTokHelper
         {
             ErrorAlert(message);
         }
+
+        public static void ShowMessageBoxWarring(string message)
+        {
+            MessageBox.Show(message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
     }
 }

@@ -6,6 +6,8 @@ namespace MetroFramework
 {
     public enum MetroColorStyle { Default, Black, White, Silver, Blue, Green, Lime, Teal, Orange, Brown, Pink, Magenta, Purple, Red, Yellow }
     public enum MetroThemeStyle { Default, Light, Dark }
+    public enum MetroTextBoxSize { Small, Medium, Tall }
+    public enum MetroTextBoxWeight { Light, Regular, Bold }
 
     public static partial class MetroMessageBox
     {
@@ -26,17 +28,37 @@ namespace MetroFramework.Forms
 
 namespace MetroFramework.Controls
 {
-    public partial class MetroPanel : Panel { }
+    public partial class MetroPanel : Panel
+    {
+        public bool HorizontalScrollbarBarColor { get; set; }
+        public bool HorizontalScrollbarHighlightOnWheel { get; set; }
+        public int HorizontalScrollbarSize { get; set; }
+        public bool VerticalScrollbarBarColor { get; set; }
+        public bool VerticalScrollbarHighlightOnWheel { get; set; }
+        public int VerticalScrollbarSize { get; set; }
+        public MetroThemeStyle Theme { get; set; }
+    }
     public partial class MetroTabControl : TabControl { }
     public partial class MetroTabPage : TabPage { }
     public partial class MetroLabel : Label { }
     public partial class MetroButton : Button { }
     public partial class MetroLink : LinkLabel { }
     public partial class MetroCheckBox : CheckBox { }
-    public partial class MetroTextBox : TextBox { }
+    public partial class MetroTextBox : TextBox
+    {
+        public MetroTextBoxSize FontSize { get; set; }
+        public MetroTextBoxWeight FontWeight { get; set; }
+        public bool UseCustomBackColor { get; set; }
+    }
+    public partial class MetroTrackBar : TrackBar { }
+    public partial class MetroProgressBar : ProgressBar { }
+    public partial class MetroRadioButton : RadioButton { }
+    public partial class MetroComboBox : ComboBox { }
+    public partial class MetroGrid : DataGridView { }
     public partial class MetroTile : Button
     {
         public Control ActiveControl { get; set; }
         public MetroColorStyle Style { get; set; }
+        public System.Drawing.ContentAlignment TileImageAlign { get; set; }
     }
 }

@@ -21,7 +21,7 @@ namespace TikTokHelper.MyForms.ClipForm
         /// One worker serves every run, so starting it while a previous run is still busy throws
         /// InvalidOperationException.
         /// </summary>
-        private readonly BackgroundWorker worker;
+        private readonly BackgroundWorker worker = new BackgroundWorker { WorkerSupportsCancellation = true };
         
         /// <summary>
         /// Static, so the flag is shared by every VideoSeparation instance; true from Start until

@@ -19,14 +19,7 @@ using TikTokHelper.Enums;
 using TikTokHelper.Helpers;
 using TikTokHelper.Models;
 using TikTokHelper.MyForms.DOUYIN.DouyinApi;
-using TikTokHelper.MyForms.DOUYIN.DouyinApi.Helper;
-using TikTokHelper.MyForms.DOUYIN.DouyinApi.Models.Publish;
-using TikTokHelper.MyForms.DOUYIN.ForWinForms;
 using TikTokHelper.Utils;
-using TikTokMusicHelper;
-using TikTokMusicHelper.Api;
-using TikTokMusicHelper.Api.Utils;
-using Win32Services.Utils;
 
 namespace TikTokHelper.MyForms.DOUYIN
 {

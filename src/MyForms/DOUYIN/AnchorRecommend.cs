@@ -11,7 +11,6 @@ using TikTokHelper.Enums;
 using TikTokHelper.Models;
 using TikTokHelper.MyForms.DOUYIN.DouyinApi;
 using TikTokHelper.Utils;
-using Win32Services.Utils;
 
 namespace TikTokHelper.MyForms.DOUYIN
 {

@@ -7,8 +7,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using TikTokHelper.Enitys;
-using TikTokHelper.MyForms.DOUYIN.ForWinForms;
-using TikTokHelper.Utils.Npoi;
 
 namespace TikTokHelper.MyForms.DOUYIN
 {

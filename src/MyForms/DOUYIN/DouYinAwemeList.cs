@@ -17,7 +17,6 @@ using Control = System.Windows.Forms.Control;
 using DataGridView = System.Windows.Forms.DataGridView;
 using DataGridViewAutoSizeColumnMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode;
 using DataGridViewContentAlignment = System.Windows.Forms.DataGridViewContentAlignment;
-using DataGridViewHorizontalAlignment = System.Windows.Forms.DataGridViewHorizontalAlignment;
 using DataGridViewImageCell = System.Windows.Forms.DataGridViewImageCell;
 using DataGridViewSelectionMode = System.Windows.Forms.DataGridViewSelectionMode;
 using DataGridViewTriState = System.Windows.Forms.DataGridViewTriState;

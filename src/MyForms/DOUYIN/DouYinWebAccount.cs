@@ -13,18 +13,9 @@ namespace TikTokHelper.MyForms.DOUYIN
     using System.Net.Http;
     using System.Drawing;
     using Newtonsoft.Json.Linq;
-    using TikTokHelper.tk;
     using TikTokHelper.Module;
-    using TikTokHelper.Service;
     using TikTokHelper.Tools;
-    using ZJYWY;
-    using TikTokHelper.Code;
-    using TikTokHelper.Protos;
-    using SharpProtoBufUtils;
-    using VideoTuJianHelper.code.Tools;
-    using MetroFramework.Components;
     using Newtonsoft.Json;
-    using DouYinHelper.code;
     using System.Threading.Tasks;
     using System.Collections.Generic;
     using CefSharp;

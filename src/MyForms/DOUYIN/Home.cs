@@ -1,7 +1,6 @@
 namespace TikTokHelper.MyForms.DOUYIN
 {
     using System.Windows.Forms;
-    using TikTokHelper.Base;
     using TikTokHelper.Tools;
 
     public class Home : MetroControlBase

@@ -17,7 +17,6 @@ namespace TikTokHelper.MyForms.DOUYIN
     using TikTokHelper.Enitys;
     using TikTokHelper.Module;
     using TikTokHelper.Properties;
-    using TikTokHelper.tk;
 
     public class MusicExtract : MetroControlBase
     {

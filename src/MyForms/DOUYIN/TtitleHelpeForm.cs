@@ -24,7 +24,7 @@ namespace TikTokHelper.MyForms.DOUYIN
                 string[] arr = filters.Split('|');
                 if (arr.Length == 0)
                 {
-                    MessageBoxHelp.ShowMessageBoxWarring("请输入要过滤的格式，并使用“|”隔开多个");
+                    MessageBoxHelper.ShowMessageBoxWarring("请输入要过滤的格式，并使用“|”隔开多个");
                     return;
                 }
                 this.GetFiles(this.folderBrowserDialog_Sources.SelectedPath, arr);

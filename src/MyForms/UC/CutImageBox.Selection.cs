@@ -16,6 +16,23 @@ namespace TikTokHelper.MyForms.UC
         private Rectangle selectionArea;
 
         /// <summary>
+        /// 要截取的原图
+        /// </summary>
+        public Image SourceBitmap
+        {
+            get { return Image; }
+            set { Image = value; }
+        }
+
+        /// <summary>
+        /// 按截图框裁出的图片
+        /// </summary>
+        public Image CutImage()
+        {
+            return GetCutImage(out _, out _, out _, out _);
+        }
+
+        /// <summary>
         /// 选区（原图像素）
         /// </summary>
         public Rectangle SelectionArea

@@ -4,7 +4,6 @@
  * newest first. The binding then runs on the grid's UI thread. Items with an empty nickname are
  * filled in one by one from GetDouyinNickName before the list is bound.
  */
-using Aliyun.OSS.Model;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;

@@ -1,0 +1,6 @@
+namespace TikTokHelper.MyForms.DOUYIN.DouyinApi
+{
+    public static class DouyinApi
+    {
+    }
+}
