@@ -33,7 +33,7 @@ namespace TikTokHelper
         {
             if (!this.metroTabControl_Main.TabPages.ContainsKey(key))
             {
-                var type = typeof(Form_Main).Assembly.GetType("TikTokHelper.MyForms." + typeName);
+                var type = typeof(Form_Main).Assembly.GetType("TikTokHelper.MyForms." + typeName) ?? typeof(Form_Main).Assembly.GetType("TikTokHelper." + typeName);
                 if (type == null)
                 {
                     MessageBoxHelper.ErrorAlert($"页面[{title}]不存在");
@@ -41,6 +41,13 @@ namespace TikTokHelper
                 }
                 var page = new MetroTabPage { Name = key, Text = title };
                 var control = (Control)System.Activator.CreateInstance(type);
+                if (control is Form form)
+                {
+                    // 窗口作为标签页内容显示
+                    form.TopLevel = false;
+                    form.FormBorderStyle = FormBorderStyle.None;
+                    form.Visible = true;
+                }
                 control.Dock = DockStyle.Fill;
                 page.Controls.Add(control);
                 this.metroTabControl_Main.TabPages.Add(page);

@@ -526,7 +526,7 @@ namespace TikTokHelper.MyForms.ClipForm
                 // The temp directory is wiped first because File.Copy without overwrite throws
                 // IOException when the target already exists.
                 DirectoryUtils.DeleteFiles(copyFile);
-                string text = copyFile + "\\" + this.souceMedia.HexEncode();
+                string text = Path.Combine(copyFile, this.souceMedia.HexEncode());
                 File.Copy(this.souceMedia, text);
 
                 VideoData val = MediaHelper.CreateNewFfmpeg().GetVideoData(this.copyFile);

@@ -26,6 +26,7 @@ namespace TikTokHelper.MyForms.DOUYIN
         }
         private void AnchorRecommend_Load(object sender, EventArgs e)
         {
+            this.SetWeb();
 
         }
 

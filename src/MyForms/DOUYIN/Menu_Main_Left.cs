@@ -39,7 +39,7 @@ namespace TikTokHelper.MyForms.DOUYIN
 
         private void metroTile2_Click(object sender, EventArgs e)
         {
-            ((Form_Main)this.ParentForm).ChildFormAddToForm("MyAccount", "DOUYIN.MyAccount", ((MetroFramework.Controls.MetroTile)sender).Text);
+            ((Form_Main)this.ParentForm).ChildFormAddToForm("MyAccount", "DOUYIN.AccountSetting", ((MetroFramework.Controls.MetroTile)sender).Text);
 
             this.Menu_Reset_Colors();
 
@@ -48,7 +48,7 @@ namespace TikTokHelper.MyForms.DOUYIN
 
         private void metroTile3_Click(object sender, EventArgs e)
         {
-            ((Form_Main)this.ParentForm).ChildFormAddToForm("DYVideoClipMenu", "DOUYIN.DYVideoClipMenu", ((MetroFramework.Controls.MetroTile)sender).Text);
+            ((Form_Main)this.ParentForm).ChildFormAddToForm("DYVideoClipMenu", "ClipForm.ClipControl", ((MetroFramework.Controls.MetroTile)sender).Text);
 
             this.Menu_Reset_Colors();
 
@@ -66,7 +66,7 @@ namespace TikTokHelper.MyForms.DOUYIN
 
         private void metroTile4_Click(object sender, EventArgs e)
         {
-            ((Form_Main)this.ParentForm).ChildFormAddToForm("SettingView", "DOUYIN.SettingView", ((MetroFramework.Controls.MetroTile)sender).Text);
+            ((Form_Main)this.ParentForm).ChildFormAddToForm("SettingView", "V2.Parts.SysConfig.SysConfigIndex", ((MetroFramework.Controls.MetroTile)sender).Text);
 
             this.Menu_Reset_Colors();
 
@@ -81,6 +81,8 @@ namespace TikTokHelper.MyForms.DOUYIN
         /// <param name="e"></param>
         private void metroTile_Title_Click(object sender, EventArgs e)
         {
+            ((Form_Main)this.ParentForm).ChildFormAddToForm("TitleHelper", "DOUYIN.TtitleHelpeForm", ((MetroFramework.Controls.MetroTile)sender).Text);
+
             this.Menu_Reset_Colors();
 
             ((MetroFramework.Controls.MetroTile)sender).Style = MetroFramework.MetroColorStyle.Pink;
@@ -131,12 +133,20 @@ namespace TikTokHelper.MyForms.DOUYIN
             this.metroTile_Clip = new MetroFramework.Controls.MetroTile();
             this.metroTile_Music = new MetroFramework.Controls.MetroTile();
             this.metroTile_Title = new MetroFramework.Controls.MetroTile();
+            this.metroTile_Setting = new MetroFramework.Controls.MetroTile();
+            this.metroTile_SuCai = new MetroFramework.Controls.MetroTile();
+            this.metroTile_Anchor = new MetroFramework.Controls.MetroTile();
+            this.metroTile_Recommend = new MetroFramework.Controls.MetroTile();
+            this.metroTile_AccountSelect = new MetroFramework.Controls.MetroTile();
             this.SuspendLayout();
             // 
             // menu_Home
             // 
             this.menu_Home.ActiveControl = null;
             this.menu_Home.Name = "menu_Home";
+            this.menu_Home.Text = "首页";
+            this.menu_Home.Location = new System.Drawing.Point(10, 10);
+            this.menu_Home.Size = new System.Drawing.Size(160, 50);
             this.menu_Home.TabIndex = 0;
             this.menu_Home.Click += new System.EventHandler(this.menu_Index_Click);
             // 
@@ -144,6 +154,9 @@ namespace TikTokHelper.MyForms.DOUYIN
             // 
             this.metroTile_DouYin.ActiveControl = null;
             this.metroTile_DouYin.Name = "metroTile_DouYin";
+            this.metroTile_DouYin.Text = "抖音账号";
+            this.metroTile_DouYin.Location = new System.Drawing.Point(10, 70);
+            this.metroTile_DouYin.Size = new System.Drawing.Size(160, 50);
             this.metroTile_DouYin.TabIndex = 1;
             this.metroTile_DouYin.Click += new System.EventHandler(this.metroTile2_Click);
             // 
@@ -151,6 +164,9 @@ namespace TikTokHelper.MyForms.DOUYIN
             // 
             this.metroTile_Clip.ActiveControl = null;
             this.metroTile_Clip.Name = "metroTile_Clip";
+            this.metroTile_Clip.Text = "视频剪辑";
+            this.metroTile_Clip.Location = new System.Drawing.Point(10, 130);
+            this.metroTile_Clip.Size = new System.Drawing.Size(160, 50);
             this.metroTile_Clip.TabIndex = 2;
             this.metroTile_Clip.Click += new System.EventHandler(this.metroTile3_Click);
             // 
@@ -158,6 +174,9 @@ namespace TikTokHelper.MyForms.DOUYIN
             // 
             this.metroTile_Music.ActiveControl = null;
             this.metroTile_Music.Name = "metroTile_Music";
+            this.metroTile_Music.Text = "音乐提取";
+            this.metroTile_Music.Location = new System.Drawing.Point(10, 190);
+            this.metroTile_Music.Size = new System.Drawing.Size(160, 50);
             this.metroTile_Music.TabIndex = 3;
             this.metroTile_Music.Click += new System.EventHandler(this.metroTile1_Click);
             // 
@@ -165,11 +184,73 @@ namespace TikTokHelper.MyForms.DOUYIN
             // 
             this.metroTile_Title.ActiveControl = null;
             this.metroTile_Title.Name = "metroTile_Title";
+            this.metroTile_Title.Text = "标题助手";
+            this.metroTile_Title.Location = new System.Drawing.Point(10, 250);
+            this.metroTile_Title.Size = new System.Drawing.Size(160, 50);
             this.metroTile_Title.TabIndex = 4;
             this.metroTile_Title.Click += new System.EventHandler(this.metroTile_Title_Click);
             // 
+            // metroTile_Setting
+            // 
+            this.metroTile_Setting.ActiveControl = null;
+            this.metroTile_Setting.Name = "metroTile_Setting";
+            this.metroTile_Setting.Text = "设置";
+            this.metroTile_Setting.Location = new System.Drawing.Point(10, 310);
+            this.metroTile_Setting.Size = new System.Drawing.Size(160, 50);
+            this.metroTile_Setting.TabIndex = 5;
+            this.metroTile_Setting.Click += new System.EventHandler(this.metroTile4_Click);
+            // 
+            // metroTile_SuCai
+            // 
+            this.metroTile_SuCai.ActiveControl = null;
+            this.metroTile_SuCai.Name = "metroTile_SuCai";
+            this.metroTile_SuCai.Text = "素材网站";
+            this.metroTile_SuCai.Tag = "DOUYIN.SuCaiWebsite";
+            this.metroTile_SuCai.Location = new System.Drawing.Point(10, 370);
+            this.metroTile_SuCai.Size = new System.Drawing.Size(160, 50);
+            this.metroTile_SuCai.TabIndex = 6;
+            this.metroTile_SuCai.Click += new System.EventHandler(this.OnMenuClick);
+            // 
+            // metroTile_Anchor
+            // 
+            this.metroTile_Anchor.ActiveControl = null;
+            this.metroTile_Anchor.Name = "metroTile_Anchor";
+            this.metroTile_Anchor.Text = "主播推荐";
+            this.metroTile_Anchor.Tag = "DOUYIN.AnchorRecommend";
+            this.metroTile_Anchor.Location = new System.Drawing.Point(10, 430);
+            this.metroTile_Anchor.Size = new System.Drawing.Size(160, 50);
+            this.metroTile_Anchor.TabIndex = 7;
+            this.metroTile_Anchor.Click += new System.EventHandler(this.OnMenuClick);
+            // 
+            // metroTile_Recommend
+            // 
+            this.metroTile_Recommend.ActiveControl = null;
+            this.metroTile_Recommend.Name = "metroTile_Recommend";
+            this.metroTile_Recommend.Text = "我的推荐";
+            this.metroTile_Recommend.Tag = "DOUYIN.XControls.MyRecommend";
+            this.metroTile_Recommend.Location = new System.Drawing.Point(10, 490);
+            this.metroTile_Recommend.Size = new System.Drawing.Size(160, 50);
+            this.metroTile_Recommend.TabIndex = 8;
+            this.metroTile_Recommend.Click += new System.EventHandler(this.OnMenuClick);
+            // 
+            // metroTile_AccountSelect
+            // 
+            this.metroTile_AccountSelect.ActiveControl = null;
+            this.metroTile_AccountSelect.Name = "metroTile_AccountSelect";
+            this.metroTile_AccountSelect.Text = "账号视频";
+            this.metroTile_AccountSelect.Tag = "DOUYIN.DouYinAccountSelect";
+            this.metroTile_AccountSelect.Location = new System.Drawing.Point(10, 550);
+            this.metroTile_AccountSelect.Size = new System.Drawing.Size(160, 50);
+            this.metroTile_AccountSelect.TabIndex = 9;
+            this.metroTile_AccountSelect.Click += new System.EventHandler(this.OnMenuClick);
+            // 
             // Menu_Main_Left
             // 
+            this.Controls.Add(this.metroTile_Setting);
+            this.Controls.Add(this.metroTile_SuCai);
+            this.Controls.Add(this.metroTile_Anchor);
+            this.Controls.Add(this.metroTile_Recommend);
+            this.Controls.Add(this.metroTile_AccountSelect);
             this.Controls.Add(this.metroTile_Title);
             this.Controls.Add(this.metroTile_Music);
             this.Controls.Add(this.metroTile_Clip);
@@ -181,5 +262,10 @@ namespace TikTokHelper.MyForms.DOUYIN
         }
 
         private MetroFramework.Controls.MetroTile metroTile_Title;
+        private MetroFramework.Controls.MetroTile metroTile_Setting;
+        private MetroFramework.Controls.MetroTile metroTile_SuCai;
+        private MetroFramework.Controls.MetroTile metroTile_Anchor;
+        private MetroFramework.Controls.MetroTile metroTile_Recommend;
+        private MetroFramework.Controls.MetroTile metroTile_AccountSelect;
     }
 }

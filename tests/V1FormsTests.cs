@@ -1,0 +1,324 @@
+// V1 window family: Form_Main's tiles and the pages they open (clip tools, titles, music, material sites, recommends).
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using TikTokHelper.Module;
+using Xunit;
+
+namespace TikTokHelper.Tests
+{
+    [Collection("ui")]
+    public class V1FormsTests
+    {
+        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        private static string Run(string exe, string args)
+        {
+            var info = new ProcessStartInfo(exe, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            using (var p = Process.Start(info))
+            {
+                var output = p.StandardOutput.ReadToEnd();
+                p.StandardError.ReadToEnd();
+                p.WaitForExit();
+                return output.Trim();
+            }
+        }
+
+        private static string Clip(string dir, string name, string source, double seconds)
+        {
+            Directory.CreateDirectory(dir);
+            var path = Path.Combine(dir, name);
+            Run("ffmpeg", string.Format(CultureInfo.InvariantCulture, "-y -f lavfi -i {0} -f lavfi -i sine=frequency=440 -t {1} -pix_fmt yuv420p -shortest \"{2}\"", source, seconds, path));
+            return path;
+        }
+
+        private static double Duration(string file) =>
+            double.Parse(Run("ffprobe", $"-v error -show_entries format=duration -of csv=p=0 \"{file}\""), CultureInfo.InvariantCulture);
+
+        private static string TempDir()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "v1forms_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        /// <summary>Answers each file or folder dialog that opens with the next path.</summary>
+        private static Timer AnswerDialogs(params string[] paths)
+        {
+            var queue = new Queue<string>(paths);
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm" && f.Visible).ToList())
+                {
+                    if (queue.Count == 0) return;
+                    var owner = form.GetType().GetField("owner", Any).GetValue(form);
+                    var path = queue.Dequeue();
+                    if (owner is FolderBrowserDialog)
+                    {
+                        typeof(FolderBrowserDialog).GetField("selectedPath", Any).SetValue(owner, path);
+                        form.DialogResult = DialogResult.OK;
+                    }
+                    else
+                    {
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(owner)).Text = path;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(owner)).PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Opens Form_Main (behind sign-in) and clicks the menu tile; returns the page the tab shows.</summary>
+        private static Control OpenTile(Form_Main main, string tile)
+        {
+            Ui.Find<MetroFramework.Controls.MetroTile>(main, tile).PerformClick();
+            Application.DoEvents();
+            var tabs = Ui.Find<TabControl>(main, "metroTabControl_Main");
+            return tabs.SelectedTab.Controls[0];
+        }
+
+        private static void Click(Control root, string name) => Ui.Find<Control>(root, name).GetType().GetMethod("PerformClick").Invoke(Ui.Find<Control>(root, name), null);
+
+        [Fact]
+        public void MenuTilesOpenTheirPagesAsTabs()
+        {
+            using (var main = new Form_Main())
+            {
+                main.Show();
+                Assert.IsType<MyForms.ClipForm.ClipControl>(OpenTile(main, "metroTile_Clip"));
+                Assert.IsType<MyForms.DOUYIN.MusicExtract>(OpenTile(main, "metroTile_Music"));
+                Assert.IsType<MyForms.DOUYIN.TtitleHelpeForm>(OpenTile(main, "metroTile_Title"));
+                Assert.IsType<V2.Parts.SysConfig.SysConfigIndex>(OpenTile(main, "metroTile_Setting"));
+                var anchor = OpenTile(main, "metroTile_Anchor");
+                Assert.Same(anchor, Ui.Find<WebBrowser>(anchor, "webBrowser1").ObjectForScripting);
+                // a second click on a tile switches to its tab instead of opening another
+                var count = Ui.Find<TabControl>(main, "metroTabControl_Main").TabPages.Count;
+                OpenTile(main, "metroTile_Clip");
+                Assert.Equal(count, Ui.Find<TabControl>(main, "metroTabControl_Main").TabPages.Count);
+            }
+        }
+
+        [Fact]
+        public void TemplateSynthesisComposesOneFileAndABatchIntoTheTemplate()
+        {
+            var dir = TempDir();
+            var template = Clip(dir, "template.mp4", "color=c=blue:s=640x480:r=25", 3);
+            var source = Clip(dir, "source.mp4", "testsrc=s=320x240:r=25", 2);
+            var batch = Path.Combine(dir, "batch");
+            Clip(batch, "a.mp4", "testsrc=s=320x240:r=25", 1);
+            Clip(batch, "b.mp4", "testsrc=s=320x240:r=25", 1);
+            var one = Path.Combine(dir, "one");
+            var many = Path.Combine(dir, "many");
+            using (var main = new Form_Main())
+            {
+                main.Show();
+                var clip = OpenTile(main, "metroTile_Clip");
+                Ui.Find<TabControl>(clip, "metroTabControl1").SelectedIndex = 2;
+                var page = Ui.Find<Control>(clip, "templateSynthesis1");
+                List<string> texts;
+                using (AnswerDialogs(template, source))
+                {
+                    Ui.Run(() => Click(page, "btnSelectTemplate"));
+                    Ui.Run(() => Click(page, "btnSelectMediaFile"));
+                }
+                Ui.Find<TextBox>(page, "txtOutpuDir").Text = one;
+                Ui.Find<TextBox>(page, "txtMusicPath").Text = dir;
+                texts = Ui.Run(() => Click(page, "btnDoWork"));
+                Assert.Contains(texts, t => t.StartsWith("合成视频成功,输出目录："));
+                var output = Directory.GetFiles(one, "*.mp4").Single();
+                Assert.Equal("640,480", Run("ffprobe", $"-v error -select_streams v:0 -show_entries stream=width,height -of csv=p=0 \"{output}\""));
+                Assert.InRange(Duration(output), 1.8, 2.3);
+
+                Ui.Find<RadioButton>(page, "radioButton1").Checked = true;
+                Ui.Find<TextBox>(page, "txtSourceDir").Text = batch;
+                Ui.Find<TextBox>(page, "txtOutpuDir").Text = many;
+                texts = Ui.Run(() => Click(page, "btnDoWork"), () => Ui.Find<Control>(page, "btnDoWork").Enabled, 60000);
+                Assert.Contains("批量合成完成,输出目录：" + many, texts);
+                Assert.Equal(2, Directory.GetFiles(many, "*.mp4").Length);
+            }
+        }
+
+        [Fact]
+        public void VideoSeparationCutsStripsFromEveryMp4()
+        {
+            var dir = TempDir();
+            var src = Path.Combine(dir, "src");
+            Clip(src, "a.mp4", "testsrc=s=160x120:r=25", 6);
+            Clip(Path.Combine(src, "sub"), "b.mp4", "testsrc=s=160x120:r=25", 4);
+            var outDir = Path.Combine(dir, "out");
+            using (var main = new Form_Main())
+            {
+                main.Show();
+                var page = Ui.Find<Control>(OpenTile(main, "metroTile_Clip"), "videoSeparation1");
+                using (AnswerDialogs(src, outDir))
+                {
+                    Ui.Run(() => Click(page, "btn_SelectDir"));
+                    Ui.Run(() => Click(page, "btn_SelectOutDir"));
+                }
+                Assert.Equal(2, Ui.Find<DataGridView>(page, "grid_FileList").Rows.Count);
+                Ui.Find<TextBox>(page, "txt_Begin").Text = "1";
+                Ui.Find<TextBox>(page, "txt_End").Text = "1";
+                Ui.Find<TextBox>(page, "txt_SpaceInv").Text = "2";
+                var log = Ui.Find<ListBox>(page, "listBox_Log");
+                Ui.Run(() => Click(page, "btnStart"), () => log.Items.Cast<string>().Any(l => l.EndsWith("任务结束！")), 60000);
+                var strips = Directory.GetFiles(outDir).Select(Path.GetFileName).OrderBy(n => n).ToArray();
+                // 6 s less 1+1 gives two 2 s strips; 4 s less 1+1 gives one
+                Assert.Equal(new[] { "a_1.mp4", "a_2.mp4", "b_1.mp4" }, strips);
+                Assert.InRange(Duration(Path.Combine(outDir, "a_2.mp4")), 1.8, 2.3);
+            }
+        }
+
+        [Fact]
+        public void TitleHelperListsFiltersAndSavesTitles()
+        {
+            var dir = TempDir();
+            File.WriteAllText(Path.Combine(dir, "今天的，好天气!.mp4"), "");
+            File.WriteAllText(Path.Combine(dir, "短.mp4"), "");
+            Directory.CreateDirectory(Path.Combine(dir, "sub"));
+            File.WriteAllText(Path.Combine(dir, "sub", "第二个标题.mov"), "");
+            File.WriteAllText(Path.Combine(dir, "说明.txt"), "");
+            var saved = Path.Combine(dir, "titles.txt");
+            using (var main = new Form_Main())
+            {
+                main.Show();
+                var page = OpenTile(main, "metroTile_Title");
+                using (AnswerDialogs(dir))
+                {
+                    Ui.Run(() => Click(page, "btn_OpenSourcesDir"));
+                }
+                Assert.Equal(3, Ui.Find<DataGridView>(page, "grid_SourceDir").Rows.Count);
+                Ui.Find<TextBox>(page, "txt_MinLen").Text = "3";
+                Click(page, "btnFilterTxt");
+                var lines = Ui.Find<TextBox>(page, "txtFilterArr").Text.Split('\n');
+                Assert.Equal(new[] { "今天的 好天气 ", "第二个标题" }, lines);
+                List<string> texts;
+                using (AnswerDialogs(saved))
+                {
+                    texts = Ui.Run(() => Click(page, "btn_SaveText"));
+                }
+                Assert.Contains("保存成功...", texts);
+                Assert.Equal(Ui.Find<TextBox>(page, "txtFilterArr").Text, File.ReadAllText(saved));
+            }
+        }
+
+        [Fact]
+        public void MusicExtractListsPairsReadsLyricsAndPreviews()
+        {
+            var dir = TempDir();
+            File.WriteAllText(Path.Combine(dir, "歌A_side20.mp3"), "[00:01]第一句歌词");
+            Run("ffmpeg", $"-y -f lavfi -i sine=frequency=440 -t 5 \"{Path.Combine(dir, "歌A_side0.mp3")}\"");
+            File.WriteAllText(Path.Combine(dir, "歌B_side20.mp3"), "没有配对的音乐");
+            using (var main = new Form_Main())
+            {
+                main.Show();
+                var page = OpenTile(main, "metroTile_Music");
+                using (AnswerDialogs(dir))
+                {
+                    Ui.Run(() => Click(page, "btnSourceDirSelect"));
+                }
+                var grid = Ui.Find<DataGridView>(page, "metroGrid_Source");
+                Assert.Equal(new[] { "歌A_side0" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
+                var musics = (List<Tuple<string, string, int, List<string>>>)page.GetType().GetField("musics", Any).GetValue(page);
+                Assert.Equal("[00:01]第一句歌词", musics.Single().Item1);
+
+                grid.Rows[0].Selected = true;
+                Click(page, "btnStopWork");
+                try
+                {
+                    Assert.True(BassUtils.IsPlaying());
+                    Assert.Equal(" 暂停", Ui.Find<Control>(page, "btnStopWork").Text);
+                    Click(page, "btnStopWork");
+                    Assert.False(BassUtils.IsPlaying());
+                }
+                finally
+                {
+                    BassUtils.Stop();
+                }
+            }
+        }
+
+        [Fact]
+        public void MaterialSiteTilesOpenTheBrowser()
+        {
+            var dir = TempDir();
+            var opened = Path.Combine(dir, "opened.txt");
+            var opener = Path.Combine(dir, "browser");
+            File.WriteAllText(opener, "#!/bin/sh\necho \"$1\" >> \"" + opened + "\"\n");
+            Run("chmod", $"+x \"{opener}\"");
+            Environment.SetEnvironmentVariable("BROWSER", opener);
+            try
+            {
+                using (var main = new Form_Main())
+                {
+                    main.Show();
+                    var page = OpenTile(main, "metroTile_SuCai");
+                    var tiles = page.Controls.Find("metroTile1", true);
+                    Assert.Equal(52, tiles.Length);
+                    ((Button)tiles[2]).PerformClick();
+                    Assert.True(Ui.Pump(() => File.Exists(opened), 5000));
+                    Assert.Equal("http://www.qfcfw.cn/", File.ReadAllText(opened).Trim());
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("BROWSER", null);
+            }
+        }
+
+        [Fact]
+        public void MyRecommendListsRecommendsWithNicknames()
+        {
+            using (var main = new Form_Main())
+            {
+                main.Show();
+                var page = OpenTile(main, "metroTile_Recommend");
+                var tabs = Ui.Find<TabControl>(page, "tabs");
+                var grid = Ui.Find<DataGridView>(page, "recGride");
+                page.GetType().GetMethod("tabs_Selected", Any).Invoke(page, new object[] { tabs, new TabControlEventArgs(tabs.TabPages[0], 0, TabControlAction.Selected) });
+                Assert.True(Ui.Pump(() => grid.Rows.Count > 0));
+                var list = Utils.RemoteService.GetMyRecDouyin();
+                Assert.Equal(list.Count, grid.Rows.Count);
+                var times = grid.Rows.Cast<DataGridViewRow>().Select(r => (DateTime)r.Cells["startTime"].Value).ToList();
+                Assert.Equal(times.OrderByDescending(t => t), times);
+                Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.False(string.IsNullOrEmpty((string)r.Cells["nickname"].Value)));
+            }
+        }
+
+        [Fact]
+        public void AccountSelectPicksAVideoPerAccount()
+        {
+            var data = V2.DataMehtodHelper.DouYinModel.DataFile;
+            var saved = File.Exists(data) ? File.ReadAllText(data) : null;
+            Directory.CreateDirectory(Path.GetDirectoryName(data));
+            File.WriteAllText(data, "[{\"Id\":1,\"AccountNickName\":\"甲\"},{\"Id\":2,\"AccountNickName\":\"乙\"}]");
+            var video = Clip(TempDir(), "v.mp4", "testsrc=s=160x120:r=25", 1);
+            try
+            {
+                using (var main = new Form_Main())
+                {
+                    main.Show();
+                    var page = (MyForms.DOUYIN.DouYinAccountSelect)OpenTile(main, "metroTile_AccountSelect");
+                    var grid = Ui.Find<DataGridView>(page, "accountGrid");
+                    Assert.Equal(2, grid.Rows.Count);
+                    using (AnswerDialogs(video))
+                    {
+                        Ui.Run(() => page.GetType().GetMethod("accountGrid_CellContentClick", Any).Invoke(page, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["PathSelect"].Index, 1) }));
+                    }
+                    Assert.Equal(video, grid.Rows[1].Cells["VideoPath"].Value);
+                    Assert.Equal(video, page.accountVideoPath);
+                }
+            }
+            finally
+            {
+                if (saved == null) File.Delete(data); else File.WriteAllText(data, saved);
+            }
+        }
+    }
+}
