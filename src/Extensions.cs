@@ -107,5 +107,39 @@ namespace TikTokHelper
             grid.DataSource = null;
             grid.DataSource = list;
         }
+
+        /// <summary>
+        /// 空引用为 true
+        /// </summary>
+        public static bool Null(this object obj)
+        {
+            return obj == null;
+        }
+
+        public static string ObjToStr(this object obj)
+        {
+            return obj == null ? string.Empty : obj.ToString();
+        }
+
+        /// <summary>
+        /// 转为整数，转不了时为 0
+        /// </summary>
+        public static int ObjToInt(this object obj)
+        {
+            return obj != null && int.TryParse(obj.ToString(), out var n) ? n : 0;
+        }
+
+        public static Newtonsoft.Json.Linq.JObject ToJObj(this string json)
+        {
+            return Newtonsoft.Json.Linq.JObject.Parse(json);
+        }
+
+        /// <summary>
+        /// JSON 数组转列表，空串为空列表
+        /// </summary>
+        public static System.Collections.Generic.List<T> JsonToListObj<T>(this string json)
+        {
+            return string.IsNullOrEmpty(json) ? new System.Collections.Generic.List<T>() : JsonConvert.DeserializeObject<System.Collections.Generic.List<T>>(json) ?? new System.Collections.Generic.List<T>();
+        }
     }
 }

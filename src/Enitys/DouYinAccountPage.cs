@@ -46,7 +46,7 @@ namespace TikTokHelper.Enitys
         public int account_login_frequency { get; set; }
 
         [JsonIgnore]
-        public int id => Id;
+        public int? id => Id;
         /// <summary>
         /// 账户类型，即 AccountCategory（0=本地账号）
         /// </summary>

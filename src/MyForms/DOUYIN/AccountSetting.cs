@@ -68,6 +68,7 @@ namespace TikTokHelper.MyForms.DOUYIN
             // ToList binds a new list built from the result, and ClearSelection then leaves no row
             // selected, so selection-based actions start empty.
             dv1.DataSource = list.ToList();
+            AccountList = list.ToList();
             dv1.ClearSelection();
         }
 

@@ -116,7 +116,7 @@ namespace TikTokHelper.MyForms.DOUYIN
 
                 // Values are added by position and must follow the designer column order. Each
                 // post needs at least one cover URL and one play URL, because index 0 is read.
-                gvDouYinAwemeList.Rows.Add(item.Video.Cover.UrlList[0], item.Video.PlayAddr.UrlList[0], item.statistics.comment_count.ObjToStr(), item.content, item.statistics.digg_count.ObjToStr(), item.Statistics.PlayCount, item.is_top.ObjToStr(), item.status.is_delete, item.status.is_private);
+                gvDouYinAwemeList.Rows.Add(item.Video.Cover.UrlList[0], item.Video.PlayAddr.UrlList[0], item.statistics.comment_count.ObjToStr(), item.content, item.statistics.digg_count.ObjToStr(), item.Statistics.PlayCount, item.is_top.ObjToStr(), item.status.is_delete, item.status.is_private, item.aweme_id);
                 if (visibility)
                 {
                     DataGridViewRow row = gvDouYinAwemeList.Rows[gvDouYinAwemeList.Rows.Count - 1];

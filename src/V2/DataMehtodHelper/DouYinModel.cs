@@ -48,5 +48,21 @@ namespace TikTokHelper.V2.DataMehtodHelper
                 return changed.Count;
             }
         }
+    
+        /// <summary>
+        /// 新增账号：编号取已有最大编号加一，保存后返回该编号
+        /// </summary>
+        public static int AddAccount(DouYinAccount account)
+        {
+            lock (locker)
+            {
+                var list = SelectAllAccountList();
+                account.Id = list.Count == 0 ? 1 : list.Max(a => a.Id) + 1;
+                list.Add(account);
+                Directory.CreateDirectory(Path.GetDirectoryName(DataFile));
+                File.WriteAllText(DataFile, JsonConvert.SerializeObject(list, Formatting.Indented));
+                return account.Id;
+            }
+        }
     }
 }
