@@ -320,5 +320,205 @@ namespace TikTokHelper.Tests
                 if (saved == null) File.Delete(data); else File.WriteAllText(data, saved);
             }
         }
+    
+        /// <summary>Runs the action answering every message box with OK/Yes; returns the texts.</summary>
+        private static List<string> Confirm(Action action, Func<bool> until = null)
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    texts.Add((string)box.GetType().GetField("msgbox_text", Any).GetValue(box));
+                    var buttons = (MessageBoxButtons)box.GetType().GetField("msgbox_buttons", Any).GetValue(box);
+                    box.GetType().GetMethod(buttons == MessageBoxButtons.YesNo ? "YesClick" : "OkClick", Any).Invoke(box, new object[] { null, EventArgs.Empty });
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+                Ui.Pump(() => until?.Invoke() ?? true);
+                Ui.Pump(() => false, 200);
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        private static void WithAccounts(string json, Action body)
+        {
+            var data = V2.DataMehtodHelper.DouYinModel.DataFile;
+            var saved = File.Exists(data) ? File.ReadAllText(data) : null;
+            Directory.CreateDirectory(Path.GetDirectoryName(data));
+            File.WriteAllText(data, json);
+            try
+            {
+                body();
+            }
+            finally
+            {
+                if (saved == null) File.Delete(data); else File.WriteAllText(data, saved);
+            }
+        }
+
+        private static List<Enitys.DouYinAccount> Stored() => V2.DataMehtodHelper.DouYinModel.SelectAllAccountList();
+
+        /// <summary>The uid the platform stand-in gives the account of this cookie.</summary>
+        private static string UidOf(string cookie)
+        {
+            using (var sha = System.Security.Cryptography.SHA256.Create())
+                return BitConverter.ToString(sha.ComputeHash(System.Text.Encoding.UTF8.GetBytes("douyin_GetAccountInfo" + cookie))).Replace("-", "").ToLowerInvariant().Substring(0, 16);
+        }
+
+        private static void Handler(object target, string name, params object[] args) => target.GetType().GetMethod(name, Any).Invoke(target, args);
+
+        private static void CurrentRow(DataGridView grid, int index)
+        {
+            grid.ClearSelection();
+            grid.CurrentCell = grid.Rows[index].Cells[1];
+            grid.Rows[index].Selected = true;
+        }
+
+        [Fact]
+        public void AccountPageListsAssignsAndSavesCategory()
+        {
+            WithAccounts("[{\"Id\":1,\"AccountNickName\":\"甲\"},{\"Id\":2,\"AccountNickName\":\"乙\",\"is_del\":1},{\"Id\":3,\"AccountNickName\":\"丙\"}]", () =>
+            {
+                using (var main = new Form_Main())
+                {
+                    main.Show();
+                    var page = OpenTile(main, "metroTile_DouYin");
+                    var grid = Ui.Find<DataGridView>(page, "dv1");
+                    Assert.Equal(new[] { "甲", "丙" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["col_douyinName"].Value));
+                    CurrentRow(grid, 1);
+                    Ui.Find<ComboBox>(page, "cbbCategory").SelectedIndex = 2;
+                    Click(page, "btnCategory");
+                    Assert.Equal("分类3", grid.Rows[1].Cells[5].Value);
+                    Click(page, "btnUpdate");
+                    Assert.Equal("分类3", Stored().Single(a => a.Id == 3).work_domain);
+                    Assert.Null(Stored().Single(a => a.Id == 1).work_domain);
+                    Assert.Equal("分类3", grid.Rows[1].Cells["col_category"].Value);
+                }
+            });
+        }
+
+        [Fact]
+        public void AccountPageAddsAccountsByCookieAndByQrScan()
+        {
+            WithAccounts("[]", () =>
+            {
+                using (var main = new Form_Main())
+                {
+                    main.Show();
+                    var page = OpenTile(main, "metroTile_DouYin");
+                    Click(page, "btn_AddCookieAccount");
+                    var input = Application.OpenForms.OfType<MyForms.DOUYIN.Cookie_Input>().Single();
+                    Ui.Find<TextBox>(input, "txtCookie").Text = "sessionid=c1";
+                    var texts = Ui.Run(() => Click(input, "btnOk"));
+                    Assert.Contains("添加成功：" + UidOf("sessionid=c1"), texts);
+                    Assert.Equal("sessionid=c1", Stored().Single().cookie);
+
+                    var timer = new Timer { Interval = 200 };
+                    timer.Tick += (s, e) =>
+                    {
+                        var qr = Application.OpenForms.OfType<MyForms.DOUYIN.Form_DouyinQrcodeLogin>().FirstOrDefault();
+                        if (qr?.Token == null) return;
+                        timer.Stop();
+                        using (var client = new System.Net.WebClient()) client.DownloadString(Config.AppServerUrl + "/douyin/scan?token=" + qr.Token);
+                    };
+                    timer.Start();
+                    using (timer) Handler(page, "ScanAddDouyinAccount_Click", null, EventArgs.Empty);
+                    Assert.Equal(2, Stored().Count);
+                    Assert.False(string.IsNullOrEmpty(Stored()[1].cookie));
+                    Assert.Equal("总抖音号：2", MyForms.DOUYIN.Form_MyAccountInfo.Instance.txt_AccountLen.Text);
+                }
+            });
+        }
+
+        [Fact]
+        public void AccountPageSetsVideoFolderAndDeletesAnAccount()
+        {
+            var folder = TempDir();
+            WithAccounts("[{\"Id\":1,\"AccountNickName\":\"甲\"},{\"Id\":2,\"AccountNickName\":\"乙\"}]", () =>
+            {
+                using (var main = new Form_Main())
+                {
+                    main.Show();
+                    var page = OpenTile(main, "metroTile_DouYin");
+                    var grid = Ui.Find<DataGridView>(page, "dv1");
+                    CurrentRow(grid, 0);
+                    using (AnswerDialogs(folder))
+                    {
+                        Ui.Run(() => Handler(page, "videoDir_Click", null, EventArgs.Empty));
+                    }
+                    Assert.Equal(folder, grid.Rows[0].Cells[8].Value);
+                    Assert.Null(grid.Rows[1].Cells[8].Value);
+
+                    CurrentRow(grid, 1);
+                    var texts = Confirm(() => Handler(page, "delDouYinAccount_Click", null, EventArgs.Empty));
+                    Assert.Contains("是否删除乙账号", texts);
+                    Assert.Equal(1, Stored().Single(a => a.Id == 2).is_del);
+                    Assert.Equal(1, grid.Rows.Count);
+                }
+            });
+        }
+
+        [Fact]
+        public void PostListLoadsMoreChangesVisibilityDeletesAndSumsPlays()
+        {
+            var cookie = "sessionid=" + Guid.NewGuid().ToString("N");
+            var uid = UidOf(cookie);
+            WithAccounts("[{\"Id\":1,\"AccountNickName\":\"甲\",\"DouYinUID\":\"" + uid + "\",\"cookie\":\"" + cookie + "\"}]", () =>
+            {
+                using (var main = new Form_Main())
+                {
+                    main.Show();
+                    var page = OpenTile(main, "metroTile_DouYin");
+                    var accounts = Ui.Find<DataGridView>(page, "dv1");
+                    CurrentRow(accounts, 0);
+                    Handler(page, "dv1_CellMouseDown", accounts, new DataGridViewCellMouseEventArgs(1, 0, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+                    Handler(page, "awemeQuery_Click", null, EventArgs.Empty);
+                    var list = Application.OpenForms.OfType<MyForms.DOUYIN.DouYinAwemeList>().Single();
+                    var grid = Ui.Find<DataGridView>(list, "gvDouYinAwemeList");
+                    Click(list, "btnMore");
+                    Assert.Equal(10, grid.Rows.Count);
+                    Click(list, "btnMore");
+                    Assert.Equal(15, grid.Rows.Count);
+                    // paged posts lose their pin, so the newest comes first
+                    Assert.Equal("作品15", grid.Rows[0].Cells["col_desc"].Value);
+
+                    Ui.Find<RadioButton>(list, "RadioVisibility").Checked = false;
+                    grid.ClearSelection();
+                    grid.Rows[1].Selected = true;
+                    grid.Rows[2].Selected = true;
+                    var sum = (int)grid.Rows[1].Cells["col_PlayCount"].Value + (int)grid.Rows[2].Cells["col_PlayCount"].Value;
+                    var texts = Ui.Run(() => Click(list, "btnExeAweme"));
+                    Assert.Contains($"总播放量为{sum}", texts);
+
+                    grid.ClearSelection();
+                    grid.Rows[1].Selected = true;
+                    var privateId = (string)grid.Rows[1].Cells["col_id"].Value;
+                    var privateDesc = (string)grid.Rows[1].Cells["col_desc"].Value;
+                    texts = Ui.Run(() => Handler(list, "is_private_Click", null, EventArgs.Empty));
+                    Assert.Contains($"抖音账号_{uid}_视频标签_{privateDesc}_设置仅自己可见成功", texts);
+
+                    grid.ClearSelection();
+                    grid.Rows[2].Selected = true;
+                    var deletedId = (string)grid.Rows[2].Cells["col_id"].Value;
+                    texts = Ui.Run(() => Handler(list, "is_del_Click", null, EventArgs.Empty));
+                    Assert.Contains($"抖音账号_{uid}_视频标签_{grid.Rows[2].Cells["col_desc"].Value}_删除成功", texts);
+
+                    var page0 = new[] { "0", "10" }.SelectMany(c => MyForms.DOUYIN.DouyinApi.DouyinApi.DouYinPostList(cookie, c, "1").result.ToJObj()["aweme_list"]).ToList();
+                    Assert.Equal(14, page0.Count);
+                    Assert.DoesNotContain(page0, a => (string)a["aweme_id"] == deletedId);
+                    Assert.True((bool)page0.Single(a => (string)a["aweme_id"] == privateId)["status"]["is_private"]);
+                    list.Close();
+                }
+            });
+        }
     }
 }

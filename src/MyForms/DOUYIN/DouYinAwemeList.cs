@@ -131,10 +131,12 @@ namespace TikTokHelper.MyForms.DOUYIN
         /// </summary>
         private void btnExeAweme_Click(object sender, EventArgs e)
         {
-            // The grid is redrawn from the current dataList. The status "10" fetch that follows
-            // replaces dataList without redrawing, and the background work below snapshots that
-            // newer list.
+            // The grid is redrawn from the current dataList, keeping the selected posts selected.
+            // The status "10" fetch that follows replaces dataList without redrawing, and the
+            // background work below snapshots that newer list.
+            var selectedIds = gvDouYinAwemeList.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Cells["col_id"].Value).ToList();
             LoadAwemeList();
+            foreach (DataGridViewRow row in gvDouYinAwemeList.Rows) row.Selected = selectedIds.Contains(row.Cells["col_id"].Value);
 
             // 加载 取消置顶内容
             this.getAwemeSetData("10");
@@ -336,7 +338,7 @@ namespace TikTokHelper.MyForms.DOUYIN
                 {
                     // The cookie is fetched when func runs, so a cookie updated since the click is
                     // used. The func's argument is sent as the post id.
-                    var douyin = DouyinApi.DouyinApi.DouYinUpdateAwemeVisibility(BLLFactory.Instance.MyAccountListBLL.GetAccountByUserId(douyinId)?.cookie, setField, visibility);
+                    var douyin = DouyinApi.DouyinApi.DouYinUpdateAwemeVisibility(BLLFactory.Instance.MyAccountListBLL.GetAccountByUserId(douyinId)?.cookie, (string)setField, visibility);
                     if (douyin.stateCode != 1 || douyin.result.IsNull())
                     {
                         ToastNotice.ShowToast(douyin.message ?? "登录失效");
@@ -384,7 +386,7 @@ namespace TikTokHelper.MyForms.DOUYIN
                 {
                     // Unlike the captured douyinId, douyinUid here is read from the field when
                     // func runs.
-                    var douyin = DouyinApi.DouyinApi.DouYinDeleteAweme(BLLFactory.Instance.MyAccountListBLL.GetAccountByUserId(douyinId)?.cookie, setField, douyinUid);
+                    var douyin = DouyinApi.DouyinApi.DouYinDeleteAweme(BLLFactory.Instance.MyAccountListBLL.GetAccountByUserId(douyinId)?.cookie, (string)setField, douyinUid);
                     if (douyin.stateCode != 1 || douyin.result.IsNull())
                     {
                         ToastNotice.ShowToast(douyin.message ?? "登录失效");
