@@ -141,5 +141,18 @@ namespace TikTokHelper
         {
             return string.IsNullOrEmpty(json) ? new System.Collections.Generic.List<T>() : JsonConvert.DeserializeObject<System.Collections.Generic.List<T>>(json) ?? new System.Collections.Generic.List<T>();
         }
+
+        public static int ObjectToInt(this object obj)
+        {
+            return obj.ObjToInt();
+        }
+
+        /// <summary>
+        /// 转为时间，转不了时为 DateTime.MinValue
+        /// </summary>
+        public static DateTime ObjectToDate(this object obj)
+        {
+            return obj is DateTime d ? d : DateTime.TryParse(obj.ObjToStr(), out var t) ? t : DateTime.MinValue;
+        }
     }
 }

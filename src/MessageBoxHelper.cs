@@ -26,5 +26,10 @@ namespace TikTokHelper
         {
             MessageBox.Show(message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
+
+        public static DialogResult ShowMessageBoxQuestion(string message)
+        {
+            return MessageBox.Show(message, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+        }
     }
 }

@@ -520,5 +520,49 @@ namespace TikTokHelper.Tests
                 }
             });
         }
+    
+        [Fact]
+        public void VideoPublishSearchesTopicsAndRunsARoundOverSelectedAccounts()
+        {
+            var logDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LogInfo", "AutomaticallyPushLog");
+            Directory.CreateDirectory(logDir);
+            var uid = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var products = Path.Combine(logDir, "A_Douyin_User_" + uid + ".txt");
+            File.WriteAllText(products, "产品A\n产品B");
+            var messages = new List<string>();
+            Action<string> listen = m => { lock (messages) messages.Add(m); };
+            WithAccounts("[{\"Id\":1,\"AccountNickName\":\"甲\",\"DouYinUID\":\"" + uid + "\"}]", () =>
+            {
+                Global.webSocket.emitter.DouyinMsg += listen;
+                try
+                {
+                    using (var main = new Form_Main())
+                    {
+                        main.Show();
+                        var page = OpenTile(main, "metroTile_Publish");
+                        Ui.Find<TextBox>(page, "tagKeword").Text = "美食";
+                        Click(page, "btnSearchTag");
+                        Assert.Equal(new[] { "#美食", "#美食挑战", "#美食日常", "#美食教程" }, Ui.Find<ComboBox>(page, "comTags").Items.Cast<string>());
+                        Assert.Equal("#美食", Ui.Find<TextBox>(page, "tagList").Text);
+
+                        var grid = Ui.Find<DataGridView>(page, "dgvDouyinAccount");
+                        grid.Rows[0].Selected = true;
+                        Ui.Find<TextBox>(page, "txtAccountInterval").Text = "1";
+                        Ui.Find<TextBox>(page, "RoundTime").Text = "1";
+                        Ui.Find<TextBox>(page, "PublishRounds").Text = "1";
+                        Click(page, "btnStartExecutePublish");
+                        Assert.True(Ui.Pump(() => { lock (messages) return messages.Any(m => m.EndsWith("发布完毕，准备切换上一个账户")); }, 15000));
+                        Assert.Equal("产品B", File.ReadAllText(products));
+                        Assert.Contains("的产品(产品A)", string.Join("|", messages));
+                        Assert.Contains("----发布产品(产品A)", File.ReadAllText(Path.Combine(logDir, uid + ".log")));
+                    }
+                }
+                finally
+                {
+                    Global.webSocket.emitter.DouyinMsg -= listen;
+                    File.Delete(products);
+                }
+            });
+        }
     }
 }

@@ -4,6 +4,8 @@
 // post list of the account whose cookie is sent (/douyin/aweme/post paged by max_cursor, /douyin/aweme/visibility,
 // /douyin/aweme/delete): the account is the uid douyin_GetAccountInfo gives for that cookie; its posts are made on
 // first use from the uid (15 posts, the first pinned, play counts from the hash) and then changed by the calls.
+// Topic search (/douyin/tags/search) answers four topics made from the keyword; the publishing whitelist
+// (/api/douyin/postvideoAccounts) lists the uid it is asked about when one is given.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -27,6 +29,8 @@ namespace StandInServer
             rawRoutes["/douyin/aweme/post"] = c => AwemeCall(c, AwemePostList);
             rawRoutes["/douyin/aweme/visibility"] = c => AwemeCall(c, AwemeVisibility);
             rawRoutes["/douyin/aweme/delete"] = c => AwemeCall(c, AwemeDelete);
+            routes["/douyin/tags/search"] = f => new { status_code = 0, challenge_list = Empty(f["keyword"]) ? new object[0] : new[] { "", "挑战", "日常", "教程" }.Select(s => new { cha_name = f["keyword"] + s, cid = Sha(f["keyword"] + s).Substring(0, 12) }).ToArray() };
+            routes["/api/douyin/postvideoAccounts"] = f => Empty(f["uid"]) ? new string[0] : new[] { f["uid"] };
             routes["/douyin/live"] = f => new { status_code = 0, room = f["room"] ?? "", rooms = Enumerable.Range(1, 3).Select(i => "https://live.douyin.com/" + Sha("room" + i).Substring(0, 10)) };
         }
 

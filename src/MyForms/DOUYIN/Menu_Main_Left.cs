@@ -133,6 +133,7 @@ namespace TikTokHelper.MyForms.DOUYIN
             this.metroTile_Clip = new MetroFramework.Controls.MetroTile();
             this.metroTile_Music = new MetroFramework.Controls.MetroTile();
             this.metroTile_Title = new MetroFramework.Controls.MetroTile();
+            this.metroTile_Publish = new MetroFramework.Controls.MetroTile();
             this.metroTile_Setting = new MetroFramework.Controls.MetroTile();
             this.metroTile_SuCai = new MetroFramework.Controls.MetroTile();
             this.metroTile_Anchor = new MetroFramework.Controls.MetroTile();
@@ -244,6 +245,17 @@ namespace TikTokHelper.MyForms.DOUYIN
             this.metroTile_AccountSelect.TabIndex = 9;
             this.metroTile_AccountSelect.Click += new System.EventHandler(this.OnMenuClick);
             // 
+            // metroTile_Publish
+            // 
+            this.metroTile_Publish.ActiveControl = null;
+            this.metroTile_Publish.Name = "metroTile_Publish";
+            this.metroTile_Publish.Text = "视频发布";
+            this.metroTile_Publish.Tag = "DOUYIN.VideoPublish";
+            this.metroTile_Publish.Location = new System.Drawing.Point(10, 610);
+            this.metroTile_Publish.Size = new System.Drawing.Size(160, 50);
+            this.metroTile_Publish.TabIndex = 10;
+            this.metroTile_Publish.Click += new System.EventHandler(this.OnMenuClick);
+            // 
             // Menu_Main_Left
             // 
             this.Controls.Add(this.metroTile_Setting);
@@ -251,6 +263,7 @@ namespace TikTokHelper.MyForms.DOUYIN
             this.Controls.Add(this.metroTile_Anchor);
             this.Controls.Add(this.metroTile_Recommend);
             this.Controls.Add(this.metroTile_AccountSelect);
+            this.Controls.Add(this.metroTile_Publish);
             this.Controls.Add(this.metroTile_Title);
             this.Controls.Add(this.metroTile_Music);
             this.Controls.Add(this.metroTile_Clip);
@@ -262,6 +275,7 @@ namespace TikTokHelper.MyForms.DOUYIN
         }
 
         private MetroFramework.Controls.MetroTile metroTile_Title;
+        private MetroFramework.Controls.MetroTile metroTile_Publish;
         private MetroFramework.Controls.MetroTile metroTile_Setting;
         private MetroFramework.Controls.MetroTile metroTile_SuCai;
         private MetroFramework.Controls.MetroTile metroTile_Anchor;

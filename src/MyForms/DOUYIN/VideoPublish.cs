@@ -24,33 +24,33 @@ namespace TikTokHelper.MyForms.DOUYIN
             int accountInterval = 0, pushInterval = 0, pushCount = 0;
             if (string.IsNullOrEmpty(this.txtAccountInterval.Text.Trim()))
             {
-                MessageBoxHelp.ShowMessageBoxError("请输入账号间隔时间");
+                MessageBoxHelper.ShowMessageBoxError("请输入账号间隔时间");
                 return;
             }
             if (!int.TryParse(this.txtAccountInterval.Text.Trim(), out accountInterval) || accountInterval <= 0)
             {
-                MessageBoxHelp.ShowMessageBoxError("每轮发布数输入格式非法，必须大于0");
+                MessageBoxHelper.ShowMessageBoxError("每轮发布数输入格式非法，必须大于0");
                 return;
             }
             if (string.IsNullOrEmpty(this.RoundTime.Text.Trim()))
             {
-                MessageBoxHelp.ShowMessageBoxError("请输入每轮发布间隔时间");
+                MessageBoxHelper.ShowMessageBoxError("请输入每轮发布间隔时间");
                 return;
             }
             if (!int.TryParse(this.RoundTime.Text.Trim(), out pushInterval) || pushInterval <= 0)
             {
-                MessageBoxHelp.ShowMessageBoxError("每轮发布数输入格式非法，必须大于0");
+                MessageBoxHelper.ShowMessageBoxError("每轮发布数输入格式非法，必须大于0");
                 return;
             }
 
             if (string.IsNullOrEmpty(this.PublishRounds.Text.Trim()))
             {
-                MessageBoxHelp.ShowMessageBoxError("请输入要发布的轮数");
+                MessageBoxHelper.ShowMessageBoxError("请输入要发布的轮数");
                 return;
             }
             if (!int.TryParse(this.PublishRounds.Text.Trim(), out pushCount) || pushCount <= 0)
             {
-                MessageBoxHelp.ShowMessageBoxError("每轮发布数输入格式非法，必须大于0");
+                MessageBoxHelper.ShowMessageBoxError("每轮发布数输入格式非法，必须大于0");
                 return;
             }
 
@@ -82,7 +82,7 @@ namespace TikTokHelper.MyForms.DOUYIN
 
             if (accountsTemp.Count == 0)
             {
-                MessageBoxHelp.ShowMessageBoxError("请先选中账户");
+                MessageBoxHelper.ShowMessageBoxError("请先选中账户");
                 return;
             }
 
@@ -234,6 +234,7 @@ namespace TikTokHelper.MyForms.DOUYIN
 
         private void VideoPublish_Load(object sender, EventArgs e)
         {
+            this.LoadAccountGrid();
             this.cbbAnchorType.SelectedIndex = 0;
             this.radioNormalPublish.Checked = true;
 
@@ -262,7 +263,7 @@ namespace TikTokHelper.MyForms.DOUYIN
         {
             if (!string.IsNullOrEmpty(keyword))
             {
-                if (MessageBoxHelp.ShowMessageBoxQuestion("是否打开广告链接") == DialogResult.Yes)
+                if (MessageBoxHelper.ShowMessageBoxQuestion("是否打开广告链接") == DialogResult.Yes)
                 {
                     Api.Helpers.BrowserHelper.OpenBrowser("http://wsp.yc7788.cn/invite/AAJH");
                 }
@@ -302,7 +303,7 @@ namespace TikTokHelper.MyForms.DOUYIN
 
                 if (result.Count == 0)
                 {
-                    MessageBoxHelp.ShowMessageBoxWarring("没有搜索到相关的话题");
+                    MessageBoxHelper.ShowMessageBoxWarring("没有搜索到相关的话题");
                     return;
                 }
                 foreach (var item in result)
@@ -331,13 +332,13 @@ namespace TikTokHelper.MyForms.DOUYIN
         {
             if (this.cbbAnchorType.SelectedIndex == 0 && string.IsNullOrEmpty(this.tagKeword.Text.Trim()))
             {
-                MessageBoxHelp.ShowMessageBoxWarring("请输入热词");
+                MessageBoxHelper.ShowMessageBoxWarring("请输入热词");
                 return;
             }
 
             if (this.cbbAnchorType.SelectedIndex == 3 && string.IsNullOrEmpty(this.txtShopUrl.Text.Trim()))
             {
-                MessageBoxHelp.ShowMessageBoxWarring("请输入下载地址");
+                MessageBoxHelper.ShowMessageBoxWarring("请输入下载地址");
                 return;
             }
 

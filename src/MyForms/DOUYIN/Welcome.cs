@@ -1,5 +1,5 @@
 using MetroFramework.Controls;
-//TEMP using ONLINEMHANDTOOL.LoadDouYinTools.util;
+using ONLINEMHANDTOOL.LoadDouYinTools.util;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using TikTokHelper.Api.Helpers;
 using TikTokHelper.Enitys;
 using TikTokHelper.MyForms.UC;
-//TEMP using ONLINEMHANDTOOL.LoadDouYinTools;
+using ONLINEMHANDTOOL.LoadDouYinTools;
 using System.ComponentModel;
 
 namespace TikTokHelper.MyForms.DOUYIN
