@@ -425,15 +425,18 @@ namespace TikTokHelper.Tests
                     var timer = new Timer { Interval = 200 };
                     timer.Tick += (s, e) =>
                     {
-                        var qr = Application.OpenForms.OfType<MyForms.DOUYIN.Form_DouyinQrcodeLogin>().FirstOrDefault();
-                        if (qr?.Token == null) return;
+                        var qr = Application.OpenForms.OfType<MyForms.DOUYIN.DouYinWebAccount>().FirstOrDefault();
+                        var token = (string)qr?.GetType().GetField("qrToken", Any).GetValue(qr);
+                        if (token == null) return;
                         timer.Stop();
-                        using (var client = new System.Net.WebClient()) client.DownloadString(Config.AppServerUrl + "/douyin/scan?token=" + qr.Token);
+                        Assert.Equal(Config.AppServerUrl + "/sso/qrcode_image?token=" + token, Ui.Find<PictureBox>(qr, "pictureBox1").ImageLocation);
+                        using (var client = new System.Net.WebClient()) client.DownloadString(Config.AppServerUrl + "/sso/scan?token=" + token);
                     };
                     timer.Start();
                     using (timer) Handler(page, "ScanAddDouyinAccount_Click", null, EventArgs.Empty);
                     Assert.Equal(2, Stored().Count);
-                    Assert.False(string.IsNullOrEmpty(Stored()[1].cookie));
+                    Assert.StartsWith("sessionid=", Stored()[1].cookie);
+                    Assert.Equal(2, Ui.Find<DataGridView>(page, "dv1").Rows.Count);
                     Assert.Equal("总抖音号：2", MyForms.DOUYIN.Form_MyAccountInfo.Instance.txt_AccountLen.Text);
                 }
             });

@@ -48,6 +48,7 @@ namespace CefSharp
         bool SetCookie(string url, Cookie cookie, ISetCookieCallback callback = null);
         bool VisitAllCookies(ICookieVisitor visitor);
         bool VisitUrlCookies(string url, bool includeHttpOnly, ICookieVisitor visitor);
+        System.Threading.Tasks.Task<bool> VisitUrlCookiesAsync(string url, bool includeHttpOnly, ICookieVisitor visitor);
     }
 
     /// <summary>Cookies kept in memory, each under the host of the address it was set for.</summary>
@@ -70,6 +71,10 @@ namespace CefSharp
         }
 
         public bool VisitAllCookies(ICookieVisitor visitor) => Visit(cookies.Select(c => c.Value), visitor);
+
+        /// <summary>Visits the cookies of the address (all cookies when it is empty).</summary>
+        public System.Threading.Tasks.Task<bool> VisitUrlCookiesAsync(string url, bool includeHttpOnly, ICookieVisitor visitor) =>
+            System.Threading.Tasks.Task.FromResult(string.IsNullOrEmpty(url) ? VisitAllCookies(visitor) : VisitUrlCookies(url, includeHttpOnly, visitor));
 
         public bool VisitUrlCookies(string url, bool includeHttpOnly, ICookieVisitor visitor)
         {
@@ -95,12 +100,32 @@ namespace CefSharp
     public interface IRequestContext
     {
         ICookieManager GetCookieManager(ICompletionCallback callback);
+        ICookieManager GetCookieManager();
     }
 
     public partial class RequestContext : IRequestContext
     {
         private readonly CookieManager manager = new CookieManager();
         public ICookieManager GetCookieManager(ICompletionCallback callback) { callback?.OnComplete(); return manager; }
+        public ICookieManager GetCookieManager() => manager;
+    }
+
+    /// <summary>The browser of a ChromiumWebBrowser: its host hands out the control's request context.</summary>
+    public partial class BrowserOfControl : IBrowser
+    {
+        private readonly BrowserHostOfControl host;
+        public BrowserOfControl(IRequestContext requestContext) { host = new BrowserHostOfControl(requestContext); }
+        public bool IsDisposed => false;
+        public void Reload() { }
+        public BrowserHostOfControl GetHost() => host;
+        IBrowserHost IBrowser.GetHost() => host;
+    }
+
+    public partial class BrowserHostOfControl : IBrowserHost
+    {
+        public BrowserHostOfControl(IRequestContext requestContext) { RequestContext = requestContext; }
+        public IRequestContext RequestContext { get; }
+        public void Dispose() { }
     }
 
     public interface IRequestHandler
@@ -348,6 +373,8 @@ namespace CefSharp.WinForms
 {
     public partial class ChromiumWebBrowser : Control, IWebBrowser
     {
+        public ChromiumWebBrowser() : this(null) { }
+
         public ChromiumWebBrowser(string address, IRequestContext requestContext = null)
         {
             RequestContext = requestContext ?? new RequestContext();
@@ -355,8 +382,9 @@ namespace CefSharp.WinForms
             HandleCreated += (s, e) => Load(Address);
         }
 
-        public string Address { get; private set; }
+        public string Address { get; set; }
         public IRequestContext RequestContext { get; }
+        public BrowserOfControl GetBrowser() => new BrowserOfControl(RequestContext);
         public IRequestHandler RequestHandler { get; set; }
         public IDialogHandler DialogHandler { get; set; }
         public IDownloadHandler DownloadHandler { get; set; }

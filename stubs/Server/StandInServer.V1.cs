@@ -5,7 +5,9 @@
 // /douyin/aweme/delete): the account is the uid douyin_GetAccountInfo gives for that cookie; its posts are made on
 // first use from the uid (15 posts, the first pinned, play counts from the hash) and then changed by the calls.
 // Topic search (/douyin/tags/search) answers four topics made from the keyword; the publishing whitelist
-// (/api/douyin/postvideoAccounts) lists the uid it is asked about when one is given.
+// (/api/douyin/postvideoAccounts) lists the uid it is asked about when one is given. Douyin's web QR sign-in
+// (/sso/get_qrcode issues a token, its csrf cookie and the QR image /sso/qrcode_image; /sso/scan?token= is the scan;
+// /sso/check_qrconnect answers "new" until the scan, then "confirmed" with session cookies made from the token).
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -31,6 +33,10 @@ namespace StandInServer
             rawRoutes["/douyin/aweme/delete"] = c => AwemeCall(c, AwemeDelete);
             routes["/douyin/tags/search"] = f => new { status_code = 0, challenge_list = Empty(f["keyword"]) ? new object[0] : new[] { "", "挑战", "日常", "教程" }.Select(s => new { cha_name = f["keyword"] + s, cid = Sha(f["keyword"] + s).Substring(0, 12) }).ToArray() };
             routes["/api/douyin/postvideoAccounts"] = f => Empty(f["uid"]) ? new string[0] : new[] { f["uid"] };
+            routes["/sso/get_qrcode/"] = f => SsoQrCode();
+            rawRoutes["/sso/qrcode_image"] = c => Reply(c, QrPng("https://www.douyin.com/qr?token=" + c.Request.QueryString["token"]), "image/png");
+            routes["/sso/scan"] = f => ssoLogins.ContainsKey(f["token"] ?? "") && (ssoLogins[f["token"]] = true) ? new { status_code = 0 } : (object)new { status_code = 4, status_msg = "二维码不存在" };
+            routes["/sso/check_qrconnect/"] = SsoCheck;
             routes["/douyin/live"] = f => new { status_code = 0, room = f["room"] ?? "", rooms = Enumerable.Range(1, 3).Select(i => "https://live.douyin.com/" + Sha("room" + i).Substring(0, 10)) };
         }
 
@@ -49,6 +55,38 @@ namespace StandInServer
             }).ToList();
         }
     
+        private readonly ConcurrentDictionary<string, bool> ssoLogins = new ConcurrentDictionary<string, bool>();
+
+        private object SsoQrCode()
+        {
+            var token = NewId();
+            ssoLogins[token] = false;
+            var csrf = Sha("sso_csrf" + token).Substring(0, 32);
+            return new
+            {
+                data = new { qrcode_index_url = "http://127.0.0.1:" + Port + "/sso/qrcode_image?token=", qrcode = token, token },
+                SetCookie = $"passport_csrf_token={csrf}, passport_csrf_token_default={csrf}",
+            };
+        }
+
+        private object SsoCheck(NameValueCollection f)
+        {
+            var token = f["token"] ?? "";
+            if (!ssoLogins.TryGetValue(token, out var scanned)) return new { data = new { status = "5" }, description = "二维码已失效" };
+            if (!scanned) return new { data = new { status = "1" }, description = "等待扫码" };
+            return new
+            {
+                data = new { status = "3", redirect_url = "https://www.douyin.com/" },
+                cookies = new Dictionary<string, string> { ["sessionid"] = Sha("session" + token).Substring(0, 32), ["passport_csrf_token"] = f["passport_csrf_token"] ?? "" },
+            };
+        }
+
+        private static byte[] QrPng(string text)
+        {
+            using (var data = new QRCoder.QRCodeGenerator().CreateQrCode(text, QRCoder.QRCodeGenerator.ECCLevel.Q))
+                return new QRCoder.PngByteQRCode(data).GetGraphic(4);
+        }
+
         private readonly ConcurrentDictionary<string, List<JObject>> awemes = new ConcurrentDictionary<string, List<JObject>>();
 
         /// <summary>

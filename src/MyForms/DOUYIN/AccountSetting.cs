@@ -165,7 +165,7 @@ namespace TikTokHelper.MyForms.DOUYIN
         /// </summary>
         private void ScanAddDouyinAccount_Click(object sender, EventArgs e)
         {
-            var pageDouyinQrcodeLogin = new Form_DouyinQrcodeLogin();
+            var pageDouyinQrcodeLogin = new DouYinWebAccount { SenderControl = this };
             // ShowDialog blocks until the QR login window closes, so the count read next includes
             // any account added there.
             pageDouyinQrcodeLogin.ShowDialog();

@@ -106,6 +106,7 @@ namespace TikTokHelper.MyForms.DOUYIN
                 string qrCode = jarrr["qrcode"].ToString();
 
                 pictureBox1.ImageLocation = $"{qrcodeIndexUrl}{qrCode}";
+                this.qrToken = qrCode;
 
             }
             catch (Exception)
@@ -289,7 +290,7 @@ namespace TikTokHelper.MyForms.DOUYIN
 
         private async void TestCallWeb()
         {
-            var collector = new CookieCollector();
+            var collector = new CEF.CookieCollector();
             var cookieManager = webBrowser.GetBrowser().GetHost().RequestContext.GetCookieManager();
 
             await cookieManager.VisitUrlCookiesAsync("", false, collector);
