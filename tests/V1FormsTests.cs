@@ -92,6 +92,8 @@ namespace TikTokHelper.Tests
             using (var main = new Form_Main())
             {
                 main.Show();
+                Assert.IsType<MyForms.DOUYIN.Home>(OpenTile(main, "menu_Home"));
+                Assert.IsType<MyForms.DOUYIN.LiveRoom>(OpenTile(main, "metroTile_LiveRoom"));
                 Assert.IsType<MyForms.ClipForm.ClipControl>(OpenTile(main, "metroTile_Clip"));
                 Assert.IsType<MyForms.DOUYIN.MusicExtract>(OpenTile(main, "metroTile_Music"));
                 Assert.IsType<MyForms.DOUYIN.TtitleHelpeForm>(OpenTile(main, "metroTile_Title"));
