@@ -53,11 +53,11 @@ namespace TikTokHelper
         }
 
         /// <summary>
-        /// 空引用或空串（字符串）为 true
+        /// 空引用、空串或空集合为 true
         /// </summary>
         public static bool IsNull(this object obj)
         {
-            return obj == null || (obj is string s && s.Length == 0);
+            return obj == null || (obj is string s && s.Length == 0) || (obj is System.Collections.ICollection c && c.Count == 0);
         }
 
         /// <summary>

@@ -416,7 +416,8 @@ namespace TikTokHelper.Tests
                 using (var main = new Form_Main())
                 {
                     main.Show();
-                    var page = OpenTile(main, "metroTile_DouYin");
+                    Control page = null;
+                    Assert.Equal(new[] { "你没有账号，快注册一个账号吧～" }, Ui.Run(() => page = OpenTile(main, "metroTile_DouYin")));
                     Click(page, "btn_AddCookieAccount");
                     var input = Application.OpenForms.OfType<MyForms.DOUYIN.Cookie_Input>().Single();
                     Ui.Find<TextBox>(input, "txtCookie").Text = "sessionid=c1";

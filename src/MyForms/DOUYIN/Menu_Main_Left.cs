@@ -283,6 +283,7 @@ namespace TikTokHelper.MyForms.DOUYIN
             this.Controls.Add(this.metroTile_DouYin);
             this.Controls.Add(this.menu_Home);
             this.Name = "Menu_Main_Left";
+            this.AutoScroll = true;
             this.Load += new System.EventHandler(this.Menu_Main_Left_Load);
             this.ResumeLayout(false);
         }
