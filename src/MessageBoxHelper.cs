@@ -21,5 +21,15 @@ namespace TikTokHelper
         {
             ErrorAlert(message);
         }
+
+        public static void ShowMessageBoxWarring(string message)
+        {
+            MessageBox.Show(message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        public static DialogResult ShowMessageBoxQuestion(string message)
+        {
+            return MessageBox.Show(message, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+        }
     }
 }

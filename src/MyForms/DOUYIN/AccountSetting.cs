@@ -19,14 +19,7 @@ using TikTokHelper.Enums;
 using TikTokHelper.Helpers;
 using TikTokHelper.Models;
 using TikTokHelper.MyForms.DOUYIN.DouyinApi;
-using TikTokHelper.MyForms.DOUYIN.DouyinApi.Helper;
-using TikTokHelper.MyForms.DOUYIN.DouyinApi.Models.Publish;
-using TikTokHelper.MyForms.DOUYIN.ForWinForms;
 using TikTokHelper.Utils;
-using TikTokMusicHelper;
-using TikTokMusicHelper.Api;
-using TikTokMusicHelper.Api.Utils;
-using Win32Services.Utils;
 
 namespace TikTokHelper.MyForms.DOUYIN
 {
@@ -75,6 +68,7 @@ namespace TikTokHelper.MyForms.DOUYIN
             // ToList binds a new list built from the result, and ClearSelection then leaves no row
             // selected, so selection-based actions start empty.
             dv1.DataSource = list.ToList();
+            AccountList = list.ToList();
             dv1.ClearSelection();
         }
 
@@ -171,7 +165,7 @@ namespace TikTokHelper.MyForms.DOUYIN
         /// </summary>
         private void ScanAddDouyinAccount_Click(object sender, EventArgs e)
         {
-            var pageDouyinQrcodeLogin = new Form_DouyinQrcodeLogin();
+            var pageDouyinQrcodeLogin = new DouYinWebAccount { SenderControl = this };
             // ShowDialog blocks until the QR login window closes, so the count read next includes
             // any account added there.
             pageDouyinQrcodeLogin.ShowDialog();
