@@ -1,15 +1,13 @@
 /*
- * 用系统默认浏览器打开网址。
+ * 用浏览器打开网址（同 Api.Helpers.BrowserHelper）。
  */
-using System.Diagnostics;
-
 namespace TikTokHelper.V2.Helper
 {
     public static class BrowserHelper
     {
         public static void OpenBrowser(string url)
         {
-            Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+            Api.Helpers.BrowserHelper.OpenBrowser(url);
         }
     }
 }
