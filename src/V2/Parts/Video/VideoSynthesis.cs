@@ -26,7 +26,7 @@ namespace TikTokHelper.V2.Parts.Video
     /// <summary>
     /// 视频合成与处理控件：负责多素材顺序合成、字幕/BGM 注入与导出。
     /// </summary>
-    public class VideoSynthesis : BaseControls
+    public partial class VideoSynthesis : BaseControls
     {
         /// <summary>
         /// Created in the constructor with cancellation enabled. Its DoWork handler runs

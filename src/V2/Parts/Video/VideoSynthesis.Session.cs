@@ -1,0 +1,79 @@
+/*
+ * 视频合成：质量分表、合成结果信息、父目录判断、上次的输出/音乐/片头设置与字幕设置。
+ */
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using TikTokHelper.V2.Framework;
+using TikTokHelper.V2.V2Common;
+
+namespace TikTokHelper.V2.Parts.Video
+{
+    public partial class VideoSynthesis
+    {
+        /// <summary>
+        /// 场景名 → 质量分
+        /// </summary>
+        private readonly Dictionary<string, object> guids = new Dictionary<string, object>();
+
+        private readonly Random rnd = new Random();
+
+        private const string SessionSection = "VideoSynthesis";
+
+        /// <summary>
+        /// 合成结果的文件信息
+        /// </summary>
+        private object VideoAssetInfo(string video)
+        {
+            var info = new FileInfo(video);
+            return new { file = info.Name, size = info.Exists ? info.Length : 0, duration = MediaUtils.GetMediaDuration(video, false) };
+        }
+
+        /// <summary>
+        /// folders 中是否有 folder 的上级目录
+        /// </summary>
+        private bool IsExistsParent(List<string> folders, string folder)
+        {
+            var path = Path.GetFullPath(folder).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            return folders.Any(f => path.StartsWith(Path.GetFullPath(f).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase)
+                && !path.Equals(Path.GetFullPath(f).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>
+        /// 输出目录、音乐、片头为空时用上次保存的值
+        /// </summary>
+        private VideoSynthesis TryLoadLastSession()
+        {
+            var ini = new IniFileHelper("config.ini");
+            if (string.IsNullOrEmpty(txtOutPath.Text)) txtOutPath.Text = ini.IniReadValue(SessionSection, "OutPath");
+            if (string.IsNullOrEmpty(txt_MusicFile.Text)) txt_MusicFile.Text = ini.IniReadValue(SessionSection, "MusicFile");
+            if (string.IsNullOrEmpty(txtFilmBegins.Text)) txtFilmBegins.Text = ini.IniReadValue(SessionSection, "FilmBegins");
+            return this;
+        }
+
+        /// <summary>
+        /// 保存输出目录、音乐、片头
+        /// </summary>
+        private VideoSynthesis Save()
+        {
+            var ini = new IniFileHelper("config.ini");
+            ini.IniWriteValue(SessionSection, "OutPath", txtOutPath.Text);
+            ini.IniWriteValue(SessionSection, "MusicFile", txt_MusicFile.Text);
+            ini.IniWriteValue(SessionSection, "FilmBegins", txtFilmBegins.Text);
+            return this;
+        }
+
+        /// <summary>
+        /// 字幕设置取自字幕面板
+        /// </summary>
+        private VideoSynthesis TryLoadSrtConfig()
+        {
+            AutoAddSrt = aliyunAudioToSrt1.AutoAddSrt;
+            SrtLocation = aliyunAudioToSrt1.SrtPos;
+            SrtColor = aliyunAudioToSrt1.SrtColor;
+            SrtForceStyle = aliyunAudioToSrt1.ForceStyle;
+            return this;
+        }
+    }
+}
