@@ -8,7 +8,7 @@ using TikTokHelper.V2.V2Common;
 
 namespace TikTokHelper
 {
-    public static class Config
+    public static partial class Config
     {
         /// <summary>
         /// 后台服务地址，读取 config.ini [Server] AppServerUrl

@@ -263,5 +263,11 @@ namespace MaterialSkin.Controls
 
         /// <summary>Colour of the filled part (the bar's ForeColor).</summary>
         public Color ProgressColor { get => ForeColor; set => ForeColor = value; }
+
+        /// <summary>Maximum of the bar (Maximum).</summary>
+        public int BarMaximum { get => Maximum; set => Maximum = Math.Max(value, Minimum); }
+
+        /// <summary>Value of the bar (Value), kept within Minimum..Maximum.</summary>
+        public int BarValue { get => Value; set => Value = Math.Min(Math.Max(value, Minimum), Maximum); }
     }
 }

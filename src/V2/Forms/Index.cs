@@ -238,6 +238,26 @@ namespace TikTokHelper.V2.Forms
             }
             #endregion
 
+            #region 视频合成
+            {
+                tab = new System.Windows.Forms.TabPage("视频合成") { Name = "VideoSynthesis", Padding = new System.Windows.Forms.Padding(0) };
+                tabPages.TabPages.Add(tab);
+                var videoSynthesis = new TikTokHelper.V2.Parts.Video.VideoSynthesis();
+                videoSynthesis.Dock = System.Windows.Forms.DockStyle.Fill;
+                tab.Controls.Add(videoSynthesis);
+            }
+            #endregion
+
+            #region 绿幕合成
+            {
+                tab = new System.Windows.Forms.TabPage("绿幕合成") { Name = "VideoGreenScreenSynthesis", Padding = new System.Windows.Forms.Padding(0) };
+                tabPages.TabPages.Add(tab);
+                var greenScreen = TikTokHelper.V2.Parts.Video.VideoGreenScreenSynthesis.SingleInstance();
+                greenScreen.Dock = System.Windows.Forms.DockStyle.Fill;
+                tab.Controls.Add(greenScreen);
+            }
+            #endregion
+
             #region 升级管理
             if (AppConfig.RoleCode == "supermanag")
             {

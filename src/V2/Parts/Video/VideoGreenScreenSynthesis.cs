@@ -385,6 +385,8 @@ namespace TikTokHelper.V2.Parts.Video
                 // templateSource is set before the copy runs, so it already names the target path
                 // if File.Copy throws.
                 this.templateSource = templateCopyFile;
+                this.bgVideo = templateCopyFile;
+                this.bgVideoFolder = Path.GetDirectoryName(templateFile);
                 File.Copy(templateFile, templateCopyFile);
                 AppendLog($"复制成功{templateCopyFile}");
 

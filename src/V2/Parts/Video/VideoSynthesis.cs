@@ -916,10 +916,6 @@ namespace TikTokHelper.V2.Parts.Video
                     isMusicLoop = true;
 
                 listbox_log.Addlog($"{Path.GetFileName(vmm)} 合成完成!");
-
-                // FolderFiles is emptied after a successful run while the grid keeps its rows. A
-                // later export therefore has no entries to pick clips from.
-                folder.Clear();
             }
             catch (Exception exp)
             {
