@@ -158,10 +158,14 @@ namespace TikTokHelper.Tests
             F<MaterialSlider>(part, "metroTrackBar1").Value = 100;
             Call(part, "metroTrackBar1_MouseUp", null, null); // cut box 100x200
             Answer(bg1, () => Call(part, "btnSelectTemplate_Click", null, EventArgs.Empty));
-            // test compose: source at 100 %, the background's sound at 50 %
+            // test compose with both volumes at 0: the source keeps its picture and falls silent
+            F<MaterialSlider>(part, "volVideo").Value = 0;
+            F<MaterialSlider>(part, "volInsertMusicSource").Value = 0;
             var bar = F<MaterialProgressBar>(part, "metroProgressBar_All");
             Call(part, "btnTestCompose_Click", null, EventArgs.Empty);
             Assert.True(Ui.Pump(() => bar.Maximum == 2 && bar.Value == 2, 60000), "progress full");
+            var volume = Process.Start(new ProcessStartInfo("ffmpeg", $"-i \"{F<string>(part, "souceMedia")}\" -af volumedetect -f null -") { UseShellExecute = false, RedirectStandardError = true });
+            Assert.Contains("max_volume: -91", volume.StandardError.ReadToEnd());
             // batch: the blocking preview is closed by hand, then every background gets its composite
             var shown = Ui.Run(() =>
             {
