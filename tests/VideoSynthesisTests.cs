@@ -59,7 +59,7 @@ namespace TikTokHelper.Tests
             var head = Clip(inputs, "head.mp4", 1, "640x480", "white", true);
             var music = Path.Combine(inputs, "m.mp3");
             Run("ffmpeg", $"-v error -f lavfi -i sine=frequency=300:duration=2 \"{music}\"");
-            AppDataService.OutputPath = Folder();
+            new V2.V2Common.IniFileHelper("config.ini").IniWriteValue("Video", "OutputPath", Folder());
             Properties.Settings.Default.AliyunKeyId = Properties.Settings.Default.AliyunKeySecret = Properties.Settings.Default.AliyunAppKey = "key";
             var part = new VideoSynthesis();
             var form = Ui.Host(part);
@@ -68,6 +68,7 @@ namespace TikTokHelper.Tests
             Assert.Equal(2, F<MaterialListView>(part, "folderGrid").Items.Count);
             F<MaterialTextBox2>(part, "txtFilmBegins").Text = head;
             F<MaterialTextBox2>(part, "txt_MusicFile").Text = music;
+            F<V2.Parts.Tools.AliyunAudioToSrt>(part, "aliyunAudioToSrt1").AutoAddSrt = true;
             var proj = Path.Combine(AppDataService.OutputPath, "proj_" + DateTime.Now.ToString("yyyyMMdd"));
             Ui.Run(() => F<MaterialButton>(part, "btnOutToFolder").PerformClick(),
                 () => Directory.Exists(proj) && Directory.GetFiles(proj, "*.guid").Length == 1, 120000);
@@ -77,7 +78,12 @@ namespace TikTokHelper.Tests
             Assert.Contains("codec_type=video|width=320|height=240", streams);
             Assert.Contains("codec_type=audio", streams);
             Assert.Contains("-->", File.ReadAllText(Directory.GetFiles(Path.Combine(proj, "cache"), "s_*.srt").Single()));
-            Assert.Contains("vm_", File.ReadAllText(Directory.GetFiles(proj, "*.guid").Single()));
+            // the subtitles burnt into the final v_ video: same length, other picture
+            var final = Directory.GetFiles(proj, "v_*.mp4").Single();
+            Assert.Equal(Path.GetFileNameWithoutExtension(final) + ".guid", Path.GetFileName(Directory.GetFiles(proj, "*.guid").Single()));
+            Assert.InRange(Duration(final), 3.3, 3.8);
+            Func<string, string> frame = v => Run("ffmpeg", $"-v error -ss 0.5 -i \"{v}\" -frames:v 1 -f md5 -");
+            Assert.NotEqual(frame(video), frame(final));
             // preview: the same join into the cache, played in the preview window
             Ui.Run(() => F<MaterialButton>(part, "btnShowPriveWindow").PerformClick(), () => Application.OpenForms.OfType<FrmPreviewVideo>().Any(), 60000);
             var preview = Application.OpenForms.OfType<FrmPreviewVideo>().Single();

@@ -17,16 +17,10 @@ namespace TikTokHelper.V2.Framework
             return string.IsNullOrEmpty(value) ? defaultValue : value;
         }
 
-        private static string outputPath;
-
         /// <summary>
         /// 合成作品的输出目录（其下按日期建 proj_yyyyMMdd），[Video] OutputPath，默认程序目录下 output
         /// </summary>
-        public static string OutputPath
-        {
-            get => outputPath ?? Read("OutputPath", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "output"));
-            set => outputPath = value;
-        }
+        public static string OutputPath => Read("OutputPath", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "output"));
 
         /// <summary>
         /// 场景素材的扩展名，[Video] ScenesExtension，默认 .mp4

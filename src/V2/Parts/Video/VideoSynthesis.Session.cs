@@ -1,5 +1,5 @@
 /*
- * 视频合成：质量分表、合成结果信息、父目录判断、上次的输出/音乐/片头设置与字幕设置。
+ * 视频合成：质量分表、合成结果信息、父目录判断、上次的输出目录与字幕设置。
  */
 using System;
 using System.Collections.Generic;
@@ -41,26 +41,20 @@ namespace TikTokHelper.V2.Parts.Video
         }
 
         /// <summary>
-        /// 输出目录、音乐、片头为空时用上次保存的值
+        /// 输出目录为空时用上次保存的
         /// </summary>
         private VideoSynthesis TryLoadLastSession()
         {
-            var ini = new IniFileHelper("config.ini");
-            if (string.IsNullOrEmpty(txtOutPath.Text)) txtOutPath.Text = ini.IniReadValue(SessionSection, "OutPath");
-            if (string.IsNullOrEmpty(txt_MusicFile.Text)) txt_MusicFile.Text = ini.IniReadValue(SessionSection, "MusicFile");
-            if (string.IsNullOrEmpty(txtFilmBegins.Text)) txtFilmBegins.Text = ini.IniReadValue(SessionSection, "FilmBegins");
+            if (string.IsNullOrEmpty(txtOutPath.Text)) txtOutPath.Text = new IniFileHelper("config.ini").IniReadValue(SessionSection, "OutPath");
             return this;
         }
 
         /// <summary>
-        /// 保存输出目录、音乐、片头
+        /// 保存输出目录
         /// </summary>
         private VideoSynthesis Save()
         {
-            var ini = new IniFileHelper("config.ini");
-            ini.IniWriteValue(SessionSection, "OutPath", txtOutPath.Text);
-            ini.IniWriteValue(SessionSection, "MusicFile", txt_MusicFile.Text);
-            ini.IniWriteValue(SessionSection, "FilmBegins", txtFilmBegins.Text);
+            new IniFileHelper("config.ini").IniWriteValue(SessionSection, "OutPath", txtOutPath.Text);
             return this;
         }
 

@@ -771,6 +771,7 @@ namespace TikTokHelper.V2.Parts.Video
             // The worker is started only when it is idle. A second click during a run only sets
             // the flag again.
             IsWrokRun = true;
+            WorkInit(this, EventArgs.Empty);
             if (!work_CompositeVideo.IsBusy && IsWrokRun)
                 work_CompositeVideo.RunWorkerAsync(); //启动异步
 
