@@ -252,7 +252,7 @@ namespace TikTokHelper.V2.Forms
             {
                 tab = new System.Windows.Forms.TabPage("绿幕合成") { Name = "VideoGreenScreenSynthesis", Padding = new System.Windows.Forms.Padding(0) };
                 tabPages.TabPages.Add(tab);
-                var greenScreen = TikTokHelper.V2.Parts.Video.VideoGreenScreenSynthesis.SingleInstance();
+                var greenScreen = new TikTokHelper.V2.Parts.Video.VideoGreenScreenSynthesis();
                 greenScreen.Dock = System.Windows.Forms.DockStyle.Fill;
                 tab.Controls.Add(greenScreen);
             }
