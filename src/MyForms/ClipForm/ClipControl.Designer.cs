@@ -11,7 +11,7 @@ namespace TikTokHelper.MyForms.ClipForm
             this.metroTabPage3 = new MetroFramework.Controls.MetroTabPage();
             this.metroTabPage4 = new MetroFramework.Controls.MetroTabPage();
             this.videoSeparation1 = new VideoSeparation();
-            this.videoSynthesis1 = new VideoSynthesis();
+            this.videoSynthesis1 = new V2.Parts.Video.VideoSynthesis();
             this.templateSynthesis1 = new TemplateSynthesis();
             this.videoTools1 = new VideoTools();
             this.metroTabControl1.SuspendLayout();

@@ -13,7 +13,7 @@ namespace TikTokHelper.MyForms.ClipForm
         private MetroFramework.Controls.MetroTabPage metroTabPage1;
         private MetroFramework.Controls.MetroTabPage metroTabPage2;
         private VideoSeparation videoSeparation1;
-        private VideoSynthesis videoSynthesis1;
+        private V2.Parts.Video.VideoSynthesis videoSynthesis1;
         private MetroFramework.Controls.MetroTabPage metroTabPage3;
         private TemplateSynthesis templateSynthesis1;
         private MetroFramework.Controls.MetroTabPage metroTabPage4;
