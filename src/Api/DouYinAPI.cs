@@ -46,6 +46,14 @@ namespace TikTokHelper.Api
             {
                 AppLogHelper.Append(log.LogName, "INFO " + log.Title + message);
             }
+
+            /// <summary>
+            /// 写入指定名称的日志（默认“发布日志”）
+            /// </summary>
+            public static void LogInfo(string message, string logName = "发布日志")
+            {
+                AppLogHelper.Append(logName, "INFO " + message);
+            }
         }
     }
 }

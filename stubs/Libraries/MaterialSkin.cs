@@ -71,6 +71,7 @@ namespace MaterialSkin
     public partial class MaterialSkinManager
     {
         public enum Themes { LIGHT, DARK }
+        public enum fontType { H1, H2, H3, H4, H5, H6, Subtitle1, Subtitle2, Body1, Body2, Button, Caption, Overline }
         public static MaterialSkinManager Instance { get; } = new MaterialSkinManager();
         public Themes Theme { get; set; } = Themes.LIGHT;
         /// <summary>Indigo 500/700/100 with a Pink A200 accent and white text, as the library starts.</summary>
@@ -95,7 +96,7 @@ namespace MaterialSkin.Controls
     public partial class MaterialButton : Button
     {
         public enum MaterialButtonType { Text, Outlined, Contained, ImageButton }
-        public enum MaterialButtonDensity { Default, Dense }
+        public enum MaterialButtonDensity { Default, Dense, High }
         public MaterialButtonType Type { get; set; } = MaterialButtonType.Contained;
         public MaterialButtonDensity Density { get; set; }
         public bool HighEmphasis { get; set; } = true;
@@ -115,6 +116,7 @@ namespace MaterialSkin.Controls
     public partial class MaterialComboBox : ComboBox
     {
         public bool AutoResize { get; set; }
+        public bool UseTallSize { get; set; } = true;
         /// <summary>Selected index set once items are added.</summary>
         public int StartIndex { get => SelectedIndex; set { if (value < Items.Count) SelectedIndex = value; } }
     }
@@ -162,7 +164,7 @@ namespace MaterialSkin.Controls
     }
 
     // Depth and MouseState, which the designer code sets on the controls, only keep their values here.
-    public partial class MaterialLabel { public int Depth { get; set; } public MouseState MouseState { get; set; } }
+    public partial class MaterialLabel { public int Depth { get; set; } public MouseState MouseState { get; set; } public MaterialSkinManager.fontType FontType { get; set; } = MaterialSkinManager.fontType.Body1; }
     public partial class MaterialCard { public int Depth { get; set; } public MouseState MouseState { get; set; } public int Elevation { get; set; } }
     public partial class MaterialCheckbox { public int Depth { get; set; } public MouseState MouseState { get; set; } }
     public partial class MaterialComboBox
@@ -178,7 +180,12 @@ namespace MaterialSkin.Controls
             base.OnDrawItem(e);
         }
     }
-    public partial class MaterialRadioButton { public int Depth { get; set; } public MouseState MouseState { get; set; } public Point MouseLocation { get; set; } public bool Ripple { get; set; } = true; }
+    public partial class MaterialRadioButton
+    {
+        public int Depth { get; set; } public MouseState MouseState { get; set; } public Point MouseLocation { get; set; } public bool Ripple { get; set; } = true;
+        public CheckState CheckState { get => Checked ? CheckState.Checked : CheckState.Unchecked; set => Checked = value == CheckState.Checked; }
+        public Color PrimaryColor { get; set; }
+    }
     public partial class MaterialSwitch { public int Depth { get; set; } public MouseState MouseState { get; set; } }
     public partial class MaterialTabControl { public int Depth { get; set; } public MouseState MouseState { get; set; } }
     public partial class MaterialTabSelector { public int Depth { get; set; } public MouseState MouseState { get; set; } }

@@ -12,7 +12,13 @@ namespace MetroFramework
         public static DialogResult Show(IWin32Window owner, string message) => MessageBox.Show(owner, message);
         public static DialogResult Show(IWin32Window owner, string message, string title) => MessageBox.Show(owner, message, title);
         public static DialogResult Show(IWin32Window owner, string message, string title, MessageBoxButtons buttons) => MessageBox.Show(owner, message, title, buttons);
+        public static DialogResult Show(IWin32Window owner, string message, string title, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, message, title, buttons, icon);
     }
+}
+
+namespace MetroFramework.Components
+{
+    public partial class MetroStyleManager : System.ComponentModel.Component { }
 }
 
 namespace MetroFramework.Forms

@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using MetroFramework;
 using MetroFramework.Components;
 using MetroFramework.Controls;
-using MetroFramework.Drawing;
 using MetroFramework.Forms;
 
 using Newtonsoft.Json;
@@ -31,7 +30,7 @@ using TikTokHelper.Utils.CommonUtils;
 using TikTokHelper.V2.Forms.Accounts;
 using TikTokHelper.V2.Parts.CommonPart;
 using TikTokHelper.V2.Utils;
-using TikTokHelper.V2.Utils.CommonUtils;
+using static TikTokHelper.Api.DouYinAPI;
 
 namespace TikTokHelper.V2.Forms.Accounts
 {

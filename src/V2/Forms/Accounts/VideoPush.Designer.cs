@@ -51,6 +51,8 @@ namespace TikTokHelper.V2.Forms.Accounts
             this.panel4 = new System.Windows.Forms.Panel();
             this.txtMentionsUid = new MaterialSkin.Controls.MaterialTextBox2();
             this.txtMentions = new MaterialSkin.Controls.MaterialTextBox2();
+            this.labAccountNum = new MaterialSkin.Controls.MaterialLabel();
+            this.BaseCommentUid = new MaterialSkin.Controls.MaterialTextBox2();
             this.panel1.SuspendLayout();
             this.panel2.SuspendLayout();
             this.panel3.SuspendLayout();
@@ -710,6 +712,22 @@ namespace TikTokHelper.V2.Forms.Accounts
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.btnStartExecutePublish);
             this.Controls.Add(this.selPushAccounts);
+            // 
+            // labAccountNum
+            // 
+            this.labAccountNum.Location = new System.Drawing.Point(40, 434);
+            this.labAccountNum.Name = "labAccountNum";
+            this.labAccountNum.Size = new System.Drawing.Size(180, 19);
+            this.labAccountNum.Text = "已选 0 个";
+            this.Controls.Add(this.labAccountNum);
+            // 
+            // BaseCommentUid
+            // 
+            this.BaseCommentUid.Location = new System.Drawing.Point(680, 14);
+            this.BaseCommentUid.Name = "BaseCommentUid";
+            this.BaseCommentUid.Size = new System.Drawing.Size(200, 36);
+            this.BaseCommentUid.Text = "";
+            this.Controls.Add(this.BaseCommentUid);
             this.Font = new System.Drawing.Font("宋体", 9F);
             this.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.Name = "VideoPush";
@@ -763,5 +781,7 @@ namespace TikTokHelper.V2.Forms.Accounts
         private MaterialSkin.Controls.MaterialTextBox2 txtMentions;
         private MaterialSkin.Controls.MaterialTextBox2 txtPoiUrl;
         private MaterialSkin.Controls.MaterialTextBox2 txtShopName;
+        private MaterialSkin.Controls.MaterialLabel labAccountNum;
+        private MaterialSkin.Controls.MaterialTextBox2 BaseCommentUid;
     }
 }

@@ -25,6 +25,7 @@ namespace TikTokHelper.V2.Parts.Accounts
         {
             this.lableText = new MaterialLabel { Name = "lableText", Text = "分类", Dock = DockStyle.Left, AutoSize = false, Width = 90, TextAlign = System.Drawing.ContentAlignment.MiddleLeft };
             this.comboCategory = new MaterialComboBox { Name = "comboCategory", Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList };
+            this.comboCategory.SelectedIndexChanged += (s, e) => ChangeEvent?.Invoke();
             this.Controls.Add(this.comboCategory);
             this.Controls.Add(this.lableText);
             this.Size = new System.Drawing.Size(260, 30);
@@ -43,6 +44,22 @@ namespace TikTokHelper.V2.Parts.Accounts
         {
             get => comboCategory.SelectedIndex < 0 ? 0 : comboCategory.SelectedIndex;
             set => comboCategory.SelectedIndex = value >= 0 && value <= CategoryCount ? value : 0;
+        }
+
+        public delegate void AccountCategoryChange();
+
+        /// <summary>
+        /// 选中的分类改变时发出
+        /// </summary>
+        public event AccountCategoryChange ChangeEvent;
+
+        /// <summary>
+        /// 选中的分类编号（同 CategoryId）
+        /// </summary>
+        public int SelectedId
+        {
+            get => CategoryId;
+            set => CategoryId = value;
         }
 
         /// <summary>

@@ -9,9 +9,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using TikTokHelper.DataBaseAccess;
-using TikTokHelper.Entitys;
 using TikTokHelper.TikTokServices;
-using TikTokHelper.V2.CustomControl;
 
 namespace TikTokHelper.V2.Parts.DouYin
 {
