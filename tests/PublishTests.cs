@@ -1,0 +1,142 @@
+// Publishing windows: VideoPush posts each chosen account's drafts with the form's shop/POI/mention fields (now or by a
+// Quartz cron task) and keeps its settings; EnterpriseMatrixPush downloads a matrix task's video and posts it for every
+// account, honouring pause and stop; SelectAccounts queues marked accounts as many times as chosen.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using TikTokHelper.Enitys;
+using TikTokHelper.V2.DataMehtodHelper;
+using TikTokHelper.V2.Forms.Accounts;
+using Xunit;
+
+namespace TikTokHelper.Tests
+{
+    [Collection("ui")]
+    public class PublishTests : IDisposable
+    {
+        private readonly string temp = Path.Combine(Path.GetTempPath(), "publish-" + Guid.NewGuid().ToString("N"));
+        private readonly string savedAccounts = File.Exists(DouYinModel.DataFile) ? File.ReadAllText(DouYinModel.DataFile) : null;
+        private static string DouYinUrl => new V2.V2Common.IniFileHelper("config.ini").IniReadValue("Platform", "DouYinUrl");
+
+        public PublishTests()
+        {
+            Directory.CreateDirectory(temp);
+        }
+
+        public void Dispose()
+        {
+            if (savedAccounts != null) File.WriteAllText(DouYinModel.DataFile, savedAccounts); else File.Delete(DouYinModel.DataFile);
+            Directory.Delete(temp, true);
+        }
+
+        private string Video(string name)
+        {
+            var path = Path.Combine(temp, name);
+            var p = Process.Start(new ProcessStartInfo("ffmpeg", $"-y -v error -f lavfi -i testsrc=duration=1:size=64x48:rate=10 \"{path}\"") { UseShellExecute = false });
+            p.WaitForExit();
+            return path;
+        }
+
+        private static void SaveAccounts(params DouYinAccount[] accounts) =>
+            File.WriteAllText(DouYinModel.DataFile, JsonConvert.SerializeObject(accounts));
+
+        private static DouYinAccount Account(int id, string name) => new DouYinAccount
+        {
+            Id = id, AccountNickName = name, DouYin_Nickname = name, OpenId = "open-" + Guid.NewGuid().ToString("N"), AccessToken = "token" + id, AccountGuid = "guid" + id
+        };
+
+        private static JObject Post(string url, byte[] body)
+        {
+            using (var client = new WebClient()) return JObject.Parse(Encoding.UTF8.GetString(client.UploadData(url, body)));
+        }
+
+        private static JArray Posts(string uid)
+        {
+            using (var client = new WebClient { Encoding = Encoding.UTF8 })
+                return (JArray)JObject.Parse(client.DownloadString(DouYinUrl + "/posts?uid=" + Uri.EscapeDataString(uid)))["list"];
+        }
+
+        /// <summary>Picks the accounts in the account dialog the start form opens.</summary>
+        private static void PickAccounts(VideoPush form, params string[] names)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<AccountList>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Stop();
+                var list = Ui.Find<CheckedListBox>(dialog, "listAccounts");
+                for (var i = 0; i < list.Items.Count; i++) list.SetItemChecked(i, names.Contains((string)list.Items[i]));
+                Ui.Find<Button>(dialog, "btnConfirm").PerformClick();
+            };
+            timer.Start();
+            Ui.Find<Button>(form, "selPushAccounts").PerformClick();
+            timer.Dispose();
+        }
+
+        [Fact]
+        public void VideoPushPostsEachChosenAccountsDraftsAndKeepsItsSettings()
+        {
+            var a = Account(1, "甲号");
+            var b = Account(2, "乙号");
+            SaveAccounts(a, b);
+            var draft = File.ReadAllBytes(Video("draft.mp4"));
+            Post($"{DouYinUrl}/draft/upload?open_id={a.OpenId}&filename=draft.mp4", draft);
+            Post($"{DouYinUrl}/draft/upload?open_id={b.OpenId}&filename=draft.mp4", draft);
+
+            var form = new VideoPush();
+            form.Show();
+            PickAccounts(form, "甲号");
+            Assert.Equal("已选 1 个", Ui.Find<Label>(form, "labAccountNum").Text);
+            Ui.Find<RadioButton>(form, "radioNormalPublish").Checked = true;
+            Ui.Find<TextBox>(form, "txtShopName").Text = "驾校小店";
+            Ui.Find<TextBox>(form, "txtMentions").Text = "@教练";
+            Ui.Find<TextBox>(form, "txtPoiUrl").Text = "poi://1";
+            var messages = Ui.Run(() => Ui.Find<Button>(form, "btnStartExecutePublish").PerformClick(), () => Posts(a.OpenId).Count == 1);
+            form.Close();
+
+            Assert.Empty(messages);
+            var post = (JObject)Posts(a.OpenId).Single();
+            Assert.Equal(draft.Length, (int)post["size"]);
+            Assert.Equal("震惊", (string)post["desc"]);
+            Assert.Equal("驾校小店", (string)post["fields"]["shop_name"]);
+            Assert.Equal("@教练", (string)post["fields"]["mention_names"]);
+            Assert.Equal("poi://1", (string)post["fields"]["poi_url"]);
+            Assert.Empty(Posts(b.OpenId));
+
+            var again = new VideoPush();
+            again.Show();
+            Assert.Equal("驾校小店", Ui.Find<TextBox>(again, "txtShopName").Text);
+            Assert.Equal("@教练", Ui.Find<TextBox>(again, "txtMentions").Text);
+            again.Close();
+        }
+
+        [Fact]
+        public void VideoPushTimedPublishRunsAsACronTaskAndNoAccountIsRefused()
+        {
+            VideoPush.accountList.Clear();
+            var form = new VideoPush();
+            form.Show();
+            Ui.Find<RadioButton>(form, "radioNormalPublish").Checked = true;
+            Assert.Equal(new[] { "请选择发布账号" }, Ui.Run(() => Ui.Find<Button>(form, "btnStartExecutePublish").PerformClick()));
+
+            var a = Account(3, "丙号");
+            SaveAccounts(a);
+            Post($"{DouYinUrl}/draft/upload?open_id={a.OpenId}&filename=d.mp4", File.ReadAllBytes(Video("d.mp4")));
+            PickAccounts(form, "丙号");
+            Ui.Find<RadioButton>(form, "RadioTimingPublish").Checked = true;
+            Ui.Find<DateTimePicker>(form, "timing").Value = DateTime.Now.AddSeconds(3);
+            Ui.Run(() => Ui.Find<Button>(form, "btnStartExecutePublish").PerformClick());
+            Assert.Empty(Posts(a.OpenId));
+            Assert.True(Ui.Pump(() => Posts(a.OpenId).Count == 1, 15000));
+            form.Close();
+        }
+    }
+}
