@@ -138,5 +138,59 @@ namespace TikTokHelper.Tests
             Assert.True(Ui.Pump(() => Posts(a.OpenId).Count == 1, 15000));
             form.Close();
         }
+        private string MatrixJob(string name, params DouYinAccount[] accounts)
+        {
+            var list = new JArray(accounts.Select(a => new JObject { ["sid"] = "s" + a.Id, ["nickname"] = a.AccountNickName, ["open_id"] = a.OpenId, ["access_token"] = a.AccessToken }));
+            var reply = Post($"{Config.AppServerUrl}/client/Douyin/materialCreate?name={Uri.EscapeDataString(name)}&text={Uri.EscapeDataString("矩阵正文")}&accounts={Uri.EscapeDataString(list.ToString())}", File.ReadAllBytes(Video("matrix.mp4")));
+            return (string)reply["data"]["job_id"];
+        }
+
+        [Fact]
+        public void EnterpriseMatrixPushDownloadsTheTaskVideoWithProgressAndPostsItForEveryAccount()
+        {
+            var a = Account(4, "丁号");
+            var b = Account(5, "戊号");
+            var job = MatrixJob("矩阵任务", a, b);
+            var form = new EnterpriseMatrixPush();
+            form.Show();
+            var progress = new List<int>();
+            var bar = Ui.Find<ProgressBar>(form, "bar_push");
+            var run = form.StartJob(job);
+            Ui.Pump(() => { progress.Add(bar.Value); return run.IsCompleted; }, 20000);
+
+            Assert.Equal(2, run.Result);
+            Assert.Contains(progress, v => v > 0);
+            Assert.Equal("任务完成：已发布 2/2", Ui.Find<Label>(form, "lab_taskStatus").Text);
+            Assert.Equal("账号数：2", Ui.Find<Label>(form, "labAccountNums").Text);
+            Assert.Equal(new[] { "丁号", "戊号" }, Ui.Find<FlowLayoutPanel>(form, "panel_accList").Controls.OfType<Parts.CommonParts.AccountControl>().Select(c => c.NickName));
+            foreach (var account in new[] { a, b })
+            {
+                var post = (JObject)Posts(account.OpenId).Single();
+                Assert.Equal("矩阵正文", (string)post["desc"]);
+                Assert.Equal(new FileInfo(Path.Combine(temp, "matrix.mp4")).Length, (long)post["size"]);
+            }
+            form.Close();
+        }
+
+        [Fact]
+        public void EnterpriseMatrixPushWaitsWhilePausedAndStopsBeforeTheNextAccount()
+        {
+            var a = Account(6, "己号");
+            var job = MatrixJob("暂停任务", a);
+            var form = new EnterpriseMatrixPush();
+            form.Show();
+            Ui.Find<Button>(form, "btnPause").PerformClick();
+            var run = form.StartJob(job);
+            Ui.Pump(() => run.IsCompleted, 1500);
+            Assert.False(run.IsCompleted);
+            Assert.Empty(Posts(a.OpenId));
+            Ui.Find<Button>(form, "btnContinue").PerformClick();
+            Ui.Find<Button>(form, "btnStop").PerformClick();
+            Ui.Pump(() => run.IsCompleted);
+            Assert.Equal(0, run.Result);
+            Assert.Equal("任务已停止：已发布 0/1", Ui.Find<Label>(form, "lab_taskStatus").Text);
+            Assert.Empty(Posts(a.OpenId));
+            form.Close();
+        }
     }
 }
