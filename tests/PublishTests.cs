@@ -192,5 +192,31 @@ namespace TikTokHelper.Tests
             Assert.Empty(Posts(a.OpenId));
             form.Close();
         }
+        [Fact]
+        public void SelectAccountsQueuesEachMarkedAccountAsManyTimesAsChosen()
+        {
+            var folder = Path.Combine(temp, "videos");
+            Directory.CreateDirectory(folder);
+            File.Copy(Video("v1.mp4"), Path.Combine(folder, "v1.mp4"));
+            File.Copy(Video("v2.mp4"), Path.Combine(folder, "v2.mp4"));
+            var a = Account(7, "庚号");
+            a.Video_DefaultDir = folder;
+            var b = Account(8, "辛号");
+            b.Video_DefaultDir = folder;
+            var c = Account(9, "壬号");
+            c.douyinLoginStatus = 4;
+            SaveAccounts(c, a, b);
+            var form = new SelectAccounts();
+            form.Show();
+            var grid = Ui.Find<DataGridView>(form, "dv1");
+            Assert.Equal(new[] { 7, 8 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["List_Id"].Value));
+            Ui.Find<Button>(form, "btnSelAll").PerformClick();
+            grid.Rows[0].Cells["LeftMedia"].Value = "2";
+            grid.Rows[1].Cells["LeftMedia"].Value = "0";
+            var messages = Ui.Run(() => Ui.Find<Button>(form, "confirmSel").PerformClick(), () => form.IsDisposed);
+            Assert.Equal(new[] { "未选择代理IP提交的账号，肯能因为登录环境异常而不能发布视频。" }, messages);
+            Assert.True(form.IsDisposed);
+            Assert.Equal(new[] { 0, 2, 0 }, DouYinModel.SelectAllAccountList().Select(x => x.TaskCount));
+        }
     }
 }

@@ -51,6 +51,7 @@ namespace TikTokHelper.V2.Forms.Accounts
         private System.Windows.Forms.DataGridViewTextBoxColumn col_loginStatus;
         private System.Windows.Forms.DataGridViewTextBoxColumn col_videoFolder;
         private System.Windows.Forms.DataGridViewTextBoxColumn col_titleFile;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn col_IsSelected;
 
         public SelectAccounts()
         {
@@ -116,28 +117,30 @@ namespace TikTokHelper.V2.Forms.Accounts
                     // The new row's default cells are removed so the cells below are added in
                     // column order: id, count combo, uid, account name, nickname, status text,
                     // video folder and title label.
-                    this.dv1.Rows[this.dv1.Rows.Add()].Cells.Clear();
-                    this.dv1.Rows[i].Cells.Add(new DataGridViewTextBoxCell {Value = this.AccountList[i].Id});
-                    this.dv1.Rows[i].Cells.Add(comboxCell_batch);
-                    this.dv1.Rows[i].Cells.Add(new DataGridViewTextBoxCell {Value = this.AccountList[i].douyinUid});
-                    this.dv1.Rows[i].Cells.Add(new DataGridViewTextBoxCell
+                    int row = this.dv1.Rows.Add();
+                    this.dv1.Rows[row].Cells.Clear();
+                    this.dv1.Rows[row].Cells.Add(new DataGridViewTextBoxCell {Value = this.AccountList[i].Id});
+                    this.dv1.Rows[row].Cells.Add(comboxCell_batch);
+                    this.dv1.Rows[row].Cells.Add(new DataGridViewTextBoxCell {Value = this.AccountList[i].douyinUid});
+                    this.dv1.Rows[row].Cells.Add(new DataGridViewTextBoxCell
                     {Value = this.AccountList[i].douyinAccountName});
-                    this.dv1.Rows[i].Cells.Add(new DataGridViewTextBoxCell {Value = this.AccountList[i].douyinName});
-                    this.dv1.Rows[i].Cells.Add(new DataGridViewTextBoxCell
+                    this.dv1.Rows[row].Cells.Add(new DataGridViewTextBoxCell {Value = this.AccountList[i].douyinName});
+                    this.dv1.Rows[row].Cells.Add(new DataGridViewTextBoxCell
                         {Value = this.AccountList[i].GetLoginStatusName()});
-                    this.dv1.Rows[i].Cells.Add(new DataGridViewTextBoxCell
+                    this.dv1.Rows[row].Cells.Add(new DataGridViewTextBoxCell
                         {Value = this.AccountList[i].VideosFolderPath});
                     //Title File
                     if (!this.AccountList[i].ApplicationInitialized)
                     {
                         // The last cell shows one of two fixed labels, depending on the account's
                         // ApplicationInitialized flag.
-                        this.dv1.Rows[i].Cells.Add(new DataGridViewTextBoxCell {Value = "未兼容"});
+                        this.dv1.Rows[row].Cells.Add(new DataGridViewTextBoxCell {Value = "未兼容"});
                     }
                     else
                     {
-                        this.dv1.Rows[i].Cells.Add(new DataGridViewTextBoxCell {Value = "已兼容"});
+                        this.dv1.Rows[row].Cells.Add(new DataGridViewTextBoxCell {Value = "已兼容"});
                     }
+                    this.dv1.Rows[row].Cells.Add(new DataGridViewCheckBoxCell {Value = false});
                 }
             }
         }
@@ -231,6 +234,7 @@ namespace TikTokHelper.V2.Forms.Accounts
             this.col_loginStatus = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.col_videoFolder = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.col_titleFile = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.col_IsSelected = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.dv1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -289,6 +293,8 @@ namespace TikTokHelper.V2.Forms.Accounts
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
+            this.tableLayoutPanel1.Controls.Add(this.btnSelAll, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.confirmSel, 3, 0);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(10, 313);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
@@ -319,7 +325,8 @@ namespace TikTokHelper.V2.Forms.Accounts
             this.col_douyinName,
             this.col_loginStatus,
             this.col_videoFolder,
-            this.col_titleFile});
+            this.col_titleFile,
+            this.col_IsSelected});
             this.dv1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dv1.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
             this.dv1.Location = new System.Drawing.Point(0, 37);
@@ -346,7 +353,7 @@ namespace TikTokHelper.V2.Forms.Accounts
             // col_Id
             // 
             this.col_Id.HeaderText = "列表编号";
-            this.col_Id.Name = "col_Id";
+            this.col_Id.Name = "List_Id";
             this.col_Id.ReadOnly = true;
             this.col_Id.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.col_Id.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
@@ -355,11 +362,9 @@ namespace TikTokHelper.V2.Forms.Accounts
             // accguid
             // 
             this.accguid.HeaderText = "任务指引";
-            this.accguid.Name = "accguid";
-            this.accguid.ReadOnly = true;
+            this.accguid.Name = "LeftMedia";
             this.accguid.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.accguid.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.accguid.Visible = false;
             this.accguid.Width = 120;
             // 
             // col_douyinUid
@@ -418,6 +423,12 @@ namespace TikTokHelper.V2.Forms.Accounts
             this.col_titleFile.ReadOnly = true;
             this.col_titleFile.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.col_titleFile.Width = 220;
+            // 
+            // col_IsSelected
+            // 
+            this.col_IsSelected.HeaderText = "选择";
+            this.col_IsSelected.Name = "List_IsSelected";
+            this.col_IsSelected.Width = 50;
             // 
             // SelectAccounts
             // 
