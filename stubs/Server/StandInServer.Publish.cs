@@ -70,6 +70,7 @@ namespace StandInServer
                 }).ToList()
             };
 
+            routes["/goods/detail"] = f => goods.Where(g => g.id.ToString() == f["id"]).Select(g => (object)new { code = 0, data = new { ID = g.id, Title = g.title, Price = g.price } }).FirstOrDefault() ?? new { code = 4, msg = "商品不存在" };
             rawRoutes["/client/Douyin/materialCreate"] = c =>
             {
                 var body = ReadBody(c);

@@ -19,8 +19,18 @@ namespace TikTokHelper.V2.Forms.Accounts
             this.InitializeComponent();
         }
 
+        /// <summary>
+        /// 选中的商品（ID、Title、Price）
+        /// </summary>
+        public Newtonsoft.Json.Linq.JObject SelectedGoods { get; private set; }
+
         private void SelectDouYinGoods_Load(object sender, EventArgs e)
         {
+            this.goodIndex1.GoodSelected += good =>
+            {
+                this.SelectedGoods = good;
+                this.DialogResult = DialogResult.OK;
+            };
         }
 
         /// <summary>
@@ -39,6 +49,7 @@ namespace TikTokHelper.V2.Forms.Accounts
         {
             this.panel1 = new System.Windows.Forms.Panel();
             this.goodIndex1 = new TikTokHelper.V2.Parts.Goods.GoodIndex();
+            this.goodIndex1.ShowSelectButton = true;
             this.SuspendLayout();
             // 
             // panel1

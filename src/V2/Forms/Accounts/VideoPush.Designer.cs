@@ -416,6 +416,7 @@ namespace TikTokHelper.V2.Forms.Accounts
             this.txtPoiName.UseSystemPasswordChar = false;
             this.txtPoiName.WordWrap = true;
             this.txtPoiName.TextChanged += new System.EventHandler(this.txtPoiName_TextChanged);
+            this.txtShopUrl.DoubleClick += new System.EventHandler(this.txtShopUrl_DoubleClick);
             // 
             // cbbPoi
             // 

@@ -19,6 +19,14 @@ namespace TikTokHelper.V2.Forms.Accounts
         }
 
         /// <summary>
+        /// 双击商品链接框选商品
+        /// </summary>
+        private void txtShopUrl_DoubleClick(object sender, System.EventArgs e)
+        {
+            SelectGoods();
+        }
+
+        /// <summary>
         /// 当前操作的账号：已选账号中的第一个
         /// </summary>
         private BrowserAccount OpenBrowser

@@ -49,6 +49,15 @@ namespace TikTokHelper.V2.Forms.Accounts
 
         private void SelectGoods()
         {
+            using (var goods = new SelectDouYinGoods())
+            {
+                if (goods.ShowDialog(this) == DialogResult.OK && goods.SelectedGoods != null)
+                {
+                    this.ProductUrl = TikTokHelper.V2.Parts.Common.FormatHttpPath("goods/detail?id=" + goods.SelectedGoods["ID"]);
+                    this.txtShopUrl.Text = this.ProductUrl;
+                    this.txtShopName.Text = (string)goods.SelectedGoods["Title"];
+                }
+            }
         }
 
         /// <summary>

@@ -39,6 +39,8 @@ namespace TikTokHelper.V2.Parts.Accounts
             this.btnBatchSetting = new MaterialSkin.Controls.MaterialButton();
             this.btnPush = new MaterialSkin.Controls.MaterialButton();
             this.btnAdd = new MaterialSkin.Controls.MaterialButton();
+            this.btnVideoPush = new MaterialSkin.Controls.MaterialButton();
+            this.btnSelectAccounts = new MaterialSkin.Controls.MaterialButton();
             this.classTag = new AccountTagCombox();
             this.classTag1 = new AccountTagCombox();
             this.classTag2 = new AccountTagCombox();
@@ -114,6 +116,8 @@ namespace TikTokHelper.V2.Parts.Accounts
             this.tableLayoutPanel2.Controls.Add(this.btnBatchSetting, 3, 1);
             this.tableLayoutPanel2.Controls.Add(this.btnPush, 4, 1);
             this.tableLayoutPanel2.Controls.Add(this.btnAdd, 5, 1);
+            this.tableLayoutPanel2.Controls.Add(this.btnVideoPush, 0, 2);
+            this.tableLayoutPanel2.Controls.Add(this.btnSelectAccounts, 1, 2);
             this.tableLayoutPanel2.Controls.Add(this.classTag, 6, 1);
             this.tableLayoutPanel2.Controls.Add(this.classTag1, 7, 1);
             this.tableLayoutPanel2.Controls.Add(this.classTag2, 8, 1);
@@ -122,9 +126,10 @@ namespace TikTokHelper.V2.Parts.Accounts
             this.tableLayoutPanel2.SetColumnSpan(this.materialButton1, 2);
             this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel2.Name = "tableLayoutPanel2";
-            this.tableLayoutPanel2.RowCount = 2;
-            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutPanel2.RowCount = 3;
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 33.33F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 33.33F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 33.33F));
             // 
             // txtSearchKey
             // 
@@ -201,6 +206,20 @@ namespace TikTokHelper.V2.Parts.Accounts
             this.btnPush.Name = "btnPush";
             this.btnPush.Text = "推送";
             this.btnPush.Click += new System.EventHandler(this.btnPush_Click);
+            // 
+            // btnVideoPush
+            // 
+            this.btnVideoPush.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btnVideoPush.Name = "btnVideoPush";
+            this.btnVideoPush.Text = "单账号发布";
+            this.btnVideoPush.Click += new System.EventHandler(this.btnVideoPush_Click);
+            // 
+            // btnSelectAccounts
+            // 
+            this.btnSelectAccounts.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btnSelectAccounts.Name = "btnSelectAccounts";
+            this.btnSelectAccounts.Text = "选择账号发布";
+            this.btnSelectAccounts.Click += new System.EventHandler(this.btnSelectAccounts_Click);
             // 
             // btnAdd
             // 

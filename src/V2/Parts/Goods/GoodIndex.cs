@@ -22,6 +22,11 @@ namespace TikTokHelper.V2.Parts.Goods
         private XPageResponse goodsList;
 
         public bool ShowSelectButton { get; set; }
+
+        /// <summary>
+        /// ShowSelectButton 时点选了一个商品
+        /// </summary>
+        public event Action<Newtonsoft.Json.Linq.JObject> GoodSelected;
         public GoodIndex()
         {
             InitializeComponent();
@@ -121,7 +126,12 @@ namespace TikTokHelper.V2.Parts.Goods
             foreach (var item in goodsList.Data)
             {
                 var good = (Newtonsoft.Json.Linq.JObject)item;
-                this.panel_Goods.Controls.Add(new MaterialLabel { AutoSize = true, Name = "good_" + good["ID"], Text = $"{good["Title"]}  ￥{good["Price"]}", Tag = good });
+                var label = new MaterialLabel { AutoSize = true, Name = "good_" + good["ID"], Text = $"{good["Title"]}  ￥{good["Price"]}", Tag = good };
+                if (ShowSelectButton)
+                {
+                    label.Click += (s, e) => GoodSelected?.Invoke(good);
+                }
+                this.panel_Goods.Controls.Add(label);
             }
         }
         private void btnSort_Click(object sender, EventArgs e)
