@@ -25,6 +25,14 @@ namespace TikTokHelper.Tests
             public void Reload() => Reloads++;
             public IBrowserHost GetHost() => this;
             public void Dispose() { }
+            public int FrameCount => 0;
+            public IFrame MainFrame => null;
+            public IFrame GetFrame(string name) => null;
+            public void SendMouseClickEvent(MouseEvent mouseEvent, MouseButtonType mouseButtonType, bool mouseUp, int clickCount) { }
+            public void Invalidate(PaintElementType type) { }
+            public void DragTargetDragEnter(IDragData dragData, MouseEvent mouseEvent, DragOperationsMask allowedOperations) { }
+            public void DragTargetDragOver(MouseEvent mouseEvent, DragOperationsMask allowedOperations) { }
+            public void SendKeyEvent(KeyEvent keyEvent) { }
         }
 
         class Element : IPostDataElement { public byte[] Bytes { get; set; } }

@@ -22,6 +22,9 @@ namespace CefSharp
 
     public static partial class Cef
     {
+        private static readonly CookieManager globalCookies = new CookieManager();
+        public static ICookieManager GetGlobalCookieManager() => globalCookies;
+        public static TaskFactory UIThreadTaskFactory { get; } = new TaskFactory();
         public static bool IsInitialized { get; private set; }
         public static bool Initialize(CefSettings settings) => IsInitialized = true;
         public static void Shutdown() => IsInitialized = false;
@@ -127,8 +130,37 @@ namespace CefSharp
     public enum WindowOpenDisposition { }
     public enum ReferrerPolicy { Default }
     public enum CefFileDialogMode { }
-    public enum KeyType { RawKeyDown }
-    [Flags] public enum CefEventFlags { }
+    public enum KeyType { RawKeyDown, KeyDown, KeyUp, Char }
+    [Flags] public enum CefEventFlags { None = 0, LeftMouseButton = 1 << 4 }
+    public enum MouseButtonType { Left, Middle, Right }
+    public enum PaintElementType { View, Popup }
+    [Flags] public enum DragOperationsMask : uint { None = 0, Copy = 1, Link = 2, Generic = 4, Private = 8, Move = 16, Delete = 32, Every = uint.MaxValue }
+
+    public struct MouseEvent
+    {
+        public MouseEvent(int x, int y, CefEventFlags modifiers) { X = x; Y = y; Modifiers = modifiers; }
+        public int X { get; }
+        public int Y { get; }
+        public CefEventFlags Modifiers { get; }
+    }
+
+    public struct KeyEvent
+    {
+        public KeyType Type { get; set; }
+        public int WindowsKeyCode { get; set; }
+    }
+
+    public interface IDragData { void AddFile(string path, string displayName = null); }
+
+    /// <summary>Drag data: the files dragged.</summary>
+    public partial class DragData : IDragData
+    {
+        public List<string> FileNames { get; } = new List<string>();
+        public static IDragData Create() => new DragData();
+        public void AddFile(string path, string displayName = null) => FileNames.Add(path);
+    }
+
+    public interface IJsDialogHandler { }
     /// <summary>Menu command ids (the program casts its own numbers to it).</summary>
     public enum CefMenuCommand { }
 
@@ -141,18 +173,30 @@ namespace CefSharp
     public interface IBrowserSettings { }
     public interface IContextMenuParams { }
     public interface IRunContextMenuCallback { }
-    public interface IBrowserHost : IDisposable { }
+    public interface IBrowserHost : IDisposable
+    {
+        void SendMouseClickEvent(MouseEvent mouseEvent, MouseButtonType mouseButtonType, bool mouseUp, int clickCount);
+        void Invalidate(PaintElementType type);
+        void DragTargetDragEnter(IDragData dragData, MouseEvent mouseEvent, DragOperationsMask allowedOperations);
+        void DragTargetDragOver(MouseEvent mouseEvent, DragOperationsMask allowedOperations);
+        void SendKeyEvent(KeyEvent keyEvent);
+    }
 
     public interface IBrowser
     {
         bool IsDisposed { get; }
         void Reload();
         IBrowserHost GetHost();
+        int FrameCount { get; }
+        IFrame MainFrame { get; }
+        IFrame GetFrame(string name);
     }
 
     public interface IFrame
     {
         string Url { get; }
+        bool IsMain { get; }
+        void LoadUrl(string url);
     }
 
     public interface IPostDataElement
@@ -264,7 +308,8 @@ namespace CefSharp
 
     public partial class FrameLoadEndEventArgs : EventArgs
     {
-        public FrameLoadEndEventArgs(string url) { Url = url; }
+        public FrameLoadEndEventArgs(string url, IFrame frame = null) { Url = url; Frame = frame; }
+        public IFrame Frame { get; }
         public string Url { get; }
         public int HttpStatusCode { get; } = 200;
     }
@@ -289,6 +334,10 @@ namespace CefSharp
         public CefState WebSecurity { get; set; }
         public CefState TabToLinks { get; set; }
         public CefState Javascript { get; set; }
+        public bool ApplicationCacheDisabled { get; set; }
+        public bool FileAccessFromFileUrlsAllowed { get; set; }
+        public bool CaretBrowsingDisabled { get; set; }
+        public bool JavascriptCloseWindowsDisabled { get; set; }
     }
 
     public static partial class CefSharpSettings
@@ -352,7 +401,7 @@ namespace CefSharp.WinForms
         {
             RequestContext = requestContext ?? new RequestContext();
             Address = address;
-            HandleCreated += (s, e) => Load(Address);
+            HandleCreated += (s, e) => { IsBrowserInitializedChanged?.Invoke(this, EventArgs.Empty); Load(Address); };
         }
 
         public string Address { get; private set; }
@@ -362,6 +411,13 @@ namespace CefSharp.WinForms
         public IDownloadHandler DownloadHandler { get; set; }
         public ILifeSpanHandler LifeSpanHandler { get; set; }
         public bool IsBrowserInitialized => IsHandleCreated;
+        public IJsDialogHandler JsDialogHandler { get; set; }
+        /// <summary>The stand-in loads at once, so it is never still loading.</summary>
+        public bool IsLoading => false;
+        public event EventHandler IsBrowserInitializedChanged;
+        private BrowserStandIn browser;
+        /// <summary>The browser behind the control: one main frame at the control's address; its host renders nothing and takes input without effect.</summary>
+        public IBrowser GetBrowser() => browser ?? (browser = new BrowserStandIn(this));
 
         public event EventHandler<AddressChangedEventArgs> AddressChanged;
         public event EventHandler<FrameLoadStartEventArgs> FrameLoadStart;
@@ -375,7 +431,7 @@ namespace CefSharp.WinForms
             Address = url;
             AddressChanged?.Invoke(this, new AddressChangedEventArgs(url));
             FrameLoadStart?.Invoke(this, new FrameLoadStartEventArgs(url));
-            FrameLoadEnd?.Invoke(this, new FrameLoadEndEventArgs(url));
+            FrameLoadEnd?.Invoke(this, new FrameLoadEndEventArgs(url, GetBrowser().MainFrame));
             // 标题取自页面的 <title>（http 或 file），像浏览器一样在别的线程上报
             if (TitleChanged != null && Uri.TryCreate(url, UriKind.Absolute, out var uri) && (uri.IsFile || uri.Scheme.StartsWith("http")))
                 this.GetSourceAsync().ContinueWith(t =>
@@ -384,5 +440,41 @@ namespace CefSharp.WinForms
                     if (m != null && m.Success) TitleChanged?.Invoke(this, new TitleChangedEventArgs(m.Groups[1].Value.Trim()));
                 });
         }
+    }
+}
+
+namespace CefSharp.WinForms
+{
+    public partial class ChromiumWebBrowser
+    {
+        private class BrowserStandIn : IBrowser, IBrowserHost, IFrame
+        {
+            private readonly ChromiumWebBrowser control;
+            public BrowserStandIn(ChromiumWebBrowser control) { this.control = control; }
+            public bool IsDisposed => control.IsDisposed;
+            public void Reload() => control.Load(control.Address);
+            public IBrowserHost GetHost() => this;
+            public int FrameCount => 1;
+            public IFrame MainFrame => this;
+            public IFrame GetFrame(string name) => this;
+            public string Url => control.Address;
+            public bool IsMain => true;
+            public void LoadUrl(string url) => control.Load(url);
+            public void SendMouseClickEvent(MouseEvent mouseEvent, MouseButtonType mouseButtonType, bool mouseUp, int clickCount) { }
+            public void Invalidate(PaintElementType type) { }
+            public void DragTargetDragEnter(IDragData dragData, MouseEvent mouseEvent, DragOperationsMask allowedOperations) { }
+            public void DragTargetDragOver(MouseEvent mouseEvent, DragOperationsMask allowedOperations) { }
+            public void SendKeyEvent(KeyEvent keyEvent) { }
+            public void Dispose() { }
+        }
+    }
+
+    public static partial class ChromiumWebBrowserExtensions
+    {
+        public static IBrowserHost GetBrowserHost(this ChromiumWebBrowser browser) => browser.GetBrowser().GetHost();
+        public static IFrame GetMainFrame(this ChromiumWebBrowser browser) => browser.GetBrowser().MainFrame;
+        public static void LoadUrl(this ChromiumWebBrowser browser, string url) => browser.Load(url);
+        /// <summary>No developer tools without an engine.</summary>
+        public static void ShowDevTools(this ChromiumWebBrowser browser) { }
     }
 }

@@ -57,6 +57,11 @@ namespace StandInServer
                 form.Remove("mentions");
                 return Publish("douyin", form);
             };
+            routes["/douyin/cookie/check"] = f =>
+            {
+                var session = (f["cookies"] ?? "").Split(';').Select(c => c.Trim().Split(new[] { '=' }, 2)).FirstOrDefault(c => c.Length == 2 && c[0] == "sessionid");
+                return new { status_code = 0, IsLogin = session != null && !Empty(session[1]), Uid = session == null ? "" : Sha("uid" + session[1]).Substring(0, 16) };
+            };
             routes["/douyin/photo/bind"] = f => Empty(f["open_id"]) || Empty(f["access_token"])
                 ? (object)new { status_code = 8, status_msg = "未授权" }
                 : videos.ContainsKey(f["video_id"] ?? "") ? new { status_code = 0, photo_id = Sha("photo" + f["video_id"]).Substring(0, 16) } : (object)new { status_code = 4, status_msg = "视频不存在" };

@@ -23,6 +23,15 @@ namespace TikTokHelper.Api.Account
         }
 
         /// <summary>
+        /// 用浏览器 Cookie 向平台查询登录状态，回复按 T 读取
+        /// </summary>
+        public static async System.Threading.Tasks.Task<T> GetCookieAsync<T>(string cookies)
+        {
+            var reply = await System.Threading.Tasks.Task.Run(() => PlatformHttp.Post(PlatformHttp.DouYinUrl + "/cookie/check", new NameValueCollection { ["cookies"] = cookies ?? "" }));
+            return reply == null ? default(T) : reply.ToObject<T>();
+        }
+
+        /// <summary>
         /// 账号草稿箱（未发布的视频）
         /// </summary>
         public ApiResponse<DraftList> GetVideoDraft(string sign, out string account, out string err, string openId, string accessToken)

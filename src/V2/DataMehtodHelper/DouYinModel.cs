@@ -33,6 +33,14 @@ namespace TikTokHelper.V2.DataMehtodHelper
         }
 
         /// <summary>
+        /// 找第一个符合条件的账号（按字符串编号），没有时为 null
+        /// </summary>
+        public static TikTokHelper.Enitys.Rep.AccountRep SelectOneAccount(Func<TikTokHelper.Enitys.Rep.AccountRep, bool> match)
+        {
+            return SelectAllAccountList().Select(a => new TikTokHelper.Enitys.Rep.AccountRep { Id = a.Id.ToString(), Name = a.AccountNickName }).FirstOrDefault(match);
+        }
+
+        /// <summary>
         /// 修改指定编号的账号并保存，返回修改的个数
         /// </summary>
         public static int UpdateAccounts(IEnumerable<int> ids, Action<DouYinAccount> change)

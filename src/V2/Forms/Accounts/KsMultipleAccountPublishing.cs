@@ -11,7 +11,6 @@ using CefSharp;
 using CefSharp.WinForms;
 using MetroFramework;
 using Newtonsoft.Json;
-using SimpleLogHelper;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -24,22 +23,16 @@ using System.Net.Http.Headers;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using TikTokHelper.Dal;
 using TikTokHelper.Enitys;
 using TikTokHelper.Helpers;
-using TikTokHelper.Services;
 using TikTokHelper.Utils;
 using TikTokHelper.V2.Forms.Components;
 using TikTokHelper.V2.Parts.DouYin;
-using TikTokHelper.V2.Parts.KuaiShou;
 using static System.Net.Mime.MediaTypeNames;
-using WinFormCore.DataService;
-using MouseEvent = CefSharp.MouseEvent;
-using TikTokHelper.AutoUpdater.Extentions;
 
 namespace TikTokHelper.V2.Forms.Accounts
 {
-    public class KsMultipleAccountPublishing : BaseForm
+    public partial class KsMultipleAccountPublishing : BaseForm
     {
         private Dictionary<string, string> inputs;
 
@@ -434,6 +427,8 @@ namespace TikTokHelper.V2.Forms.Accounts
         {
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.webPanel = new System.Windows.Forms.Panel();
+            this.metroLabel1 = new MetroFramework.Controls.MetroLabel();
+            this.metroStyleManager1 = new MetroFramework.Components.MetroStyleManager();
             this.tableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -465,6 +460,14 @@ namespace TikTokHelper.V2.Forms.Accounts
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(1361, 900);
             this.Controls.Add(this.tableLayoutPanel1);
+            // 
+            // metroLabel1
+            // 
+            this.metroLabel1.Location = new System.Drawing.Point(18, 565);
+            this.metroLabel1.Name = "metroLabel1";
+            this.metroLabel1.Size = new System.Drawing.Size(400, 23);
+            this.metroLabel1.Text = "";
+            this.Controls.Add(this.metroLabel1);
             this.Name = "KsMultipleAccountPublishing";
             this.Text = "发布作品";
             this.Load += new System.EventHandler(this.MultipleAccountPublishing_Load);

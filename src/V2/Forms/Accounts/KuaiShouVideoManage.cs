@@ -14,14 +14,12 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using CefSharp;
 using CefSharp.WinForms;
-using SimpleLogHelper;
 using TikTokHelper.Helpers;
-using TikTokHelper.Services;
-using TikTokHelper.V2.Parts.KuaiShou;
+using TikTokHelper.Utils;
 
 namespace TikTokHelper.V2.Forms.Accounts
 {
-    public class KuaiShouVideoManage : BaseForm
+    public partial class KuaiShouVideoManage : BaseForm
     {
         public KuaiShouVideoManage()
         {

@@ -8,22 +8,20 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using TikTokHelper.Api.Account;
 using TikTokHelper.CEF;
 using TikTokHelper.CEF.Api;
-using TikTokHelper.Config;
 using TikTokHelper.Enitys;
 using TikTokHelper.Helper;
-using TikTokHelper.Logging;
 using TikTokHelper.Util;
 using TikTokHelper.V2.Parts.Accounts;
-using TikTokHelper.V2.Parts.Douyin;
 using TikTokHelper.V2.Parts.DouYin;
 using TikTokHelper.Web.TikTok;
 using MessageBox = MaterialSkin.Controls.MaterialMessageBox;
 
 namespace TikTokHelper.V2.Forms.Accounts
 {
-    public class MultipleAccountPublishing : BaseForm
+    public partial class MultipleAccountPublishing : BaseForm
     {
         private Dictionary<string, string> inputs = UtilMyUpload.MyScriptString();
 
@@ -101,6 +99,9 @@ namespace TikTokHelper.V2.Forms.Accounts
             }
 
             _webBrowser = new ChromiumWebBrowser("about:blank");
+            _webBrowser.FrameLoadStart += WebBrowser_FrameLoadStart;
+            _webBrowser.FrameLoadEnd += WebBrowser_FrameLoadEnd;
+            _webBrowser.AddressChanged += WebBrowser_AddressChanged;
 
 #if DEBUG
 
