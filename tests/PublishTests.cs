@@ -218,5 +218,43 @@ namespace TikTokHelper.Tests
             Assert.True(form.IsDisposed);
             Assert.Equal(new[] { 0, 2, 0 }, DouYinModel.SelectAllAccountList().Select(x => x.TaskCount));
         }
+        [Fact]
+        public void MultipleAccountTileOpensThePublishFormWhichFailsWithoutABrowserSignIn()
+        {
+            var a = Account(10, "癸号");
+            SaveAccounts(a);
+            var tile = new V2.Parts.DouYin.MultipleAccounts_Item("癸号", "10");
+            var host = Ui.Host(tile);
+            var failed = Util.ProcessManager.Failed.TryGetValue(Util.MultipleAccountPublishTask.Key, out var n) ? n : 0;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) => Application.OpenForms.OfType<MultipleAccountPublish>().FirstOrDefault(f => f.Visible)?.Controls.OfType<Button>().Single(b => b.Name == "btnOk").PerformClick();
+            timer.Start();
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tile, new object[] { EventArgs.Empty });
+            timer.Dispose();
+            Assert.True(tile.IsActive);
+            Assert.True(tile.AccountForm.Visible);
+            Assert.True(Ui.Pump(() => Util.ProcessManager.Failed.TryGetValue(Util.MultipleAccountPublishTask.Key, out var m) && m == failed + 1));
+            tile.AccountForm.Close();
+            host.Close();
+
+            var missing = new V2.Parts.DouYin.MultipleAccounts_Item("无号", "99");
+            var host2 = Ui.Host(missing);
+            var messages = Ui.Run(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(missing, new object[] { EventArgs.Empty }));
+            Assert.Equal(new[] { "该账号不存在" }, messages);
+            host2.Close();
+        }
+
+        [Fact]
+        public void KuaiShouVideoManageOpensTheCreatorPageWithTheAccountAndItsCookie()
+        {
+            CefSharp.Cef.GetGlobalCookieManager().SetCookie("https://cp.kuaishou.com", new CefSharp.Cookie { Name = "kuaishou.web.cp.api_st", Value = "st-123", Domain = "cp.kuaishou.com" });
+            var form = new KuaiShouVideoManage { KuaiShouUid = "ks-9", fileFullpath = Video("ks.mp4") };
+            form.Show();
+            Application.DoEvents();
+            var browser = Ui.Find<Panel>(form, "panel1").Controls.OfType<CefSharp.WinForms.ChromiumWebBrowser>().Single();
+            Assert.Equal("https://cp.kuaishou.com/profile?fromHome=true&kuaishou.web.cp.api_ph=ks-9&kuaishou.web.cp.api_st=st-123", browser.Address);
+            Ui.Pump(() => false, 1500);
+            form.Close();
+        }
     }
 }
