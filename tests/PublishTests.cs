@@ -256,5 +256,50 @@ namespace TikTokHelper.Tests
             Ui.Pump(() => false, 1500);
             form.Close();
         }
+        [Fact]
+        public void VideoPushFirstRoundPostsOnlyTheFirstAccountGroup()
+        {
+            var a = Account(11, "子号");
+            var b = Account(12, "丑号");
+            SaveAccounts(a, b);
+            var draft = File.ReadAllBytes(Video("r.mp4"));
+            foreach (var account in new[] { a, a, b })
+                Post($"{DouYinUrl}/draft/upload?open_id={account.OpenId}&filename=r.mp4", draft);
+            var form = new VideoPush();
+            form.Show();
+            PickAccounts(form, "子号", "丑号");
+            Ui.Find<RadioButton>(form, "radioNormalPublish").Checked = true;
+            Ui.Find<TextBox>(form, "txtAccountInterval").Text = "1";
+            Ui.Find<TextBox>(form, "PublishRounds").Text = "2";
+            Ui.Run(() => Ui.Find<Button>(form, "btnStartExecutePublish").PerformClick());
+            // 第一轮只发第一组（子号）的全部草稿
+            Assert.Equal(2, Posts(a.OpenId).Count);
+            Assert.Empty(Posts(b.OpenId));
+            form.Close();
+        }
+
+        [Fact]
+        public void PickingAGoodInVideoPushFillsItsShopFields()
+        {
+            var form = new VideoPush();
+            form.Show();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var goods = Application.OpenForms.OfType<SelectDouYinGoods>().FirstOrDefault(f => f.Visible);
+                var item = goods?.Controls.Find("good_37", true).FirstOrDefault();
+                if (item == null) return;
+                timer.Stop();
+                goods.BeginInvoke(new Action(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(item, new object[] { EventArgs.Empty })));
+            };
+            timer.Start();
+            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Ui.Find<TextBox>(form, "txtShopUrl"), new object[] { EventArgs.Empty });
+            timer.Dispose();
+            Assert.Equal("鼠标", Ui.Find<TextBox>(form, "txtShopName").Text);
+            Assert.Equal(form.ProductUrl, Ui.Find<TextBox>(form, "txtShopUrl").Text);
+            using (var client = new WebClient { Encoding = Encoding.UTF8 })
+                Assert.Equal("鼠标", (string)JObject.Parse(client.DownloadString(form.ProductUrl))["data"]["Title"]);
+            form.Close();
+        }
     }
 }

@@ -175,14 +175,15 @@ namespace TikTokHelper.V2.Forms.Accounts
                 List<DouYinAccountExtend> argAccountList = null;
 
                 // A single group is reused every round. With several groups, round n takes
-                // accountGroup[n-1]; for example, round 2 uses the second group.
+                // accountGroup[n-1]; for example, round 2 uses the second group, and after the
+                // last group the rounds start again from the first.
                 if (accountGroup.Count == 1)
                 {
                     argAccountList = accountGroup.FirstOrDefault();
                 }
                 else
                 {
-                    argAccountList = accountGroup[rounds - 1]; //当前账号组
+                    argAccountList = accountGroup[(rounds - 1) % accountGroup.Count]; //当前账号组
                 }
 
                 // A timer is armed only while rounds is at most pushCount. A run past that count
