@@ -33,6 +33,7 @@ namespace TikTokHelper.Tests
             public void DragTargetDragEnter(IDragData dragData, MouseEvent mouseEvent, DragOperationsMask allowedOperations) { }
             public void DragTargetDragOver(MouseEvent mouseEvent, DragOperationsMask allowedOperations) { }
             public void SendKeyEvent(KeyEvent keyEvent) { }
+            public IRequestContext RequestContext => null;
         }
 
         class Element : IPostDataElement { public byte[] Bytes { get; set; } }

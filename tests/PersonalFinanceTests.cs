@@ -222,16 +222,16 @@ namespace TikTokHelper.Tests
             string[] Rows() => list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + "|" + i.SubItems[2].Text).ToArray();
             Assert.Contains("下载作品(小明)|查看作品", Rows());
             var before = list.Items.Count;
-            Utils.EventHelper.Dispatch(V2.Forms.NotificationPanel.Enum.EventType.StartBackTask, 7001, "合成视频");
+            V2.Utils.EventHelper.Dispatch(V2.Forms.NotificationPanel.Enum.EventType.StartBackTask, 7001, "合成视频");
             Assert.Contains("合成视频|-", Rows());
-            Utils.EventHelper.Dispatch(V2.Forms.NotificationPanel.Enum.EventType.FinishBackTask, 7001);
+            V2.Utils.EventHelper.Dispatch(V2.Forms.NotificationPanel.Enum.EventType.FinishBackTask, 7001);
             Assert.Equal(before, list.Items.Count);
             // a publish row is added, updated and removed when its state becomes "-"
-            Utils.EventHelper.Dispatch(V2.Forms.NotificationPanel.Enum.EventType.PublishVideo, "v42", null, "发布作品(小红)", "等待");
+            V2.Utils.EventHelper.Dispatch(V2.Forms.NotificationPanel.Enum.EventType.PublishVideo, "v42", null, "发布作品(小红)", "等待");
             var facade = new V2.Parts.NotificationPanel.WindowLogstFacade { LogType = V2.Forms.NotificationPanel.Enum.LogTypeEnums.PublishVideo, BizId = "42", Name = "发布作品", Nickname = "小红" };
-            Utils.EventHelper.Dispatch(V2.Forms.NotificationPanel.Enum.EventType.PublishVideo, null, facade);
+            V2.Utils.EventHelper.Dispatch(V2.Forms.NotificationPanel.Enum.EventType.PublishVideo, null, facade);
             Assert.Contains("发布作品(小红)|开始发作品", Rows());
-            Utils.EventHelper.Dispatch(V2.Forms.NotificationPanel.Enum.EventType.PublishVideoComplate, "-", facade);
+            V2.Utils.EventHelper.Dispatch(V2.Forms.NotificationPanel.Enum.EventType.PublishVideoComplate, "-", facade);
             Assert.Equal(before, list.Items.Count);
             Ui.Find<MaterialButton>(corner, "materialButton3").PerformClick();
             Assert.False(corner.Visible);

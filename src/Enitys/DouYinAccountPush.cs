@@ -19,8 +19,6 @@ namespace TikTokHelper.Enitys
         public bool ApplicationInitialized { get; set; }
 
         [JsonIgnore]
-        public string douyinUid => DouYinUID;
-        [JsonIgnore]
         public string douyinAccountName => DouYinUniqueId;
         [JsonIgnore]
         public string douyinName => DouYin_Nickname ?? AccountNickName;

@@ -113,24 +113,6 @@ namespace CefSharp
         public ICookieManager GetCookieManager() => manager;
     }
 
-    /// <summary>The browser of a ChromiumWebBrowser: its host hands out the control's request context.</summary>
-    public partial class BrowserOfControl : IBrowser
-    {
-        private readonly BrowserHostOfControl host;
-        public BrowserOfControl(IRequestContext requestContext) { host = new BrowserHostOfControl(requestContext); }
-        public bool IsDisposed => false;
-        public void Reload() { }
-        public BrowserHostOfControl GetHost() => host;
-        IBrowserHost IBrowser.GetHost() => host;
-    }
-
-    public partial class BrowserHostOfControl : IBrowserHost
-    {
-        public BrowserHostOfControl(IRequestContext requestContext) { RequestContext = requestContext; }
-        public IRequestContext RequestContext { get; }
-        public void Dispose() { }
-    }
-
     public interface IRequestHandler
     {
         bool OnBeforeBrowse(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, IRequest request, bool userGesture, bool isRedirect);
@@ -205,6 +187,7 @@ namespace CefSharp
         void DragTargetDragEnter(IDragData dragData, MouseEvent mouseEvent, DragOperationsMask allowedOperations);
         void DragTargetDragOver(MouseEvent mouseEvent, DragOperationsMask allowedOperations);
         void SendKeyEvent(KeyEvent keyEvent);
+        IRequestContext RequestContext { get; }
     }
 
     public interface IBrowser
@@ -433,7 +416,6 @@ namespace CefSharp.WinForms
 
         public string Address { get; set; }
         public IRequestContext RequestContext { get; }
-        public BrowserOfControl GetBrowser() => new BrowserOfControl(RequestContext);
         public IRequestHandler RequestHandler { get; set; }
         public IDialogHandler DialogHandler { get; set; }
         public IDownloadHandler DownloadHandler { get; set; }
@@ -493,6 +475,7 @@ namespace CefSharp.WinForms
             public void DragTargetDragEnter(IDragData dragData, MouseEvent mouseEvent, DragOperationsMask allowedOperations) { }
             public void DragTargetDragOver(MouseEvent mouseEvent, DragOperationsMask allowedOperations) { }
             public void SendKeyEvent(KeyEvent keyEvent) { }
+            public IRequestContext RequestContext => control.RequestContext;
             public void Dispose() { }
         }
     }

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using TikTokHelper.V2.Forms.NotificationPanel.Enum;
 
-namespace TikTokHelper.Utils
+namespace TikTokHelper.V2.Utils
 {
     public class EventMessage
     {
