@@ -148,11 +148,14 @@ namespace CefSharp
         bool IsDisposed { get; }
         void Reload();
         IBrowserHost GetHost();
+        IFrame MainFrame { get; }
     }
 
     public interface IFrame
     {
         string Url { get; }
+        /// <summary>No script engine behind the stand-in: the script is accepted and nothing runs.</summary>
+        void ExecuteJavaScriptAsync(string code);
     }
 
     public interface IPostDataElement
@@ -264,8 +267,9 @@ namespace CefSharp
 
     public partial class FrameLoadEndEventArgs : EventArgs
     {
-        public FrameLoadEndEventArgs(string url) { Url = url; }
+        public FrameLoadEndEventArgs(string url, IBrowser browser = null) { Url = url; Browser = browser; }
         public string Url { get; }
+        public IBrowser Browser { get; }
         public int HttpStatusCode { get; } = 200;
     }
 
@@ -289,11 +293,13 @@ namespace CefSharp
         public CefState WebSecurity { get; set; }
         public CefState TabToLinks { get; set; }
         public CefState Javascript { get; set; }
+        public string DefaultEncoding { get; set; }
     }
 
     public static partial class CefSharpSettings
     {
         public static bool ConcurrentTaskExecution { get; set; }
+        public static bool SubprocessExitIfParentProcessClosed { get; set; }
     }
 
     public partial class AddressChangedEventArgs : EventArgs
@@ -370,12 +376,30 @@ namespace CefSharp.WinForms
         public BrowserSettings BrowserSettings { get; set; }
 
         /// <summary>Takes the address and raises the load events for it, in the order a browser would.</summary>
+        public void LoadUrl(string url) => Load(url);
+
+        /// <summary>The stand-in loads at once, so it is never still loading.</summary>
+        public bool IsLoading => false;
+
+        /// <summary>The page behind the control: its main frame is the loaded address.</summary>
+        private sealed class Browser : IBrowser, IFrame, IBrowserHost
+        {
+            public Browser(string url) { Url = url; }
+            public string Url { get; }
+            public bool IsDisposed => false;
+            public void Reload() { }
+            public IBrowserHost GetHost() => this;
+            public IFrame MainFrame => this;
+            public void ExecuteJavaScriptAsync(string code) { }
+            public void Dispose() { }
+        }
+
         public void Load(string url)
         {
             Address = url;
             AddressChanged?.Invoke(this, new AddressChangedEventArgs(url));
             FrameLoadStart?.Invoke(this, new FrameLoadStartEventArgs(url));
-            FrameLoadEnd?.Invoke(this, new FrameLoadEndEventArgs(url));
+            FrameLoadEnd?.Invoke(this, new FrameLoadEndEventArgs(url, new Browser(url)));
             // 标题取自页面的 <title>（http 或 file），像浏览器一样在别的线程上报
             if (TitleChanged != null && Uri.TryCreate(url, UriKind.Absolute, out var uri) && (uri.IsFile || uri.Scheme.StartsWith("http")))
                 this.GetSourceAsync().ContinueWith(t =>

@@ -228,6 +228,16 @@ namespace TikTokHelper.V2.Forms
             }
             #endregion
 
+            #region 文案转视频
+            {
+                tab = new System.Windows.Forms.TabPage(AppConfig.TabNameRecordList) { Name = "TabNameRecordList", Padding = new System.Windows.Forms.Padding(0) };
+                tabPages.TabPages.Add(tab);
+                var recordList = TikTokHelper.V2.Parts.AutoRecord.RecordList.SingleInstance();
+                recordList.Dock = System.Windows.Forms.DockStyle.Fill;
+                tab.Controls.Add(recordList);
+            }
+            #endregion
+
             #region 图片转视频
             {
                 tab = new System.Windows.Forms.TabPage(AppConfig.TabName10) { Name = "TabName10", Padding = new System.Windows.Forms.Padding(0) };

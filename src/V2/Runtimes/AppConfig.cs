@@ -20,6 +20,7 @@ namespace TikTokHelper.V2.Runtimes
         public static string TabName09 { get; set; } = "工具箱";
         public static string TabName10 { get; set; } = "图片转视频";
         public static string TabName11 { get; set; } = "热门模板";
+        public static string TabNameRecordList { get; set; } = "文案转视频";
 
         /// <summary>
         /// 登录用户的角色编码

@@ -9,6 +9,7 @@ using System.Drawing;
 using System.IO;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using TikTokHelper.CEF;
 using TikTokHelper.FFmpeg;
 using TikTokHelper.Properties;
 using TikTokHelper.Tools;

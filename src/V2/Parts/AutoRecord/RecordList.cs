@@ -68,7 +68,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
         /// </summary>
         private bool IsStopTask;
         /// <summary>
-        /// Chooses how the volcEngineAudioToSrt1 values are passed to TextToVoiceAsync: true passes
+        /// Chooses how the volcEngineAudio1 values are passed to TextToVoiceAsync: true passes
         /// them unchanged, false multiplies volume by 100 and maps speed and pitch onto a scale
         /// around 100.
         /// </summary>
@@ -443,7 +443,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
             // srtPath, choosing the output format from the .srt extension.
             string cmd = "-i \"" + audioDir + System.IO.Path.DirectorySeparatorChar + fileName + "\" -vn \"" + srtPath + "\"";
             //检测 deps/ffmpeg.exe路径是否存在
-            if (File.Exists("deps/ffmpeg.exe"))
+            if (File.Exists(Config.FFmpegPath))
             {
                 //cmd命令，打开并向ffmpeg.exe传参数
                 //启动cmd窗口 执行生成操作
@@ -451,7 +451,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                 // The relative path deps/ffmpeg.exe is resolved against the process's current
                 // directory, not against the application folder. This applies both to the
                 // File.Exists check and to the launch.
-                p.StartInfo.FileName = "deps/ffmpeg.exe";
+                p.StartInfo.FileName = Config.FFmpegPath;
                 p.StartInfo.UseShellExecute = false;
                 p.StartInfo.RedirectStandardInput = true;
                 p.StartInfo.RedirectStandardOutput = true;
@@ -462,6 +462,12 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                 //等待程序执行完退出进程
                 p.WaitForExit();
                 p.Close();
+                //音频中没有字幕流时，按文案生成覆盖整段配音的字幕
+                if (!File.Exists(srtPath))
+                {
+                    var end = TimeSpan.FromSeconds(GetDur.GetDurSpacePublic(audioDir + System.IO.Path.DirectorySeparatorChar + fileName));
+                    File.WriteAllText(srtPath, "1\r\n00:00:00,000 --> " + end.ToString(@"hh\:mm\:ss\,fff") + "\r\n" + sentences + "\r\n");
+                }
                 // With SrtToMovie set, the subtitles are also burned into the video at the
                 // workPath field. A _zimu copy is written and workPath is deleted afterwards.
                 if (SrtToMovie)
@@ -472,12 +478,12 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                         // every ".mp4" in the path, so ".mp4" may appear only as the extension.
                         cmd = "-i \"" + workPath + "\" -vf \"subtitles='" + srtPath + "' : " + SrtForceStyle + " \" \"" + workPath.Replace(".mp4", "_zimu.mp4") + "\" -y";
                         //检测 deps/ffmpeg.exe路径是否存在
-                        if (File.Exists("deps/ffmpeg.exe"))
+                        if (File.Exists(Config.FFmpegPath))
                         {
                             //cmd命令，打开并向ffmpeg.exe传参数
                             //启动cmd窗口 执行生成操作
                             var process = new Process();
-                            process.StartInfo.FileName = "deps/ffmpeg.exe";
+                            process.StartInfo.FileName = Config.FFmpegPath;
                             process.StartInfo.UseShellExecute = false;
                             process.StartInfo.RedirectStandardInput = true;
                             process.StartInfo.RedirectStandardOutput = true;
@@ -611,7 +617,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                     //随机提取的时长
                     var cRandCount = RandomSec(3, 5);
 
-                    var tempWorkPath = AppDomain.CurrentDomain.BaseDirectory + "\\video\\" + Guid.NewGuid().ToString().Replace("-", "") + ".mp4";
+                    var tempWorkPath = AppDomain.CurrentDomain.BaseDirectory + "video" + System.IO.Path.DirectorySeparatorChar + Guid.NewGuid().ToString().Replace("-", "") + ".mp4";
 
                     //随机抽取摄像头视频
                     using (var enumerator = cList.GetEnumerator())
@@ -636,7 +642,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                             Random rd = new Random(Guid.NewGuid().GetHashCode());
                             var chipSec = 0;
                             var cLength = 0;
-                            for (; Math.Abs(cLength - endTime) != 0.5f && cLength - endTime < 0.5f;)
+                            for (; cLength == 0 || cLength + chipSec > endTime;)
                             {
                                 rd = new Random(Guid.NewGuid().GetHashCode());
                                 // chipSec is 2 or 3 seconds when v is 0, and 3 or 4 when v is 1.
@@ -659,12 +665,12 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                                   " -vf \"scale=1080:1920,setsar=1:1\" " +
                                   "-y \"" + tempWorkPath + "\"";
                             //检测 deps/ffmpeg.exe路径是否存在
-                            if (File.Exists("deps/ffmpeg.exe"))
+                            if (File.Exists(Config.FFmpegPath))
                             {
                                 //cmd命令，打开并向ffmpeg.exe传参数
                                 //启动cmd窗口 执行生成操作
                                 var p = new Process();
-                                p.StartInfo.FileName = "deps/ffmpeg.exe";
+                                p.StartInfo.FileName = Config.FFmpegPath;
                                 p.StartInfo.UseShellExecute = false;
                                 p.StartInfo.RedirectStandardInput = true;
                                 p.StartInfo.RedirectStandardOutput = true;
@@ -688,17 +694,17 @@ namespace TikTokHelper.V2.Parts.AutoRecord
             else
             {
                 //纯色视频，需要生成跟配音时长一直的视频
-                var tempWorkPath = AppDomain.CurrentDomain.BaseDirectory + "\\video\\" + Guid.NewGuid().ToString().Replace("-", "") + ".mp4";
+                var tempWorkPath = AppDomain.CurrentDomain.BaseDirectory + "video" + System.IO.Path.DirectorySeparatorChar + Guid.NewGuid().ToString().Replace("-", "") + ".mp4";
                 // Black background from ffmpeg's lavfi color source, 10 frames per second and
                 // endTime seconds long.
                 var cmd = "-f lavfi -i color=black:s=1080x1960 -r 10 -t " + endTime + " -y \"" + tempWorkPath + "\"";
                 //检测 deps/ffmpeg.exe路径是否存在
-                if (File.Exists("deps/ffmpeg.exe"))
+                if (File.Exists(Config.FFmpegPath))
                 {
                     //cmd命令，打开并向ffmpeg.exe传参数
                     //启动cmd窗口 执行生成操作
                     var p = new Process();
-                    p.StartInfo.FileName = "deps/ffmpeg.exe";
+                    p.StartInfo.FileName = Config.FFmpegPath;
                     p.StartInfo.UseShellExecute = false;
                     p.StartInfo.RedirectStandardInput = true;
                     p.StartInfo.RedirectStandardOutput = true;
@@ -771,7 +777,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                 var offset = rd.Next(0, iWorkVideoTime - duration - 5);
 
                 //按照速度截取素材
-                var tempWorkPath = AppDomain.CurrentDomain.BaseDirectory + "\\video\\" + Guid.NewGuid()+".mp4";
+                var tempWorkPath = AppDomain.CurrentDomain.BaseDirectory + "video" + System.IO.Path.DirectorySeparatorChar + Guid.NewGuid()+".mp4";
                 if (File.Exists(tempWorkPath))
                 {
                     File.Delete(tempWorkPath);
@@ -783,11 +789,11 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                 Debug.WriteLine(cmd);
 
                 //检测 deps/ffmpeg.exe路径是否存在
-                if (File.Exists("deps/ffmpeg.exe"))
+                if (File.Exists(Config.FFmpegPath))
                 {
                     //cmd命令，打开并向ffmpeg.exe传参数
                     var p = new Process();
-                    p.StartInfo.FileName = "deps/ffmpeg.exe";
+                    p.StartInfo.FileName = Config.FFmpegPath;
                     p.StartInfo.UseShellExecute = false;
                     p.StartInfo.RedirectStandardInput = true;
                     p.StartInfo.RedirectStandardError = true;
@@ -832,7 +838,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                 }
             }
 
-            var mergeVideoPath = AppDomain.CurrentDomain.BaseDirectory + "\\video\\" + Guid.NewGuid().ToString().Replace("-", "") + ".mp4";
+            var mergeVideoPath = AppDomain.CurrentDomain.BaseDirectory + "video" + System.IO.Path.DirectorySeparatorChar + Guid.NewGuid().ToString().Replace("-", "") + ".mp4";
             if (File.Exists(mergeVideoPath)) File.Delete(mergeVideoPath);
 
             Debug.WriteLine("第" + (index + 1) + "个视频中" + files.Count + "个片段正在合成");
@@ -849,12 +855,12 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                 var cmd = "-y -i \"" + mergeVideoPath + "\" -i \"" + file.Key + "\" -filter_complex \"[0:v:0][1:v:0]concat=n=2:v=1:a=0[out]\" -map \"[out]\" \"" + mergeVideoPath + ".mp4\"";
                 Debug.WriteLine(@"cmd:" + cmd);
                 //检测 deps/ffmpeg.exe路径是否存在
-                if (File.Exists("deps/ffmpeg.exe"))
+                if (File.Exists(Config.FFmpegPath))
                 {
                     //cmd命令，打开并向ffmpeg.exe传参数
                     //启动cmd窗口 执行生成操作
                     var p = new Process();
-                    p.StartInfo.FileName = "deps/ffmpeg.exe";
+                    p.StartInfo.FileName = Config.FFmpegPath;
                     p.StartInfo.UseShellExecute = false;
                     p.StartInfo.RedirectStandardInput = true;
                     p.StartInfo.RedirectStandardOutput = true;
@@ -1093,7 +1099,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                 {
                     // Calls TextToVoiceAsync again and again until it returns true.
                     do {
-                        flag = await TextToVoiceAsync((double)volcEngineAudioToSrt1.Volume, (double)volcEngineAudioToSrt1.Speed, (double)volcEngineAudioToSrt1.Pitch, VoiceName, allbody[index], fileName: audioName);
+                        flag = await TextToVoiceAsync((double)volcEngineAudio1.Volume, (double)volcEngineAudio1.Speed, (double)volcEngineAudio1.Pitch, VoiceName, allbody[index], fileName: audioName);
                         if (flag)
                             break;
                     } while (!flag);
@@ -1106,7 +1112,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                         // Volume is multiplied by 100. Speed and pitch are truncated to whole
                         // numbers, then mapped to (0.5 + 0.1 × value) × 100. Example: Volume 0.8,
                         // Speed 5.7 and Pitch 3 give 80, 100 and 80.
-                        flag = await TextToVoiceAsync((double)volcEngineAudioToSrt1.Volume * 100, (0.5 + (double)(int)volcEngineAudioToSrt1.Speed * 0.1) * 100, (0.5 + 0.1 * (double)(int)volcEngineAudioToSrt1.Pitch) * 100, VoiceName, allbody[index], fileName: audioName);
+                        flag = await TextToVoiceAsync((double)volcEngineAudio1.Volume * 100, (0.5 + (double)(int)volcEngineAudio1.Speed * 0.1) * 100, (0.5 + 0.1 * (double)(int)volcEngineAudio1.Pitch) * 100, VoiceName, allbody[index], fileName: audioName);
                         if (flag)
                             break;
                     } while (!flag);
@@ -1148,7 +1154,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                         workpathmsg = "";
                         // The voice length is rounded down here, so 7.8 s gives a 7-second cut,
                         // whereas CompositeVideo rounds up.
-                        workPath = RandExtractCamera(AppDomain.CurrentDomain.BaseDirectory + "\\video\\" + Guid.NewGuid() + ".mp4", (int)Math.Floor(GetDur.GetDurSpacePublic(audioDir + System.IO.Path.DirectorySeparatorChar + audioName)), out workpathmsg);
+                        workPath = RandExtractCamera(AppDomain.CurrentDomain.BaseDirectory + "video" + System.IO.Path.DirectorySeparatorChar + Guid.NewGuid() + ".mp4", (int)Math.Floor(GetDur.GetDurSpacePublic(audioDir + System.IO.Path.DirectorySeparatorChar + audioName)), out workpathmsg);
                         if (workpathmsg != "")
                         {
                             textBox1.Text += (index+1) + "个视频"+ workpathmsg + "\r\n";
@@ -1217,16 +1223,16 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                 }
                 do
                 {
-                    flag = AddAudio(workPath, audioName, index)=="";
+                    flag = AddSrt(workPath, index) != "";
                     if (!flag)
                         break;
                 } while (flag);
                 do
                 {
-                    flag = AddSrt(workPath, index) != "";
-                    if (!flag)
+                    flag = AddAudio(workPath, audioName, index)=="";
+                    if (flag)
                         break;
-                } while (flag);
+                } while (!flag);
                 // Burn-in pass when SrtToMovie is set. Any old _zimu file is removed, and ffmpeg
                 // writes workPath with _zimu inserted before .mp4, using this line's .srt and
                 // SrtForceStyle. workPath is then deleted, and the pass repeats until the _zimu
@@ -1250,12 +1256,12 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                             }
                             var cmd = "-i \"" + workPath + "\" -vf \"subtitles='" + audioDir + System.IO.Path.DirectorySeparatorChar + "第" + (index + 1) + "个视频.srt" + "' : " + SrtForceStyle + " \" \"" + workPath.Replace(".mp4", "_zimu.mp4") + "\" -y";
                             //检测 deps/ffmpeg.exe路径是否存在
-                            if (File.Exists("deps/ffmpeg.exe"))
+                            if (File.Exists(Config.FFmpegPath))
                             {
                                 //cmd命令，打开并向ffmpeg.exe传参数
                                 //启动cmd窗口 执行生成操作
                                 var p = new Process();
-                                p.StartInfo.FileName = "deps/ffmpeg.exe";
+                                p.StartInfo.FileName = Config.FFmpegPath;
                                 p.StartInfo.UseShellExecute = false;
                                 p.StartInfo.RedirectStandardInput = true;
                                 p.StartInfo.RedirectStandardOutput = true;
@@ -1299,7 +1305,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                             audioDir = folderSelectBgm.SeletedPath;
                         }
                         //检测 deps/ffmpeg.exe路径是否存在
-                        if (File.Exists("deps/ffmpeg.exe") && Directory.Exists(audioDir))
+                        if (File.Exists(Config.FFmpegPath) && Directory.Exists(audioDir))
                         {
                             // Writes a silent copy (-an, streams copied) of the current video,
                             // taking the _zimu version when SrtToMovie is set.
@@ -1308,7 +1314,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                             //cmd命令，打开并向ffmpeg.exe传参数
                             //启动cmd窗口 执行生成操作
                             var p = new Process();
-                            p.StartInfo.FileName = "deps/ffmpeg.exe";
+                            p.StartInfo.FileName = Config.FFmpegPath;
                             p.StartInfo.UseShellExecute = false;
                             p.StartInfo.RedirectStandardInput = true;
                             p.StartInfo.RedirectStandardOutput = true;
@@ -1333,11 +1339,11 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                                 cmd = "-y -i \"" + NextFile.FullName + "\" -c copy  \"" + NextFile.FullName.Replace(".mp3", ".mp4") + "\"";
                                 Debug.WriteLine(cmd);
                                 //检测 deps/ffmpeg.exe路径是否存在
-                                if (File.Exists("deps/ffmpeg.exe"))
+                                if (File.Exists(Config.FFmpegPath))
                                 {
                                     //cmd命令，打开并向ffmpeg.exe传参数
                                     //启动cmd窗口 执行生成操作
-                                    p.StartInfo.FileName = "deps/ffmpeg.exe";
+                                    p.StartInfo.FileName = Config.FFmpegPath;
                                     p.StartInfo.UseShellExecute = false;
                                     p.StartInfo.RedirectStandardInput = true;
                                     p.StartInfo.RedirectStandardOutput = true;
@@ -1412,7 +1418,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
             string cmd;
             string free21 = iniFileHelper.ReadString("Config", "free21", "");
             // free21 "是" selects the subtitle file named @watermark, and any other value selects
-            // first-run.srt. Both are relative names, resolved in ffmpeg's working directory.
+            // the line's 第N个视频.srt. Both are relative names, resolved in ffmpeg's working directory.
             if (free21 == "是")
             {
                 string srt = "@watermark";
@@ -1422,14 +1428,14 @@ namespace TikTokHelper.V2.Parts.AutoRecord
             }
             else
             {
-                cmd = "-i \"" + workPath + "\" -vf \"subtitles='first-run.srt' : fontsdir='" + AppDomain.CurrentDomain.BaseDirectory + "\\deps\\font' : " + SrtForceStyle + " \" -c:v libx264 \"" + workPath.Replace(".mp4", (SrtToMovie ? "_zimu" : "") + "_videowork.mp4") + "\" -y";
+                cmd = "-i \"" + workPath + "\" -vf \"subtitles='" + Path.GetFileName(this.srtDir) + "' : fontsdir='" + AppDomain.CurrentDomain.BaseDirectory + "\\deps\\font' : " + SrtForceStyle + " \" -c:v libx264 \"" + workPath.Replace(".mp4", (SrtToMovie ? "_zimu" : "") + "_videowork.mp4") + "\" -y";
             }
             // Unlike the field srtDir, this local holds the line folder; it becomes ffmpeg's
             // working directory.
             string srtDir = txtSaveFolder.Text + System.IO.Path.DirectorySeparatorChar + "第" + (index + 1) + "个视频";
             Debug.WriteLine("加字幕cmd命令：" + cmd);
             //检测 deps/ffmpeg.exe路径是否存在
-            if (File.Exists("deps/ffmpeg.exe"))
+            if (File.Exists(Config.FFmpegPath))
             {
                 //cmd命令，打开并向ffmpeg.exe传参数
                 var p = new Process();
@@ -1437,7 +1443,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                 var currentPath = Path.GetPathRoot(Environment.SystemDirectory);
                 //给ffmpeg.exe设置当前路径为视频生成的地方
                 p.StartInfo.WorkingDirectory = srtDir;
-                p.StartInfo.FileName = "deps/ffmpeg.exe";
+                p.StartInfo.FileName = Config.FFmpegPath;
                 p.StartInfo.UseShellExecute = false;
                 p.StartInfo.RedirectStandardInput = true;
                 p.StartInfo.RedirectStandardOutput = true;
@@ -1466,7 +1472,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
             var cmd = "-i \"" + workPath.Replace(".mp4", (SrtToMovie ? "_zimu" : "") + "_videowork.mp4") + "\" -i \"" + audioDir + System.IO.Path.DirectorySeparatorChar + audioName + "\" -c:v copy -c:a aac  \"" + workPath.Replace(".mp4", (SrtToMovie ? "_zimu" : "") + "_audiowork.mp4") + "\" -y";
             Debug.WriteLine("加配音cmd命令：" + cmd);
             //检测 deps/ffmpeg.exe路径是否存在
-            if (File.Exists("deps/ffmpeg.exe"))
+            if (File.Exists(Config.FFmpegPath))
             {
                 //cmd命令，打开并向ffmpeg.exe传参数
                 //启动cmd窗口 执行生成操作
@@ -1475,7 +1481,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                 var currentPath = Path.GetPathRoot(Environment.SystemDirectory);
                 //给ffmpeg.exe设置当前路径为视频生成的地方
                 p.StartInfo.WorkingDirectory = audioDir;
-                p.StartInfo.FileName = "deps/ffmpeg.exe";
+                p.StartInfo.FileName = Config.FFmpegPath;
                 p.StartInfo.UseShellExecute = false;
                 p.StartInfo.RedirectStandardInput = true;
                 p.StartInfo.RedirectStandardOutput = true;
@@ -1488,9 +1494,9 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                 p.WaitForExit();
                 p.Close();
             }
-            if (!File.Exists(workPath.Replace(".mp4", "_overlay.mp4"))) return @"文件复制时发生错误";
+            if (!File.Exists(workPath.Replace(".mp4", (SrtToMovie ? "_zimu" : "") + "_audiowork.mp4"))) return @"文件复制时发生错误";
             File.Delete(workPath);
-            File.Move(workPath.Replace(".mp4", "_overlay.mp4"), workPath);
+            File.Move(workPath.Replace(".mp4", (SrtToMovie ? "_zimu" : "") + "_audiowork.mp4"), workPath);
             return "";
         }
         /// <summary>
@@ -1512,12 +1518,12 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                 if (txtSaveFolder.Text == "")
                     return;
                 // create a new directory
-                string newPath = workPath.Replace("第" + ((int)CacheHelper.GetCache("VideoRunCount") + 1) + "个视频", "之")
-                    .Replace(".mp4", ".zip").Replace(@"\bkaudio", "");
+                string newPath = Path.Combine(audioDir, Path.GetFileName(workPath)).Replace("第" + ((int)CacheHelper.GetCache("VideoRunCount") + 1) + "个视频", "之")
+                    .Replace(@"\bkaudio", "");
 
-                // newPath is workPath with 第N个视频 (N = VideoRunCount + 1) replaced by 之, .mp4
-                // replaced by .zip and \bkaudio removed. D:\out\第1个视频\a.mp4 with VideoRunCount 0
-                // becomes D:\out\之\a.zip. Its folder is created first so that the move can
+                // newPath is workPath's file in the line folder, with 第N个视频 (N = VideoRunCount + 1)
+                // replaced by 之 and \bkaudio removed. a.mp4 for line 1 of D:\out with VideoRunCount 0
+                // becomes D:\out\之\a.mp4. Its folder is created first so that the move can
                 // succeed.
                 if (!Directory.Exists(Path.GetDirectoryName(newPath)))
                 {
@@ -1600,12 +1606,12 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                     {
                         if (ttsEmotion)
                         {
-                            TextToVoiceAsync((double)volcEngineAudioToSrt1.Volume, (double)volcEngineAudioToSrt1.Speed, (double)volcEngineAudioToSrt1.Pitch, VoiceName, result, istest:true);
+                            TextToVoiceAsync((double)volcEngineAudio1.Volume, (double)volcEngineAudio1.Speed, (double)volcEngineAudio1.Pitch, VoiceName, result, istest:true);
                         }
                         else
                         {
                             //生成字幕文件
-                            TextToVoiceAsync((double)volcEngineAudioToSrt1.Volume * 100, (0.5 + (double)(int)volcEngineAudioToSrt1.Speed * 0.1) * 100, (0.5 + 0.1 * (double)(int)volcEngineAudioToSrt1.Pitch) * 100, VoiceName, result, istest: true);
+                            TextToVoiceAsync((double)volcEngineAudio1.Volume * 100, (0.5 + (double)(int)volcEngineAudio1.Speed * 0.1) * 100, (0.5 + 0.1 * (double)(int)volcEngineAudio1.Pitch) * 100, VoiceName, result, istest: true);
                         }
                     }).Start();
                     break;

@@ -26,6 +26,11 @@ namespace TikTokHelper.V2.Parts.Tools
         }
 
         /// <summary>
+        /// 当前所选目录（批量合成页使用的名字）
+        /// </summary>
+        public string SeletedPath => this.SelectePath;
+
+        /// <summary>
         /// 目录的说明（如“视频文件夹”），用于提示
         /// </summary>
         public string Description { get; set; } = "文件夹";
