@@ -148,7 +148,6 @@ namespace CefSharp
         bool IsDisposed { get; }
         void Reload();
         IBrowserHost GetHost();
-        IFrame MainFrame { get; }
     }
 
     public interface IFrame
@@ -267,9 +266,9 @@ namespace CefSharp
 
     public partial class FrameLoadEndEventArgs : EventArgs
     {
-        public FrameLoadEndEventArgs(string url, IBrowser browser = null) { Url = url; Browser = browser; }
+        public FrameLoadEndEventArgs(string url, WinForms.ChromiumWebBrowser.Page browser = null) { Url = url; Browser = browser; }
         public string Url { get; }
-        public IBrowser Browser { get; }
+        public WinForms.ChromiumWebBrowser.Page Browser { get; }
         public int HttpStatusCode { get; } = 200;
     }
 
@@ -382,9 +381,9 @@ namespace CefSharp.WinForms
         public bool IsLoading => false;
 
         /// <summary>The page behind the control: its main frame is the loaded address.</summary>
-        private sealed class Browser : IBrowser, IFrame, IBrowserHost
+        public sealed class Page : IBrowser, IFrame, IBrowserHost
         {
-            public Browser(string url) { Url = url; }
+            public Page(string url) { Url = url; }
             public string Url { get; }
             public bool IsDisposed => false;
             public void Reload() { }
@@ -399,7 +398,7 @@ namespace CefSharp.WinForms
             Address = url;
             AddressChanged?.Invoke(this, new AddressChangedEventArgs(url));
             FrameLoadStart?.Invoke(this, new FrameLoadStartEventArgs(url));
-            FrameLoadEnd?.Invoke(this, new FrameLoadEndEventArgs(url, new Browser(url)));
+            FrameLoadEnd?.Invoke(this, new FrameLoadEndEventArgs(url, new Page(url)));
             // 标题取自页面的 <title>（http 或 file），像浏览器一样在别的线程上报
             if (TitleChanged != null && Uri.TryCreate(url, UriKind.Absolute, out var uri) && (uri.IsFile || uri.Scheme.StartsWith("http")))
                 this.GetSourceAsync().ContinueWith(t =>

@@ -1099,7 +1099,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                 {
                     // Calls TextToVoiceAsync again and again until it returns true.
                     do {
-                        flag = await TextToVoiceAsync((double)volcEngineAudio1.Volume, (double)volcEngineAudio1.Speed, (double)volcEngineAudio1.Pitch, VoiceName, allbody[index], fileName: audioName);
+                        flag = await TextToVoiceAsync((double)volcEngineAudio1.Volume, (double)volcEngineAudio1.Speed, (double)volcEngineAudio1.Pitch, VoiceName, allbody[index], fileName: audioName, istest: true);
                         if (flag)
                             break;
                     } while (!flag);
@@ -1112,7 +1112,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                         // Volume is multiplied by 100. Speed and pitch are truncated to whole
                         // numbers, then mapped to (0.5 + 0.1 × value) × 100. Example: Volume 0.8,
                         // Speed 5.7 and Pitch 3 give 80, 100 and 80.
-                        flag = await TextToVoiceAsync((double)volcEngineAudio1.Volume * 100, (0.5 + (double)(int)volcEngineAudio1.Speed * 0.1) * 100, (0.5 + 0.1 * (double)(int)volcEngineAudio1.Pitch) * 100, VoiceName, allbody[index], fileName: audioName);
+                        flag = await TextToVoiceAsync((double)volcEngineAudio1.Volume * 100, (0.5 + (double)(int)volcEngineAudio1.Speed * 0.1) * 100, (0.5 + 0.1 * (double)(int)volcEngineAudio1.Pitch) * 100, VoiceName, allbody[index], fileName: audioName, istest: true);
                         if (flag)
                             break;
                     } while (!flag);
@@ -1365,7 +1365,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                             // duration=first keeps the length of the video's audio, with weights 1
                             // for the video's audio and 0.5 for the music. Video is copied, audio
                             // re-encoded to 192 kbit/s AAC.
-                            cmd = "-y -i \"" + workPath.Replace(".mp4", SrtToMovie ? "_zimu.mp4" : ".mp4") + "\" -i \"" + Bulletintxt + "\" -filter_complex \"[1:a]volume=" + BgmVolume.Value + ",aloudnorm[music];[music]apad[music_normalized];[0:a][music_normalized]amix=inputs=2:duration=first:dropout_transition=2:weights=1 0.5[audioout]\" -map 0:v -map \"[audioout]\" -c:a aac -b:a 192k -c:v copy \"" + workPath.Replace(".mp4", "_bgmwork.mp4") + "\"";
+                            cmd = "-y -i \"" + workPath.Replace(".mp4", SrtToMovie ? "_zimu.mp4" : ".mp4") + "\" -i \"" + Bulletintxt + "\" -filter_complex \"[1:a]volume=" + BgmVolume.Value + ",loudnorm[music];[music]apad[music_normalized];[0:a][music_normalized]amix=inputs=2:duration=first:dropout_transition=2:weights=1 0.5[audioout]\" -map 0:v -map \"[audioout]\" -c:a aac -b:a 192k -c:v copy \"" + workPath.Replace(".mp4", "_bgmwork.mp4") + "\"";
                             Debug.WriteLine(cmd);
                             // The same Process object is started again with new arguments; the
                             // StartInfo settings from the earlier runs are kept.
@@ -1439,8 +1439,6 @@ namespace TikTokHelper.V2.Parts.AutoRecord
             {
                 //cmd命令，打开并向ffmpeg.exe传参数
                 var p = new Process();
-                //windows环境下的window目录
-                var currentPath = Path.GetPathRoot(Environment.SystemDirectory);
                 //给ffmpeg.exe设置当前路径为视频生成的地方
                 p.StartInfo.WorkingDirectory = srtDir;
                 p.StartInfo.FileName = Config.FFmpegPath;
@@ -1477,8 +1475,6 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                 //cmd命令，打开并向ffmpeg.exe传参数
                 //启动cmd窗口 执行生成操作
                 var p = new Process();
-                //windows环境下的window目录
-                var currentPath = Path.GetPathRoot(Environment.SystemDirectory);
                 //给ffmpeg.exe设置当前路径为视频生成的地方
                 p.StartInfo.WorkingDirectory = audioDir;
                 p.StartInfo.FileName = Config.FFmpegPath;
