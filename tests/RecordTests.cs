@@ -56,6 +56,26 @@ namespace TikTokHelper.Tests
             return new RecordList();
         }
 
+        /// <summary>While the returned timer runs, every open window that matches is handed to act.</summary>
+        private static Timer Answer(Func<Form, bool> match, Action<Form> act)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(match).ToList()) act(f); };
+            timer.Start();
+            return timer;
+        }
+
+        private static Button Ok(Control c) => c.Controls.Cast<Control>().Select(x => x is Button b && b.Text == "OK" ? b : Ok(x)).FirstOrDefault(b => b != null);
+
+        private static TreeView Tree(Control c) => c as TreeView ?? c.Controls.Cast<Control>().Select(Tree).FirstOrDefault(t => t != null);
+
+        private static string Footage()
+        {
+            var footage = Temp();
+            Run("ffmpeg", $"-y -f lavfi -i testsrc=s=320x240:r=10 -t 10 \"{footage}/clip_10.mp4\"");
+            return footage;
+        }
+
         private static Task Call(object target, string method, params object[] args) =>
             (Task)target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
 
@@ -63,9 +83,8 @@ namespace TikTokHelper.Tests
         public void EachLineBecomesAVideoWithVoiceSubtitlesAndMusic()
         {
             var save = Temp();
-            var footage = Temp();
+            var footage = Footage();
             Directory.CreateDirectory(Path.Combine(save, "bkaudio"));
-            Run("ffmpeg", $"-y -f lavfi -i testsrc=s=320x240:r=10 -t 10 \"{footage}/clip_10.mp4\"");
             Run("ffmpeg", $"-y -f lavfi -i sine=f=440 -t 20 \"{save}/bkaudio/music.mp3\"");
             var list = Open();
             using (var form = Ui.Host(list))
@@ -94,6 +113,128 @@ namespace TikTokHelper.Tests
             // the line folders hold the spoken line and its subtitles
             Assert.True(File.Exists(Path.Combine(save, "第1个视频", "first-run.mp3")));
             Assert.Contains("the first line", File.ReadAllText(Path.Combine(save, "第1个视频", "第1个视频.srt")));
+        }
+    
+        [Fact]
+        public void StopEndsTheBatchAfterTheCurrentLine()
+        {
+            var save = Temp();
+            var footage = Footage();
+            Directory.CreateDirectory(Path.Combine(save, "bkaudio"));
+            Run("ffmpeg", $"-y -f lavfi -i sine=f=440 -t 20 \"{save}/bkaudio/music.mp3\"");
+            var list = Open();
+            using (Ui.Host(list))
+            {
+                Ui.Find<MaterialTextBox2>(list, "txtSaveFolder").Text = save;
+                Ui.Find<MaterialTextBox2>(list, "txtAudioMatchVideo").Text = "2";
+                Ui.SetFolder(list, "folderSelectVideo", footage);
+                Ui.Find<TextBox>(list, "textContent").Text = "the first line is spoken slowly for the video test\r\nthe second line is spoken slowly for the video test";
+                Task run = null;
+                // stop once the first line's video is out: the second line never starts
+                Ui.Run(() => run = Call(list, "SynthesisAsync"), () => Directory.Exists(Path.Combine(save, "之")), 60000);
+                Ui.Run(() => Ui.Find<MaterialButton>(list, "btnStopTask").PerformClick(), () => run.IsCompleted, 60000);
+                Assert.True(run.IsCompleted);
+                Assert.Equal("开始处理视频", Ui.Find<MaterialButton>(list, "btnStartTask").Text);
+            }
+            Assert.Single(Directory.GetFiles(Path.Combine(save, "之"), "*.mp4"));
+            Assert.False(Directory.Exists(Path.Combine(save, "第2个视频")));
+        }
+
+        [Fact]
+        public void VoiceTestWritesTestMp3IntoTheSaveFolder()
+        {
+            var save = Temp();
+            var list = Open();
+            using (Ui.Host(list))
+            {
+                Ui.Find<MaterialTextBox2>(list, "txtSaveFolder").Text = save;
+                Ui.Find<TextBox>(list, "textContent").Text = "a short voice test";
+                Ui.Run(() => Ui.Find<MaterialButton>(list, "btnTest").PerformClick(), () => File.Exists(Path.Combine(save, "test.mp3")), 30000);
+            }
+            Assert.Contains("audio", Run("ffprobe", $"-v error -show_entries stream=codec_type -of csv=p=0 \"{Path.Combine(save, "test.mp3")}\""));
+        }
+
+        [Fact]
+        public void CounterCountsLettersWithoutSpacesAndPunctuationAndTruncatesAt10000()
+        {
+            var list = Open();
+            using (Ui.Host(list))
+            {
+                var text = Ui.Find<TextBox>(list, "textContent");
+                var counter = Ui.Find<MaterialLabel>(list, "materialLabel11");
+                text.Text = "Hi, you\r\nok!";
+                Assert.Equal("8/10000", counter.Text);
+                var shown = Ui.Run(() => text.Text = new string('a', 10005));
+                Assert.Contains("已超出", shown);
+                Assert.Equal(10000, text.Text.Length);
+            }
+        }
+
+        [Fact]
+        public void SaveFolderPickerFillsTheSaveFolder()
+        {
+            var list = Open();
+            using (Ui.Host(list))
+            using (Answer(f => f.Visible && Ok(f) != null, f =>
+            {
+                // pick the first folder of the dialog's tree, then OK
+                var tree = Tree(f);
+                tree.SelectedNode = tree.Nodes[0];
+                Ok(f).PerformClick();
+            }))
+            {
+                Ui.Find<MaterialButton>(list, "btnSelectFolder").PerformClick();
+                // the dialog's first folder is the desktop
+                Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), Ui.Find<MaterialTextBox2>(list, "txtSaveFolder").Text);
+            }
+        }
+
+        [Fact]
+        public void MissingAuthorisationKeysOpenSettingsAndRefuseTheBatch()
+        {
+            var list = Open();
+            File.Delete(Ini);
+            var settings = 0;
+            using (Answer(f => f is SettingIni, f => { settings++; f.Close(); }))
+            using (Ui.Host(list))
+            {
+                Ui.Pump(() => settings > 0, 5000);
+                Assert.Equal(1, settings);
+                var shown = Ui.Run(() => Ui.Find<MaterialButton>(list, "btnStartTask").PerformClick());
+                Assert.Equal(new[] { "请输入允许使用人数\r\n" }, shown);
+                Assert.Equal("开始处理视频", Ui.Find<MaterialButton>(list, "btnStartTask").Text);
+            }
+        }
+
+        [Fact]
+        public void RecordingWindowServesItsPageTogglesAndStopsFfmpegWhenClosed()
+        {
+            var item = new RecordItem { framerate = 10 };
+            using (Answer(f => f.GetType().Name == "MessageBoxForm" && f.Text == "波波短视频助手", f => Ok(f).PerformClick()))
+            {
+                item.Show();
+                Ui.Pump(() => false, 300);
+                using (var web = new WebClient { Encoding = System.Text.Encoding.UTF8 })
+                {
+                    Assert.Contains("<video", web.DownloadString("http://localhost:11011/index"));
+                    Assert.Contains("Recorder.prototype", web.DownloadString("http://localhost:11011/Recorder"));
+                }
+                var record = Ui.Find<MaterialButton>(item, "btnStartRecord");
+                record.PerformClick();
+                Assert.Equal(1, item.RecordVideo);
+                record.PerformClick();
+                Assert.Equal(2, item.RecordVideo);
+                record.PerformClick();
+                Assert.Equal(1, item.RecordVideo);
+                var output = Path.Combine(Temp(), "screen.mp4");
+                var ffmpeg = TikTokHelper.FFmpeg.FFmpegUtils.Start(new TikTokHelper.FFmpeg.FFmpegInfo("320x240", 0, 0, 10), output);
+                Ui.Pump(() => (File.Exists(output) && new FileInfo(output).Length > 1000) || ffmpeg.HasExited, 4000);
+                item.Close();
+                Ui.Pump(() => item.IsDisposed, 10000);
+                Assert.True(ffmpeg.HasExited, "");
+                Assert.Equal(3, item.RecordVideo);
+                Assert.Contains("video", Run("ffprobe", $"-v error -show_entries stream=codec_type -of csv=p=0 \"{output}\""));
+            }
         }
     }
 }

@@ -1598,6 +1598,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                     // TextToVoiceAsync is started on a new thread and not awaited, so the click
                     // returns at once. With istest true the audio is copied into audioDir as
                     // test.mp3.
+                    audioDir = txtSaveFolder.Text;
                     new Thread(() =>
                     {
                         if (ttsEmotion)

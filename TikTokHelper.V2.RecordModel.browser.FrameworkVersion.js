@@ -1,0 +1,1 @@
+// 录制页面公共脚本（FrameworkVersion）：无内容
