@@ -205,6 +205,8 @@ namespace CefSharp
         string Url { get; }
         bool IsMain { get; }
         void LoadUrl(string url);
+        /// <summary>No script engine behind the stand-in: the script is accepted and nothing runs.</summary>
+        void ExecuteJavaScriptAsync(string code);
     }
 
     public interface IPostDataElement
@@ -316,7 +318,8 @@ namespace CefSharp
 
     public partial class FrameLoadEndEventArgs : EventArgs
     {
-        public FrameLoadEndEventArgs(string url, IFrame frame = null) { Url = url; Frame = frame; }
+        public FrameLoadEndEventArgs(string url, IBrowser browser = null) { Url = url; Browser = browser; Frame = browser?.MainFrame; }
+        public IBrowser Browser { get; }
         public IFrame Frame { get; }
         public string Url { get; }
         public int HttpStatusCode { get; } = 200;
@@ -346,11 +349,13 @@ namespace CefSharp
         public bool FileAccessFromFileUrlsAllowed { get; set; }
         public bool CaretBrowsingDisabled { get; set; }
         public bool JavascriptCloseWindowsDisabled { get; set; }
+        public string DefaultEncoding { get; set; }
     }
 
     public static partial class CefSharpSettings
     {
         public static bool ConcurrentTaskExecution { get; set; }
+        public static bool SubprocessExitIfParentProcessClosed { get; set; }
     }
 
     public partial class AddressChangedEventArgs : EventArgs
@@ -441,7 +446,7 @@ namespace CefSharp.WinForms
             Address = url;
             AddressChanged?.Invoke(this, new AddressChangedEventArgs(url));
             FrameLoadStart?.Invoke(this, new FrameLoadStartEventArgs(url));
-            FrameLoadEnd?.Invoke(this, new FrameLoadEndEventArgs(url, GetBrowser().MainFrame));
+            FrameLoadEnd?.Invoke(this, new FrameLoadEndEventArgs(url, GetBrowser()));
             // 标题取自页面的 <title>（http 或 file），像浏览器一样在别的线程上报
             if (TitleChanged != null && Uri.TryCreate(url, UriKind.Absolute, out var uri) && (uri.IsFile || uri.Scheme.StartsWith("http")))
                 this.GetSourceAsync().ContinueWith(t =>
@@ -470,6 +475,7 @@ namespace CefSharp.WinForms
             public string Url => control.Address;
             public bool IsMain => true;
             public void LoadUrl(string url) => control.Load(url);
+            public void ExecuteJavaScriptAsync(string code) { }
             public void SendMouseClickEvent(MouseEvent mouseEvent, MouseButtonType mouseButtonType, bool mouseUp, int clickCount) { }
             public void Invalidate(PaintElementType type) { }
             public void DragTargetDragEnter(IDragData dragData, MouseEvent mouseEvent, DragOperationsMask allowedOperations) { }

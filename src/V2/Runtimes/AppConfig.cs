@@ -22,6 +22,7 @@ namespace TikTokHelper.V2.Runtimes
         public static string TabName11 { get; set; } = "热门模板";
         public static string TabName20 { get; set; } = "个人中心";
         public static string TabName21 { get; set; } = "使用教程";
+        public static string TabNameRecordList { get; set; } = "文案转视频";
 
         /// <summary>
         /// 登录用户的角色编码
