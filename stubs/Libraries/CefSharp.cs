@@ -260,6 +260,9 @@ namespace CefSharp
 
         /// <summary>No script engine behind the stand-in: the script is accepted and nothing runs.</summary>
         public static void ExecuteScriptAsync(this IWebBrowser browser, string script) { }
+
+        /// <summary>The stand-in has no developer tools window: nothing opens.</summary>
+        public static void ShowDevTools(this IWebBrowser browser) { }
     }
 
     public partial class FrameLoadEndEventArgs : EventArgs
@@ -289,6 +292,14 @@ namespace CefSharp
         public CefState WebSecurity { get; set; }
         public CefState TabToLinks { get; set; }
         public CefState Javascript { get; set; }
+        /// <summary>ARGB colour painted before page content.</summary>
+        public uint BackgroundColor { get; set; }
+    }
+
+    public partial class JavascriptMessageReceivedEventArgs : EventArgs
+    {
+        public JavascriptMessageReceivedEventArgs(object message) { Message = message; }
+        public object Message { get; }
     }
 
     public static partial class CefSharpSettings
@@ -368,6 +379,12 @@ namespace CefSharp.WinForms
         public event EventHandler<FrameLoadEndEventArgs> FrameLoadEnd;
         public event EventHandler<TitleChangedEventArgs> TitleChanged;
         public BrowserSettings BrowserSettings { get; set; }
+        /// <summary>Raised for a page's postMessage; no page script runs in the stand-in.</summary>
+        public event EventHandler<JavascriptMessageReceivedEventArgs> JavascriptMessageReceived;
+
+        /// <summary>Objects bound for page script, by the name the page sees (legacy binding).</summary>
+        public Dictionary<string, object> JsObjects { get; } = new Dictionary<string, object>();
+        public void RegisterJsObject(string name, object objectToBind) => JsObjects[name] = objectToBind;
 
         /// <summary>Takes the address and raises the load events for it, in the order a browser would.</summary>
         public void Load(string url)

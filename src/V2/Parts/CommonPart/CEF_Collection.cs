@@ -10,7 +10,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using TikTokHelper.V2.DataMehtodHelper;
-using TikTokHelper.V2.Kits;
 
 namespace TikTokHelper.V2.Parts.CommonPart
 {

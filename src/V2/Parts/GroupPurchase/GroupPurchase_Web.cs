@@ -69,9 +69,9 @@ namespace TikTokHelper.V2.Parts.GroupPurchase
     }
     public class BoundObject
     {
-        private Form form;
+        private Control form;
 
-        public BoundObject(Form form)
+        public BoundObject(Control form)
         {
             this.form = form;
         }

@@ -1,0 +1,23 @@
+/*
+ * 数据页面的公共部分：表格刷新回调与加载状态。
+ */
+using System;
+
+namespace TikTokHelper.V2
+{
+    public partial class BaseControls
+    {
+        /// <summary>
+        /// 页面数据需要刷新时调用
+        /// </summary>
+        public Action OnDataGridViewRefresh { get; set; }
+
+        /// <summary>
+        /// 加载状态：1 加载完成，2 结束并关闭页面
+        /// </summary>
+        public void loadingData(int state)
+        {
+            if (state == 2) InvokeFunc(Close);
+        }
+    }
+}
