@@ -30,6 +30,14 @@ namespace TikTokHelper
         }
 
         /// <summary>
+        /// 同 ToSafeString：null 为空字符串
+        /// </summary>
+        public static string ObjToStr(this object obj)
+        {
+            return obj.ToSafeString();
+        }
+
+        /// <summary>
         /// 枚举成员的 Description，没有时返回成员名
         /// </summary>
         public static string GetEnumDescription(this Enum value)

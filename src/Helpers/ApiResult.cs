@@ -94,6 +94,24 @@ namespace TikTokHelper.Helpers
         public object value { get; set; }
 
         /// <summary>
+        /// 状态码（数值），0 为成功
+        /// </summary>
+        [JsonIgnore]
+        [XmlIgnore]
+        public int code => (int)Code;
+        /// <summary>
+        /// 消息内容（同 Message）
+        /// </summary>
+        [JsonIgnore]
+        [XmlIgnore]
+        public string msg => Message;
+        /// <summary>
+        /// 返回数据（同 Data）
+        /// </summary>
+        [JsonIgnore]
+        [XmlIgnore]
+        public object data => Data;
+        /// <summary>
         /// 响应数据格式
         /// </summary>
         [JsonIgnore]

@@ -19,5 +19,19 @@ namespace TikTokHelper.V2
         {
             if (state == 2) InvokeFunc(Close);
         }
+
+        /// <summary>
+        /// 提示：success 为 false 时是警告；为 true 时提示成功并返回账号管理页
+        /// </summary>
+        public void se(string msg, bool success = false)
+        {
+            if (!success)
+            {
+                Helpers.CDialog.ShowWarn(msg);
+                return;
+            }
+            Helpers.CDialog.ShowInfo(msg);
+            Helpers.ParentHelper.ShowControl(Runtimes.AppConfig.TabName01);
+        }
     }
 }

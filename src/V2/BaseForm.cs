@@ -20,6 +20,19 @@ namespace TikTokHelper.V2
             this.StartPosition = FormStartPosition.CenterScreen;
         }
 
+        /// <summary>
+        /// 窗体数据需要刷新时调用
+        /// </summary>
+        public System.Action OnDataGridViewRefresh { get; set; }
+
+        /// <summary>
+        /// 加载状态：1 加载完成，2 结束并关闭窗体
+        /// </summary>
+        public void loadingData(int state)
+        {
+            if (state == 2 && !this.IsDisposed) this.BeginInvoke(new System.Action(this.Close));
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

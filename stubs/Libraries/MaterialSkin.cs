@@ -123,6 +123,16 @@ namespace MaterialSkin.Controls
         public string Hint { get; set; }
     }
     public partial class MaterialCheckbox : CheckBox { }
+    /// <summary>Multi-line text box.</summary>
+    public partial class MaterialMultiLineTextBox : TextBox
+    {
+        public MaterialMultiLineTextBox() { Multiline = true; }
+    }
+    /// <summary>Multi-line text box (MaterialSkin.2 style).</summary>
+    public partial class MaterialMultiLineTextBox2 : TextBox
+    {
+        public MaterialMultiLineTextBox2() { Multiline = true; }
+    }
     public partial class MaterialSwitch : CheckBox { }
     public partial class MaterialRadioButton : RadioButton { }
     public partial class MaterialTabControl : TabControl { }

@@ -36,6 +36,7 @@ namespace StandInServer
             AddSpeechRoutes();
             AddTemplateRoutes();
             AddVolcRoutes();
+            AddRegionalRoutes();
             routes["/sts/AssumeRole"] = AssumeRole;
             routes["/template/submit"] = TemplateSubmit;
             AddTemplateAuthorRoutes();

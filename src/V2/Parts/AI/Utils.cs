@@ -1,8 +1,6 @@
 /*
- * AI 绘图部件的日志：写入本地日志文件。
+ * AI 绘图部件的日志：写入程序日志 Logs\app_yyyyMMdd.log。
  */
-using TikTokHelper.Common;
-
 namespace TikTokHelper.V2.Parts.AI
 {
     public static class Utils
@@ -12,7 +10,7 @@ namespace TikTokHelper.V2.Parts.AI
         /// </summary>
         public static void WriteToLogFile(string msg)
         {
-            LogHelper.WriteLocalLog(msg);
+            AppLogHelper.ErrorWithNoWrite(msg);
         }
     }
 }

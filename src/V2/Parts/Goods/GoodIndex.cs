@@ -121,7 +121,10 @@ namespace TikTokHelper.V2.Parts.Goods
             foreach (var item in goodsList.Data)
             {
                 var good = (Newtonsoft.Json.Linq.JObject)item;
-                this.panel_Goods.Controls.Add(new MaterialLabel { AutoSize = true, Name = "good_" + good["ID"], Text = $"{good["Title"]}  ￥{good["Price"]}", Tag = good });
+                var label = new MaterialLabel { AutoSize = true, Name = "good_" + good["ID"], Text = $"{good["Title"]}  ￥{good["Price"]}", Tag = good };
+                // 点击商品打开商品详情
+                label.Click += (s, e) => new V2.Forms.Goods.GoodsDetail { PID = good["ID"].ToString() }.Show();
+                this.panel_Goods.Controls.Add(label);
             }
         }
         private void btnSort_Click(object sender, EventArgs e)

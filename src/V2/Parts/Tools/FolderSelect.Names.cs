@@ -29,5 +29,31 @@ namespace TikTokHelper.V2.Parts.Tools
         /// 目录的说明（如“视频文件夹”），用于提示
         /// </summary>
         public string Description { get; set; } = "文件夹";
+
+        /// <summary>
+        /// 当前所选目录（同 FolderPath）
+        /// </summary>
+        public string Path => this.SelectePath;
+
+        /// <summary>
+        /// 目录框：Change 为目录改变后执行的动作（同 _SelectPathChange）
+        /// </summary>
+        public PathBox cmbPath => new PathBox(this);
+
+        public class PathBox
+        {
+            private readonly FolderSelect owner;
+
+            public PathBox(FolderSelect owner)
+            {
+                this.owner = owner;
+            }
+
+            public Action Change
+            {
+                get { return owner._SelectPathChange; }
+                set { owner._SelectPathChange = value; }
+            }
+        }
     }
 }

@@ -16,6 +16,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Aliyun.OSS;
 using MaterialSkin.Controls;
+using TikTokHelper.V2.Parts.CommonPart;
 
 namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
 {

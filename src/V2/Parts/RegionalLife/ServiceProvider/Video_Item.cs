@@ -8,7 +8,6 @@ using System;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using static TikTokHelper.V2.Parts.RegionalLife.ServiceProvider.Video_List;
 using TikTokHelper.Helpers;
 using MaterialSkin.Controls;
 
