@@ -10,6 +10,7 @@ using TikTokHelper.V2.Parts.AI;
 using TikTokHelper.V2.Parts.CommonPart;
 using TikTokHelper.V2.Parts.Goods;
 using TikTokHelper.V2.Parts.GroupPurchase;
+using TikTokHelper.V2.Parts.RegionalLife.ServiceProvider;
 using Xunit;
 
 namespace TikTokHelper.Tests
@@ -44,14 +45,22 @@ namespace TikTokHelper.Tests
             var form = Ui.Host(part);
             var browser = part.Controls.OfType<ChromiumWebBrowser>().Single();
             Assert.Equal(Config.AppServerUrl + "/tuan/platform", browser.Address);
-            // the page calls clientForm.OpenWinTuanPush from the browser's thread
+            // the page calls clientForm.OpenWinTuanPush from the browser's thread; the bind page opens modally
             var bound = (BoundObject)browser.JsObjects["clientForm"];
+            string[] addresses = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var push = Application.OpenForms.OfType<TuanPush>().SingleOrDefault();
+                if (push == null || !push.Visible) return;
+                addresses = push.Controls.OfType<ChromiumWebBrowser>().Select(b => b.Address).ToArray();
+                push.Close();
+            };
+            timer.Start();
             var call = Task.Run(() => bound.OpenWinTuanPush("7001", "湖滨店"));
-            TuanPush push = null;
-            Assert.True(Ui.Pump(() => (push = Application.OpenForms.OfType<TuanPush>().SingleOrDefault()) != null));
-            Assert.Contains(Config.AppServerUrl + "/tuan/merchant#/platformBind?poi_id=7001&poi_name=湖滨店", push.Controls.OfType<ChromiumWebBrowser>().Select(b => b.Address));
-            push.Close();
-            Assert.True(call.Wait(5000));
+            Assert.True(Ui.Pump(() => call.IsCompleted));
+            timer.Dispose();
+            Assert.Contains(Config.AppServerUrl + "/tuan/merchant#/platformBind?poi_id=7001&poi_name=湖滨店", addresses);
             form.Close();
         }
 
@@ -72,14 +81,95 @@ namespace TikTokHelper.Tests
         public void ModelFileDownloadsWithProgress()
         {
             var dir = Path.Combine(Path.GetTempPath(), "h10b-model-" + Guid.NewGuid().ToString("N"));
-            var form = new DownLoadInfo { DownloadUrl = Config.AppServerUrl + "/ai/model?name=sd-v1&size=2", FilePath = dir, FileName = "sd-v1.ckpt", ModelFolder = dir };
+            var form = new DownLoadInfo { DownloadUrl = Config.AppServerUrl + "/ai/model?name=sd-v1&size=1", FilePath = dir, FileName = "sd-v1.ckpt", ModelFolder = dir };
             var close = Ui.Find<MaterialButton>(form, "materialButton1");
             var shown = Ui.Run(form.Show, () => close.Visible);
             Assert.Empty(shown);
-            Assert.Equal(2 * 1024 * 1024, new FileInfo(Path.Combine(dir, "sd-v1.ckpt")).Length);
+            Assert.Equal(1024 * 1024, new FileInfo(Path.Combine(dir, "sd-v1.ckpt")).Length);
             Assert.Equal(100, Ui.Find<MaterialProgressBar>(form, "materialProgressBar1").Value);
             Assert.Equal("下载成功!", Ui.Find<MaterialLabel>(form, "materialLabel4").Text);
             close.PerformClick();
+            Directory.Delete(dir, true);
+        }
+
+        private static readonly string[] KeyBoxes = { "txtAliOSS_AccessKeyId", "txtAliOSS_RoleArn", "txtAliOSS_EndPoint", "txtAliOSS_BucketName", "txtAliOSS_AccessKeySecret" };
+
+        /// <summary>Fills the key boxes with keys for a bucket of a fresh OSS stand-in endpoint and returns that bucket's folder.</summary>
+        private static string FillKeys(Control part)
+        {
+            var endpoint = "h10b-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var values = new[] { "LTAI-h10b", "acs:ram::1000:role/service-oss", endpoint, "shop-videos", "secret-h10b" };
+            for (int i = 0; i < KeyBoxes.Length; i++) Ui.Find<MaterialMultiLineTextBox2>(part, KeyBoxes[i]).Text = values[i];
+            var bucket = Path.Combine(Path.GetTempPath(), "oss", endpoint, "shop-videos");
+            Directory.CreateDirectory(bucket);
+            return bucket;
+        }
+
+        [Fact]
+        public void ServiceProviderProfileSavesWithItsKeysAndReloads()
+        {
+            var part = new ServiceSettings();
+            var form = Ui.Host(part);
+            var keyId = Ui.Find<MaterialMultiLineTextBox2>(part, "txtAliOSS_AccessKeyId");
+            Assert.True(Ui.Pump(() => !keyId.Enabled));
+            Ui.Find<MaterialMultiLineTextBox2>(part, "txtServiceProviderTitle").Text = "湖滨团购";
+            Ui.Find<MaterialMultiLineTextBox2>(part, "txtTrueName").Text = "王五";
+            Ui.Find<MaterialMultiLineTextBox2>(part, "txtMobile").Text = "13900001111";
+            Ui.Find<MaterialCheckbox>(part, "chkUpdateKey").Checked = true;
+            Assert.True(keyId.Enabled);
+            foreach (var box in KeyBoxes) Ui.Find<MaterialMultiLineTextBox2>(part, box).Text = "";
+            var save = Ui.Find<MaterialButton>(part, "btnSave");
+            // ticked with empty keys: the first empty key is named
+            Assert.Equal(new[] { "请输入阿里OSS AccessKeyId" }, Ui.Run(save.PerformClick));
+            FillKeys(part);
+            Assert.Equal(new[] { "服务商信息更新成功!  点击确认返回账户管理" }, Ui.Run(save.PerformClick, () => !keyId.Enabled));
+            keyId.Text = "";
+            Ui.Find<MaterialMultiLineTextBox2>(part, "txtMobile").Text = "";
+            var reloaded = new ServiceSettings();
+            var form2 = Ui.Host(reloaded);
+            var mobile = Ui.Find<MaterialMultiLineTextBox2>(reloaded, "txtMobile");
+            Assert.True(Ui.Pump(() => mobile.Text == "13900001111"));
+            Assert.Equal("LTAI-h10b", Ui.Find<MaterialMultiLineTextBox2>(reloaded, "txtAliOSS_AccessKeyId").Text);
+            Assert.Equal("shop-videos", Ui.Find<MaterialMultiLineTextBox2>(reloaded, "txtAliOSS_BucketName").Text);
+            form2.Close();
+            form.Close();
+        }
+
+        [Fact]
+        public void OssKeyTestUploadsATestFile()
+        {
+            var part = new ServiceSettings();
+            var form = Ui.Host(part);
+            var bucket = FillKeys(part);
+            File.WriteAllText("test.txt", "oss key test");
+            Assert.Equal(new[] { "OSS 秘钥测试 成功! 返回账号管理" }, Ui.Run(Ui.Find<MaterialButton>(part, "btnTest").PerformClick));
+            Assert.Equal("oss key test", File.ReadAllText(Path.Combine(bucket, "appTest", "test.txt")));
+            form.Close();
+        }
+
+        [Fact]
+        public void BulkUploadSendsTheFolderMp4sToOss()
+        {
+            var keys = new ServiceSettings();
+            var host = Ui.Host(keys);
+            var bucket = FillKeys(keys);
+            Helpers.WebApi.Post("service/update", new { ServiceMobile = "13900002222", ServiceTrueName = "赵六", ServiceProviderTitle = "西湖团购", IsUpKey = true,
+                AliOSS_AccessKeyId = "LTAI-h10b", AliOSS_RoleArn = "acs:ram::1000:role/service-oss", AliOSS_EndPoint = Path.GetFileName(Path.GetDirectoryName(bucket)), AliOSS_BucketName = "shop-videos", AliOSS_AccessKeySecret = "secret-h10b" });
+            host.Close();
+            var dir = Path.Combine(Path.GetTempPath(), "h10b-clips-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            foreach (var name in new[] { "a.mp4", "b.mp4" })
+                System.Diagnostics.Process.Start("ffmpeg", $"-v error -y -f lavfi -i testsrc2=size=640x360:rate=25 -t 2 -pix_fmt yuv420p {Path.Combine(dir, name)}").WaitForExit();
+            File.WriteAllBytes(Path.Combine(dir, "tiny.mp4"), new byte[1000]);
+            File.WriteAllText(Path.Combine(dir, "note.txt"), "not a video");
+            var form = new UploadToOss();
+            form.Show();
+            Ui.SetFolder(form, "folderSelect_upload", dir);
+            Assert.Equal("目前共有2个视频待上传", Ui.Find<MaterialLabel>(form, "all_label").Text);
+            Assert.Empty(Ui.Run(Ui.Find<MaterialButton>(form, "btn_UploadFileToOss").PerformClick, () => form.IsDisposed, 20000));
+            var sent = Path.Combine(bucket, "app", "shop-videos");
+            Assert.Equal(new[] { "a.mp4", "b.mp4" }, Directory.GetFiles(sent).Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Equal(File.ReadAllBytes(Path.Combine(dir, "a.mp4")), File.ReadAllBytes(Path.Combine(sent, "a.mp4")));
             Directory.Delete(dir, true);
         }
     }

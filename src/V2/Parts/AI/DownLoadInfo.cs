@@ -81,6 +81,12 @@ namespace TikTokHelper.V2.Parts.AI
         /// </summary>
         private void File_ProgressChanged(int progress,string fileId)
         {
+            // 下载在后台线程进行，界面更新回到界面线程
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new Action(() => File_ProgressChanged(progress, fileId)));
+                return;
+            }
             // Values of 100 or more are clamped before reaching the bar. The ratio can exceed 100
             // because AllSize is rounded to two decimals: a 0.014 MB file gets AllSize 0.01, so
             // the final ratio is 140.
@@ -107,6 +113,11 @@ namespace TikTokHelper.V2.Parts.AI
         /// </summary>
         private void File_DownloadFinish(bool isSuccess, string downloadPath, string fileId, string msg = null)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Action(() => File_DownloadFinish(isSuccess, downloadPath, fileId, msg)));
+                return;
+            }
             if (isSuccess)
             {
             } else

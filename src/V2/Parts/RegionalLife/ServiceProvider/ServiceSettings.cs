@@ -124,6 +124,7 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
                 txtAliOSS_AccessKeyId.Text = jsonData["AliOSS_AccessKeyId"].ObjToStr();
                 txtAliOSS_RoleArn.Text = jsonData["AliOSS_RoleArn"].ObjToStr();
                 txtAliOSS_EndPoint.Text = jsonData["AliOSS_EndPoint"].ObjToStr();
+                txtAliOSS_BucketName.Text = jsonData["AliOSS_BucketName"].ObjToStr();
                 txtAliOSS_AccessKeySecret.Text = jsonData["AliOSS_AccessKeySecret"].ObjToStr();
                 // Key boxes are disabled after every successful load; ticking the checkbox
                 // re-enables them through chkUpdateKey_CheckedChanged.
