@@ -13,6 +13,11 @@ namespace TikTokHelper.V2
         public Action OnDataGridViewRefresh { get; set; }
 
         /// <summary>
+        /// 所在窗体（提示框的父窗体）
+        /// </summary>
+        public System.Windows.Forms.Form MetroParentForm => this.FindForm();
+
+        /// <summary>
         /// 加载状态：1 加载完成，2 结束并关闭页面
         /// </summary>
         public void loadingData(int state)

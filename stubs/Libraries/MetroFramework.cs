@@ -7,6 +7,14 @@ namespace MetroFramework
     public enum MetroColorStyle { Default, Black, White, Silver, Blue, Green, Lime, Teal, Orange, Brown, Pink, Magenta, Purple, Red, Yellow }
     public enum MetroThemeStyle { Default, Light, Dark }
 
+    /// <summary>Process-wide default style and theme.</summary>
+    public partial class MetroStyleManager
+    {
+        public static MetroStyleManager Default { get; } = new MetroStyleManager();
+        public MetroColorStyle Style { get; set; }
+        public MetroThemeStyle Theme { get; set; }
+    }
+
     public static partial class MetroMessageBox
     {
         public static DialogResult Show(IWin32Window owner, string message) => MessageBox.Show(owner, message);

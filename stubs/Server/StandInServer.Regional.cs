@@ -1,7 +1,8 @@
 // Stand-in server, regional-life part: the province/city table for the group-buying pickers (/tuan/areas), the
 // group-buying portal and merchant pages (/tuan/platform, /tuan/merchant, plain HTML naming what was asked), a model
 // file for AI drawing (/ai/model?name=&size= MB, bytes computed from the name, sent with its length so the client can
-// show progress), and the service provider's profile with its OSS keys (service/getInfo, service/update,
+// show progress), Chinese-to-English prompt translation by a small glossary (/translate/cn2en: known words are
+// replaced, everything else is kept), and the service provider's profile with its OSS keys (service/getInfo, service/update,
 // aliyun/oss/auth) and video deletion (service/video/del). The profile is kept in memory as it was last saved.
 using System;
 using System.Collections.Concurrent;
@@ -20,6 +21,13 @@ namespace StandInServer
             ("310000", "上海市", new[] { "上海市" }),
             ("330000", "浙江省", new[] { "杭州市", "宁波市", "温州市" }),
             ("440000", "广东省", new[] { "广州市", "深圳市", "珠海市", "佛山市" }),
+        };
+
+        private static readonly (string cn, string en)[] glossary =
+        {
+            ("女孩", "girl"), ("男孩", "boy"), ("猫", "cat"), ("狗", "dog"), ("山", "mountain"), ("海", "sea"), ("天空", "sky"),
+            ("花", "flower"), ("树", "tree"), ("城市", "city"), ("夜晚", "night"), ("日落", "sunset"), ("雪", "snow"), ("雨", "rain"),
+            ("红色", "red"), ("蓝色", "blue"), ("绿色", "green"), ("可爱", "cute"), ("美丽", "beautiful"), ("高清", "high resolution"),
         };
 
         private static readonly string[] profileFields = { "ServiceMobile", "ServiceTrueName", "ServiceProviderTitle" };
@@ -41,6 +49,7 @@ namespace StandInServer
             routes["/aliyun/oss/auth"] = f => keyFields.Any(k => !serviceProfile.ContainsKey(k))
                 ? Fail("请先在服务商设置中填写阿里OSS秘钥")
                 : Ok("", keyFields.ToDictionary(k => k, k => serviceProfile[k]));
+            routes["/translate/cn2en"] = f => Ok("", glossary.Aggregate(f["text"] ?? "", (t, w) => t.Replace(w.cn, " " + w.en + " ")).Replace("，", ",").Replace("  ", " ").Trim());
             routes["/service/video/del"] = f => int.TryParse(f["vid"], out var vid) && vid > 0 ? Ok("已删除", vid) : Fail("视频不存在");
         }
 

@@ -15,7 +15,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using MetroFramework;
-using MetroFramework.Drawing;
 using static StableDiffusionSharp.Structs;
 using TikTokHelper.V2.Common;
 
@@ -375,6 +374,9 @@ namespace TikTokHelper.V2.Parts.AI
 
         private void ImageItem_Load(object sender, EventArgs e)
         {
+            // 序号与提示词显示在条目上
+            this.labNo.Text = SerialNumber.ToString();
+            this.txtContent.Text = Content;
 
         }
 
