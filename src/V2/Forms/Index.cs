@@ -238,6 +238,19 @@ namespace TikTokHelper.V2.Forms
             }
             #endregion
 
+            #region 团购平台、AI绘图
+            {
+                tab = new System.Windows.Forms.TabPage("团购平台") { Name = "GroupPurchase", Padding = new System.Windows.Forms.Padding(0) };
+                tabPages.TabPages.Add(tab);
+                var groupPurchase = TikTokHelper.V2.Parts.GroupPurchase.GroupPurchase_Web.SingleInstance();
+                groupPurchase.Dock = System.Windows.Forms.DockStyle.Fill;
+                tab.Controls.Add(groupPurchase);
+                tab = new System.Windows.Forms.TabPage("AI绘图") { Name = "AiIndex", Padding = new System.Windows.Forms.Padding(0) };
+                tabPages.TabPages.Add(tab);
+                tab.Controls.Add(new TikTokHelper.V2.Parts.AI.AiIndex { Dock = System.Windows.Forms.DockStyle.Fill });
+            }
+            #endregion
+
             #region 升级管理
             if (AppConfig.RoleCode == "supermanag")
             {
