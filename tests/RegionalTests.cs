@@ -172,5 +172,43 @@ namespace TikTokHelper.Tests
             Assert.Equal(File.ReadAllBytes(Path.Combine(dir, "a.mp4")), File.ReadAllBytes(Path.Combine(sent, "a.mp4")));
             Directory.Delete(dir, true);
         }
+
+        [Fact]
+        public void CollectionBrowserReadsTheLoadedPagesSource()
+        {
+            var part = new CEF_Collection();
+            var form = Ui.Host(part);
+            string reported = null;
+            part.OnUrlLoadComplete = url => reported = url;
+            part.LoadUrl(Config.AppServerUrl + "/tuan/platform?from=collect");
+            Assert.True(Ui.Pump(() => reported != null));
+            Assert.Contains("团购平台首页", part.Html);
+            Assert.Contains("from=collect", part.Html);
+            form.Close();
+        }
+
+        [Fact]
+        public void DeletingAVideoAsksThenRemovesItsCard()
+        {
+            var card = new Video_Item { Vid = 5, VideoName = "门店视频" };
+            var form = Ui.Host(card);
+            var texts = new System.Collections.Generic.List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    texts.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box));
+                    var ok = box.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.OK || b.Text == "OK");
+                    if (ok != null) ok.PerformClick(); else box.Close();
+                }
+            };
+            timer.Start();
+            Ui.Find<MaterialButton>(card, "btnDeleteVideo").PerformClick();
+            timer.Dispose();
+            Assert.Equal(new[] { "你确定要删除视频《门店视频》吗？", "已删除" }, texts);
+            Assert.True(card.IsDisposed);
+            form.Close();
+        }
     }
 }
