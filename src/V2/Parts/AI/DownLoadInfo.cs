@@ -234,6 +234,8 @@ namespace TikTokHelper.V2.Parts.AI
                     // ContentLength in bytes is converted to MB and rounded to two places; for
                     // example, 3,145,728 bytes gives 3.0.
                     BaiduPanApi.AllSize = Math.Round(httpWebRequest.GetResponse().ContentLength / (1024 * 1024.0), 2);
+                    // 每次下载从 0 开始计数
+                    BaiduPanApi.CurrentSize = 0;
                     while (size > 0)
                     {
                         
