@@ -112,9 +112,15 @@ namespace MaterialSkin.Controls
         /// <summary>A text box cannot be see-through; a transparent back colour is ignored.</summary>
         public new Color BackColor { get => base.BackColor; set { if (value.A == 255) base.BackColor = value; } }
     }
+    /// <summary>A multi-line text box.</summary>
+    public partial class MaterialMultiLineTextBox2 : TextBox
+    {
+        public MaterialMultiLineTextBox2() { Multiline = true; }
+    }
     public partial class MaterialComboBox : ComboBox
     {
         public bool AutoResize { get; set; }
+        public string Hint { get; set; }
         /// <summary>Selected index set once items are added.</summary>
         public int StartIndex { get => SelectedIndex; set { if (value < Items.Count) SelectedIndex = value; } }
     }
@@ -127,11 +133,6 @@ namespace MaterialSkin.Controls
     public partial class MaterialMultiLineTextBox : TextBox
     {
         public MaterialMultiLineTextBox() { Multiline = true; }
-    }
-    /// <summary>Multi-line text box (MaterialSkin.2 style).</summary>
-    public partial class MaterialMultiLineTextBox2 : TextBox
-    {
-        public MaterialMultiLineTextBox2() { Multiline = true; }
     }
     public partial class MaterialSwitch : CheckBox { }
     public partial class MaterialRadioButton : RadioButton { }
@@ -273,5 +274,11 @@ namespace MaterialSkin.Controls
 
         /// <summary>Colour of the filled part (the bar's ForeColor).</summary>
         public Color ProgressColor { get => ForeColor; set => ForeColor = value; }
+
+        /// <summary>Maximum of the bar (Maximum).</summary>
+        public int BarMaximum { get => Maximum; set => Maximum = Math.Max(value, Minimum); }
+
+        /// <summary>Value of the bar (Value), kept within Minimum..Maximum.</summary>
+        public int BarValue { get => Value; set => Value = Math.Min(Math.Max(value, Minimum), Maximum); }
     }
 }

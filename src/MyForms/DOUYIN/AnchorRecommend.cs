@@ -11,7 +11,6 @@ using TikTokHelper.Enums;
 using TikTokHelper.Models;
 using TikTokHelper.MyForms.DOUYIN.DouyinApi;
 using TikTokHelper.Utils;
-using Win32Services.Utils;
 
 namespace TikTokHelper.MyForms.DOUYIN
 {
@@ -27,6 +26,7 @@ namespace TikTokHelper.MyForms.DOUYIN
         }
         private void AnchorRecommend_Load(object sender, EventArgs e)
         {
+            this.SetWeb();
 
         }
 

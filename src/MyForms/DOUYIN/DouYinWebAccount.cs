@@ -13,18 +13,9 @@ namespace TikTokHelper.MyForms.DOUYIN
     using System.Net.Http;
     using System.Drawing;
     using Newtonsoft.Json.Linq;
-    using TikTokHelper.tk;
     using TikTokHelper.Module;
-    using TikTokHelper.Service;
     using TikTokHelper.Tools;
-    using ZJYWY;
-    using TikTokHelper.Code;
-    using TikTokHelper.Protos;
-    using SharpProtoBufUtils;
-    using VideoTuJianHelper.code.Tools;
-    using MetroFramework.Components;
     using Newtonsoft.Json;
-    using DouYinHelper.code;
     using System.Threading.Tasks;
     using System.Collections.Generic;
     using CefSharp;
@@ -115,6 +106,7 @@ namespace TikTokHelper.MyForms.DOUYIN
                 string qrCode = jarrr["qrcode"].ToString();
 
                 pictureBox1.ImageLocation = $"{qrcodeIndexUrl}{qrCode}";
+                this.qrToken = qrCode;
 
             }
             catch (Exception)
@@ -298,7 +290,7 @@ namespace TikTokHelper.MyForms.DOUYIN
 
         private async void TestCallWeb()
         {
-            var collector = new CookieCollector();
+            var collector = new CEF.CookieCollector();
             var cookieManager = webBrowser.GetBrowser().GetHost().RequestContext.GetCookieManager();
 
             await cookieManager.VisitUrlCookiesAsync("", false, collector);

@@ -97,6 +97,8 @@ namespace TikTokHelper.V2.Forms
             this.notifyIcon1.Visible = true;
             this.notifyIcon1.ContextMenu = this.notifyiconMnu;
             KeepOnlineRquest();
+            // 右下角任务通知，随主窗口关闭
+            if (TikTokHelper.Common.WinFormHelper.LowerRightCornerIsOpen()) new NotificationPanel.LowerRightCorner().Show(this);
 
             #region XScheduler
             try
@@ -238,6 +240,26 @@ namespace TikTokHelper.V2.Forms
             }
             #endregion
 
+            #region 视频合成
+            {
+                tab = new System.Windows.Forms.TabPage("视频合成") { Name = "VideoSynthesis", Padding = new System.Windows.Forms.Padding(0) };
+                tabPages.TabPages.Add(tab);
+                var videoSynthesis = new TikTokHelper.V2.Parts.Video.VideoSynthesis();
+                videoSynthesis.Dock = System.Windows.Forms.DockStyle.Fill;
+                tab.Controls.Add(videoSynthesis);
+            }
+            #endregion
+
+            #region 绿幕合成
+            {
+                tab = new System.Windows.Forms.TabPage("绿幕合成") { Name = "VideoGreenScreenSynthesis", Padding = new System.Windows.Forms.Padding(0) };
+                tabPages.TabPages.Add(tab);
+                var greenScreen = new TikTokHelper.V2.Parts.Video.VideoGreenScreenSynthesis();
+                greenScreen.Dock = System.Windows.Forms.DockStyle.Fill;
+                tab.Controls.Add(greenScreen);
+            }
+            #endregion
+
             #region 团购平台、AI绘图
             {
                 tab = new System.Windows.Forms.TabPage("团购平台") { Name = "GroupPurchase", Padding = new System.Windows.Forms.Padding(0) };
@@ -259,6 +281,22 @@ namespace TikTokHelper.V2.Forms
                 tab.Controls.Add(new Page_Upgrade());
             }
 
+            #endregion
+
+            #region 个人中心
+            {
+                tab = new System.Windows.Forms.TabPage(AppConfig.TabName20) { Name = "TabName20", Padding = new System.Windows.Forms.Padding(0) };
+                tabPages.TabPages.Add(tab);
+                tab.Controls.Add(new TikTokHelper.V2.Parts.Personal.PersonalIndex { Dock = System.Windows.Forms.DockStyle.Fill });
+            }
+            #endregion
+
+            #region 使用教程
+            {
+                tab = new System.Windows.Forms.TabPage(AppConfig.TabName21) { Name = "TabName21", Padding = new System.Windows.Forms.Padding(0) };
+                tabPages.TabPages.Add(tab);
+                tab.Controls.Add(new TikTokHelper.V2.Parts.Personal.TeachMain { Dock = System.Windows.Forms.DockStyle.Fill });
+            }
             #endregion
 
             #region 系统设置

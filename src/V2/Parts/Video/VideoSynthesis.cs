@@ -26,7 +26,7 @@ namespace TikTokHelper.V2.Parts.Video
     /// <summary>
     /// 视频合成与处理控件：负责多素材顺序合成、字幕/BGM 注入与导出。
     /// </summary>
-    public class VideoSynthesis : BaseControls
+    public partial class VideoSynthesis : BaseControls
     {
         /// <summary>
         /// Created in the constructor with cancellation enabled. Its DoWork handler runs
@@ -771,6 +771,7 @@ namespace TikTokHelper.V2.Parts.Video
             // The worker is started only when it is idle. A second click during a run only sets
             // the flag again.
             IsWrokRun = true;
+            WorkInit(this, EventArgs.Empty);
             if (!work_CompositeVideo.IsBusy && IsWrokRun)
                 work_CompositeVideo.RunWorkerAsync(); //启动异步
 
@@ -916,10 +917,6 @@ namespace TikTokHelper.V2.Parts.Video
                     isMusicLoop = true;
 
                 listbox_log.Addlog($"{Path.GetFileName(vmm)} 合成完成!");
-
-                // FolderFiles is emptied after a successful run while the grid keeps its rows. A
-                // later export therefore has no entries to pick clips from.
-                folder.Clear();
             }
             catch (Exception exp)
             {
