@@ -131,6 +131,11 @@ namespace MaterialSkin.Controls
         public string Hint { get; set; }
     }
     public partial class MaterialCheckbox : CheckBox { }
+    /// <summary>Multi-line text box.</summary>
+    public partial class MaterialMultiLineTextBox : TextBox
+    {
+        public MaterialMultiLineTextBox() { Multiline = true; }
+    }
     public partial class MaterialSwitch : CheckBox { }
     public partial class MaterialRadioButton : RadioButton { }
     public partial class MaterialTabControl : TabControl { }

@@ -9,6 +9,14 @@ namespace MetroFramework
     public enum MetroTextBoxSize { Small, Medium, Tall }
     public enum MetroTextBoxWeight { Light, Regular, Bold }
 
+    /// <summary>Process-wide default style and theme.</summary>
+    public partial class MetroStyleManager
+    {
+        public static MetroStyleManager Default { get; } = new MetroStyleManager();
+        public MetroColorStyle Style { get; set; }
+        public MetroThemeStyle Theme { get; set; }
+    }
+
     public static partial class MetroMessageBox
     {
         public static DialogResult Show(IWin32Window owner, string message) => MessageBox.Show(owner, message);

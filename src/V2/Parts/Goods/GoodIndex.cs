@@ -131,6 +131,11 @@ namespace TikTokHelper.V2.Parts.Goods
                 {
                     label.Click += (s, e) => GoodSelected?.Invoke(good);
                 }
+                else
+                {
+                    // 点击商品打开商品详情
+                    label.Click += (s, e) => new V2.Forms.Goods.GoodsDetail { PID = good["ID"].ToString() }.Show();
+                }
                 this.panel_Goods.Controls.Add(label);
             }
         }
