@@ -31,5 +31,15 @@ namespace TikTokHelper
         {
             return MessageBox.Show(message, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
         }
+
+        private static event System.Action<string> MessageBoxEvent;
+
+        /// <summary>
+        /// 登记消息监听：收到的消息（链接或标题）交给 listener
+        /// </summary>
+        public static void ListenMessageBoxEvent(System.Action<string> listener)
+        {
+            MessageBoxEvent += listener;
+        }
     }
 }

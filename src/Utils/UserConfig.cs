@@ -23,11 +23,23 @@ namespace TikTokHelper.Utils
     /// <summary>
     /// 当前用户的推荐码与选号
     /// </summary>
-    public static class AppSetting
+    public class AppSetting
     {
         public static string RegInviteCode { get; set; }
 
         public static string NiceNumber { get; set; }
+
+        public static AppSetting Instance { get; } = new AppSetting();
+
+        /// <summary>
+        /// 升级文章所在的服务器（主机:端口），取自 config.ini [Server] AppServerUrl
+        /// </summary>
+        public string User_UpdateServerAddress => new Uri(Config.AppServerUrl).Authority;
+
+        /// <summary>
+        /// 保持在线的服务器（主机:端口），取自 config.ini [Server] AppServerUrl
+        /// </summary>
+        public string User_KeepOnlineAddress => new Uri(Config.AppServerUrl).Authority;
     }
 
     public static class DateTimeHelper

@@ -140,6 +140,7 @@ namespace TikTokHelper.MyForms.DOUYIN
             this.metroTile_Anchor = new MetroFramework.Controls.MetroTile();
             this.metroTile_Recommend = new MetroFramework.Controls.MetroTile();
             this.metroTile_AccountSelect = new MetroFramework.Controls.MetroTile();
+            this.metroTile_Welcome = new MetroFramework.Controls.MetroTile();
             this.SuspendLayout();
             // 
             // menu_Home
@@ -268,8 +269,20 @@ namespace TikTokHelper.MyForms.DOUYIN
             this.metroTile_LiveRoom.TabIndex = 11;
             this.metroTile_LiveRoom.Click += new System.EventHandler(this.OnMenuClick);
             // 
+            // metroTile_Welcome
+            // 
+            this.metroTile_Welcome.ActiveControl = null;
+            this.metroTile_Welcome.Name = "metroTile_Welcome";
+            this.metroTile_Welcome.Text = "欢迎";
+            this.metroTile_Welcome.Tag = "DOUYIN.Welcome";
+            this.metroTile_Welcome.Location = new System.Drawing.Point(10, 730);
+            this.metroTile_Welcome.Size = new System.Drawing.Size(160, 50);
+            this.metroTile_Welcome.TabIndex = 12;
+            this.metroTile_Welcome.Click += new System.EventHandler(this.OnMenuClick);
+            // 
             // Menu_Main_Left
             // 
+            this.Controls.Add(this.metroTile_Welcome);
             this.Controls.Add(this.metroTile_Setting);
             this.Controls.Add(this.metroTile_SuCai);
             this.Controls.Add(this.metroTile_Anchor);
@@ -296,5 +309,6 @@ namespace TikTokHelper.MyForms.DOUYIN
         private MetroFramework.Controls.MetroTile metroTile_Anchor;
         private MetroFramework.Controls.MetroTile metroTile_Recommend;
         private MetroFramework.Controls.MetroTile metroTile_AccountSelect;
+        private MetroFramework.Controls.MetroTile metroTile_Welcome;
     }
 }

@@ -1,5 +1,4 @@
 using MetroFramework.Controls;
-using ONLINEMHANDTOOL.LoadDouYinTools.util;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,6 +8,7 @@ using System.Windows.Forms;
 using TikTokHelper.Api.Helpers;
 using TikTokHelper.Enitys;
 using TikTokHelper.MyForms.UC;
+using TikTokHelper.Utils;
 using ONLINEMHANDTOOL.LoadDouYinTools;
 using System.ComponentModel;
 
@@ -39,7 +39,7 @@ namespace TikTokHelper.MyForms.DOUYIN
 
                 if (datarow != null)
                 {
-                    datas_Source.Add($"set|{datarow.Cells[0].Value.ObjectToString()}|{datarow.Cells[1].Value.ObjectToString()}");
+                    datas_Source.Add($"set|{datarow.Cells[0].Value.ObjToStr()}|{datarow.Cells[1].Value.ObjToStr()}");
                 }
             }
 
@@ -157,7 +157,7 @@ namespace TikTokHelper.MyForms.DOUYIN
 
         private void SetMoneyVisbal()
         {
-            this.panel_Upgrade.Visible = this.gridNote.Rows.Cast<DataGridViewRow>().Any(o => o.Cells[this.dataGridViewTextBoxColumn2.Name].Value.ObjectToString().Contains("[到账时间]"));
+            this.panel_Upgrade.Visible = this.gridNote.Rows.Cast<DataGridViewRow>().Any(o => o.Cells[this.dataGridViewTextBoxColumn2.Name].Value.ObjToStr().Contains("[到账时间]"));
 
             this.txt_FAmount.Text = Math.Round(User.Money, 2).ToString();
 
@@ -182,7 +182,7 @@ namespace TikTokHelper.MyForms.DOUYIN
                         if (!string.IsNullOrEmpty(result))
                         {
                             Clipboard.SetDataObject(result);
-                            MessageBoxHelp.ShowMessageBoxWarring($"复制成功");
+                            MessageBoxHelper.ShowMessageBoxWarring($"复制成功");
                             return;
                         }
                     }
@@ -190,7 +190,7 @@ namespace TikTokHelper.MyForms.DOUYIN
                 catch { Thread.Sleep(100); continue; }
             }
 
-            MessageBoxHelp.ShowMessageBoxWarring($"请求错误了，请重新试下吧亲");
+            MessageBoxHelper.ShowMessageBoxWarring($"请求错误了，请重新试下吧亲");
 
         }
 
@@ -213,7 +213,7 @@ namespace TikTokHelper.MyForms.DOUYIN
             {
                 if (!string.IsNullOrEmpty(User.VipAccState))
                 {
-                    if (User.VipAccState.ObjectToString().ToLower().Contains("a"))
+                    if (User.VipAccState.ObjToStr().ToLower().Contains("a"))
                     {
                         this.metroTile1.Visible = true;
                     }
@@ -231,12 +231,9 @@ namespace TikTokHelper.MyForms.DOUYIN
             {
                 if (!string.IsNullOrEmpty(User.VipAccState))
                 {
-                    if (User.VipAccState.ObjectToString().ToLower().Contains("a"))
+                    if (User.VipAccState.ObjToStr().ToLower().Contains("a"))
                     {
-                        var frm = new MyRecommendCode
-                        {
-                            SenderControl = this
-                        };
+                        var frm = new V2.Forms.Finance.MyRecommendCode();
                         frm.ShowDialog();
                     }
                 }
@@ -249,10 +246,7 @@ namespace TikTokHelper.MyForms.DOUYIN
             {
                 if (!string.IsNullOrEmpty(User.Id))
                 {
-                    var frm = new MyRecommendCode
-                    {
-                        SenderControl = this
-                    };
+                    var frm = new V2.Forms.Finance.MyRecommendCode();
                     frm.ShowDialog();
                 }
             }
@@ -287,7 +281,7 @@ namespace TikTokHelper.MyForms.DOUYIN
 
         private void btnWithdrawflow_Click(object sender, EventArgs e)
         {
-            MetroForms.MyRechargeForm msgForm = new MetroForms.MyRechargeForm();
+            V2.Forms.Finance.WithdrawFlowForm msgForm = new V2.Forms.Finance.WithdrawFlowForm();
             msgForm.Show();
         }
 
@@ -297,7 +291,7 @@ namespace TikTokHelper.MyForms.DOUYIN
             {
                 DataGridViewRow row = this.gridHelpList.Rows[e.RowIndex];
 
-                string content = row.Cells[this.ArticleId.Name].Value.ObjectToString();
+                string content = row.Cells[this.ArticleId.Name].Value.ObjToStr();
 
                 Clipboard.SetDataObject(content.Split('|')[1]);
                
@@ -311,7 +305,7 @@ namespace TikTokHelper.MyForms.DOUYIN
             {
                 DataGridViewRow row = this.gridNote.Rows[e.RowIndex];
 
-                string content = row.Cells[this.dataGridViewTextBoxColumn1.Name].Value.ObjectToString();
+                string content = row.Cells[this.dataGridViewTextBoxColumn1.Name].Value.ObjToStr();
 
                 recommendWebbrowser1.AddTabPage(
                     "系统公告", content
