@@ -101,5 +101,28 @@ namespace TikTokHelper.Tests
                 }
             });
         }
+        [Fact]
+        public void CropBoxCutsTheCentreSelectionWithItsMarginForTheWatermarkPreview()
+        {
+            // a red 160x120 frame whose centre fifth (32x24 at 64,48) widened by 10 and 5 pixels is blue
+            var dir = TempDir();
+            var video = Path.Combine(dir, "a.mp4");
+            Run("ffmpeg", "-v error -y -f lavfi -i color=c=red:s=160x120:d=1,drawbox=x=54:y=43:w=52:h=34:color=blue:t=fill -pix_fmt yuv444p \"" + video + "\"");
+            var tool = new V2.Parts.Tools.ToolboxParts.Tool_WatermarkRemoval();
+            var form = Ui.Host(tool);
+            tool.GetType().GetField("souceMedia", Any).SetValue(tool, video);
+            tool.GetType().GetField("duration", Any).SetValue(tool, 1000.0);
+            Handler(tool, "CutPic");
+            var view = Ui.Find<PictureBox>(tool, "viewPicbox");
+            Assert.True(Ui.Pump(() => view.Image != null, 20000));
+            var cut = (Bitmap)view.Image;
+            Assert.Equal(new Size(52, 34), cut.Size);
+            foreach (var p in new[] { new Point(2, 2), new Point(49, 31), new Point(26, 17) })
+            {
+                var c = cut.GetPixel(p.X, p.Y);
+                Assert.True(c.B > 150 && c.R < 100, p + " " + c);
+            }
+            form.Close();
+        }
     }
 }
