@@ -113,7 +113,7 @@ namespace TikTokHelper.Tests
             tool.GetType().GetField("souceMedia", Any).SetValue(tool, video);
             tool.GetType().GetField("duration", Any).SetValue(tool, 1000.0);
             Handler(tool, "CutPic");
-            var view = Ui.Find<PictureBox>(tool, "viewPicbox");
+            var view = Field<PictureBox>(tool, "viewPicbox");
             Assert.True(Ui.Pump(() => view.Image != null, 20000));
             var cut = (Bitmap)view.Image;
             Assert.Equal(new Size(52, 34), cut.Size);

@@ -28,6 +28,11 @@ namespace TikTokHelper.MyForms.DOUYIN
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                keepWorkTimer.Dispose();
+                keepWork.Dispose();
+            }
             base.Dispose(disposing);
         }
 
