@@ -109,8 +109,8 @@ namespace TikTokHelper.MyForms
     public static class UpgradeHelper
     {
         /// <summary>
-        /// 升级文章的内容是升级文件的地址（每行一个）；下载到程序目录 update 下，下载到文件时返回 true，
-        /// exit 留给用户确认后退出程序
+        /// 升级文章的内容是升级文件的地址（每行一个）；下载到程序目录 update 下，下载到文件时返回 true
+        /// （调用方显示升级提示）。这里只下载，不调用 exit 退出程序
         /// </summary>
         public static bool DownloadUpdateFiles(string content, System.Action exit)
         {
