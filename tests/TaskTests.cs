@@ -10,6 +10,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using TikTokHelper.Enitys;
 using TikTokHelper.V2;
+using TikTokHelper.V2.Forms.Accounts;
 using TikTokHelper.V2.Forms.TaskForms;
 using TikTokHelper.V2.Parts.Accounts;
 using TikTokHelper.V2.Parts.AutoTask;
@@ -178,6 +179,36 @@ namespace TikTokHelper.Tests
                 Ui.Run(() => index.EditTask(row.Id, 1));
             }
             Assert.Equal("8,15", hours);
+            host.Close();
+        }
+
+        [Fact]
+        public void AnAccountPickedThroughThePanelsButtonIsSavedAndTheTaskListed()
+        {
+            var name = Unique("选号任务");
+            var index = OpenIndex(out var host);
+            using (OnForm<AccountList>(f =>
+            {
+                var list = Ui.Find<CheckedListBox>(f, "listAccounts");
+                list.SetItemChecked(list.Items.IndexOf("快手号乙"), true);
+                Ui.Find<Button>(f, "btnConfirm").PerformClick();
+            }))
+            using (OnForm<KSTaskSetForm>(f =>
+            {
+                var set = Field<KSTaskSet>(f, "ksTaskSet1");
+                Ui.Find<TextBox>(set, "txtTaskName").Text = name;
+                var panel = Field<AccountSelectPanel>(set, "accountSelectPanel1");
+                Ui.Find<Button>(panel, "btnSelectAccounts").PerformClick();
+                Assert.Equal("已选 1 个账号", Ui.Find<Label>(panel, "lblCount").Text);
+                Ui.Find<Button>(set, "btnSave").PerformClick();
+                if (f.Visible) f.Close();
+            }))
+            {
+                Assert.Equal(new[] { "操作成功" }, Ui.Run(() => Ui.Find<Button>(index, "btnAddksTask").PerformClick()));
+            }
+            var row = Db.SettingKsAuto.Single(c => c.TaskName == name);
+            Assert.Equal(new[] { "快手号乙" }, JsonConvert.DeserializeObject<string[]>(row.TaskAccount));
+            Assert.True(Ui.Pump(() => index.Controls.Find("task" + row.Id, true).Length == 1));
             host.Close();
         }
 
