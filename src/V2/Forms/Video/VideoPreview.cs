@@ -159,13 +159,12 @@ namespace TikTokHelper.V2.Forms.Video
 		}
 
 		/// <summary>
-		/// Runs after the form has closed; it looks the process up by Id, which throws if the
-		/// player has already exited.
+		/// Runs after the form has closed; it kills the player only while it is still running.
 		/// </summary>
 		private void VideoPreview_FormClosed(object sender, FormClosedEventArgs e)
 		{
 			Process process = this.ffplay;
-			if (process != null && process.Id != 0)
+			if (process != null && process.Id != 0 && !process.HasExited)
 			{
 				Process.GetProcessById(this.ffplay.Id).Kill();
 			}
