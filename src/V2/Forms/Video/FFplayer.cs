@@ -264,13 +264,12 @@ namespace TikTokHelper.V2.Forms.Video
 		}
 
 		/// <summary>
-		/// Kills the player by looking it up again by Id so it doesn't outlive the form; if ffplay
-		/// has already exited, GetProcessById throws.
+		/// Kills the player, while it still runs, so it doesn't outlive the form.
 		/// </summary>
 		private void FFplayer_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			Process process = this.ffplay;
-			if (process != null && process.Id != 0)
+			if (process != null && process.Id != 0 && !process.HasExited)
 			{
 				Process.GetProcessById(this.ffplay.Id).Kill();
 			}
@@ -283,7 +282,7 @@ namespace TikTokHelper.V2.Forms.Video
 		private void materialButton2_Click(object sender, EventArgs e)
 		{
 			Process process = this.ffplay;
-			if (process != null && process.Id != 0)
+			if (process != null && process.Id != 0 && !process.HasExited)
 			{
 				Process.GetProcessById(this.ffplay.Id).Kill();
 			}
