@@ -6,7 +6,7 @@ using Newtonsoft.Json;
 
 namespace TikTokHelper.Enitys
 {
-  public class DouYinAweme
+  public partial class DouYinAweme
   {
     [JsonProperty("Aweme_Id")]
     public string Aweme_Id { get; set; }

@@ -26,6 +26,23 @@ namespace TikTokHelper.Enitys
         public XPageData jObject { get; set; }
 
         public XPageData Response => jObject;
+
+        /// <summary>
+        /// 本地分页状态（页码从1开始）
+        /// </summary>
+        public XPageState Page { get; set; } = new XPageState();
+    }
+
+    /// <summary>
+    /// 分页状态
+    /// </summary>
+    public class XPageState
+    {
+        public int PageIndex { get; set; } = 1;
+        public int PageSize { get; set; } = 30;
+        public int TotalCount { get; set; }
+        public int PageCount => Math.Max(1, (TotalCount + PageSize - 1) / PageSize);
+        public string Context { get; set; }
     }
 
     /// <summary>

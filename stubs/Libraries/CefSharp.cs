@@ -25,6 +25,14 @@ namespace CefSharp
         public static bool IsInitialized { get; private set; }
         public static bool Initialize(CefSettings settings) => IsInitialized = true;
         public static void Shutdown() => IsInitialized = false;
+
+        private static readonly CookieManager globalCookieManager = new CookieManager();
+
+        /// <summary>The cookies shared by browsers made without their own request context.</summary>
+        public static ICookieManager GetGlobalCookieManager() => globalCookieManager;
+
+        /// <summary>Work "on the CEF UI thread": here a plain task factory.</summary>
+        public static System.Threading.Tasks.TaskFactory UIThreadTaskFactory { get; } = new System.Threading.Tasks.TaskFactory();
     }
 
     public partial class Cookie
@@ -32,6 +40,7 @@ namespace CefSharp
         public string Name { get; set; }
         public string Value { get; set; }
         public string Domain { get; set; }
+        public bool Secure { get; set; }
         public string Path { get; set; }
     }
 
@@ -48,6 +57,28 @@ namespace CefSharp
         bool SetCookie(string url, Cookie cookie, ISetCookieCallback callback = null);
         bool VisitAllCookies(ICookieVisitor visitor);
         bool VisitUrlCookies(string url, bool includeHttpOnly, ICookieVisitor visitor);
+        bool DeleteCookies(string url = null, string name = null, IDeleteCookiesCallback callback = null);
+    }
+
+    public interface IDeleteCookiesCallback { void OnComplete(int numDeleted); }
+
+    public static partial class CookieManagerExtensions
+    {
+        private sealed class ListVisitor : ICookieVisitor
+        {
+            public readonly System.Threading.Tasks.TaskCompletionSource<List<Cookie>> Source = new System.Threading.Tasks.TaskCompletionSource<List<Cookie>>();
+            private readonly List<Cookie> list = new List<Cookie>();
+            public bool Visit(Cookie cookie, int count, int total, ref bool deleteCookie) { list.Add(cookie); return true; }
+            public void Dispose() => Source.TrySetResult(list);
+        }
+
+        /// <summary>All cookies, once visited.</summary>
+        public static System.Threading.Tasks.Task<List<Cookie>> VisitAllCookiesAsync(this ICookieManager manager)
+        {
+            var visitor = new ListVisitor();
+            if (!manager.VisitAllCookies(visitor)) visitor.Dispose();
+            return visitor.Source.Task;
+        }
     }
 
     /// <summary>Cookies kept in memory, each under the host of the address it was set for.</summary>
@@ -70,6 +101,16 @@ namespace CefSharp
         }
 
         public bool VisitAllCookies(ICookieVisitor visitor) => Visit(cookies.Select(c => c.Value), visitor);
+
+        /// <summary>Deletes the cookies of the address's host (all when no address), by name when one is given.</summary>
+        public bool DeleteCookies(string url = null, string name = null, IDeleteCookiesCallback callback = null)
+        {
+            int n;
+            var host = url == null ? null : HostOf(url);
+            lock (cookies) n = cookies.RemoveAll(c => (host == null || c.Key == host) && (name == null || c.Value.Name == name));
+            callback?.OnComplete(n);
+            return true;
+        }
 
         public bool VisitUrlCookies(string url, bool includeHttpOnly, ICookieVisitor visitor)
         {
@@ -150,9 +191,44 @@ namespace CefSharp
         IBrowserHost GetHost();
     }
 
+    public static partial class BrowserExtensions
+    {
+        /// <summary>Loads finish at once here, so there is nothing to stop.</summary>
+        public static void StopLoad(this IBrowser browser) { }
+
+        /// <summary>Focuses the control behind the host.</summary>
+        public static void SetFocus(this IBrowserHost host, bool focus)
+        {
+            if (focus && host is StandInBrowser b) b.Focus();
+        }
+    }
+
     public interface IFrame
     {
         string Url { get; }
+        bool IsMain { get; }
+    }
+
+    /// <summary>The browser behind a control: its main frame is the control's address.</summary>
+    public partial class StandInBrowser : IBrowser, IBrowserHost, IFrame
+    {
+        private readonly CefSharp.WinForms.ChromiumWebBrowser control;
+        public StandInBrowser(CefSharp.WinForms.ChromiumWebBrowser control) { this.control = control; }
+        public bool IsDisposed => control.IsDisposed;
+        public void Reload() => control.Load(control.Address);
+        public IBrowserHost GetHost() => this;
+        public void Focus() { if (control.CanFocus) control.Focus(); }
+        public void Dispose() { }
+        public string Url => control.Address;
+        public bool IsMain => true;
+    }
+
+    /// <summary>A frame that finished loading an address.</summary>
+    public partial class LoadedFrame : IFrame
+    {
+        public LoadedFrame(string url, bool isMain) { Url = url; IsMain = isMain; }
+        public string Url { get; }
+        public bool IsMain { get; }
     }
 
     public interface IPostDataElement
@@ -264,8 +340,9 @@ namespace CefSharp
 
     public partial class FrameLoadEndEventArgs : EventArgs
     {
-        public FrameLoadEndEventArgs(string url) { Url = url; }
+        public FrameLoadEndEventArgs(string url) { Url = url; Frame = new LoadedFrame(url, true); }
         public string Url { get; }
+        public IFrame Frame { get; }
         public int HttpStatusCode { get; } = 200;
     }
 
@@ -294,6 +371,8 @@ namespace CefSharp
     public static partial class CefSharpSettings
     {
         public static bool ConcurrentTaskExecution { get; set; }
+        public static bool LegacyJavascriptBindingEnabled { get; set; }
+        public static bool ShutdownOnExit { get; set; }
     }
 
     public partial class AddressChangedEventArgs : EventArgs
@@ -368,6 +447,8 @@ namespace CefSharp.WinForms
         public event EventHandler<FrameLoadEndEventArgs> FrameLoadEnd;
         public event EventHandler<TitleChangedEventArgs> TitleChanged;
         public BrowserSettings BrowserSettings { get; set; }
+
+        public IBrowser GetBrowser() => new StandInBrowser(this);
 
         /// <summary>Takes the address and raises the load events for it, in the order a browser would.</summary>
         public void Load(string url)

@@ -163,7 +163,7 @@ namespace MaterialSkin.Controls
 
     // Depth and MouseState, which the designer code sets on the controls, only keep their values here.
     public partial class MaterialLabel { public int Depth { get; set; } public MouseState MouseState { get; set; } }
-    public partial class MaterialCard { public int Depth { get; set; } public MouseState MouseState { get; set; } public int Elevation { get; set; } }
+    public partial class MaterialCard { public int Depth { get; set; } public MouseState MouseState { get; set; } public int Elevation { get; set; } public bool AnimateHide { get; set; } public bool AnimateShow { get; set; } public bool AlwaysActive { get; set; } }
     public partial class MaterialCheckbox { public int Depth { get; set; } public MouseState MouseState { get; set; } }
     public partial class MaterialComboBox
     {

@@ -145,6 +145,27 @@ namespace TikTokHelper.V2.Forms
             tab.Controls.Add(Page_Account.SingleInstance());
             #endregion
 
+            #region 快手账号
+            tab = new System.Windows.Forms.TabPage("快手账号") { Name = "TabNameKs", Padding = new System.Windows.Forms.Padding(0) };
+            tabPages.TabPages.Add(tab);
+            ksPage_Account.SingleInstance().Dock = System.Windows.Forms.DockStyle.Fill;
+            tab.Controls.Add(ksPage_Account.SingleInstance());
+            #endregion
+
+            #region 视频号账号
+            tab = new System.Windows.Forms.TabPage("视频号账号") { Name = "TabNameWx", Padding = new System.Windows.Forms.Padding(0) };
+            tabPages.TabPages.Add(tab);
+            wxPage_Account.SingleInstance().Dock = System.Windows.Forms.DockStyle.Fill;
+            tab.Controls.Add(wxPage_Account.SingleInstance());
+            #endregion
+
+            #region 矩阵管理
+            tab = new System.Windows.Forms.TabPage("矩阵管理") { Name = "TabNameMatrix", Padding = new System.Windows.Forms.Padding(0) };
+            tabPages.TabPages.Add(tab);
+            Matrix.SingleInstance().Dock = System.Windows.Forms.DockStyle.Fill;
+            tab.Controls.Add(Matrix.SingleInstance());
+            #endregion
+
             #region 作品分析
             tab = new System.Windows.Forms.TabPage(AppConfig.TabName02) { Name = "TabName02", Padding = new System.Windows.Forms.Padding(0) };
             tabPages.TabPages.Add(tab);

@@ -20,7 +20,6 @@ using TikTokHelper.BllLogic;
 using TikTokHelper.Enitys;
 using TikTokHelper.Utilitys;
 using TikTokHelper.V2.Common;
-using TikTokHelper.V2.Forms.DouYin;
 using TikTokHelper.V2.Parts.DouYin;
 
 namespace TikTokHelper.V2.Forms.Accounts

@@ -175,7 +175,7 @@ namespace TikTokHelper.V2.Forms.CustomTools
                 return;
 
             DirectoryInfo di = new DirectoryInfo(folderPath);
-            TreeNode fNode = new TreeNode(di.Name);
+            TreeNode fNode = new TreeNode(folderPath);
             fNode.Tag = folderPath;
             // Searches only root nodes, because searchAllChildren is false.
             var findNode = treeViewMS1.Nodes.Find(fNode.Text, false);

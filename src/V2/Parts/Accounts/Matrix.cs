@@ -177,6 +177,7 @@ namespace TikTokHelper.V2.Parts.Accounts
 
         private void Matrix_Load(object sender, EventArgs e)
         {
+            InitBrower(null);
         }
     }
 

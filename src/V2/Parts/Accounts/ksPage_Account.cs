@@ -82,6 +82,7 @@ namespace TikTokHelper.V2.Parts.Accounts
 
             // Every page change reported by the pager triggers a full LoadAccountListData.
             xPages1.DataList.PageChanged += (cur, off) => {
+                PageAccountList.Page.PageIndex = cur;
                 this.LoadAccountListData();
             };
         }
@@ -168,6 +169,7 @@ namespace TikTokHelper.V2.Parts.Accounts
         {
             flow_AccountPanel.SuspendLayout();
             flow_AccountPanel.Controls.Clear();
+            PageAccountList.Page.TotalCount = xPages1.TotalCount = AccountList?.Count ?? 0;
             if (AccountList != null && AccountList.Count > 0)
             {
                 //流行显示数据

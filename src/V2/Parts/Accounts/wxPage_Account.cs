@@ -85,6 +85,7 @@ namespace TikTokHelper.V2.Parts.Accounts
             // Any page change from the pager runs the full reload rather than only re-rendering
             // the current list.
             xPages1.DataList.PageChanged += (cur, off) => {
+                PageAccountList.Page.PageIndex = cur;
                 this.LoadAccountListData();
             };
         }
@@ -173,6 +174,7 @@ namespace TikTokHelper.V2.Parts.Accounts
         {
             flow_AccountPanel.SuspendLayout();
             flow_AccountPanel.Controls.Clear();
+            PageAccountList.Page.TotalCount = xPages1.TotalCount = AccountList?.Count ?? 0;
             if (AccountList != null && AccountList.Count > 0)
             {
                 //流行显示数据

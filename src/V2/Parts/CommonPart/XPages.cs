@@ -68,6 +68,26 @@ namespace TikTokHelper.V2.Parts.CommonPart
 
         public int PageCount => Math.Max(1, (TotalCount + PageSize - 1) / PageSize);
 
+        /// <summary>
+        /// 翻页事件 (当前页, 本页第一条的序号)，与 EventPaging 一起触发
+        /// </summary>
+        public event Action<int, int> PageChanged;
+
+        /// <summary>
+        /// 同一个分页条（快手/视频号账号页按此名调用）
+        /// </summary>
+        public XPages DataList => this;
+
+        /// <summary>
+        /// 设置每页条数与页码、总条数（sizes 为可选的每页条数）
+        /// </summary>
+        public void InitPage(int[] sizes, int pageSize, int pageCount, int pageIndex, int totalCount)
+        {
+            PageSize = pageSize;
+            TotalCount = totalCount;
+            PageIndex = pageIndex;
+        }
+
         private MaterialButton PageButton(string text, Func<int> target)
         {
             var button = new MaterialButton { Text = text, AutoSize = true, Type = MaterialButton.MaterialButtonType.Text };
@@ -77,6 +97,7 @@ namespace TikTokHelper.V2.Parts.CommonPart
                 if (index == PageIndex) return;
                 PageIndex = index;
                 EventPaging?.Invoke(EventArgs.Empty);
+                PageChanged?.Invoke(PageIndex, (PageIndex - 1) * PageSize);
             };
             return button;
         }

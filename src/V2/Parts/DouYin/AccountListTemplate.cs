@@ -5,7 +5,7 @@
  * title file, and they run on background threads started by the count and publish buttons. Several
  * handlers share webBrowser and _cookieContainer. A FrameLoadEnd handler fills the container from
  * the CefSharp global cookie manager and derives ckDouYinUID from it. The aweme query later hands
- * both to AccountAwemeListForm, so cookies must be captured before that button does anything.
+ * both to AccountAweme, so cookies must be captured before that button does anything.
  */
 using CefSharp.WinForms;
 using MaterialSkin.Controls;
@@ -16,17 +16,12 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using TikTokHelper.CEF;
-using TikTokHelper.Entitys;
 using TikTokHelper.TikTokServices;
 using TikTokHelper.Utils;
-using TikTokHelper.V2.CustomControl;
 using TikTokHelper.V2.Routes;
-using TikTokHelper.Views;
 using CefSharp;
 using System.IO;
 using TikTokHelper.Enitys;
-using TikTokHelper.Model;
-using TikTokHelper.Entitys.DouYin;
 using TikTokHelper.DataBaseAccess;
 using System.Linq;
 
@@ -36,7 +31,7 @@ namespace TikTokHelper.V2.Parts.DouYin
     /// Id keys the cached account data, and FillData must run, as it does on Load, before the
     /// folder paths and stats are usable.
     /// </summary>
-    public class AccountListTemplate : BaseControls
+    public partial class AccountListTemplate : BaseControls
     {
         /// <summary>
         /// 数据库中账号ID
@@ -343,18 +338,18 @@ namespace TikTokHelper.V2.Parts.DouYin
         }
 
         /// <summary>
-        /// The using block disposes the shared AccountAwemeListForm instance when the dialog
+        /// The using block disposes the shared AccountAweme instance when the dialog
         /// closes, after it has received the UID and cookie container.
         /// </summary>
         private void awemeQuery_Click(object sender, EventArgs e)
         {
             if (!string.IsNullOrEmpty(ckDouYinUID))
             {
-                using (AccountAwemeListForm.Instance)
+                using (Forms.Accounts.AccountAweme.Instance)
                 {
-                    AccountAwemeListForm.Instance.ckDouYinUID = ckDouYinUID;
-                    AccountAwemeListForm.Instance.ckCookies = _cookieContainer;
-                    AccountAwemeListForm.Instance.ShowDialog();
+                    Forms.Accounts.AccountAweme.Instance.ckDouYinUID = ckDouYinUID;
+                    Forms.Accounts.AccountAweme.Instance.ckCookies = _cookieContainer;
+                    Forms.Accounts.AccountAweme.Instance.ShowDialog();
                 }
             }
         }

@@ -8,14 +8,12 @@ using MaterialSkin.Controls;
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using AlibabaCloud.SDK.Alimt20181012;
 using TikTokHelper.V2.Model;
-using TikTokHelper.V2.Utilities;
 using System.Windows.Forms;
 
 namespace TikTokHelper.V2.Parts.DouYin
 {
-    public class AccountSmallListTemplate : BaseControls
+    public partial class AccountSmallListTemplate : BaseControls
     {
         private string _douYinUID;
         private string _douYinAccount;
@@ -132,7 +130,7 @@ namespace TikTokHelper.V2.Parts.DouYin
         private void btnAccountView_Click(object sender, EventArgs e)
         {
             // Opens a new non-modal login window on each click.
-            LoginForm login = new LoginForm();
+            var login = new Accounts.frm_AccountLogin();
             login.Show();
         }
         protected override void Dispose(bool disposing)

@@ -14,7 +14,6 @@ using System.Web.UI;
 using System.Windows.Forms;
 using TikTokHelper.TikTokServices;
 using TikTokHelper.Utils;
-using TikTokHelper.V2.CustomControl;
 using TikTokHelper.Enitys;
 
 namespace TikTokHelper.V2.Parts.DouYin

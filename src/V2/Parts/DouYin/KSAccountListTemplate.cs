@@ -7,7 +7,6 @@
  * AccountCheck, and the next FillData call reads it.
  */
 using TikTokHelper.V2.Model;
-using TikTokHelper.V2.Utilities;
 using MaterialSkin.Controls;
 using System;
 using System.ComponentModel;
@@ -18,7 +17,7 @@ using System.Windows.Forms;
 
 namespace TikTokHelper.V2.Parts.DouYin
 {
-    public class KSAccountListTemplate : BaseControls
+    public partial class KSAccountListTemplate : BaseControls
     {
         public int Id { get; set; }
         public string AccGuid { get; set; }

@@ -1,0 +1,61 @@
+/*
+ * 作品列表接口与再发布记录用到的作品字段：小写名称是已有字段的别名（不写入 JSON），
+ * 其余为统计、视频地址、发布时间与本地的发布状态、选中、序号。
+ */
+using Newtonsoft.Json;
+using System.Collections.Generic;
+using TikTokHelper.V2.Parts.PublishManagement;
+
+namespace TikTokHelper.Enitys
+{
+    public partial class DouYinAweme
+    {
+        [JsonIgnore]
+        public string aweme_id { get => Aweme_Id; set => Aweme_Id = value; }
+        [JsonIgnore]
+        public string desc { get => Desc; set => Desc = value; }
+
+        public AwemeStatistics statistics { get; set; } = new AwemeStatistics();
+        public AwemeVideo video { get; set; }
+        /// <summary>
+        /// 发布时间（Unix 秒）
+        /// </summary>
+        public long publish_time { get; set; }
+
+        public string douyinUid { get; set; }
+        public PublishStatusEnum publishStatus { get; set; }
+        public int publishPercentage { get; set; }
+        public bool Selected { get; set; }
+        public string publish_id { get; set; }
+        public string net_id { get; set; }
+        public int num { get; set; }
+
+        /// <summary>
+        /// 卡片上的数据（就是作品本身）
+        /// </summary>
+        [JsonIgnore]
+        public DouYinAweme dataItem { get => this; set { } }
+    }
+
+    public class AwemeStatistics
+    {
+        public int play_count { get; set; }
+        public int digg_count { get; set; }
+        public int comment_count { get; set; }
+    }
+
+    public class AwemeVideo
+    {
+        public List<AwemeBitRate> bit_rate { get; set; } = new List<AwemeBitRate>();
+    }
+
+    public class AwemeBitRate
+    {
+        public AwemePlayAddr play_addr { get; set; }
+    }
+
+    public class AwemePlayAddr
+    {
+        public List<string> url_list { get; set; } = new List<string>();
+    }
+}
