@@ -40,6 +40,7 @@ namespace StandInServer
             routes["/template/submit"] = TemplateSubmit;
             AddTemplateAuthorRoutes();
             AddGoodsRoutes();
+            AddAccountsRoutes();
             routes["/api/user/login"] = f => Empty(f["account"]) || Empty(f["cardKey"]) ? Fail("账号和卡密不能为空") : Fail("卡密无效或已过期，请联系客服");
             routes["/api/user/sendSms"] = f => SendCode(f["mobile"]) ? Ok($"验证码已发送至 {f["mobile"]}") : Fail("手机号格式不正确");
             routes["/api/user/register"] = Register;

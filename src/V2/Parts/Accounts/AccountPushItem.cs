@@ -1,6 +1,7 @@
 /*
  * 快手/视频号账号页的账号卡片：昵称、粉丝数、作品数、最近登录时间，勾选框（鼠标移入或批量模式时显示），
- * “设置”打开账号配置，“上传”交给页面处理。列表模式只留昵称一行。
+ * “设置”打开账号配置，“详情”打开账号的完整卡片（素材计数、作品查询、刷新资料等），“上传”交给页面处理。
+ * 列表模式只留昵称一行。
  */
 using MaterialSkin.Controls;
 using System;
@@ -19,6 +20,7 @@ namespace TikTokHelper.V2.Parts.Accounts
         private readonly MaterialLabel labInfo;
         private readonly MaterialButton btnEdit;
         private readonly MaterialButton btnUpload;
+        private readonly MaterialButton btnDetail;
         private bool pushMode;
 
         /// <summary>
@@ -47,10 +49,12 @@ namespace TikTokHelper.V2.Parts.Accounts
             labInfo = new MaterialLabel { Name = "labInfo", Location = new Point(36, 36), Size = new Size(200, 48) };
             btnEdit = new MaterialButton { Name = "btnEdit", Text = "设置", Location = new Point(36, 88), Size = new Size(64, 32) };
             btnUpload = new MaterialButton { Name = "btnUpload", Text = "上传", Location = new Point(110, 88), Size = new Size(64, 32) };
+            btnDetail = new MaterialButton { Name = "btnDetail", Text = "详情", Location = new Point(184, 88), Size = new Size(60, 32) };
+            btnDetail.Click += btnDetail_Click;
             chkSelect.CheckedChanged += (s, e) => OnSelectClick?.Invoke(this);
             btnEdit.Click += btnEdit_Click;
             btnUpload.Click += (s, e) => OnUploadVideo?.Invoke(account?.mainUserId);
-            Controls.AddRange(new Control[] { chkSelect, labName, labInfo, btnEdit, btnUpload });
+            Controls.AddRange(new Control[] { chkSelect, labName, labInfo, btnEdit, btnUpload, btnDetail });
             foreach (Control c in Controls) c.MouseEnter += (s, e) => OnMouseMove?.Invoke(true);
             MouseEnter += (s, e) => OnMouseMove?.Invoke(true);
             MouseLeave += (s, e) => { if (!ClientRectangle.Contains(PointToClient(Cursor.Position))) OnMouseMove?.Invoke(false); };
@@ -103,8 +107,25 @@ namespace TikTokHelper.V2.Parts.Accounts
         /// </summary>
         public void SetListMode(bool listMode)
         {
-            labInfo.Visible = btnEdit.Visible = btnUpload.Visible = !listMode;
+            labInfo.Visible = btnEdit.Visible = btnUpload.Visible = btnDetail.Visible = !listMode;
             Height = listMode ? 40 : 126;
+        }
+
+        /// <summary>
+        /// 账号详情：抖音账号卡片与账号行
+        /// </summary>
+        private void btnDetail_Click(object sender, EventArgs e)
+        {
+            using (var form = new BaseForm { Name = "AccountDetailForm", Text = account.accountName, ClientSize = new Size(940, 190) })
+            {
+                var card = new DouYin.AccountListTemplate { Id = account.Id, ImgUrl = account.Avatar, RemarkName = account.RemarkName, Dock = DockStyle.Top };
+                card.DisplayName = account.AccountNickName;
+                var row = new DouYin.KSAccountListTemplate { Id = account.Id, Dock = DockStyle.Top };
+                form.Controls.Add(row);
+                form.Controls.Add(card);
+                row.LoadData(null);
+                form.ShowDialog(FindForm());
+            }
         }
 
         private void btnEdit_Click(object sender, EventArgs e)

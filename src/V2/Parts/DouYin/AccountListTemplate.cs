@@ -349,7 +349,7 @@ namespace TikTokHelper.V2.Parts.DouYin
                 {
                     Forms.Accounts.AccountAweme.Instance.ckDouYinUID = ckDouYinUID;
                     Forms.Accounts.AccountAweme.Instance.ckCookies = _cookieContainer;
-                    Forms.Accounts.AccountAweme.Instance.ShowDialog();
+                    Forms.Accounts.AccountAweme.Instance.ShowDialog(FindForm()?.Owner as Forms.Index ?? FindForm() as Forms.Index);
                 }
             }
         }
