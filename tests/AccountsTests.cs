@@ -53,20 +53,153 @@ namespace TikTokHelper.Tests
             }
         }
 
-        /// <summary>Answers the next Yes/No message box with Yes.</summary>
-        private static Timer AnswerYes()
+        /// <summary>Runs the action answering Yes to every Yes/No box; other boxes are read and closed. Returns their texts.</summary>
+        private static List<string> RunSayingYes(Action action)
         {
-            var timer = new Timer { Interval = 50 };
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 30 };
             timer.Tick += (s, e) =>
             {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
                 {
-                    var yes = box.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes);
-                    if (yes != null) { timer.Stop(); yes.PerformClick(); }
+                    var yes = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes");
+                    if (yes != null) { yes.PerformClick(); continue; }
+                    texts.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box));
+                    box.Close();
                 }
             };
             timer.Start();
-            return timer;
+            try { action(); Ui.Pump(() => false, 300); }
+            finally { timer.Dispose(); }
+            return texts;
+        }
+
+        [Fact]
+        public void CategoriesAddEditRefuseDuplicateAndDelete()
+        {
+            var form = new AccountCategory();
+            form.Show();
+            var name = Ui.Find<TextBox>(form, "txtName");
+            var add = Ui.Find<Button>(form, "btnAdd");
+            var texts = Ui.Run(() =>
+            {
+                name.Text = "美食"; add.PerformClick();
+                name.Text = "旅行"; add.PerformClick();
+            });
+            Assert.Equal(new[] { "添加成功", "添加成功" }, texts);
+            var items = Ui.Find<FlowLayoutPanel>(form, "flowLayoutPanel1").Controls.OfType<AccountCategoryListTemplate>().ToList();
+            Assert.Equal(new[] { "美食", "旅行" }, items.Select(i => i.lbName.Text));
+
+            items[1].btnEdit.PerformClick();
+            Assert.Equal("修 改", add.Text);
+            texts = Ui.Run(() => { name.Text = "美食"; add.PerformClick(); name.Text = "出行"; add.PerformClick(); });
+            Assert.Equal(new[] { "班级名称已存在！", "修改成功" }, texts);
+
+            Ui.Find<FlowLayoutPanel>(form, "flowLayoutPanel1").Controls.OfType<AccountCategoryListTemplate>().First().btnDeleted.PerformClick();
+            Assert.Equal(new[] { "出行" }, TikTokHelper.V2.JsonDb.CategoryDb.Select(c => c.CName));
+            var combo = new AccountCategoryCombox();
+            Assert.Equal("出行(0)", combo.Controls.OfType<ComboBox>().Single().Items[2].ToString());
+            form.Close();
+        }
+
+        [Fact]
+        public void AccountConfigFromTheCardSavesFolderTitleRemarkCategoryAndDeletes()
+        {
+            Store(new DouYinAccount { Id = 1, DouYinUID = "c1", AccountNickName = "配置号", cate_id = 0 }, new DouYinAccount { Id = 2, DouYinUID = "c2", AccountNickName = "留下" });
+            var card = new AccountPushItem { Account = Stored()[0] };
+            var host = Ui.Host(card);
+            var edited = 0;
+            card.OnBtnEdit += (uid, a) => edited++;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var config = Application.OpenForms.OfType<AccountConfig>().FirstOrDefault(f => f.Visible);
+                if (config == null) return;
+                timer.Stop();
+                Assert.Equal("配置号", Ui.Find<Label>(config, "labDouyinName").Text);
+                Ui.Find<TextBox>(config, "txtVideoFolder").Text = temp;
+                Ui.Find<TextBox>(config, "txtTitleFolder").Text = Path.Combine(temp, "t.txt");
+                Ui.Find<TextBox>(config, "txtRemark").Text = "主号";
+                Ui.Find<AccountCategoryCombox>(config, "accountCategoryCombox1").CategoryId = 4;
+                Ui.Find<Button>(config, "btnSaveConfig").PerformClick();
+                var saved = Stored()[0];
+                Assert.Equal((temp, Path.Combine(temp, "t.txt"), "主号", 4), (saved.Video_DefaultDir, saved.TitleFile, saved.RemarkName, saved.cate_id));
+                Ui.Find<Button>(config, "btnDelAccount").PerformClick();
+            };
+            timer.Start();
+            var texts = Ui.Run(() => Ui.Find<Button>(card, "btnEdit").PerformClick());
+            Assert.Equal(new[] { "修改成功", "删除成功" }, texts);
+            Assert.Equal(1, edited);
+            Assert.Equal("c2", Stored().Single().DouYinUID);
+            host.Close();
+        }
+
+        [Fact]
+        public void AccountDetailCountsFolderFilesAndRefreshesAccountInfo()
+        {
+            Publish("d1", "一"); Publish("d1", "二");
+            foreach (var n in new[] { "a.mp4", "b.mp4", "sub/c.mp4" }) { Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(temp, n))); File.WriteAllText(Path.Combine(temp, n), ""); }
+            File.WriteAllText(Path.Combine(temp, "t.txt"), "a\r\n\r\n b \n");
+            Store(new DouYinAccount { Id = 1, DouYinUID = "d1", AccountNickName = "详情号", Video_DefaultDir = temp, TitleFile = Path.Combine(temp, "t.txt") });
+            var item = new AccountPushItem { Account = Stored()[0] };
+            var host = Ui.Host(item);
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var detail = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "AccountDetailForm" && f.Visible);
+                if (detail == null) return;
+                timer.Stop();
+                var card = detail.Controls.OfType<AccountListTemplate>().Single();
+                Ui.Find<Button>(card, "btnVideoFilesCount").PerformClick();
+                Ui.Pump(() => Ui.Find<Button>(card, "btnTitleFileCount").Text == "视频标题数量：2 个");
+                Assert.Equal("已搬运视频数量：3 个", Ui.Find<Button>(card, "btnVideoFilesCount").Text);
+
+                var row = detail.Controls.OfType<KSAccountListTemplate>().Single();
+                Assert.Equal(("视频数 3", "文件数 2"), (Ui.Find<Button>(row, "btnVideoFilesCount").Text, Ui.Find<Button>(row, "btnTitleFileCount").Text));
+                Ui.Find<Button>(row, "awemeQuery").PerformClick();
+                Ui.Pump(() => Stored()[0].DouYin_Aweme_Count == 2);
+
+                card.VideoFolder = Path.Combine(temp, "none", "x");
+                Ui.Find<Button>(card, "btnVideoFilesCount").PerformClick();
+                Ui.Pump(() => false, 1500);
+                detail.Close();
+            };
+            timer.Start();
+            var texts = Ui.Run(() => Ui.Find<Button>(item, "btnDetail").PerformClick());
+            Assert.Equal(new[] { "添加到任务队列优先执行", "路径不存在：" + Path.Combine(temp, "none", "x") }, texts.Distinct());
+            Assert.Equal("用户d1", Stored()[0].DouYin_Nickname);
+            host.Close();
+        }
+
+        [Fact]
+        public void PostListShowsTheAccountsPostsDeletesPrivatisesAndQueuesThemForRepublishing()
+        {
+            var ids = new[] { Publish("p1", "第一条"), Publish("p1", "第二条"), Publish("p1", "第三条") };
+            Publish("p2", "别人的");
+            var form = AccountAweme.Instance;
+            form.ckDouYinUID = "p1";
+            form.Show();
+            var flow = Ui.Find<FlowLayoutPanel>(form, "flowLayoutPanel1");
+            Ui.Pump(() => flow.Controls.Count == 3);
+            var cards = flow.Controls.OfType<AwemeItem>().ToList();
+            Assert.Equal(Enumerable.Reverse(ids), cards.Select(c => c.Aweme_Id));
+            Assert.Equal("视频状态：正常", Ui.Find<Button>(cards[0], "btnStatus").Text);
+
+            TikTokHelper.TikTokServices.AccountManager.CurrentLoginAccount = "p2";
+            var texts = RunSayingYes(() => Ui.Find<Button>(cards[0], "btnPrivateAweme").PerformClick());
+            Assert.Equal(new[] { "操作失败，错误码：8" }, texts);
+            TikTokHelper.TikTokServices.AccountManager.CurrentLoginAccount = "p1";
+            texts = RunSayingYes(() => Ui.Find<Button>(cards[0], "btnPrivateAweme").PerformClick());
+            Assert.Equal("状态：私密", Ui.Find<Button>(cards[0], "btnStatus").Text);
+            texts.AddRange(RunSayingYes(() => Ui.Find<Button>(cards[1], "btnDeleteAweme").PerformClick()));
+            Assert.Equal(new[] { "操作成功，若需查看私密视频请至 我的—>发布列表—>私密作品", "视频已成功删除" }, texts);
+            Assert.Equal(1, TikTokHelper.TikTokServices.DbAccessService.GetAwemeState(ids[1]));
+
+            Ui.Find<Button>(form, "btnDelSeeSelf").PerformClick();
+            Ui.Pump(() => flow.Controls.Count == 1);
+            Ui.Pump(() => false, 300);
+            Assert.Equal(ids[0], flow.Controls.OfType<AwemeItem>().Single().Aweme_Id); // ids[2] private, ids[1] deleted
+            form.Close();
         }
 
         [Theory]

@@ -1,5 +1,5 @@
 /*
- * 作品列表接口与再发布记录用到的作品字段：小写名称是已有字段的别名（不写入 JSON），
+ * 作品列表接口与再发布记录用到的作品字段：小写名称是已有字段的别名（读入，不写出），
  * 其余为统计、视频地址、发布时间与本地的发布状态、选中、序号。
  */
 using Newtonsoft.Json;
@@ -10,10 +10,11 @@ namespace TikTokHelper.Enitys
 {
     public partial class DouYinAweme
     {
-        [JsonIgnore]
         public string aweme_id { get => Aweme_Id; set => Aweme_Id = value; }
-        [JsonIgnore]
         public string desc { get => Desc; set => Desc = value; }
+        // 别名只读入，不重复写出
+        public bool ShouldSerializeaweme_id() => false;
+        public bool ShouldSerializedesc() => false;
 
         public AwemeStatistics statistics { get; set; } = new AwemeStatistics();
         public AwemeVideo video { get; set; }

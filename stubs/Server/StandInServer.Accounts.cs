@@ -1,7 +1,7 @@
 // Stand-in for the platform's account and post calls the account pages make, answered from the posts published to
 // this server (StandInServer.Platform.cs). Douyin: /douyin/user/info (an account's profile counted from its posts),
 // /douyin/aweme/delete and /douyin/aweme/private (only for the account the request's isLogin cookie names, which
-// must own the post). Back end: /api/aweme_set (the account's posts that are not deleted, public only for status 1),
+// must own the post); lists are newest first (publish is wrapped to note each post's time and order). Back end: /api/aweme_set (the account's posts that are not deleted, public only for status 1),
 // /api/aweme_user (all its posts), /api/aweme_exec (keeps the posts chosen for re-publishing), paged by cursor.
 // /matrix is the matrix console page.
 using System;
@@ -22,10 +22,28 @@ namespace StandInServer
         private const int AwemePageSize = 10;
         private readonly ConcurrentDictionary<string, bool> privatePosts = new ConcurrentDictionary<string, bool>();
         private readonly ConcurrentDictionary<string, long> postTimes = new ConcurrentDictionary<string, long>();
+        private readonly ConcurrentDictionary<string, long> postOrder = new ConcurrentDictionary<string, long>();
+        private long postCount;
         private readonly ConcurrentDictionary<string, JArray> republishSets = new ConcurrentDictionary<string, JArray>();
 
         private void AddAccountsRoutes()
         {
+            // 发布时记下作品的发布时间与先后
+            foreach (var platform in new[] { "douyin", "kuaishou" })
+            {
+                var publish = routes[$"/{platform}/publish"];
+                routes[$"/{platform}/publish"] = f =>
+                {
+                    var reply = publish(f);
+                    var id = (string)JObject.FromObject(reply)["aweme_id"];
+                    if (id != null)
+                    {
+                        postTimes[id] = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                        postOrder[id] = System.Threading.Interlocked.Increment(ref postCount);
+                    }
+                    return reply;
+                };
+            }
             rawRoutes["/douyin/user/info"] = c => WithCookie(c, (f, login) =>
             {
                 if (Empty(f["uid"])) return new { status_code = 2, status_msg = "缺少账号" };
@@ -75,9 +93,9 @@ namespace StandInServer
             rawRoutes["/matrix"] = c => Reply(c, Encoding.UTF8.GetBytes("<html><head><title>矩阵管理</title></head><body>矩阵管理 " + HttpUtility.HtmlEncode(c.Request.Url.Query) + "</body></html>"), "text/html; charset=utf-8");
         }
 
-        /// <summary>The account's posts, oldest first (by when this server first listed them).</summary>
+        /// <summary>The account's posts, newest first.</summary>
         private IOrderedEnumerable<System.Collections.Generic.KeyValuePair<string, Post>> PostsOf(string uid) =>
-            posts.Where(p => !Empty(uid) && p.Value.Uid == uid).OrderBy(p => postTimes.GetOrAdd(p.Key, k => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds()));
+            posts.Where(p => !Empty(uid) && p.Value.Uid == uid).OrderByDescending(p => postOrder.TryGetValue(p.Key, out var n) ? n : 0);
 
         private object AwemePage(string uid, string cursor, string listName, System.Collections.Generic.IEnumerable<System.Collections.Generic.KeyValuePair<string, Post>> source)
         {
@@ -90,8 +108,8 @@ namespace StandInServer
                 ["desc"] = p.Value.Desc,
                 ["status"] = "0",
                 ["private_status"] = privatePosts.ContainsKey(p.Key) ? "1" : "0",
-                ["publish_time"] = postTimes[p.Key] / 1000,
-                ["create_time"] = postTimes[p.Key] / 1000,
+                ["publish_time"] = postTimes.TryGetValue(p.Key, out var t) ? t : 0,
+                ["create_time"] = postTimes.TryGetValue(p.Key, out var c) ? c : 0,
                 ["statistics"] = new JObject { ["play_count"] = 0, ["digg_count"] = 0, ["comment_count"] = 0 },
                 ["video"] = new JObject { ["bit_rate"] = new JArray(new JObject { ["play_addr"] = new JObject { ["url_list"] = new JArray($"http://127.0.0.1:{Port}/douyin/video?id={p.Key}") } }) },
             });
