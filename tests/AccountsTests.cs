@@ -202,6 +202,68 @@ namespace TikTokHelper.Tests
             form.Close();
         }
 
+        [Fact]
+        public void PostListQueuesTheOtherPostsForRepublishing()
+        {
+            var ids = new[] { Publish("r1", "一"), Publish("r1", "二"), Publish("r1", "三") };
+            var form = AccountAweme.Instance;
+            form.ckDouYinUID = "r1";
+            form.Show();
+            var flow = Ui.Find<FlowLayoutPanel>(form, "flowLayoutPanel1");
+            Ui.Pump(() => flow.Controls.Count == 3);
+            // 点选最新的作品：其余两个排队
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(flow.Controls[0], new object[] { EventArgs.Empty });
+            RunSayingYes(() => Ui.Find<Button>(form, "btnExeAweme").PerformClick());
+            Assert.True(form.IsDisposed);
+            var manager = TikTokHelper.Utils.SingleTonFormFactory.GetInstance<TaskManagerNewForm>();
+            manager.Show();
+            manager.Close();
+            Ui.Pump(() => manager.Tasks.Count == 1);
+            Assert.Equal(new[] { ids[1], ids[0] }, TikTokHelper.Utils.UserConfig.UserInfo.GetAwemeSendItemByUid("r1").FormAwemeList.Select(a => a.aweme_id));
+            Assert.Equal("r1", manager.Tasks.Single().Key);
+        }
+
+        [Fact]
+        public void MatrixConsoleOpensTheConfiguredPage()
+        {
+            var matrix = new Matrix();
+            var form = Ui.Host(matrix);
+            var browser = matrix.Controls.OfType<CefSharp.WinForms.ChromiumWebBrowser>().Single();
+            Assert.Equal(Config.AppServerUrl + "/matrix", browser.Address);
+            Assert.Contains("<title>矩阵管理</title>", CefSharp.WebBrowserExtensions.GetSourceAsync(browser).Result);
+            form.Close();
+        }
+
+        [Fact]
+        public void FolderPickerLoadsTheTreeLazilyAndReturnsTheCheckedRoots()
+        {
+            foreach (var d in new[] { "a/a1/a11/a111", "b" }) Directory.CreateDirectory(Path.Combine(temp, d));
+            var picker = new FolderMultipleSelection();
+            List<string> chosen = null;
+            picker.OnFolderSelected = list => chosen = list;
+            picker.Show();
+            var tree = Ui.Find<TreeView>(picker, "treeViewMS1");
+            Ui.Find<Button>(picker, "btnConfirm").PerformClick();
+            Ui.Pump(() => Application.OpenForms.Cast<Form>().Any(f => f.Name == "SnackBar"));
+            Assert.Equal("你还未选择任何目录", Application.OpenForms.Cast<Form>().First(f => f.Name == "SnackBar").Text);
+
+            typeof(FolderMultipleSelection).GetMethod("FloderOnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(picker, new object[] { temp });
+            var root = tree.Nodes.Cast<TreeNode>().Single();
+            var a1 = root.Nodes.Cast<TreeNode>().Single(n => n.Text == "a").Nodes.Cast<TreeNode>().Single();
+            Assert.Equal(("a1", 0), (a1.Text, a1.Nodes.Count)); // two levels only
+            root.Expand();
+            var a = root.Nodes.Cast<TreeNode>().Single(n => n.Text == "a");
+            a.Expand();
+            a1 = a.Nodes[0];
+            Assert.Equal(("a11", 0), (a1.Nodes[0].Text, a1.Nodes[0].Nodes.Count)); // one level deeper per expand
+
+            root.Checked = true;
+            a1.Checked = true;
+            Ui.Find<Button>(picker, "btnConfirm").PerformClick();
+            Assert.Equal(new[] { temp }, chosen);
+            Assert.True(picker.IsDisposed);
+        }
+
         [Theory]
         [InlineData(typeof(ksPage_Account))]
         [InlineData(typeof(wxPage_Account))]

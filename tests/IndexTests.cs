@@ -28,7 +28,7 @@ namespace TikTokHelper.Tests
                 menu.ToolboxMenuItems.Single(i => i.ItemKey == "Tool_FormatConversion").ItemClick();
                 tool = Ui.Find<Panel>(index, "toolboxContent").Controls.Cast<Control>().Single();
             }, () => index.IsDisposed);
-            Assert.Equal(new[] { "账号管理", "作品分析", "作品评论", "任务管理", "数据统计", "工具箱", "热门模板", "图片转视频", "系统设置" }, tabs);
+            Assert.Equal(new[] { "账号管理", "快手账号", "视频号账号", "矩阵管理", "作品分析", "作品评论", "任务管理", "数据统计", "工具箱", "热门模板", "图片转视频", "系统设置" }, tabs);
             Assert.IsType<Page_Account>(first);
             Assert.IsType<V2.Parts.Tools.ToolboxParts.Tool_FormatConversion>(tool);
             var scheduler = StdSchedulerFactory.GetDefaultScheduler().GetAwaiter().GetResult();

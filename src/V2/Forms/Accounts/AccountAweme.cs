@@ -303,6 +303,8 @@ namespace TikTokHelper.V2.Forms.Accounts
                             eachVPoem.dataItem.num = dataList.Count + 1;
                         }
                     }));
+                    // 选定作品后其余作品即可执行
+                    btnExeAweme.Enabled = dataList.Count > 0;
                     SnackBarMessage.Show($"当前可执行播放量为{playCount}的{dataList.Count}个作品");
                 };
 
@@ -535,7 +537,7 @@ namespace TikTokHelper.V2.Forms.Accounts
                 // The handler keeps the awemePublishInfo and dataList from this click.
                 taskManagerNewForm.OnCloaseEvent += delegate ()
                 {
-                    btnExeAweme.Invoke(new Action(() =>
+                    InvokeIfOpen(btnExeAweme, new Action(() =>
                     {
                         btnExeAweme.Enabled = false;
                         btnExeAweme.Text = "正在连接服务器";
@@ -547,7 +549,7 @@ namespace TikTokHelper.V2.Forms.Accounts
                         // queue.
                         if (awemePublishInfo != null && awemePublishInfo.FormAwemeList.Count >= dataList.Count)
                         {
-                            btnExeAweme.Invoke(new Action(() =>
+                            InvokeIfOpen(btnExeAweme, new Action(() =>
                             {
                                 btnExeAweme.Enabled = true;
                                 btnExeAweme.Text = "立即执行（先按播放量升序 后按点赞量降序）";
@@ -576,7 +578,7 @@ namespace TikTokHelper.V2.Forms.Accounts
                             // Saved locally only after the server accepts the set.
                             UserConfig.UserInfo.SetDouyinAwemePublish(douyinUid, dataList);
 
-                            btnExeAweme.Invoke(new Action(() =>
+                            InvokeIfOpen(btnExeAweme, new Action(() =>
                             {
                                 btnExeAweme.Enabled = false;
                                 btnExeAweme.Text = "已开始执行中请等待";
@@ -598,7 +600,7 @@ namespace TikTokHelper.V2.Forms.Accounts
                         }
                         else
                         {
-                            btnExeAweme.Invoke(new Action(() =>
+                            InvokeIfOpen(btnExeAweme, new Action(() =>
                             {
                                 btnExeAweme.Enabled = true;
                                 btnExeAweme.Text = "立即执行（先按播放量升序 后按点赞量降序）";
