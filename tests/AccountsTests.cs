@@ -244,8 +244,7 @@ namespace TikTokHelper.Tests
             picker.Show();
             var tree = Ui.Find<TreeView>(picker, "treeViewMS1");
             Ui.Find<Button>(picker, "btnConfirm").PerformClick();
-            Ui.Pump(() => Application.OpenForms.Cast<Form>().Any(f => f.Name == "SnackBar"));
-            Assert.Equal("你还未选择任何目录", Application.OpenForms.Cast<Form>().First(f => f.Name == "SnackBar").Text);
+            Assert.True(Ui.Pump(() => Application.OpenForms.Cast<Form>().Any(f => f.Name == "SnackBar" && f.Text == "你还未选择任何目录")));
 
             typeof(FolderMultipleSelection).GetMethod("FloderOnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(picker, new object[] { temp });
             var root = tree.Nodes.Cast<TreeNode>().Single();
