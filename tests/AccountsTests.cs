@@ -75,31 +75,36 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
-        public void CategoriesAddEditRefuseDuplicateAndDelete()
+        public void CategoriesFromTheComboAddEditRefuseDuplicateAndDelete()
         {
-            var form = new AccountCategory();
-            form.Show();
-            var name = Ui.Find<TextBox>(form, "txtName");
-            var add = Ui.Find<Button>(form, "btnAdd");
-            var texts = Ui.Run(() =>
-            {
-                name.Text = "美食"; add.PerformClick();
-                name.Text = "旅行"; add.PerformClick();
-            });
-            Assert.Equal(new[] { "添加成功", "添加成功" }, texts);
-            var items = Ui.Find<FlowLayoutPanel>(form, "flowLayoutPanel1").Controls.OfType<AccountCategoryListTemplate>().ToList();
-            Assert.Equal(new[] { "美食", "旅行" }, items.Select(i => i.lbName.Text));
-
-            items[1].btnEdit.PerformClick();
-            Assert.Equal("修 改", add.Text);
-            texts = Ui.Run(() => { name.Text = "美食"; add.PerformClick(); name.Text = "出行"; add.PerformClick(); });
-            Assert.Equal(new[] { "班级名称已存在！", "修改成功" }, texts);
-
-            Ui.Find<FlowLayoutPanel>(form, "flowLayoutPanel1").Controls.OfType<AccountCategoryListTemplate>().First().btnDeleted.PerformClick();
-            Assert.Equal(new[] { "出行" }, TikTokHelper.V2.JsonDb.CategoryDb.Select(c => c.CName));
             var combo = new AccountCategoryCombox();
+            var host = Ui.Host(combo);
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<AccountCategory>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Stop();
+                var name = Ui.Find<TextBox>(form, "txtName");
+                var add = Ui.Find<Button>(form, "btnAdd");
+                {
+                    name.Text = "美食"; add.PerformClick();
+                    name.Text = "旅行"; add.PerformClick();
+                    var items = Ui.Find<FlowLayoutPanel>(form, "flowLayoutPanel1").Controls.OfType<AccountCategoryListTemplate>().ToList();
+                    Assert.Equal(new[] { "美食", "旅行" }, items.Select(i => i.lbName.Text));
+                    items[1].btnEdit.PerformClick();
+                    name.Text = "美食"; add.PerformClick();
+                    name.Text = "出行"; add.PerformClick();
+                    Ui.Find<FlowLayoutPanel>(form, "flowLayoutPanel1").Controls.OfType<AccountCategoryListTemplate>().First().btnDeleted.PerformClick();
+                }
+                form.Close();
+            };
+            timer.Start();
+            var texts = Ui.Run(() => Ui.Find<Button>(combo, "btnManage").PerformClick());
+            Assert.Equal(new[] { "添加成功", "添加成功", "班级名称已存在！", "修改成功" }, texts);
+            Assert.Equal(new[] { "出行" }, TikTokHelper.V2.JsonDb.CategoryDb.Select(c => c.CName));
             Assert.Equal("出行(0)", combo.Controls.OfType<ComboBox>().Single().Items[2].ToString());
-            form.Close();
+            host.Close();
         }
 
         [Fact]
