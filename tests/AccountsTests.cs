@@ -208,24 +208,44 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
-        public void PostListQueuesTheOtherPostsForRepublishing()
+        public void PostListButtonOpensThePostsAndQueuesTheOthersForRepublishing()
         {
             var ids = new[] { Publish("r1", "一"), Publish("r1", "二"), Publish("r1", "三") };
-            var form = AccountAweme.Instance;
-            form.ckDouYinUID = "r1";
-            form.Show();
-            var flow = Ui.Find<FlowLayoutPanel>(form, "flowLayoutPanel1");
-            Ui.Pump(() => flow.Controls.Count == 3);
-            // 点选最新的作品：其余两个排队
-            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(flow.Controls[0], new object[] { EventArgs.Empty });
-            RunSayingYes(() => Ui.Find<Button>(form, "btnExeAweme").PerformClick());
-            Assert.True(form.IsDisposed);
+            Store(new DouYinAccount { Id = 1, DouYinUID = "r1", AccountNickName = "再发布" });
+            var item = new AccountPushItem { Account = Stored()[0] };
+            var host = Ui.Host(item);
+            AccountAweme aweme = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var detail = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "AccountDetailForm" && f.Visible);
+                if (detail == null) return;
+                timer.Stop();
+                var inner = new Timer { Interval = 50 };
+                inner.Tick += (s2, e2) =>
+                {
+                    aweme = Application.OpenForms.OfType<AccountAweme>().FirstOrDefault(f => f.Visible);
+                    var flow = aweme == null ? null : Ui.Find<FlowLayoutPanel>(aweme, "flowLayoutPanel1");
+                    if (flow == null || flow.Controls.Count < 3) return;
+                    inner.Stop();
+                    // 点选最新的作品：其余两个排队
+                    typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(flow.Controls[0], new object[] { EventArgs.Empty });
+                    Ui.Find<Button>(aweme, "btnExeAweme").PerformClick();
+                };
+                inner.Start();
+                Ui.Find<Button>(detail.Controls.OfType<AccountListTemplate>().Single(), "awemeQuery").PerformClick();
+                detail.Close();
+            };
+            timer.Start();
+            RunSayingYes(() => Ui.Find<Button>(item, "btnDetail").PerformClick());
+            Assert.True(aweme.IsDisposed);
             var manager = TikTokHelper.Utils.SingleTonFormFactory.GetInstance<TaskManagerNewForm>();
             manager.Show();
             manager.Close();
             Ui.Pump(() => manager.Tasks.Count == 1);
             Assert.Equal(new[] { ids[1], ids[0] }, TikTokHelper.Utils.UserConfig.UserInfo.GetAwemeSendItemByUid("r1").FormAwemeList.Select(a => a.aweme_id));
             Assert.Equal("r1", manager.Tasks.Single().Key);
+            host.Close();
         }
 
         [Fact]

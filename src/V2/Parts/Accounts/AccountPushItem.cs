@@ -112,13 +112,13 @@ namespace TikTokHelper.V2.Parts.Accounts
         }
 
         /// <summary>
-        /// 账号详情：抖音账号卡片与账号行
+        /// 账号详情：抖音账号卡片（登录信息取自本地账号）与账号行
         /// </summary>
         private void btnDetail_Click(object sender, EventArgs e)
         {
             using (var form = new BaseForm { Name = "AccountDetailForm", Text = account.accountName, ClientSize = new Size(940, 190) })
             {
-                var card = new DouYin.AccountListTemplate { Id = account.Id, ImgUrl = account.Avatar, RemarkName = account.RemarkName, Dock = DockStyle.Top };
+                var card = new DouYin.AccountListTemplate { Id = account.Id, ImgUrl = account.Avatar, RemarkName = account.RemarkName, ckDouYinUID = account.DouYinUID, Dock = DockStyle.Top };
                 card.DisplayName = account.AccountNickName;
                 var row = new DouYin.KSAccountListTemplate { Id = account.Id, Dock = DockStyle.Top };
                 form.Controls.Add(row);
