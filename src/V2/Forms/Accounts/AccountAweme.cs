@@ -444,7 +444,7 @@ namespace TikTokHelper.V2.Forms.Accounts
                     playCount += item.statistics.play_count;
                     exeCount++;
                 }
-                this.flowLayoutPanel1.Invoke(new Action(() =>
+                InvokeIfOpen(this.flowLayoutPanel1, new Action(() =>
                 {
                     if (exeCount > 0)
                     {
@@ -466,7 +466,7 @@ namespace TikTokHelper.V2.Forms.Accounts
             }
             else
             {
-                this.flowLayoutPanel1.Invoke(new Action(() =>
+                InvokeIfOpen(this.flowLayoutPanel1, new Action(() =>
                 {
                     materialLabel1.Invoke(new Action(() =>
                     {
