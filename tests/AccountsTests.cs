@@ -31,6 +31,9 @@ namespace TikTokHelper.Tests
 
         public void Dispose()
         {
+            // the post cards report through the main window, which Index.Instance makes when none is open
+            (typeof(TikTokHelper.V2.Forms.Index).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null) as Form)?.Dispose();
+            Application.OpenForms.Cast<Form>().Where(f => f.Name == "SnackBar").ToList().ForEach(f => f.Dispose());
             File.WriteAllText(Path.Combine(Data, "accounts.json"), savedAccounts);
             foreach (var f in new[] { "categories.json", "awemes.json", "aweme_publish.json" }) File.Delete(Path.Combine(Data, f));
             Directory.Delete(temp, true);
