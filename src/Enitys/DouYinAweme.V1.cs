@@ -8,9 +8,6 @@ namespace TikTokHelper.Enitys
 {
     public partial class DouYinAweme
     {
-        [JsonProperty("aweme_id")]
-        public string aweme_id { get; set; }
-
         /// <summary>
         /// 作品文案
         /// </summary>
@@ -19,9 +16,6 @@ namespace TikTokHelper.Enitys
 
         [JsonProperty("is_top")]
         public int is_top { get; set; }
-
-        [JsonProperty("statistics")]
-        public AwemeStatistics statistics { get; set; }
 
         [JsonIgnore]
         public AwemeStatistics Statistics => statistics;
@@ -49,6 +43,8 @@ namespace TikTokHelper.Enitys
 
             [JsonProperty("play_addr")]
             public AwemeUrls PlayAddr { get; set; }
+
+            public List<AwemeBitRate> bit_rate { get; set; } = new List<AwemeBitRate>();
         }
 
         public class AwemeUrls

@@ -36,6 +36,11 @@ namespace TikTokHelper.Enitys
         /// 本页文章
         /// </summary>
         public XPageArticles XData { get; set; }
+
+        /// <summary>
+        /// 本地分页状态（页码从1开始）
+        /// </summary>
+        public XPageState Page { get; set; } = new XPageState();
     }
 
     /// <summary>
@@ -44,6 +49,18 @@ namespace TikTokHelper.Enitys
     public class XPageArticles
     {
         public List<ArticleInfo> pages { get; set; }
+    }
+
+    /// <summary>
+    /// 分页状态
+    /// </summary>
+    public class XPageState
+    {
+        public int PageIndex { get; set; } = 1;
+        public int PageSize { get; set; } = 30;
+        public int TotalCount { get; set; }
+        public int PageCount => Math.Max(1, (TotalCount + PageSize - 1) / PageSize);
+        public string Context { get; set; }
     }
 
     /// <summary>

@@ -9,9 +9,14 @@ namespace TikTokHelper.Utils
 {
     public static partial class ToolHelper
     {
-        public static int ToInt32(JToken token, int defaultValue = 0)
+        public static int ToInt32(object value, int defaultValue = 0)
         {
-            return token != null && int.TryParse(token.ToString(), out var v) ? v : defaultValue;
+            return value != null && int.TryParse(value.ToString(), out var v) ? v : defaultValue;
+        }
+
+        public static string ToStr(object value, string defaultValue = "")
+        {
+            return string.IsNullOrEmpty(value?.ToString()) ? defaultValue : value.ToString();
         }
 
         public static double ToDouble(object value)

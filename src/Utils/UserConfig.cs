@@ -5,7 +5,7 @@ using System;
 
 namespace TikTokHelper.Utils
 {
-    public class UserConfig
+    public partial class UserConfig
     {
         public static UserConfig UserInfo { get; } = new UserConfig();
 

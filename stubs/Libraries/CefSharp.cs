@@ -35,6 +35,7 @@ namespace CefSharp
         public string Name { get; set; }
         public string Value { get; set; }
         public string Domain { get; set; }
+        public bool Secure { get; set; }
         public string Path { get; set; }
     }
 
@@ -52,6 +53,28 @@ namespace CefSharp
         bool VisitAllCookies(ICookieVisitor visitor);
         bool VisitUrlCookies(string url, bool includeHttpOnly, ICookieVisitor visitor);
         System.Threading.Tasks.Task<bool> VisitUrlCookiesAsync(string url, bool includeHttpOnly, ICookieVisitor visitor);
+        bool DeleteCookies(string url = null, string name = null, IDeleteCookiesCallback callback = null);
+    }
+
+    public interface IDeleteCookiesCallback { void OnComplete(int numDeleted); }
+
+    public static partial class CookieManagerExtensions
+    {
+        private sealed class ListVisitor : ICookieVisitor
+        {
+            public readonly System.Threading.Tasks.TaskCompletionSource<List<Cookie>> Source = new System.Threading.Tasks.TaskCompletionSource<List<Cookie>>();
+            private readonly List<Cookie> list = new List<Cookie>();
+            public bool Visit(Cookie cookie, int count, int total, ref bool deleteCookie) { list.Add(cookie); return true; }
+            public void Dispose() => Source.TrySetResult(list);
+        }
+
+        /// <summary>All cookies, once visited.</summary>
+        public static System.Threading.Tasks.Task<List<Cookie>> VisitAllCookiesAsync(this ICookieManager manager)
+        {
+            var visitor = new ListVisitor();
+            if (!manager.VisitAllCookies(visitor)) visitor.Dispose();
+            return visitor.Source.Task;
+        }
     }
 
     /// <summary>Cookies kept in memory, each under the host of the address it was set for.</summary>
@@ -78,6 +101,15 @@ namespace CefSharp
         /// <summary>Visits the cookies of the address (all cookies when it is empty).</summary>
         public System.Threading.Tasks.Task<bool> VisitUrlCookiesAsync(string url, bool includeHttpOnly, ICookieVisitor visitor) =>
             System.Threading.Tasks.Task.FromResult(string.IsNullOrEmpty(url) ? VisitAllCookies(visitor) : VisitUrlCookies(url, includeHttpOnly, visitor));
+        /// <summary>Deletes the cookies of the address's host (all when no address), by name when one is given.</summary>
+        public bool DeleteCookies(string url = null, string name = null, IDeleteCookiesCallback callback = null)
+        {
+            int n;
+            var host = url == null ? null : HostOf(url);
+            lock (cookies) n = cookies.RemoveAll(c => (host == null || c.Key == host) && (name == null || c.Value.Name == name));
+            callback?.OnComplete(n);
+            return true;
+        }
 
         public bool VisitUrlCookies(string url, bool includeHttpOnly, ICookieVisitor visitor)
         {
@@ -198,6 +230,18 @@ namespace CefSharp
         int FrameCount { get; }
         IFrame MainFrame { get; }
         IFrame GetFrame(string name);
+    }
+
+    public static partial class BrowserExtensions
+    {
+        /// <summary>Loads finish at once here, so there is nothing to stop.</summary>
+        public static void StopLoad(this IBrowser browser) { }
+
+        /// <summary>Focuses the control behind the host.</summary>
+        public static void SetFocus(this IBrowserHost host, bool focus)
+        {
+            if (focus && host is WinForms.ChromiumWebBrowser.BrowserStandIn b) b.Focus();
+        }
     }
 
     public interface IFrame
@@ -367,6 +411,8 @@ namespace CefSharp
     {
         public static bool ConcurrentTaskExecution { get; set; }
         public static bool SubprocessExitIfParentProcessClosed { get; set; }
+        public static bool LegacyJavascriptBindingEnabled { get; set; }
+        public static bool ShutdownOnExit { get; set; }
     }
 
     public partial class AddressChangedEventArgs : EventArgs
@@ -479,7 +525,7 @@ namespace CefSharp.WinForms
 {
     public partial class ChromiumWebBrowser
     {
-        private class BrowserStandIn : IBrowser, IBrowserHost, IFrame
+        internal class BrowserStandIn : IBrowser, IBrowserHost, IFrame
         {
             private readonly ChromiumWebBrowser control;
             public BrowserStandIn(ChromiumWebBrowser control) { this.control = control; }
@@ -499,6 +545,7 @@ namespace CefSharp.WinForms
             public void DragTargetDragOver(MouseEvent mouseEvent, DragOperationsMask allowedOperations) { }
             public void SendKeyEvent(KeyEvent keyEvent) { }
             public IRequestContext RequestContext => control.RequestContext;
+            public void Focus() { if (control.CanFocus) control.Focus(); }
             public void Dispose() { }
         }
     }

@@ -20,7 +20,6 @@ using TikTokHelper.BllLogic;
 using TikTokHelper.Enitys;
 using TikTokHelper.Utilitys;
 using TikTokHelper.V2.Common;
-using TikTokHelper.V2.Forms.DouYin;
 using TikTokHelper.V2.Parts.DouYin;
 
 namespace TikTokHelper.V2.Forms.Accounts
@@ -136,7 +135,7 @@ namespace TikTokHelper.V2.Forms.Accounts
         public void LoadListData()
         {
             // The " 1=1" condition is always true, so no category is filtered out.
-            DataSet ds = new AccountDouYinCategoryBLL().GetCountList(500, 1, " 1=1");
+            System.Data.DataSet ds = new AccountDouYinCategoryBLL().GetCountList(500, 1, " 1=1");
             if (ds.IsOk())
             {
                 this.CategoryList = ds.Tables[0].DataTableToList<AccountDouYinCategory>();
