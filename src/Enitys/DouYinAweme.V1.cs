@@ -11,8 +11,8 @@ namespace TikTokHelper.Enitys
         /// <summary>
         /// 作品文案
         /// </summary>
-        [JsonProperty("desc")]
-        public string content { get; set; }
+        [JsonIgnore]
+        public string content { get => Desc; set => Desc = value; }
 
         [JsonProperty("is_top")]
         public int is_top { get; set; }

@@ -59,14 +59,16 @@ namespace StandInServer
                     total_favorited = 0,
                 };
             });
-            rawRoutes["/douyin/aweme/delete"] = c => WithCookie(c, (f, login) =>
+            // 网页版作品列表（V1，按 Cookie 认账号）的删除走它自己的列表；带 isLogin 的是这里发布过的作品
+            rawRoutes.TryGetValue("/douyin/aweme/delete", out var webDelete);
+            rawRoutes["/douyin/aweme/delete"] = c => { if (c.Request.Cookies["isLogin"] == null && webDelete != null) webDelete(c); else WithCookie(c, (f, login) =>
             {
                 var id = f["aweme_id"] ?? "";
                 if (!posts.TryGetValue(id, out var post)) return new { status_code = 4, status_msg = "作品不存在", deleted_status = 0 };
                 if (Empty(login) || post.Uid != login) return new { status_code = 8, status_msg = "无权操作该作品", deleted_status = 0 };
                 posts.TryRemove(id, out _);
                 return new { status_code = 0, status_msg = "", deleted_status = 5 };
-            });
+            }); };
             rawRoutes["/douyin/aweme/private"] = c => WithCookie(c, (f, login) =>
             {
                 var ids = JArray.Parse(HttpUtility.UrlDecode(f["aweme_ids"] ?? "[]").Replace("[", "[\"").Replace("]", "\"]").Replace(",", "\",\"").Replace("\"\"", "")).Select(t => (string)t).ToList();
