@@ -28,6 +28,21 @@ namespace TikTokHelper.V2.Parts.Tools
             callback?.Invoke();
         }
 
+        public static void Warning(string text)
+        {
+            OnUi(null, () => MessageBox.Show(text, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning));
+        }
+
+        /// <summary>
+        /// 确认框：okText 对应“确定”(OK)，cancelText 对应“取消”
+        /// </summary>
+        public static DialogResult Confirm(Form owner, string title, string text, string okText, string cancelText)
+        {
+            DialogResult result = DialogResult.Cancel;
+            OnUi(owner, () => result = MessageBox.Show(owner, $"{text}\n\n确定：{okText}    取消：{cancelText}", title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question));
+            return result;
+        }
+
         public static void Error(string text)
         {
             OnUi(null, () => MessageBox.Show(text, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error));

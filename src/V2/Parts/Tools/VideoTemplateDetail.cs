@@ -14,6 +14,7 @@ using TikTokHelper.V2.Forms;
 using TikTokHelper.V2.Forms.Video;
 using MetroFramework;
 using TikTokHelper.V2.Helper;
+using TikTokHelper.Tools.DataHelper;
 using TikTokHelper.V2.Objects;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -32,7 +33,7 @@ namespace TikTokHelper.V2.Parts.Tools
     /// The fields below hold the template record as plain strings. Only the setters for SceneCount,
     /// Duration, MemberName and Cover touch the UI.
     /// </summary>
-    public class VideoTemplateDetail : BaseControls
+    public partial class VideoTemplateDetail : BaseControls
     {
         string mCatId = "";
         string mTid = "";
@@ -710,7 +711,7 @@ namespace TikTokHelper.V2.Parts.Tools
             // materialCard1
             // 
             this.materialCard1.BackColor = System.Drawing.Color.White;
-            this.materialCard1.BackgroundImage = global::TikTokHelper.V2.Resources.ICONO_Share_bg;
+            this.materialCard1.BackgroundImage = global::TikTokHelper.Properties.Resources.ICONO_Share_bg;
             this.materialCard1.Controls.Add(this.lab_MemberName);
             this.materialCard1.Controls.Add(this.btnEidt);
             this.materialCard1.Controls.Add(this.btnUseTemplate);
@@ -833,7 +834,7 @@ namespace TikTokHelper.V2.Parts.Tools
             // 
             // pic_cover
             // 
-            this.pic_cover.InitialImage = global::TikTokHelper.V2.Resources.ImageDefault;
+            this.pic_cover.InitialImage = global::TikTokHelper.Properties.Resources.ImageDefault;
             this.pic_cover.Location = new System.Drawing.Point(10, 24);
             this.pic_cover.Name = "pic_cover";
             this.pic_cover.Size = new System.Drawing.Size(60, 98);

@@ -2,6 +2,7 @@
  * 模板服务接口：模板作者提交申请等，表单提交到 Config.AppServerUrl 下的 /xmp 路径。
  */
 using Newtonsoft.Json.Linq;
+using System.Collections.Generic;
 
 namespace TikTokHelper.V2.Server.API
 {
@@ -25,8 +26,42 @@ namespace TikTokHelper.V2.Server.API
         public string Message { get; set; }
     }
 
+    /// <summary>
+    /// 分享者上传的视频详情
+    /// </summary>
+    public class ShareVideoDetail
+    {
+        public string AmFilename { get; set; }
+        public string AmPath { get; set; }
+        public string AvClarity { get; set; }
+        public string AvExt { get; set; }
+        public string AvFilename { get; set; }
+        public string AvPath { get; set; }
+        public string AvResolution { get; set; }
+    }
+
+    /// <summary>
+    /// 模板场景：序号与描述
+    /// </summary>
+    public class TemplateScene
+    {
+        public int index { get; set; }
+        public string desc { get; set; }
+    }
+
     public static class xmpService
     {
+        public static XmpResult<ShareVideoDetail> UserShareVideoDetail(string tid) => Call<ShareVideoDetail>("/xmp/userShareVideoDetail", new XmpBean { tid = tid });
+
+        public static XmpResult<List<TemplateScene>> TemplateByScene(XmpBean bean) => Call<List<TemplateScene>>("/xmp/templateByScene", bean);
+
+        private static XmpResult<T> Call<T>(string path, XmpBean bean)
+        {
+            JObject r = global::TikTokHelper.V2.API.调用接口(path, bean);
+            bool ok = (bool?)r["IsSuccess"] ?? false;
+            return new XmpResult<T> { IsSuccess = ok, Data = ok ? r["Data"].ToObject<T>() : default(T), Message = (string)r["Message"] };
+        }
+
         /// <summary>
         /// 申请成为模板作者；Data 为 0 可打开作者页面，为 7 需先上传头像
         /// </summary>
