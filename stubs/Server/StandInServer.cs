@@ -35,6 +35,7 @@ namespace StandInServer
             AddPlatformRoutes();
             AddSpeechRoutes();
             AddTemplateRoutes();
+            AddTemplateZipRoutes();
             AddVolcRoutes();
             AddRegionalRoutes();
             routes["/sts/AssumeRole"] = AssumeRole;
@@ -89,7 +90,9 @@ namespace StandInServer
 
         private void Handle(HttpListenerContext context)
         {
-            if (rawRoutes.TryGetValue(context.Request.Url.AbsolutePath, out var rawRoute)) { rawRoute(context); return; }
+            // a raw route ending in "/" answers every path under it
+            if (rawRoutes.TryGetValue(context.Request.Url.AbsolutePath, out var rawRoute)
+                || (rawRoute = rawRoutes.FirstOrDefault(r => r.Key.EndsWith("/") && context.Request.Url.AbsolutePath.StartsWith(r.Key)).Value) != null) { rawRoute(context); return; }
             int status = 200;
             object reply;
             try

@@ -59,7 +59,7 @@ namespace TikTokHelper.V2.Script
         }
 
         /// <summary>
-        /// 校验模板脚本：模板 JSON 可解析、含场景，且其资源都在解压目录中；通过后把视频和脚本放入 Configs.UserHelperVideoPath 供编辑器使用
+        /// 校验模板脚本：模板 JSON 可解析、含场景，且其资源都在解压目录的 data 下；通过后把视频和脚本放入 Configs.UserHelperVideoPath 供编辑器使用
         /// </summary>
         public static NodeResult Verify_Build_Script(RenderRequest request, Control owner)
         {
@@ -77,7 +77,7 @@ namespace TikTokHelper.V2.Script
             }
             if (root == null || root.Scenes == null || root.Scenes.Count == 0)
                 return new NodeResult { pass = false, hint = "模板脚本没有场景" };
-            var missing = (root.resources ?? new List<Resources>()).Where(r => !File.Exists(Path.Combine(dir, r.path))).Select(r => r.path).ToList();
+            var missing = (root.resources ?? new List<Resources>()).Where(r => !File.Exists(Path.Combine(dir, "data", r.path))).Select(r => r.path).ToList();
             if (missing.Count > 0)
                 return new NodeResult { pass = false, hint = $"模板缺少资源：{string.Join("，", missing)}" };
             var video = Directory.GetFiles(dir, request.jobId + ".*").First(f => global::TikTokHelper.V2.Parts.Tools.Utils.IsVideoFile(f));
