@@ -1,5 +1,5 @@
 /*
- * 模板卡片的数据：只设了 Tid 时（模板首页按模板Id 打开），显示前按模板Id 向后台取模板信息填入各属性。
+ * 模板卡片的数据：只设了 Tid 时（模板首页按模板Id 打开），首次显示时按模板Id 向后台取模板信息填入各属性。
  */
 using Newtonsoft.Json.Linq;
 
@@ -7,6 +7,12 @@ namespace TikTokHelper.V2.Parts.Tools
 {
     public partial class VideoTemplateDetail
     {
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            LoadTemplateInfo();
+        }
+
         /// <summary>
         /// 按 Tid 取模板信息（/Home/Index/GetTemplateInfo）；已有模板包地址或没有 Tid 时不取
         /// </summary>

@@ -430,7 +430,6 @@ namespace TikTokHelper.V2.Parts.Tools
 
         private void VideoTemplateDetail_VisibleChanged(object sender, EventArgs e)
         {
-            LoadTemplateInfo();
         }
 
         private void VideoTemplateDetail_Paint(object sender, PaintEventArgs e)

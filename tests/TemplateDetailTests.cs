@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using TikTokHelper.V2;
+using TikTokHelper.V2.Forms.Video;
+using TikTokHelper.V2.Parts.Tools;
+using TikTokHelper.V2.Parts.Video;
+using TikTokHelper.V2.V2Common;
+using Xunit;
+
+namespace TikTokHelper.Tests
+{
+    [Collection("ui")]
+    public class TemplateDetailTests
+    {
+        /// <summary>模板首页按模板卡片打开详情（只带模板Id），返回宿主窗口与详情。</summary>
+        private static (Form form, VideoTemplateDetail detail) OpenDetail(string tid)
+        {
+            Configs.UserTemplatePath = Path.Combine(Path.GetTempPath(), "tpl-" + Guid.NewGuid().ToString("N"));
+            var form = new Form { Width = 1000, Height = 720 };
+            var index = new VideoHotTemplate_Index { Dock = DockStyle.Fill };
+            form.Controls.Add(index);
+            Ui.Run(() =>
+            {
+                form.Show();
+                Ui.Find<Control>(index, "tpl_" + tid).Controls.Find("txtBtn", true).OfType<Button>().Single().PerformClick();
+            });
+            return (form, Ui.Find<Panel>(index, "panel_Body").Controls.OfType<VideoTemplateDetail>().Single());
+        }
+
+        /// <summary>点按钮，读出打开的模板编辑器（标题、视频、音乐、场景）后关掉它。</summary>
+        private static List<string> ClickAndReadEditor(VideoTemplateDetail detail, string button)
+        {
+            var seen = new List<string>();
+            var closer = new Timer { Interval = 100 };
+            closer.Tick += (s, e) => Application.OpenForms.OfType<VideoEditForm>().ToList().ForEach(f =>
+            {
+                seen.Add(f.Text);
+                seen.Add(Ui.Find<Label>(f, "labVideo").Text);
+                seen.Add(Ui.Find<Label>(f, "labMusic").Text);
+                seen.AddRange(Ui.Find<ListBox>(f, "lstScenes").Items.Cast<string>());
+                f.Close();
+            });
+            closer.Start();
+            var shown = Ui.Run(() => Ui.Find<Button>(detail, button).PerformClick(), () => seen.Count > 0, 60000);
+            closer.Dispose();
+            Assert.True(seen.Count > 0, string.Join("|", shown));
+            return seen;
+        }
+
+        [Fact]
+        public void UseTemplate_DownloadsUnpacksAndVerifiesThePackage_OpensTheEditorOnItsScenes()
+        {
+            var (form, detail) = OpenDetail("101");
+            Assert.Equal("3个场景 1s / 场景", Ui.Find<Label>(detail, "labInfo").Text);
+            var editor = ClickAndReadEditor(detail, "btnUseTemplate");
+            var video = Path.Combine(Configs.UserHelperVideoPath, "tpl101.mp4");
+            Assert.Equal(new[] { "模板编辑 - 101 tpl101_fit.mp4", "视频：" + video }, editor.Take(2));
+            Assert.Matches(@"^音乐：.*bgm\.mp3$", editor[2]);
+            Assert.True(File.Exists(editor[2].Substring(3)));
+            Assert.Equal(new[] { "场景1：开业大吉 场景1", "场景2：开业大吉 场景2", "场景3：开业大吉 场景3" }, editor.Skip(3));
+            Assert.True(new FileInfo(video).Length > 1000);
+            Assert.Empty(Directory.GetFiles(Configs.UserTemplatePath, "*.zip"));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void UseTemplate_SharedVideoOpensTheEditorFromTheServersDetail_UnknownShareShowsItsMessage()
+        {
+            var (form, detail) = OpenDetail("202");
+            var editor = ClickAndReadEditor(detail, "btnUseTemplate");
+            Assert.Equal(new[] { "模板编辑 - 202 宝宝成长", "视频：http://127.0.0.1:" + new Uri(Config.AppServerUrl).Port + "/template/202/preview.mp4" }, editor.Take(2));
+            Assert.False(Directory.Exists(Configs.UserTemplatePath));
+            // 分享者标记与后台不符：后台拒绝，按钮恢复
+            detail.IsCreator = "0";
+            detail.Tid = "101";
+            var shown = Ui.Run(() => Ui.Find<Button>(detail, "btnUseTemplate").PerformClick(), () => shownBack(detail), 10000);
+            Assert.Contains("不是分享者上传的视频：101", shown);
+            form.Dispose();
+        }
+
+        private static bool shownBack(VideoTemplateDetail detail) => Ui.Find<Button>(detail, "btnUseTemplate").Enabled;
+
+        [Fact]
+        public void UseTemplate_PackageMissingAResourceIsRefusedWithTheVerifyHint()
+        {
+            var (form, detail) = OpenDetail("102");
+            detail.TemplateData = detail.TemplateData.Replace("INSERT_NAME.mp4", "LOGO.mp4");
+            var shown = Ui.Run(() => Ui.Find<Button>(detail, "btnUseTemplate").PerformClick(), () => false, 8000);
+            Assert.Contains("模板缺少资源：LOGO.mp4", shown);
+            Assert.True(Ui.Find<Button>(detail, "btnUseTemplate").Enabled);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void ViewTemplate_SavesTheTemplateFilesDataClipsAndPlayJson_ShowsThePreview()
+        {
+            var (form, detail) = OpenDetail("103");
+            Configs.IsOpenEditNotice = true;
+            var shown = Ui.Run(() => Ui.Find<Button>(detail, "btnViewTemplate").PerformClick(),
+                () => Application.OpenForms.OfType<VideoPreview>().Any(), 60000);
+            var dir = Configs.UserTemplatePath;
+            Assert.Equal(new[] { "begin.json", "end.json", "video.json" }, Directory.GetFiles(Path.Combine(dir, "103")).Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Contains("\"type\":\"end\"", File.ReadAllText(Path.Combine(dir, "103", "end.json")));
+            Assert.True(new FileInfo(Path.Combine(dir, "103+data", "INSERT_NAME.mp4")).Length > 1000);
+            Assert.True(new FileInfo(Path.Combine(dir, "103.mp4")).Length > 1000);
+            var json = File.ReadAllText(Path.Combine(dir, "103.json"));
+            Assert.Contains("\"play\": \"103_play.mp4\"", json);
+            // 插入片段的说明：关闭提醒后不再提示，并记入设置
+            Assert.Contains(Configs.EditNoticeContent, shown.Single());
+            Assert.False(Configs.IsOpenEditNotice);
+            Assert.Equal("false", new IniFileHelper(Configs.CONFIG_PATH).IniReadValue("通用设置", "IsOpenEditNotice"));
+            var preview = Application.OpenForms.OfType<VideoPreview>().Single();
+            Assert.Equal("模板效果预览", preview.Text);
+            preview.Close();
+            form.Dispose();
+        }
+
+        [Fact]
+        public void DetailButton_FirstChoosesTheTemplateFolder_ThenOpensTheTemplatesScenes()
+        {
+            var (form, detail) = OpenDetail("701");
+            Configs.IniWriteValue("通用设置", "SaveTempPath", "", Configs.CONFIG_PATH);
+            var chooser = new Timer { Interval = 200 };
+            chooser.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name.Contains("Folder")).ToList()
+                .ForEach(f => f.Controls.Find("", true).Concat(AllControls(f)).OfType<Button>().First(b => b.DialogResult == DialogResult.OK || b.Text == "OK").PerformClick());
+            chooser.Start();
+            Ui.Run(() => Ui.Find<Button>(detail, "btnEidt").PerformClick(), () => Configs.SaveTempPath != "", 10000);
+            chooser.Dispose();
+            Assert.Equal(Configs.UserTemplatePath, Configs.SaveTempPath);
+            var editor = ClickAndReadEditor(detail, "btnEidt");
+            Assert.Equal("模板编辑 - 701 新年快乐", editor[0]);
+            Assert.Equal(new[] { "场景1：新年快乐 场景1", "场景2：新年快乐 场景2", "场景3：新年快乐 场景3" }, editor.Skip(3));
+            Assert.True(Configs.IsEditTemplate);
+            Configs.IniWriteValue("通用设置", "SaveTempPath", "", Configs.CONFIG_PATH);
+            form.Dispose();
+        }
+
+        private static IEnumerable<Control> AllControls(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
+    }
+}
