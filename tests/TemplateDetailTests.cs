@@ -123,12 +123,15 @@ namespace TikTokHelper.Tests
         {
             var (form, detail) = OpenDetail("701");
             Configs.IniWriteValue("通用设置", "SaveTempPath", "", Configs.CONFIG_PATH);
-            var chooser = new Timer { Interval = 200 };
-            chooser.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name.Contains("Folder")).ToList()
-                .ForEach(f => f.Controls.Find("", true).Concat(AllControls(f)).OfType<Button>().First(b => b.DialogResult == DialogResult.OK || b.Text == "OK").PerformClick());
+            var folder = Directory.CreateDirectory(Configs.UserTemplatePath).FullName;
+            // 在选择目录对话框中按“确定”（选中起始目录）
+            var chooser = new Timer { Interval = 300 };
+            chooser.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is VideoEditForm) && f.GetType().Name != "MessageBoxForm").ToList()
+                .ForEach(f => AllControls(f).OfType<Button>().First(b => b.Text == "OK").PerformClick());
             chooser.Start();
             Ui.Run(() => Ui.Find<Button>(detail, "btnEidt").PerformClick(), () => Configs.SaveTempPath != "", 10000);
             chooser.Dispose();
+            Assert.Equal(folder, Configs.SaveTempPath.TrimEnd('/'));
             Assert.Equal(Configs.UserTemplatePath, Configs.SaveTempPath);
             var editor = ClickAndReadEditor(detail, "btnEidt");
             Assert.Equal("模板编辑 - 701 新年快乐", editor[0]);
