@@ -76,12 +76,10 @@ namespace TikTokHelper.Tests
             // 分享者标记与后台不符：后台拒绝，按钮恢复
             detail.IsCreator = "0";
             detail.Tid = "101";
-            var shown = Ui.Run(() => Ui.Find<Button>(detail, "btnUseTemplate").PerformClick(), () => shownBack(detail), 10000);
+            var shown = Ui.Run(() => Ui.Find<Button>(detail, "btnUseTemplate").PerformClick(), () => Ui.Find<Button>(detail, "btnUseTemplate").Enabled, 10000);
             Assert.Contains("不是分享者上传的视频：101", shown);
             form.Dispose();
         }
-
-        private static bool shownBack(VideoTemplateDetail detail) => Ui.Find<Button>(detail, "btnUseTemplate").Enabled;
 
         [Fact]
         public void UseTemplate_PackageMissingAResourceIsRefusedWithTheVerifyHint()
