@@ -90,9 +90,9 @@ namespace StandInServer
 
         private void Handle(HttpListenerContext context)
         {
-            // a raw route ending in "/" answers every path under it
-            if (rawRoutes.TryGetValue(context.Request.Url.AbsolutePath, out var rawRoute)
-                || (rawRoute = rawRoutes.FirstOrDefault(r => r.Key.EndsWith("/") && context.Request.Url.AbsolutePath.StartsWith(r.Key)).Value) != null) { rawRoute(context); return; }
+            // a raw route ending in "/" answers every path under it that has no route of its own
+            if (rawRoutes.TryGetValue(context.Request.Url.AbsolutePath, out var rawRoute) || !routes.ContainsKey(context.Request.Url.AbsolutePath)
+                && (rawRoute = rawRoutes.FirstOrDefault(r => r.Key.EndsWith("/") && context.Request.Url.AbsolutePath.StartsWith(r.Key)).Value) != null) { rawRoute(context); return; }
             int status = 200;
             object reply;
             try
