@@ -113,6 +113,8 @@ namespace TikTokHelper.Tests
             var preview = Application.OpenForms.OfType<VideoPreview>().Single();
             Assert.Equal("模板效果预览", preview.Text);
             preview.Close();
+            preview.Dispose();
+            Ui.Pump(() => !Application.OpenForms.OfType<VideoPreview>().Any(), 5000);
             form.Dispose();
         }
 
