@@ -30,7 +30,7 @@ namespace TikTokHelper.Tests
                 menu.ToolboxMenuItems.Single(i => i.ItemKey == "Tool_FormatConversion").ItemClick();
                 tool = Ui.Find<Panel>(index, "toolboxContent").Controls.Cast<Control>().Single();
             }, () => index.IsDisposed);
-            Assert.Equal(new[] { "账号管理", "作品分析", "作品评论", "任务管理", "数据统计", "工具箱", "热门模板", "文案转视频", "图片转视频", "视频合成", "绿幕合成", "团购平台", "AI绘图", "个人中心", "使用教程", "系统设置" }, tabs);
+            Assert.Equal(new[] { "账号管理", "作品分析", "作品评论", "任务管理", "数据统计", "工具箱", "热门模板", "文案转视频", "图片转视频", "视频合成", "绿幕合成", "团购平台", "AI绘图", "本地服务媒介", "个人中心", "使用教程", "系统设置" }, tabs);
             Assert.IsType<Page_Account>(first);
             Assert.NotNull(corner); // the corner notices open with the main window unless switched off
 

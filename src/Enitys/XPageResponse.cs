@@ -28,6 +28,16 @@ namespace TikTokHelper.Enitys
         public XPageData Response => jObject;
 
         /// <summary>
+        /// 本页表格数据
+        /// </summary>
+        public System.Data.DataTable DataSoure { get; set; }
+
+        /// <summary>
+        /// 页码
+        /// </summary>
+        public int XIndex { get; set; }
+
+        /// <summary>
         /// 文章查询是否成功
         /// </summary>
         public bool IsSuccess { get; set; }

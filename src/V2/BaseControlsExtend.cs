@@ -81,6 +81,30 @@ namespace TikTokHelper.V2
             ShowError(string.IsNullOrEmpty(result?.Message) ? "请求失败" : result.Message);
         }
 
+        public void ErrorMessage(string msg)
+        {
+            ShowError(msg);
+        }
+
+        public void ErrorMessage(int code)
+        {
+            ShowError("错误代码：" + code);
+        }
+
+        public void ShowInfo(string info)
+        {
+            ShowInfo(info, true, false);
+        }
+
+        /// <summary>
+        /// 以对话框打开采集窗口，getList 交给窗口（Tag）读取当前列表
+        /// </summary>
+        public DialogResult LoadCrawlerForm(Form form, Func<Enitys.XPageResponse> getList)
+        {
+            form.Tag = getList;
+            return form.ShowDialog(this.FindForm());
+        }
+
         /// <summary>
         /// 把权限列表（对象数组或键值对象）填入表格，列按字段名自动添加
         /// </summary>

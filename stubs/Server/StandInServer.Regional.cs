@@ -4,9 +4,16 @@
 // show progress), Chinese-to-English prompt translation by a small glossary (/translate/cn2en: known words are
 // replaced, everything else is kept), and the service provider's profile with its OSS keys (service/getInfo, service/update,
 // aliyun/oss/auth) and video deletion (service/video/del). The profile is kept in memory as it was last saved.
+// Service-provider stores: a POI search made from the keyword (localService/poi/search), the provider's stores kept in
+// memory per run (localService/shop/list|add|del); store material: the videos under app/ of the bucket the saved OSS keys
+// name, read from the OSS stand-in's folder (shop/files, shop/files/del), and a material check for the profile's mobile
+// that marks the files of a check state as checked (sq/updateVideo).
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.IO;
+using System.Threading;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -50,7 +57,114 @@ namespace StandInServer
                 ? Fail("请先在服务商设置中填写阿里OSS秘钥")
                 : Ok("", keyFields.ToDictionary(k => k, k => serviceProfile[k]));
             routes["/translate/cn2en"] = f => Ok("", glossary.Aggregate(f["text"] ?? "", (t, w) => t.Replace(w.cn, " " + w.en + " ")).Replace("，", ",").Replace("  ", " ").Trim());
+            routes["/localService/poi/search"] = PoiSearch;
+            routes["/localService/shop/list"] = ShopList;
+            routes["/localService/shop/add"] = ShopAdd;
+            routes["/localService/shop/del"] = f => shops.TryRemove(f["bind_id"] ?? "", out _) ? Ok("门店已删除") : Fail("门店不存在");
+            routes["/shop/files"] = ShopFiles;
+            routes["/shop/files/del"] = ShopFileDel;
+            routes["/sq/updateVideo"] = MaterialCheck;
             routes["/service/video/del"] = f => int.TryParse(f["vid"], out var vid) && vid > 0 ? Ok("已删除", vid) : Fail("视频不存在");
+        }
+
+        private readonly ConcurrentDictionary<string, Dictionary<string, string>> shops = new ConcurrentDictionary<string, Dictionary<string, string>>();
+        private readonly ConcurrentDictionary<string, string> checkedFiles = new ConcurrentDictionary<string, string>();
+        private long lastBindId = 1000;
+
+        private static object PoiSearch(NameValueCollection f)
+        {
+            var keyword = (f["keyword"] ?? "").Trim();
+            if (keyword == "") return Fail("请输入门店关键词");
+            var seed = Math.Abs(keyword.Aggregate(17, (h, ch) => h * 31 + ch) % 100000000);
+            var area = areas[seed % areas.Length];
+            return Ok("", new[] { "总店", "分店", "旗舰店" }.Select((suffix, i) => new
+            {
+                poi_id = (6600000000000000L + seed * 10L + i).ToString(),
+                poi_name = keyword + suffix,
+                address = $"{area.cities[0]}{keyword}路{i + 1}号",
+                city = area.cities[0]
+            }));
+        }
+
+        private object ShopList(NameValueCollection f)
+        {
+            var keyword = (f["keyword"] ?? "").Trim();
+            var city = f["cityKey"] ?? "0";
+            int.TryParse(f["index"], out var page);
+            if (!int.TryParse(f["size"], out var size) || size <= 0) size = 10;
+            var found = shops.Values.Where(s => (keyword == "" || s["poi_name"].Contains(keyword) || s["address"].Contains(keyword)) && (city == "0" || s["city"] == city))
+                .OrderBy(s => long.Parse(s["bind_id"])).ToList();
+            return Ok("", new { total = found.Count, list = found.Skip((Math.Max(1, page) - 1) * size).Take(size) });
+        }
+
+        private object ShopAdd(NameValueCollection f)
+        {
+            if (Empty(f["poi_id"]) || Empty(f["poi_name"])) return Fail("门店信息不完整");
+            if (shops.Values.Any(s => s["poi_id"] == f["poi_id"])) return Fail("门店已添加");
+            var bindId = Interlocked.Increment(ref lastBindId).ToString();
+            shops[bindId] = new Dictionary<string, string> { ["poi_id"] = f["poi_id"], ["poi_name"] = f["poi_name"], ["address"] = f["address"] ?? "", ["city"] = f["city"] ?? "", ["bind_id"] = bindId };
+            return Ok("门店已添加", long.Parse(bindId));
+        }
+
+        /// <summary>The bucket folder of the OSS stand-in named by the saved keys, or null when no keys are saved.</summary>
+        private string MaterialBucket()
+        {
+            if (!serviceProfile.TryGetValue("AliOSS_EndPoint", out var endpoint) || !serviceProfile.TryGetValue("AliOSS_BucketName", out var bucket)) return null;
+            var name = string.Concat(endpoint.Select(c => char.IsLetterOrDigit(c) || c == '.' || c == '-' ? c : '_'));
+            return Path.Combine(Path.GetTempPath(), "oss", name, bucket);
+        }
+
+        private IEnumerable<string> MaterialKeys(string bucket)
+        {
+            var dir = Path.Combine(bucket, "app");
+            return Directory.Exists(dir)
+                ? Directory.GetFiles(dir, "*", SearchOption.AllDirectories).Select(p => p.Substring(bucket.Length + 1).Replace(Path.DirectorySeparatorChar, '/')).OrderBy(k => k)
+                : Enumerable.Empty<string>();
+        }
+
+        private object ShopFiles(NameValueCollection f)
+        {
+            var bucket = MaterialBucket();
+            if (bucket == null) return Fail("请先在服务商设置中填写阿里OSS秘钥");
+            bool Any(string v) => Empty(v) || v == "-1";
+            var state = f["state"];
+            var checkState = f["checkState"];
+            int.TryParse(f["page"], out var page);
+            if (!int.TryParse(f["size"], out var size) || size <= 0) size = 20;
+            var poiName = shops.Values.Where(s => s["poi_id"] == f["poiId"]).Select(s => s["poi_name"]).FirstOrDefault() ?? "";
+            var files = MaterialKeys(bucket).Where(k => (Any(state) || state == "0") && (Any(checkState) || checkState == "0")).Select(k =>
+            {
+                var info = new FileInfo(Path.Combine(bucket, k.Replace('/', Path.DirectorySeparatorChar)));
+                return new
+                {
+                    FileKey = k, FileName = info.Name, FileSize = info.Length, PoiId = f["poiId"] ?? "", PoiName = poiName,
+                    Url = $"https://{Path.GetFileName(bucket)}.{Path.GetFileName(Path.GetDirectoryName(bucket))}/{k}",
+                    PushState = "0", CheckState = "0", ServiceCheckState = checkedFiles.TryGetValue(bucket + "/" + k, out var c) ? c : "",
+                    CreateTime = info.CreationTime.ToString("yyyy-MM-dd HH:mm:ss"), UpdateTime = info.LastWriteTime.ToString("yyyy-MM-dd HH:mm:ss")
+                };
+            }).ToList();
+            return Ok("", new { total = files.Count, videoList = files.Skip((Math.Max(1, page) - 1) * size).Take(size) });
+        }
+
+        private object ShopFileDel(NameValueCollection f)
+        {
+            var bucket = MaterialBucket();
+            var key = f["fileKey"] ?? "";
+            if (bucket == null || !key.StartsWith("app/") || key.Contains("..")) return Fail("素材不存在");
+            var path = Path.Combine(bucket, key.Replace('/', Path.DirectorySeparatorChar));
+            if (!File.Exists(path)) return Fail("素材不存在");
+            File.Delete(path);
+            return Ok("素材已删除", key);
+        }
+
+        private object MaterialCheck(NameValueCollection f)
+        {
+            var bucket = MaterialBucket();
+            if (bucket == null || Empty(f["mobile"]) || !serviceProfile.TryGetValue("ServiceMobile", out var mobile) || mobile != f["mobile"]) return Fail("短趣账号不存在");
+            // every file is still in check state 0 (待检测); checking it marks it checked
+            var keys = f["state"] == "0" ? MaterialKeys(bucket).ToList() : new List<string>();
+            foreach (var k in keys) checkedFiles[bucket + "/" + k] = "已检测";
+            return Ok("", keys.Count);
         }
 
         private object ServiceUpdate(NameValueCollection f)

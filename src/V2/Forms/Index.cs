@@ -270,7 +270,7 @@ namespace TikTokHelper.V2.Forms
             }
             #endregion
 
-            #region 团购平台、AI绘图
+            #region 团购平台、AI绘图、本地服务媒介
             {
                 tab = new System.Windows.Forms.TabPage("团购平台") { Name = "GroupPurchase", Padding = new System.Windows.Forms.Padding(0) };
                 tabPages.TabPages.Add(tab);
@@ -280,6 +280,9 @@ namespace TikTokHelper.V2.Forms
                 tab = new System.Windows.Forms.TabPage("AI绘图") { Name = "AiIndex", Padding = new System.Windows.Forms.Padding(0) };
                 tabPages.TabPages.Add(tab);
                 tab.Controls.Add(new TikTokHelper.V2.Parts.AI.AiIndex { Dock = System.Windows.Forms.DockStyle.Fill });
+                tab = new System.Windows.Forms.TabPage("本地服务媒介") { Name = "Service_Index", Padding = new System.Windows.Forms.Padding(0) };
+                tabPages.TabPages.Add(tab);
+                tab.Controls.Add(TikTokHelper.V2.Parts.RegionalLife.ServiceProvider.Service_Index.SingleInstance());
             }
             #endregion
 

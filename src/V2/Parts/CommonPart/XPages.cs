@@ -66,6 +66,18 @@ namespace TikTokHelper.V2.Parts.CommonPart
             }
         }
 
+        /// <summary>
+        /// 当前页码（同 PageIndex）
+        /// </summary>
+        public int XIndex { get => PageIndex; set => PageIndex = value; }
+
+        public int XPage => PageIndex;
+
+        /// <summary>
+        /// 每页条数（同 PageSize）
+        /// </summary>
+        public int XPerSize => PageSize;
+
         public int PageCount => Math.Max(1, (TotalCount + PageSize - 1) / PageSize);
 
         private MaterialButton PageButton(string text, Func<int> target)

@@ -11,7 +11,7 @@ using TikTokHelper.V2.V2Common;
 
 namespace TikTokHelper.V2.Parts.LocalServicesCrawler
 {
-    public static class LocalServiceAPI
+    public static partial class LocalServiceAPI
     {
         /// <summary>
         /// 名称对应的接口地址是否已登记

@@ -78,7 +78,7 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
         /// <summary>
         /// 加载服务商商家信息
         /// </summary>
-        private async void LoadServiceInfo()
+        public async void LoadServiceInfo()
         {
             // The background task returns 2 only when the profile came back with code 0 and
             // non-null data, storing it in info first; every other path returns 0, so the filling

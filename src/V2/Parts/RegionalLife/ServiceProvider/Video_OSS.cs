@@ -321,7 +321,7 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
         {
            
             //键入码
-            string temp = this.txtSearchkey.SelectedValue;
+            string temp = this.txtSearchkey.SelectedValue as string;
 
             //参数
             string state = temp;
