@@ -6,7 +6,7 @@
 // aliyun/oss/auth) and video deletion (service/video/del). The profile is kept in memory as it was last saved.
 // Service-provider stores: a POI search made from the keyword (localService/poi/search), the provider's stores kept in
 // memory per run (localService/shop/list|add|del); store material: the videos under app/ of the bucket the saved OSS keys
-// name, read from the OSS stand-in's folder (shop/files, shop/files/del), and a material check for the profile's mobile
+// name (filtered by push/check state, all in state 0), read from the OSS stand-in's folder (shop/files, shop/files/del), and a material check for the profile's mobile
 // that marks the files of a check state as checked (sq/updateVideo).
 using System;
 using System.Collections.Concurrent;
@@ -132,6 +132,8 @@ namespace StandInServer
             int.TryParse(f["page"], out var page);
             if (!int.TryParse(f["size"], out var size) || size <= 0) size = 20;
             var poiName = shops.Values.Where(s => s["poi_id"] == f["poiId"]).Select(s => s["poi_name"]).FirstOrDefault() ?? "";
+            var withCheck = f["withCheck"] == "1";
+            // every file keeps push state 0 (低播放) and check state 0 (待检测); the checker's result is added when asked for
             var files = MaterialKeys(bucket).Where(k => (Any(state) || state == "0") && (Any(checkState) || checkState == "0")).Select(k =>
             {
                 var info = new FileInfo(Path.Combine(bucket, k.Replace('/', Path.DirectorySeparatorChar)));
@@ -139,7 +141,7 @@ namespace StandInServer
                 {
                     FileKey = k, FileName = info.Name, FileSize = info.Length, PoiId = f["poiId"] ?? "", PoiName = poiName,
                     Url = $"https://{Path.GetFileName(bucket)}.{Path.GetFileName(Path.GetDirectoryName(bucket))}/{k}",
-                    PushState = "0", CheckState = "0", ServiceCheckState = checkedFiles.TryGetValue(bucket + "/" + k, out var c) ? c : "",
+                    PushState = "0", CheckState = "0", ServiceCheckState = withCheck && checkedFiles.TryGetValue(bucket + "/" + k, out var c) ? c : "",
                     CreateTime = info.CreationTime.ToString("yyyy-MM-dd HH:mm:ss"), UpdateTime = info.LastWriteTime.ToString("yyyy-MM-dd HH:mm:ss")
                 };
             }).ToList();

@@ -16,19 +16,19 @@ namespace TikTokHelper.V2.Parts.LocalServicesCrawler
     public static class ShopAPI
     {
         /// <summary>
-        /// 门店素材列表
+        /// 门店素材列表：state 推送状态（-1 全部），withCheck 为 1 时带回短趣检测结果
         /// </summary>
-        public static void GetFilesAsync(string poiId, int page, int size, string state, string checkState, string keyword, Action<string, bool> callback)
+        public static void GetFilesAsync(string poiId, int page, int size, string state, string withCheck, string keyword, Action<string, bool> callback)
         {
-            Request("shop/files", new { poiId, page, size, state, checkState, keyword }, callback);
+            Request("shop/files", new { poiId, page, size, state, withCheck, keyword }, callback);
         }
 
         /// <summary>
-        /// 按推送状态与检测状态查询门店素材
+        /// 按推送状态与检测状态查询门店素材（带回短趣检测结果）
         /// </summary>
         public static void GetFilesByCondAsync(string poiId, int page, int size, string state, string checkState, Action<string, bool> callback)
         {
-            Request("shop/files", new { poiId, page, size, state, checkState }, callback);
+            Request("shop/files", new { poiId, page, size, state, checkState, withCheck = 1 }, callback);
         }
 
         /// <summary>

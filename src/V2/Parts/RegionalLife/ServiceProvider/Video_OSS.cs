@@ -392,6 +392,7 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
                 if (this.chkSelect.Checked) ((DataGridViewCheckBoxCell)this.gvList.Rows[i].Cells["Check"]).Value = true;
                 else if (!this.chkSelect.Checked) ((DataGridViewCheckBoxCell)this.gvList.Rows[i].Cells["Check"]).Value = false;
             }
+            this.btnDelAllSelected.Visible = this.chkSelect.Checked;
         }
 
 
