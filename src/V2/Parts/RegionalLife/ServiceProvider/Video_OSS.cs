@@ -321,7 +321,7 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
         {
            
             //键入码
-            string temp = this.txtSearchkey.SelectedValue;
+            string temp = this.txtSearchkey.SelectedValue as string;
 
             //参数
             string state = temp;
@@ -392,6 +392,7 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
                 if (this.chkSelect.Checked) ((DataGridViewCheckBoxCell)this.gvList.Rows[i].Cells["Check"]).Value = true;
                 else if (!this.chkSelect.Checked) ((DataGridViewCheckBoxCell)this.gvList.Rows[i].Cells["Check"]).Value = false;
             }
+            this.btnDelAllSelected.Visible = this.chkSelect.Checked;
         }
 
 
