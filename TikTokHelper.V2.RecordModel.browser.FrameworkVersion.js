@@ -1,1 +1,0 @@
-// 录制页面公共脚本（FrameworkVersion）：无内容
