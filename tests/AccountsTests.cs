@@ -1,4 +1,4 @@
-// Account pages: the ks/wx lists, categories, account config, account cards, post list and the folder picker.
+﻿// Account pages: the ks/wx lists, categories, account config, account cards, post list and the folder picker.
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -42,8 +42,17 @@ namespace TikTokHelper.Tests
         private static void Store(params DouYinAccount[] accounts) =>
             File.WriteAllText(Path.Combine(Data, "accounts.json"), JsonConvert.SerializeObject(accounts));
 
-        private static List<DouYinAccount> Stored() =>
-            JsonConvert.DeserializeObject<List<DouYinAccount>>(File.ReadAllText(Path.Combine(Data, "accounts.json")));
+        /// <summary>The stored accounts; waits out a save that is half written.</summary>
+        private static List<DouYinAccount> Stored()
+        {
+            for (var i = 0; ; i++, System.Threading.Thread.Sleep(20))
+                try
+                {
+                    var list = JsonConvert.DeserializeObject<List<DouYinAccount>>(File.ReadAllText(Path.Combine(Data, "accounts.json")));
+                    if (list != null || i == 50) return list;
+                }
+                catch (JsonException) when (i < 50) { }
+        }
 
         /// <summary>Publishes a clip to the stand-in platform as the account, returns the post id.</summary>
         private static string Publish(string uid, string text)

@@ -1,4 +1,4 @@
-// Test helpers: host the stand-in server, answer modal message boxes, pump the UI loop.
+﻿// Test helpers: host the stand-in server, answer modal message boxes, pump the UI loop.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,6 +18,9 @@ namespace TikTokHelper.Tests
 
         public ServerFixture()
         {
+            // Mono's file dialogs open in the folder they last used; one an earlier run left may be gone, and then a typed path is not taken
+            var dialogs = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".mono", "mwf_config");
+            if (System.IO.File.Exists(dialogs)) System.IO.File.Delete(dialogs);
             var port = new Uri(Config.AppServerUrl).Port;
             try
             {

@@ -108,7 +108,7 @@ namespace StandInServer
             {
                 ["aweme_id"] = p.Key,
                 ["desc"] = p.Value.Desc,
-                ["status"] = "0",
+                ["Status"] = "0",
                 ["private_status"] = privatePosts.ContainsKey(p.Key) ? "1" : "0",
                 ["publish_time"] = postTimes.TryGetValue(p.Key, out var t) ? t : 0,
                 ["create_time"] = postTimes.TryGetValue(p.Key, out var c) ? c : 0,
