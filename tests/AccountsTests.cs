@@ -238,7 +238,8 @@ namespace TikTokHelper.Tests
                 {
                     aweme = Application.OpenForms.OfType<AccountAweme>().FirstOrDefault(f => f.Visible);
                     var flow = aweme == null ? null : Ui.Find<FlowLayoutPanel>(aweme, "flowLayoutPanel1");
-                    if (flow == null || flow.Controls.Count < 3) return;
+                    // the note is written when the page has loaded; it disables the run button until a post is picked
+                    if (flow == null || flow.Controls.Count < 3 || !Ui.Find<Control>(aweme, "materialLabel1").Text.StartsWith("备注")) return;
                     inner.Stop();
                     // 点选最新的作品：其余两个排队
                     typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(flow.Controls[0], new object[] { EventArgs.Empty });
