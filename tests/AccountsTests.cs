@@ -336,6 +336,19 @@ namespace TikTokHelper.Tests
             Assert.Equal("u7", batch.Single().mainUserId);
             Ui.Find<Button>(page, "btnRefshAccountList").PerformClick();
             Assert.Equal("批量发布(1)", Ui.Find<Button>(page, "btnKSPush").Text);
+
+            var add = new Timer { Interval = 50 };
+            add.Tick += (s, e) =>
+            {
+                var login = Application.OpenForms.OfType<frm_AccountLogin>().FirstOrDefault(f => f.Visible);
+                if (login == null) return;
+                add.Stop();
+                (Ui.Find<MaterialTextBox2>(login, "txtName").Text, Ui.Find<MaterialTextBox2>(login, "txtUid").Text) = ("新号", "new1");
+                Ui.Find<Button>(login, "btnSave").PerformClick();
+            };
+            add.Start();
+            Ui.Find<Button>(page, "btnAdd").PerformClick();
+            Assert.Equal(100, Stored().Single(a => a.DouYinUID == "new1").Id);
             form.Close();
         }
     }
