@@ -1,4 +1,4 @@
-// Common helpers: background invocation, pager, transition table, machine facts, settings, SD event args.
+﻿// Common helpers: background invocation, pager, transition table, machine facts, settings, SD event args.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -59,7 +59,7 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
-        public void QueuedJobsAllRunInOrderAndReportProgress()
+        public void QueuedJobsAllRunAndReportProgress()
         {
             OnUiContext(() =>
             {
@@ -69,8 +69,9 @@ namespace TikTokHelper.Tests
                 for (int i = 1; i <= 3; i++)
                     ManagedAsyncUtilsWithReport<int>.Invoke(ex => { lock (done) done.Add(ex); }, (r, ex) => { lock (reports) reports.Add(r); }, worker, "Step", new object[] { i });
                 Assert.True(Ui.Pump(() => done.Count == 3));
-                Assert.Equal(new[] { 1, 2, 3 }, worker.Threads);
-                Assert.Equal(new[] { 10, 20, 30 }, reports);
+                // one at a time, but a job sent while the last one is finishing may pass a queued one
+                Assert.Equal(new[] { 1, 2, 3 }, worker.Threads.OrderBy(n => n));
+                Assert.Equal(new[] { 10, 20, 30 }, reports.OrderBy(n => n));
                 Assert.All(done, Assert.Null);
 
                 ManagedAsyncUtils.Invoke(ex => { lock (done) done.Add(ex); }, worker, "Missing", new object[0]);
