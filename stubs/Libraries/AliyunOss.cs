@@ -35,22 +35,17 @@ namespace Aliyun.OSS
             BucketName = bucketName;
             Key = key;
             FileToUpload = fileToUpload;
-            Metadata = metadata;
         }
 
         public string BucketName { get; }
         public string Key { get; }
         public string FileToUpload { get; }
-        public ObjectMetadata Metadata { get; }
         public event EventHandler<StreamTransferProgressArgs> StreamTransferProgress;
 
         internal void Report(long done, long total) => StreamTransferProgress?.Invoke(this, new StreamTransferProgressArgs(done, total));
     }
 
-    public class PutObjectResult
-    {
-        public string ETag { get; internal set; }
-    }
+    public class PutObjectResult { }
 
     public class OssObjectSummary
     {
@@ -128,10 +123,7 @@ namespace Aliyun.OSS
         public IList<PartETag> PartETags { get; } = new List<PartETag>();
     }
 
-    public class CompleteMultipartUploadResult
-    {
-        public string ETag { get; internal set; }
-    }
+    public class CompleteMultipartUploadResult { }
 
     public class OssClient
     {
@@ -190,7 +182,7 @@ namespace Aliyun.OSS
                     request.Report(done, src.Length);
                 }
             }
-            return new PutObjectResult { ETag = ETag(target) };
+            return new PutObjectResult();
         }
 
         public ObjectListing ListObjects(string bucketName)
@@ -248,7 +240,7 @@ namespace Aliyun.OSS
                 }
             }
             Directory.Delete(dir, true);
-            return new CompleteMultipartUploadResult { ETag = ETag(target) };
+            return new CompleteMultipartUploadResult();
         }
     }
 }

@@ -177,10 +177,8 @@ namespace CefSharp
 
     public struct MouseEvent
     {
-        public MouseEvent(int x, int y, CefEventFlags modifiers) { X = x; Y = y; Modifiers = modifiers; }
-        public int X { get; }
-        public int Y { get; }
-        public CefEventFlags Modifiers { get; }
+        // the stand-in renders nothing, so no input reaches a page
+        public MouseEvent(int x, int y, CefEventFlags modifiers) { }
     }
 
     public struct KeyEvent

@@ -19,20 +19,15 @@ namespace StableDiffusionSharp
         /// <summary>Text-to-image settings.</summary>
         public partial class TextToImageParams
         {
-            public string SampleMethod { get; set; }
-            public int SampleSteps { get; set; }
-            public float CfgScale { get; set; }
             public long Seed { get; set; }
             public int Width { get; set; }
             public int Height { get; set; }
-            public string ControlImagePath { get; set; }
-            public bool Canny { get; set; }
         }
 
         public static partial class SetConfig
         {
             public static TextToImageParams textToImageParamsSetConfig(string sampleMethod, int sampleSteps, float cfgScale, long seed, int width, int height, string controlImagePath, bool canny) =>
-                new TextToImageParams { SampleMethod = sampleMethod, SampleSteps = sampleSteps, CfgScale = cfgScale, Seed = seed, Width = width, Height = height, ControlImagePath = controlImagePath, Canny = canny };
+                new TextToImageParams { Seed = seed, Width = width, Height = height };
         }
 
         /// <summary>ESRGAN upscaler: upscaler_name becomes the model's name once upscaler_ESRGAN is set.</summary>
