@@ -55,7 +55,7 @@ namespace TikTokHelper.Tests
         [Fact]
         public void BatchDrawMakesTheImagesOfEachPromptAndShowsOne()
         {
-            var dir = Path.Combine(Path.GetTempPath(), "h10b-ai-" + Guid.NewGuid().ToString("N"));
+            var dir = Path.Combine(Path.GetTempPath(), "ai-models-" + Guid.NewGuid().ToString("N"));
             var draw = new AI_BatchDraw { Helper = new StableDiffusionSharp.SDHelper(), ImgDir = dir };
             draw.Show();
             Ui.Find<MaterialMultiLineTextBox2>(draw, "txtPrompts").Text = "红色 花\r\n\r\n猫";

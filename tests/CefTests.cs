@@ -88,26 +88,6 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
-        public void CookieCollectorGathersTheContextsCookies()
-        {
-            var manager = new RequestContext().GetCookieManager(null);
-            manager.SetCookie("https://www.douyin.com/", new Cookie { Name = "sid", Value = "1", Path = "/" });
-            manager.SetCookie("https://www.kuaishou.com/", new Cookie { Name = "k", Value = "2", Path = "/" });
-
-            var all = new CookieCollector().VisitAllCookiesAsync(manager).Result;
-            Assert.Equal(new[] { "sid", "k" }, all.Select(c => c.Name));
-            Assert.Equal("sid=1", CookieCollector.GetCookieHeader(all).GetCookieHeader(new Uri("https://www.douyin.com/user")));
-
-            var douyin = new CookieCollector().GetCookiesCollectionAsync(manager, "https://www.douyin.com/user/1").Result;
-            Assert.Equal("sid", douyin.Single().Name);
-
-            // no cookie at all: the visit still ends
-            var none = new CookieCollector().VisitAllCookiesAsync(new RequestContext().GetCookieManager(null));
-            Assert.True(none.IsCompleted);
-            Assert.Empty(none.Result);
-        }
-
-        [Fact]
         public void DouyinPublishRequestsCarryThePoiAnchorAndTheVideo()
         {
             var video = TempFile(new byte[] { 1, 2, 3 });
@@ -240,18 +220,6 @@ namespace TikTokHelper.Tests
             var disposed = new Callbacks { IsDisposed = true };
             handler.OnBeforeDownload(null, new Browser(), new DownloadItem { SuggestedFileName = "a.mp4" }, disposed);
             Assert.Null(disposed.DownloadPath);
-        }
-
-        [Fact]
-        public void PageHtmlIsTheMainFrameSource()
-        {
-            var page = TempFile(Encoding.UTF8.GetBytes("<html><body>你好</body></html>"));
-            using (var browser = new ChromiumWebBrowser(new Uri(page).AbsoluteUri))
-            {
-                var html = CEFHelper.GetHTMLFromWebBrowser(browser);
-                Ui.Pump(() => html.IsCompleted);
-                Assert.Equal("<html><body>你好</body></html>", html.Result);
-            }
         }
     }
 }

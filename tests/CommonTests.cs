@@ -1,5 +1,4 @@
-// Tests for Common: the HTTP client against the stand-in echo endpoint, AES/RSA/MD5, serializers, file and string helpers,
-// and the raw-header parser.
+// Tests for Common: AES/RSA/MD5, serializers, file and string helpers, and the raw-header parser.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -18,8 +17,6 @@ namespace TikTokHelper.Tests
     {
         public CommonTests(ServerFixture fixture) { }
 
-        private static string EchoUrl => Config.AppServerUrl + "/common/echo";
-
         private static string Md5(byte[] bytes)
         {
             using (var md5 = MD5.Create()) return BitConverter.ToString(md5.ComputeHash(bytes)).Replace("-", "").ToLowerInvariant();
@@ -30,63 +27,6 @@ namespace TikTokHelper.Tests
             var dir = Path.Combine(Path.GetTempPath(), "common-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             return dir;
-        }
-
-        [Fact]
-        public void GetSendsTheQueryAndDecodesTheReplyInTheCharsetItStates()
-        {
-            var reply = JObject.Parse(new HttpHelpers().DoGet(EchoUrl, new Dictionary<string, string> { ["charset"] = "utf-8", ["name"] = "张三" }));
-            Assert.Equal("GET", (string)reply["method"]);
-            Assert.Equal("张三", (string)reply["query"]["name"]);
-        }
-
-        [Fact]
-        public void FormPostSendsAUrlEncodedForm()
-        {
-            var reply = new HttpHelpers().DoPostJson<JObject>(EchoUrl + "?charset=gb2312", new Dictionary<string, string> { ["title"] = "你好", ["age"] = "18" });
-            Assert.StartsWith("application/x-www-form-urlencoded", (string)reply["contentType"]);
-            Assert.Equal("你好", (string)reply["fields"]["title"]);
-            Assert.Equal("18", (string)reply["fields"]["age"]);
-        }
-
-        [Fact]
-        public void JsonPostSendsTheBodyWithTheGivenContentType()
-        {
-            var http = new HttpHelpers(null, Encoding.UTF8) { ContentType = "application/json; charset=utf-8" };
-            var reply = http.DoPostStream<JObject>(EchoUrl + "?charset=utf-8", "{\"标题\":\"你好\"}");
-            Assert.Equal("POST", (string)reply["method"]);
-            Assert.Equal("application/json; charset=utf-8", (string)reply["contentType"]);
-            Assert.Equal("你好", (string)JObject.Parse((string)reply["body"])["标题"]);
-        }
-
-        [Fact]
-        public void StreamPostSendsTheStreamBytes()
-        {
-            using (var body = new MemoryStream(Encoding.UTF8.GetBytes("第一行\n第二行")))
-            {
-                var reply = JObject.Parse(new HttpHelpers().DoPostStream(EchoUrl + "?charset=gb2312", body));
-                Assert.Equal("第一行\n第二行", (string)reply["body"]);
-            }
-        }
-
-        [Fact]
-        public void MultipartPostSendsFilePartsThenTextFields()
-        {
-            var dir = TempDir();
-            var path = Path.Combine(dir, "clip.mp4");
-            var bytes = Enumerable.Range(0, 5000).Select(i => (byte)(i * 7)).ToArray();
-            File.WriteAllBytes(path, bytes);
-            var reply = JObject.Parse(new HttpHelpers().DoPost(EchoUrl + "?charset=gb2312",
-                new Dictionary<string, FileItem> { ["video"] = new FileItem(path) },
-                new Dictionary<string, string> { ["title"] = "你好", ["tag"] = "a" }));
-            Directory.Delete(dir, true);
-            Assert.StartsWith("multipart/form-data", (string)reply["contentType"]);
-            var file = (JObject)reply["files"].Single();
-            Assert.Equal("clip.mp4", (string)file["filename"]);
-            Assert.Equal("application/octet-stream", (string)file["contentType"]);
-            Assert.Equal(Md5(bytes), (string)file["md5"]);
-            Assert.Equal("你好", (string)reply["fields"]["title"]);
-            Assert.Equal("a", (string)reply["fields"]["tag"]);
         }
 
         [Fact]

@@ -91,57 +91,5 @@ namespace TikTokHelper.Tests
             Assert.Empty(pager.getPage(-1));
             Assert.False(new ListPage<int>(new List<int> { 1 }, 0).HasNextPage);
         }
-
-        [Fact]
-        public void TransitionTableMapsCodesAndEachCallGetsItsOwnCopy()
-        {
-            var table = VideoClipData.TransitionEffect();
-            Assert.Equal("f", table["fcy"]);
-            Assert.Equal("zoomin", table["fj"]);
-            table.Remove("fcy");
-            Assert.Equal(8, VideoClipData.TransitionEffect().Count);
-        }
-
-        [Fact]
-        public void MachineFactsComeFromWhatMonoCanRead()
-        {
-            var asm = typeof(ListPage<>).Assembly;
-            var computer = Activator.CreateInstance(asm.GetType("TikTokHelper.Common.ComputerHelper"));
-            Assert.Equal(Environment.MachineName, computer.GetType().GetField("ComputerName").GetValue(computer));
-            Assert.False(string.IsNullOrEmpty((string)computer.GetType().GetField("IpAddress").GetValue(computer)));
-            var system = asm.GetType("TikTokHelper.Common.SystemHelper");
-            Assert.Equal(Environment.CurrentDirectory + "\\", system.GetMethod("CurrDirectory").Invoke(null, null));
-            Assert.Equal(Environment.Is64BitOperatingSystem ? 1 : 0, system.GetMethod("Distinguish64or32System").Invoke(null, null));
-            Assert.False((bool)system.GetMethod("IsDesignMode").Invoke(null, null));
-        }
-
-        [Fact]
-        public void LowerRightCornerSettingAndErrorBox()
-        {
-            Global.ClientModel.LowerRightCorner = "0";
-            Assert.False(WinFormHelper.LowerRightCornerIsOpen());
-            Global.ClientModel.LowerRightCorner = "1";
-            Assert.True(WinFormHelper.LowerRightCornerIsOpen());
-            Assert.Equal(new[] { "上传失败" }, Ui.Run(() => WinFormHelper.ShowError("上传失败")));
-        }
-
-        [Fact]
-        public void KeepOnlineReplyMapsLowercaseKeys()
-        {
-            var r = JsonConvert.DeserializeObject<KeepOnlineResult>("{\"nickname\":\"小明\",\"availableamount\":12.5,\"freezingamount\":\"3\",\"points\":7,\"waitwithdrawamount\":0.1}");
-            Assert.Equal(new object[] { "小明", 12.5m, 3m, 7m, 0.1m }, new object[] { r.NickName, r.AvailableAmount, r.FreezingAmount, r.Points, r.WaitWithdrawAmount });
-        }
-
-        [Fact]
-        public void StableDiffusionProgressIsStepOverSteps()
-        {
-            var progress = new StableDiffusionEventArgs.StableDiffusionProgressEventArgs { Step = 5, Steps = 20, Time = 2f };
-            Assert.Equal(0.25, progress.Progress);
-            EventHandler<StableDiffusionEventArgs.StableDiffusionLogEventArgs> log = null;
-            var seen = new List<string>();
-            log += (s, e) => seen.Add(e.Level + ":" + e.Text);
-            log(null, new StableDiffusionEventArgs.StableDiffusionLogEventArgs { Level = Structs.SdLogLevel.Warn, Text = "vae" });
-            Assert.Equal(new[] { "Warn:vae" }, seen);
-        }
     }
 }

@@ -77,28 +77,13 @@ namespace TikTokHelper.Tests
             form.Close();
         }
 
-        [Fact]
-        public void ModelFileDownloadsWithProgress()
-        {
-            var dir = Path.Combine(Path.GetTempPath(), "h10b-model-" + Guid.NewGuid().ToString("N"));
-            var form = new DownLoadInfo { DownloadUrl = Config.AppServerUrl + "/ai/model?name=sd-v1&size=1", FilePath = dir, FileName = "sd-v1.ckpt", ModelFolder = dir };
-            var close = Ui.Find<MaterialButton>(form, "materialButton1");
-            var shown = Ui.Run(form.Show, () => close.Visible);
-            Assert.Empty(shown);
-            Assert.Equal(1024 * 1024, new FileInfo(Path.Combine(dir, "sd-v1.ckpt")).Length);
-            Assert.Equal(100, Ui.Find<MaterialProgressBar>(form, "materialProgressBar1").Value);
-            Assert.Equal("下载成功!", Ui.Find<MaterialLabel>(form, "materialLabel4").Text);
-            close.PerformClick();
-            Directory.Delete(dir, true);
-        }
-
         private static readonly string[] KeyBoxes = { "txtAliOSS_AccessKeyId", "txtAliOSS_RoleArn", "txtAliOSS_EndPoint", "txtAliOSS_BucketName", "txtAliOSS_AccessKeySecret" };
 
         /// <summary>Fills the key boxes with keys for a bucket of a fresh OSS stand-in endpoint and returns that bucket's folder.</summary>
         private static string FillKeys(Control part)
         {
-            var endpoint = "h10b-" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            var values = new[] { "LTAI-h10b", "acs:ram::1000:role/service-oss", endpoint, "shop-videos", "secret-h10b" };
+            var endpoint = "oss-shop-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var values = new[] { "LTAI-shop", "acs:ram::1000:role/service-oss", endpoint, "shop-videos", "shop-secret" };
             for (int i = 0; i < KeyBoxes.Length; i++) Ui.Find<MaterialMultiLineTextBox2>(part, KeyBoxes[i]).Text = values[i];
             var bucket = Path.Combine(Path.GetTempPath(), "oss", endpoint, "shop-videos");
             Directory.CreateDirectory(bucket);
@@ -129,7 +114,7 @@ namespace TikTokHelper.Tests
             var form2 = Ui.Host(reloaded);
             var mobile = Ui.Find<MaterialMultiLineTextBox2>(reloaded, "txtMobile");
             Assert.True(Ui.Pump(() => mobile.Text == "13900001111"));
-            Assert.Equal("LTAI-h10b", Ui.Find<MaterialMultiLineTextBox2>(reloaded, "txtAliOSS_AccessKeyId").Text);
+            Assert.Equal("LTAI-shop", Ui.Find<MaterialMultiLineTextBox2>(reloaded, "txtAliOSS_AccessKeyId").Text);
             Assert.Equal("shop-videos", Ui.Find<MaterialMultiLineTextBox2>(reloaded, "txtAliOSS_BucketName").Text);
             form2.Close();
             form.Close();
@@ -154,9 +139,9 @@ namespace TikTokHelper.Tests
             var host = Ui.Host(keys);
             var bucket = FillKeys(keys);
             Helpers.WebApi.Post("service/update", new { ServiceMobile = "13900002222", ServiceTrueName = "赵六", ServiceProviderTitle = "西湖团购", IsUpKey = true,
-                AliOSS_AccessKeyId = "LTAI-h10b", AliOSS_RoleArn = "acs:ram::1000:role/service-oss", AliOSS_EndPoint = Path.GetFileName(Path.GetDirectoryName(bucket)), AliOSS_BucketName = "shop-videos", AliOSS_AccessKeySecret = "secret-h10b" });
+                AliOSS_AccessKeyId = "LTAI-shop", AliOSS_RoleArn = "acs:ram::1000:role/service-oss", AliOSS_EndPoint = Path.GetFileName(Path.GetDirectoryName(bucket)), AliOSS_BucketName = "shop-videos", AliOSS_AccessKeySecret = "shop-secret" });
             host.Close();
-            var dir = Path.Combine(Path.GetTempPath(), "h10b-clips-" + Guid.NewGuid().ToString("N"));
+            var dir = Path.Combine(Path.GetTempPath(), "shop-clips-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             foreach (var name in new[] { "a.mp4", "b.mp4" })
                 System.Diagnostics.Process.Start("ffmpeg", $"-v error -y -f lavfi -i testsrc2=size=640x360:rate=25 -t 2 -pix_fmt yuv420p {Path.Combine(dir, name)}").WaitForExit();

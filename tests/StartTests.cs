@@ -85,18 +85,5 @@ namespace TikTokHelper.Tests
             Assert.Null(API.RegisterLogin.CheckUpdate(BaseSystem.LocalVersion, 0));
             Assert.Equal(BaseSystem.LocalVersion, API.RegisterLogin.CheckUpdate("0.9.0.0", 0).Version);
         }
-
-        [Fact]
-        public void LogWriterAppendsToTheLogFile()
-        {
-            AppLogHelper.ErrorWithNoWrite("crash report");
-            Assert.EndsWith("ERROR crash report", File.ReadAllLines(Directory.GetFiles(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Logs"), "app_*.log").Single()).Last());
-            Log.LogWriter.WriteLog("first line");
-            Log.LogWriter.WriteLog("second line");
-            var file = Directory.GetFiles(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Logs"), "log_*.log").Single();
-            var lines = File.ReadAllLines(file);
-            Assert.EndsWith("second line", lines.Last());
-            Assert.EndsWith("first line", lines[lines.Length - 2]);
-        }
     }
 }

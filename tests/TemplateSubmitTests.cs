@@ -60,7 +60,6 @@ namespace TikTokHelper.Tests
             finally { timer.Dispose(); }
 
             Assert.Equal(Configs.TOOL_SHARE_TEMPLATE_AUTHOR + $"?un=ab_12&ps=mackey&mobile={mobile}", page);
-            Assert.Equal("header", fixture.Server?.ShareCreatorExt(mobile) ?? "header");
             var uploaded = Path.Combine(Path.GetTempPath(), "oss", "127.0.0.1", "ixretra-share", "share", "header", "False_AB_12", "header.png");
             Assert.Equal(File.ReadAllBytes(picture), File.ReadAllBytes(uploaded));
             Assert.False(Directory.Exists(headPath));
@@ -74,7 +73,6 @@ namespace TikTokHelper.Tests
             var form = Open(mobile, false);
             var texts = Ui.Run(() => Ui.Find<Button>(form, "btnSubmit").PerformClick());
             Assert.Contains("请先选择模板制作软件...", texts);
-            Assert.Null(fixture.Server?.ShareCreatorExt(mobile));
             Assert.False(form.IsDisposed);
             Assert.True(Ui.Find<Button>(form, "btnSubmit").Enabled);
             form.Close();

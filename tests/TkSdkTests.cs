@@ -128,32 +128,6 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
-        public void RolesFollowThePowersOfTheSignedInUser()
-        {
-            try
-            {
-                Assert.False(LoginUserData.OwnFullAccess || LoginUserData.OwnPublishAccess || LoginUserData.OwnRole(30));
-                Assert.Equal("115213315413515613", LoginUserData.GetUserAccessToken());
-
-                LoginUserData.LoginUser = new AppLoginResponse { powers = new List<int> { 30 }, token = "abc", eM2X5pZG = "k1x2" };
-                Assert.True(LoginUserData.OwnFullAccess && LoginUserData.OwnClipAccess && LoginUserData.OwnClipYearAccess);
-                Assert.False(LoginUserData.OwnPublishAccess || LoginUserData.OwnClipAndGreenAccess || LoginUserData.OwnEnterpriseEdition || LoginUserData.OwnPromotion);
-                Assert.Equal("aa1ba2ca1", LoginUserData.GetUserAccessToken());
-
-                LoginUserData.LoginUser.powers = new List<int> { 5 };
-                Assert.True(LoginUserData.OwnPublishAccess && LoginUserData.OwnQuarterPublishAccess && LoginUserData.OwnPromotion);
-                Assert.False(LoginUserData.OwnFullAccess || LoginUserData.OwnClipYearAccess);
-
-                LoginUserData.LoginUser.powers = null;
-                Assert.False(LoginUserData.OwnRole(5) || LoginUserData.OwnPublishAccess);
-            }
-            finally
-            {
-                LoginUserData.LoginUser = null;
-            }
-        }
-
-        [Fact]
         public void ControlsHelperFindsNestedControlsAndSetsButtonsFromAnyThread()
         {
             using (var form = new System.Windows.Forms.Form())

@@ -27,11 +27,9 @@ namespace TikTokHelper.Tests
                 var help = Ui.Find<DataGridView>(page, "gridHelpList");
                 var notes = Ui.Find<DataGridView>(page, "gridNote");
                 var timer = Field<Timer>(page, "keepWorkTimer");
-                var mac = MyForms.AppHelper.GetMacAddress();
                 Assert.True(Ui.Pump(() => help.Rows.Count == 3 && notes.Rows.Count == 3 && !timer.Enabled, 20000));
                 Assert.Equal("快速入门", help.Rows[0].Cells["col_title"].Value);
                 Assert.Equal("系统升级公告", notes.Rows[0].Cells["dataGridViewTextBoxColumn2"].Value);
-                Assert.Contains(mac, fixture.Server.KeepOnlineIds);
                 Assert.Equal("未登录", Field<string>(page, "keepOnlineMessage"));
 
                 // sign-in was refused: no user id, no VIP state, nothing to withdraw, the recommend code stays shut

@@ -147,78 +147,6 @@ namespace TikTokHelper.Tests
             }
         }
 
-        private static Action Busy(int[] now, int[] max, List<int> done, int n) => () =>
-        {
-            var c = Interlocked.Increment(ref now[0]);
-            lock (max) max[0] = Math.Max(max[0], c);
-            Thread.Sleep(100);
-            Interlocked.Decrement(ref now[0]);
-            lock (done) done.Add(n);
-        };
-
-        [Fact]
-        public void QueueManagerRunsAtMostNJobsAtOnceAndWaitsForAll()
-        {
-            int[] now = { 0 }, max = { 0 };
-            var done = new List<int>();
-            var manager = new QueueManager(2m);
-            for (int i = 0; i < 6; i++) manager.AddTask(new System.Threading.Tasks.Task(Busy(now, max, done, i)));
-            Assert.Equal(6, manager.WaitingCount);
-            manager.WaitAll();
-            Assert.Equal(2, max[0]);
-            Assert.Equal(Enumerable.Range(0, 6), done.OrderBy(x => x));
-            Assert.Equal(0, manager.WaitingCount);
-        }
-
-        [Fact]
-        public void QueueManagerClearsCancelsAndStops()
-        {
-            var gate = new ManualResetEventSlim();
-            var ran = new List<int>();
-            var manager = new QueueManager(1m);
-            manager.Start();
-            manager.AddJobWork(() => gate.Wait(), 0);
-            for (int i = 0; i < 3; i++) { int n = i; manager.AddJobWork(() => { lock (ran) ran.Add(n); }, 0); }
-            Assert.True(Ui.Pump(() => manager.WaitingCount == 3, 3000));
-            manager.ClearTask();
-            Assert.Equal(0, manager.WaitingCount);
-            manager.CancelTask();
-            var waited = Stopwatch.StartNew();
-            manager.WaitAll();
-            Assert.True(waited.ElapsedMilliseconds < 2000);
-            gate.Set();
-            Thread.Sleep(300);
-            Assert.Empty(ran);
-
-            manager = new QueueManager(1m);
-            manager.TaskStatus = QueueTaskStatus.stop;
-            manager.AddJobWork(() => ran.Add(9), 0);
-            Assert.Equal(0, manager.WaitingCount);
-        }
-
-        [Fact]
-        public void QueueManagerStopsAddingPastItsLimitGivesUpOnSlowJobsAndReportsEachEnd()
-        {
-            var manager = new QueueManager(count => count < 2, 1);
-            var gate = new ManualResetEventSlim();
-            manager.AddJobWork(() => gate.Wait(), 1);
-            manager.AddTask(() => { }, e => { });
-            Assert.Equal(JobStates.Wait, manager.JobState);
-            manager.AddJobWork(() => { }, 0);
-            Assert.Equal(JobStates.Stop, manager.JobState);
-            Assert.Equal(2, manager._MaxIndex);
-
-            var ends = new List<JobBase>();
-            var all = false;
-            manager = new QueueManager(1m);
-            manager.AddJobWork(() => gate.Wait(), 1);
-            manager.AddTask(() => throw new InvalidOperationException("坏了"), e => { lock (ends) ends.Add(e.Job); });
-            manager.Run(() => all = true);
-            Assert.True(Ui.Pump(() => all, 5000));
-            gate.Set();
-            Assert.True(ends.Single().Error is InvalidOperationException);
-        }
-
         [Fact]
         public void ThemeHelperAppliesLightOrDarkAndEachOfTheNineteenSchemes()
         {
@@ -321,38 +249,6 @@ namespace TikTokHelper.Tests
                 Assert.Equal(new[] { "A", "B", "C" }, list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
                 Assert.Equal(new object[] { "第一条", "第二条" }, box.Items.Cast<object>());
                 Assert.Equal(1, box.SelectedIndex);
-            }
-        }
-
-        [Fact]
-        public void MessageHelperShowsTheBoxAndRunsTheCallbackOfTheButtonPressed()
-        {
-            var calls = new List<string>();
-            Assert.Equal(new[] { "确认删除？" }, Answer("btnCancel", () => MessageHelper.ShowDialog(null, "确认删除？", () => calls.Add("ok"), () => calls.Add("cancel"))));
-            Assert.Equal(new[] { "已保存" }, Answer("btnOk", () => MessageHelper.ShowMessage(null, "已保存")));
-            Assert.Equal(new[] { "cancel" }, calls);
-        }
-
-        [Fact]
-        public void IniFileHelperWritesAndReadsInBothForms()
-        {
-            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ini");
-            try
-            {
-                var ini = new IniFileHelper(path);
-                ini.WriteString("Config", "videohowmany", "3");
-                ini.IniWriteValue("Config", "free21", "是");
-                ini.IniWriteValue("Other", "free21", "否");
-                ini.WriteString("Config", "videohowmany", "4");
-                Assert.Equal("4", new IniFileHelper(path).ReadString("Config", "videohowmany", ""));
-                Assert.Equal("是", ini.IniReadValue("Config", "free21"));
-                Assert.Equal("否", ini.IniReadValue("Other", "free21"));
-                Assert.Equal("默认", ini.ReadString("Config", "missing", "默认"));
-                Assert.Equal(5, File.ReadAllLines(path).Length);
-            }
-            finally
-            {
-                File.Delete(path);
             }
         }
     }

@@ -3,7 +3,7 @@
 // file for AI drawing (/ai/model?name=&size= MB, bytes computed from the name, sent with its length so the client can
 // show progress), Chinese-to-English prompt translation by a small glossary (/translate/cn2en: known words are
 // replaced, everything else is kept), and the service provider's profile with its OSS keys (service/getInfo, service/update,
-// aliyun/oss/auth) and video deletion (service/video/del). The profile is kept in memory as it was last saved.
+// aliyun/oss/auth) and video deletion (service/video/del: the material file of the id the list gave it). The profile is kept in memory as it was last saved.
 // Service-provider stores: a POI search made from the keyword (localService/poi/search), the provider's stores kept in
 // memory per run (localService/shop/list|add|del); store material: the videos under app/ of the bucket the saved OSS keys
 // name (filtered by push/check state, all in state 0), read from the OSS stand-in's folder (shop/files, shop/files/del), and a material check for the profile's mobile
@@ -64,12 +64,14 @@ namespace StandInServer
             routes["/shop/files"] = ShopFiles;
             routes["/shop/files/del"] = ShopFileDel;
             routes["/sq/updateVideo"] = MaterialCheck;
-            routes["/service/video/del"] = f => int.TryParse(f["vid"], out var vid) && vid > 0 ? Ok("已删除", vid) : Fail("视频不存在");
+            routes["/service/video/del"] = VideoDel;
         }
 
         private readonly ConcurrentDictionary<string, Dictionary<string, string>> shops = new ConcurrentDictionary<string, Dictionary<string, string>>();
         private readonly ConcurrentDictionary<string, string> checkedFiles = new ConcurrentDictionary<string, string>();
         private long lastBindId = 1000;
+        private readonly ConcurrentDictionary<string, int> materialIds = new ConcurrentDictionary<string, int>();
+        private int lastMaterialId;
 
         private static object PoiSearch(NameValueCollection f)
         {
@@ -139,7 +141,7 @@ namespace StandInServer
                 var info = new FileInfo(Path.Combine(bucket, k.Replace('/', Path.DirectorySeparatorChar)));
                 return new
                 {
-                    FileKey = k, FileName = info.Name, FileSize = info.Length, PoiId = f["poiId"] ?? "", PoiName = poiName,
+                    Vid = materialIds.GetOrAdd(bucket + "/" + k, _ => Interlocked.Increment(ref lastMaterialId)), FileKey = k, FileName = info.Name, FileSize = info.Length, PoiId = f["poiId"] ?? "", PoiName = poiName,
                     Url = $"https://{Path.GetFileName(bucket)}.{Path.GetFileName(Path.GetDirectoryName(bucket))}/{k}",
                     PushState = "0", CheckState = "0", ServiceCheckState = withCheck && checkedFiles.TryGetValue(bucket + "/" + k, out var c) ? c : "",
                     CreateTime = info.CreationTime.ToString("yyyy-MM-dd HH:mm:ss"), UpdateTime = info.LastWriteTime.ToString("yyyy-MM-dd HH:mm:ss")
@@ -157,6 +159,15 @@ namespace StandInServer
             if (!File.Exists(path)) return Fail("素材不存在");
             File.Delete(path);
             return Ok("素材已删除", key);
+        }
+
+        private object VideoDel(NameValueCollection f)
+        {
+            var path = materialIds.Where(m => f["vid"] == m.Value.ToString()).Select(m => m.Key).FirstOrDefault();
+            if (path == null || !File.Exists(path)) return Fail("视频不存在");
+            File.Delete(path);
+            materialIds.TryRemove(path, out _);
+            return Ok("已删除", int.Parse(f["vid"]));
         }
 
         private object MaterialCheck(NameValueCollection f)

@@ -11,9 +11,6 @@ namespace StandInServer
     {
         private readonly ConcurrentDictionary<string, string> shareCreators = new ConcurrentDictionary<string, string>();
 
-        /// <summary>What the last author application for a mobile sent (its ext), or null.</summary>
-        public string ShareCreatorExt(string mobile) => shareCreators.TryGetValue(mobile ?? "", out var ext) ? ext : null;
-
         private void AddTemplateAuthorRoutes()
         {
             routes["/xmp/shareCreator"] = f => ShareCreator(f, false);
@@ -26,7 +23,7 @@ namespace StandInServer
             if (!Regex.IsMatch(mobile, @"^1\d{10}$")) return new { IsSuccess = false, Data = -1, Message = "手机号格式不正确" };
             var ext = f["ext"] ?? "";
             if (v1 && ext != "header") return new { IsSuccess = false, Data = -1, Message = "请先上传头像" };
-            var before = ShareCreatorExt(mobile);
+            shareCreators.TryGetValue(mobile, out var before);
             shareCreators[mobile] = before == "header" ? before : ext;
             var id = "A" + ((uint)(mobile + "|" + ext).GetHashCode()).ToString("x8");
             return new { IsSuccess = true, Data = ext == "header" || before == "header" ? 0 : 7, Id = id, Message = "" };

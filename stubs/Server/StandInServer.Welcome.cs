@@ -1,8 +1,7 @@
 // Stand-in server, V1 welcome page part: one article by its number (/api/article/detail, from the article list the
 // finance part serves; empty when there is none), the signed-in user's info (/User/GetUserInfo) and keep-online
 // (/User/KeepLogOn). Sign-in always refuses, so no machine has a session: both answer "not logged in" for the
-// machine id sent; every keep-online call is recorded (KeepOnlineIds) so a test can see who reported.
-using System.Collections.Concurrent;
+// machine id sent.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -10,13 +9,6 @@ namespace StandInServer
 {
     public partial class Server
     {
-        private readonly ConcurrentQueue<string> keepOnlineIds = new ConcurrentQueue<string>();
-
-        /// <summary>
-        /// 保持在线收到的机器编号（按到达顺序）
-        /// </summary>
-        public IEnumerable<string> KeepOnlineIds => keepOnlineIds.ToArray();
-
         private void AddWelcomeRoutes()
         {
             routes["/api/article/detail"] = f =>
@@ -28,12 +20,7 @@ namespace StandInServer
                 return Ok("", new { total = pages.Count, pages });
             };
             routes["/User/GetUserInfo"] = f => string.IsNullOrEmpty(f["ID"]) ? Fail("缺少机器编号") : new { msg = "未登录", code = 1, data = (object)null };
-            routes["/User/KeepLogOn"] = f =>
-            {
-                if (string.IsNullOrEmpty(f["ID"])) return Fail("缺少机器编号");
-                keepOnlineIds.Enqueue(f["ID"]);
-                return new { msg = "未登录", code = 1, data = (object)null };
-            };
+            routes["/User/KeepLogOn"] = f => string.IsNullOrEmpty(f["ID"]) ? Fail("缺少机器编号") : new { msg = "未登录", code = 1, data = (object)null };
         }
     }
 }

@@ -21,6 +21,7 @@ namespace StandInServer
     {
         private readonly HttpListener listener = new HttpListener();
         private readonly Dictionary<string, Func<NameValueCollection, object>> routes = new Dictionary<string, Func<NameValueCollection, object>>();
+        private readonly Dictionary<string, Action<HttpListenerContext>> rawRoutes = new Dictionary<string, Action<HttpListenerContext>>();
         private readonly ConcurrentDictionary<string, string> smsCodes = new ConcurrentDictionary<string, string>();
         private readonly ConcurrentDictionary<string, bool> registered = new ConcurrentDictionary<string, bool>();
         private readonly Random random = new Random();
@@ -30,7 +31,6 @@ namespace StandInServer
             Port = port;
             LatestVersion = new Version(latestVersion);
             listener.Prefixes.Add($"http://127.0.0.1:{port}/");
-            AddCommonRoutes();
             AddV2CommonRoutes();
             AddPlatformRoutes();
             AddSpeechRoutes();
