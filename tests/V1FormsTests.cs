@@ -229,6 +229,8 @@ namespace TikTokHelper.Tests
                 Assert.Equal(new[] { "歌A_side0" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
                 var musics = (List<Tuple<string, string, int, List<string>>>)page.GetType().GetField("musics", Any).GetValue(page);
                 Assert.Equal("[00:01]第一句歌词", musics.Single().Item1);
+                // 双击一行找所在的主窗口，不再抛 InvalidCastException
+                Handler(page, "metroGrid_Source_CellContentDoubleClick", grid, new DataGridViewCellEventArgs(0, 0));
 
                 grid.Rows[0].Selected = true;
                 Click(page, "btnStopWork");
@@ -243,6 +245,32 @@ namespace TikTokHelper.Tests
                 {
                     BassUtils.Stop();
                 }
+            }
+        }
+
+        [Fact]
+        public void MusicExtractWritesTheAudioOfEachSongToTheOutputFolder()
+        {
+            var dir = TempDir();
+            var src = Path.Combine(dir, "src");
+            Clip(src, "歌一.mp4", "testsrc=s=160x120:r=25", 2);
+            Clip(src, "歌二.mp4", "testsrc=s=160x120:r=25", 3);
+            var outDir = Path.Combine(dir, "out");
+            Directory.CreateDirectory(outDir);
+            using (var main = new Form_Main())
+            {
+                main.Show();
+                var page = OpenTile(main, "metroTile_Music");
+                using (AnswerDialogs(src, outDir))
+                {
+                    Ui.Run(() => Click(page, "btnSourceDirSelect"));
+                    Ui.Run(() => Click(page, "btnOutputDirSelect"));
+                }
+                var log = Ui.Find<ListBox>(page, "listBox_Log");
+                Ui.Run(() => Click(page, "btnExtractMusic"), () => log.Items.Contains("数据加载完成!"), 30000);
+                Assert.Equal(new[] { "歌一.mp3", "歌二.mp3" }, Directory.GetFiles(outDir).Select(Path.GetFileName).OrderBy(n => n));
+                Assert.InRange(Duration(Path.Combine(outDir, "歌二.mp3")), 2.8, 3.2);
+                Assert.Contains("提取完成：" + Path.Combine(outDir, "歌一.mp3"), log.Items.Cast<string>());
             }
         }
 

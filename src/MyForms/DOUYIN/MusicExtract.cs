@@ -132,7 +132,7 @@ namespace TikTokHelper.MyForms.DOUYIN
                 return;
             }
 
-            foreach (Control item in ((Form_Main)this.Parent).Controls)
+            foreach (Control item in ((Form_Main)this.ParentForm).Controls)
             {
                 if (item.Controls.ContainsKey("main_view_container"))
                 {
@@ -187,10 +187,20 @@ namespace TikTokHelper.MyForms.DOUYIN
 
         private void ExtractMuiscHandle()
         {
+            foreach (var file in Directory.GetFiles(txtSourcePath.Text))
+            {
+                ExecWork(file, txtTargetPath.Text);
+            }
+            ExtractMuiscHandleComplated();
         }
 
         private void ExecWork(string file, string outpath)
         {
+            //ffmpeg 去掉画面，只写出音频
+            var target = Path.Combine(outpath, Path.GetFileNameWithoutExtension(file) + ".mp3");
+            this.WriteLog("正在提取：" + Path.GetFileName(file));
+            TikTokHelper.Utils.FFmpegHelper.Run($"-y -i \"{file}\" -vn \"{target}\"");
+            this.WriteLog(File.Exists(target) ? "提取完成：" + target : "提取失败：" + Path.GetFileName(file));
         }
 
         private void ExtractMuiscHandleComplated()
