@@ -303,15 +303,13 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
-        public void MyRecommendListsRecommendsWithNicknames()
+        public void MyRecommendListsRecommendsWithNicknamesWhenOpened()
         {
             using (var main = new Form_Main())
             {
                 main.Show();
                 var page = OpenTile(main, "metroTile_Recommend");
-                var tabs = Ui.Find<TabControl>(page, "tabs");
                 var grid = Ui.Find<DataGridView>(page, "recGride");
-                page.GetType().GetMethod("tabs_Selected", Any).Invoke(page, new object[] { tabs, new TabControlEventArgs(tabs.TabPages[0], 0, TabControlAction.Selected) });
                 Assert.True(Ui.Pump(() => grid.Rows.Count > 0));
                 var list = Utils.RemoteService.GetMyRecDouyin();
                 Assert.Equal(list.Count, grid.Rows.Count);

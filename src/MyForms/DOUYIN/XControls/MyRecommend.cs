@@ -1,5 +1,5 @@
 /*
- * Shows a tab control that fills this control. Each time the tab_New page is selected, it fetches
+ * Shows a tab control that fills this control. When it opens and each time the tab_New page is selected, it fetches
  * the list from RemoteService.GetMyRecDouyin on a thread-pool thread and sorts it by startTime,
  * newest first. The binding then runs on the grid's UI thread. Items with an empty nickname are
  * filled in one by one from GetDouyinNickName before the list is bound.
@@ -47,6 +47,8 @@ namespace TikTokHelper.MyForms.DOUYIN.XControls
             // the whole area whatever the designer layout was.
             this.tabs.Parent = this;
             this.tabs.Dock = DockStyle.Fill;
+            // 打开时 tab_New 已是选中页，不会再收到 Selected，这里先取一次列表
+            tabs_Selected(this.tabs, new TabControlEventArgs(this.tabs.SelectedTab, this.tabs.SelectedIndex, TabControlAction.Selected));
         }
 
         private void tabs_Selected(object sender, TabControlEventArgs e)
