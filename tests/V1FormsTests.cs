@@ -93,7 +93,7 @@ namespace TikTokHelper.Tests
             {
                 main.Show();
                 Assert.IsType<MyForms.DOUYIN.Home>(OpenTile(main, "menu_Home"));
-                Assert.IsType<MyForms.DOUYIN.LiveRoom>(OpenTile(main, "metroTile_LiveRoom"));
+                Assert.DoesNotContain("直播间", main.Controls.Find("menu_Main_Left1", true)[0].Controls.Cast<Control>().Select(c => c.Text));
                 Assert.IsType<MyForms.ClipForm.ClipControl>(OpenTile(main, "metroTile_Clip"));
                 Assert.IsType<MyForms.DOUYIN.MusicExtract>(OpenTile(main, "metroTile_Music"));
                 Assert.IsType<MyForms.DOUYIN.TtitleHelpeForm>(OpenTile(main, "metroTile_Title"));

@@ -133,7 +133,6 @@ namespace TikTokHelper.MyForms.DOUYIN
             this.metroTile_Clip = new MetroFramework.Controls.MetroTile();
             this.metroTile_Music = new MetroFramework.Controls.MetroTile();
             this.metroTile_Title = new MetroFramework.Controls.MetroTile();
-            this.metroTile_LiveRoom = new MetroFramework.Controls.MetroTile();
             this.metroTile_Publish = new MetroFramework.Controls.MetroTile();
             this.metroTile_Setting = new MetroFramework.Controls.MetroTile();
             this.metroTile_SuCai = new MetroFramework.Controls.MetroTile();
@@ -258,24 +257,13 @@ namespace TikTokHelper.MyForms.DOUYIN
             this.metroTile_Publish.TabIndex = 10;
             this.metroTile_Publish.Click += new System.EventHandler(this.OnMenuClick);
             // 
-            // metroTile_LiveRoom
-            // 
-            this.metroTile_LiveRoom.ActiveControl = null;
-            this.metroTile_LiveRoom.Name = "metroTile_LiveRoom";
-            this.metroTile_LiveRoom.Text = "直播间";
-            this.metroTile_LiveRoom.Tag = "DOUYIN.LiveRoom";
-            this.metroTile_LiveRoom.Location = new System.Drawing.Point(10, 670);
-            this.metroTile_LiveRoom.Size = new System.Drawing.Size(160, 50);
-            this.metroTile_LiveRoom.TabIndex = 11;
-            this.metroTile_LiveRoom.Click += new System.EventHandler(this.OnMenuClick);
-            // 
             // metroTile_Welcome
             // 
             this.metroTile_Welcome.ActiveControl = null;
             this.metroTile_Welcome.Name = "metroTile_Welcome";
             this.metroTile_Welcome.Text = "欢迎";
             this.metroTile_Welcome.Tag = "DOUYIN.Welcome";
-            this.metroTile_Welcome.Location = new System.Drawing.Point(10, 730);
+            this.metroTile_Welcome.Location = new System.Drawing.Point(10, 670);
             this.metroTile_Welcome.Size = new System.Drawing.Size(160, 50);
             this.metroTile_Welcome.TabIndex = 12;
             this.metroTile_Welcome.Click += new System.EventHandler(this.OnMenuClick);
@@ -289,7 +277,6 @@ namespace TikTokHelper.MyForms.DOUYIN
             this.Controls.Add(this.metroTile_Recommend);
             this.Controls.Add(this.metroTile_AccountSelect);
             this.Controls.Add(this.metroTile_Publish);
-            this.Controls.Add(this.metroTile_LiveRoom);
             this.Controls.Add(this.metroTile_Title);
             this.Controls.Add(this.metroTile_Music);
             this.Controls.Add(this.metroTile_Clip);
@@ -302,7 +289,6 @@ namespace TikTokHelper.MyForms.DOUYIN
         }
 
         private MetroFramework.Controls.MetroTile metroTile_Title;
-        private MetroFramework.Controls.MetroTile metroTile_LiveRoom;
         private MetroFramework.Controls.MetroTile metroTile_Publish;
         private MetroFramework.Controls.MetroTile metroTile_Setting;
         private MetroFramework.Controls.MetroTile metroTile_SuCai;
