@@ -303,6 +303,24 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
+        public void AnchorPageLinksOpenTheirLiveRooms()
+        {
+            using (var main = new Form_Main())
+            {
+                main.Show();
+                var anchor = OpenTile(main, "metroTile_Anchor");
+                var html = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 }.DownloadString(Models.Cache.Instance.LiveUrl);
+                var rooms = System.Text.RegularExpressions.Regex.Matches(html, @"window\.external\.GoLiveRoom\('([^']+)'\)").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value).ToList();
+                Assert.Equal(3, rooms.Count);
+                // Mono's WebBrowser runs no script: follow the link's call as the page would
+                var external = Ui.Find<WebBrowser>(anchor, "webBrowser1").ObjectForScripting;
+                external.GetType().GetMethod("GoLiveRoom").Invoke(external, new object[] { rooms[1] });
+                using (var room = Application.OpenForms.OfType<MyForms.DOUYIN.LiveRoom>().Single())
+                    Assert.Equal(rooms[1], room.RoomUrl);
+            }
+        }
+
+        [Fact]
         public void MyRecommendListsRecommendsWithNicknamesWhenOpened()
         {
             using (var main = new Form_Main())

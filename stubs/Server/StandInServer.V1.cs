@@ -1,6 +1,7 @@
 // Stand-in server, V1 windows part: the back end's "my recommended Douyin accounts" list (/api/douyin/myRecommend,
 // computed from the recommender's code: a few accounts whose ids and start dates follow from the code), a Douyin id's
-// nickname (/api/douyin/nickname), the Douyin live page the anchor page opens (/douyin/live), and the Douyin web
+// nickname (/api/douyin/nickname), the Douyin live page the anchor page opens (/douyin/live: an HTML page of three
+// rooms made from their number, each a link calling window.external.GoLiveRoom(room address)), and the Douyin web
 // post list of the account whose cookie is sent (/douyin/aweme/post paged by max_cursor, /douyin/aweme/visibility,
 // /douyin/aweme/delete): the account is the uid douyin_GetAccountInfo gives for that cookie; its posts are made on
 // first use from the uid (15 posts, the first pinned, play counts from the hash) and then changed by the calls.
@@ -37,7 +38,8 @@ namespace StandInServer
             rawRoutes["/sso/qrcode_image"] = c => Reply(c, QrPng("https://www.douyin.com/qr?token=" + c.Request.QueryString["token"]), "image/png");
             routes["/sso/scan"] = f => ssoLogins.ContainsKey(f["token"] ?? "") && (ssoLogins[f["token"]] = true) ? new { status_code = 0 } : (object)new { status_code = 4, status_msg = "二维码不存在" };
             routes["/sso/check_qrconnect/"] = SsoCheck;
-            routes["/douyin/live"] = f => new { status_code = 0, room = f["room"] ?? "", rooms = Enumerable.Range(1, 3).Select(i => "https://live.douyin.com/" + Sha("room" + i).Substring(0, 10)) };
+            rawRoutes["/douyin/live"] = c => Html(c, "直播推荐", string.Concat(Enumerable.Range(1, 3).Select(i =>
+                $"<p><a href=\"#\" onclick=\"window.external.GoLiveRoom('https://live.douyin.com/{Sha("room" + i).Substring(0, 10)}');return false;\">直播间{i}</a></p>")));
         }
 
         /// <summary>

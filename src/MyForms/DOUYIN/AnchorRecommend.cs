@@ -1,7 +1,7 @@
 /*
  * Hosts a WebBrowser that shows the live-stream page whose address is held in
  * Cache.Instance.LiveUrl. It exposes this COM-visible control to page script, so the page can
- * switch the browser to a chosen live room.
+ * open a chosen live room in its own LiveRoom window.
  */
 using System;
 using System.Runtime.InteropServices;
@@ -46,7 +46,7 @@ namespace TikTokHelper.MyForms.DOUYIN
             {
                 return;
             }
-            webBrowser1.Navigate(addr);
+            new LiveRoom { RoomUrl = addr }.Show();
         }
     }
 }
