@@ -338,12 +338,12 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
-        public void AccountSelectPicksAVideoPerAccount()
+        public void AccountSelectListsUndeletedAccountsAndPicksAVideoPerAccount()
         {
             var data = V2.DataMehtodHelper.DouYinModel.DataFile;
             var saved = File.Exists(data) ? File.ReadAllText(data) : null;
             Directory.CreateDirectory(Path.GetDirectoryName(data));
-            File.WriteAllText(data, "[{\"Id\":1,\"AccountNickName\":\"甲\"},{\"Id\":2,\"AccountNickName\":\"乙\"}]");
+            File.WriteAllText(data, "[{\"Id\":1,\"AccountNickName\":\"甲\"},{\"Id\":3,\"AccountNickName\":\"丙\",\"is_del\":1},{\"Id\":2,\"AccountNickName\":\"乙\"}]");
             var video = Clip(TempDir(), "v.mp4", "testsrc=s=160x120:r=25", 1);
             try
             {
@@ -352,7 +352,8 @@ namespace TikTokHelper.Tests
                     main.Show();
                     var page = (MyForms.DOUYIN.DouYinAccountSelect)OpenTile(main, "metroTile_AccountSelect");
                     var grid = Ui.Find<DataGridView>(page, "accountGrid");
-                    Assert.Equal(2, grid.Rows.Count);
+                    // the deleted 丙 is not listed
+                    Assert.Equal(new[] { "甲", "乙" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["AccountNickName"].Value));
                     using (AnswerDialogs(video))
                     {
                         Ui.Run(() => page.GetType().GetMethod("accountGrid_CellContentClick", Any).Invoke(page, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["PathSelect"].Index, 1) }));

@@ -27,11 +27,11 @@ namespace TikTokHelper.MyForms
     public class MyAccountListBLL
     {
         /// <summary>
-        /// 全部账号
+        /// 账号列表（不含已删除的账号）
         /// </summary>
         public List<DouYinAccount> GetAccountLists()
         {
-            return DouYinModel.SelectAllAccountList();
+            return DouYinModel.SelectAllAccountList().Where(a => a.is_del != 1).ToList();
         }
 
         /// <summary>
@@ -39,7 +39,7 @@ namespace TikTokHelper.MyForms
         /// </summary>
         public List<DouYinAccount> GetAccountListBy()
         {
-            return GetAccountLists().Where(a => a.is_del != 1).ToList();
+            return GetAccountLists();
         }
 
         public int GetAccountCount()
