@@ -93,7 +93,7 @@ namespace TikTokHelper.Tests
             {
                 main.Show();
                 Assert.IsType<MyForms.DOUYIN.Home>(OpenTile(main, "menu_Home"));
-                Assert.IsType<MyForms.DOUYIN.LiveRoom>(OpenTile(main, "metroTile_LiveRoom"));
+                Assert.DoesNotContain("直播间", main.Controls.Find("menu_Main_Left1", true)[0].Controls.Cast<Control>().Select(c => c.Text));
                 Assert.IsType<MyForms.ClipForm.ClipControl>(OpenTile(main, "metroTile_Clip"));
                 Assert.IsType<MyForms.DOUYIN.MusicExtract>(OpenTile(main, "metroTile_Music"));
                 Assert.IsType<MyForms.DOUYIN.TtitleHelpeForm>(OpenTile(main, "metroTile_Title"));
@@ -229,6 +229,8 @@ namespace TikTokHelper.Tests
                 Assert.Equal(new[] { "歌A_side0" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
                 var musics = (List<Tuple<string, string, int, List<string>>>)page.GetType().GetField("musics", Any).GetValue(page);
                 Assert.Equal("[00:01]第一句歌词", musics.Single().Item1);
+                // 双击一行找所在的主窗口，不再抛 InvalidCastException
+                Handler(page, "metroGrid_Source_CellContentDoubleClick", grid, new DataGridViewCellEventArgs(0, 0));
 
                 grid.Rows[0].Selected = true;
                 Click(page, "btnStopWork");
@@ -243,6 +245,32 @@ namespace TikTokHelper.Tests
                 {
                     BassUtils.Stop();
                 }
+            }
+        }
+
+        [Fact]
+        public void MusicExtractWritesTheAudioOfEachSongToTheOutputFolder()
+        {
+            var dir = TempDir();
+            var src = Path.Combine(dir, "src");
+            Clip(src, "歌一.mp4", "testsrc=s=160x120:r=25", 2);
+            Clip(src, "歌二.mp4", "testsrc=s=160x120:r=25", 3);
+            var outDir = Path.Combine(dir, "out");
+            Directory.CreateDirectory(outDir);
+            using (var main = new Form_Main())
+            {
+                main.Show();
+                var page = OpenTile(main, "metroTile_Music");
+                using (AnswerDialogs(src, outDir))
+                {
+                    Ui.Run(() => Click(page, "btnSourceDirSelect"));
+                    Ui.Run(() => Click(page, "btnOutputDirSelect"));
+                }
+                var log = Ui.Find<ListBox>(page, "listBox_Log");
+                Ui.Run(() => Click(page, "btnExtractMusic"), () => log.Items.Contains("数据加载完成!"), 30000);
+                Assert.Equal(new[] { "歌一.mp3", "歌二.mp3" }, Directory.GetFiles(outDir).Select(Path.GetFileName).OrderBy(n => n));
+                Assert.InRange(Duration(Path.Combine(outDir, "歌二.mp3")), 2.8, 3.2);
+                Assert.Contains("提取完成：" + Path.Combine(outDir, "歌一.mp3"), log.Items.Cast<string>());
             }
         }
 
@@ -275,15 +303,31 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
-        public void MyRecommendListsRecommendsWithNicknames()
+        public void AnchorPageLinksOpenTheirLiveRooms()
+        {
+            using (var main = new Form_Main())
+            {
+                main.Show();
+                var anchor = OpenTile(main, "metroTile_Anchor");
+                var html = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 }.DownloadString(Models.Cache.Instance.LiveUrl);
+                var rooms = System.Text.RegularExpressions.Regex.Matches(html, @"window\.external\.GoLiveRoom\('([^']+)'\)").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value).ToList();
+                Assert.Equal(3, rooms.Count);
+                // Mono's WebBrowser runs no script: follow the link's call as the page would
+                var external = Ui.Find<WebBrowser>(anchor, "webBrowser1").ObjectForScripting;
+                external.GetType().GetMethod("GoLiveRoom").Invoke(external, new object[] { rooms[1] });
+                using (var room = Application.OpenForms.OfType<MyForms.DOUYIN.LiveRoom>().Single())
+                    Assert.Equal(rooms[1], room.RoomUrl);
+            }
+        }
+
+        [Fact]
+        public void MyRecommendListsRecommendsWithNicknamesWhenOpened()
         {
             using (var main = new Form_Main())
             {
                 main.Show();
                 var page = OpenTile(main, "metroTile_Recommend");
-                var tabs = Ui.Find<TabControl>(page, "tabs");
                 var grid = Ui.Find<DataGridView>(page, "recGride");
-                page.GetType().GetMethod("tabs_Selected", Any).Invoke(page, new object[] { tabs, new TabControlEventArgs(tabs.TabPages[0], 0, TabControlAction.Selected) });
                 Assert.True(Ui.Pump(() => grid.Rows.Count > 0));
                 var list = Utils.RemoteService.GetMyRecDouyin();
                 Assert.Equal(list.Count, grid.Rows.Count);
@@ -294,12 +338,12 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
-        public void AccountSelectPicksAVideoPerAccount()
+        public void AccountSelectListsUndeletedAccountsAndPicksAVideoPerAccount()
         {
             var data = V2.DataMehtodHelper.DouYinModel.DataFile;
             var saved = File.Exists(data) ? File.ReadAllText(data) : null;
             Directory.CreateDirectory(Path.GetDirectoryName(data));
-            File.WriteAllText(data, "[{\"Id\":1,\"AccountNickName\":\"甲\"},{\"Id\":2,\"AccountNickName\":\"乙\"}]");
+            File.WriteAllText(data, "[{\"Id\":1,\"AccountNickName\":\"甲\"},{\"Id\":3,\"AccountNickName\":\"丙\",\"is_del\":1},{\"Id\":2,\"AccountNickName\":\"乙\"}]");
             var video = Clip(TempDir(), "v.mp4", "testsrc=s=160x120:r=25", 1);
             try
             {
@@ -308,7 +352,8 @@ namespace TikTokHelper.Tests
                     main.Show();
                     var page = (MyForms.DOUYIN.DouYinAccountSelect)OpenTile(main, "metroTile_AccountSelect");
                     var grid = Ui.Find<DataGridView>(page, "accountGrid");
-                    Assert.Equal(2, grid.Rows.Count);
+                    // the deleted 丙 is not listed
+                    Assert.Equal(new[] { "甲", "乙" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["AccountNickName"].Value));
                     using (AnswerDialogs(video))
                     {
                         Ui.Run(() => page.GetType().GetMethod("accountGrid_CellContentClick", Any).Invoke(page, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["PathSelect"].Index, 1) }));
