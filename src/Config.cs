@@ -21,6 +21,11 @@ namespace TikTokHelper
         public static string IpServiceUrl => new IniFileHelper("config.ini").IniReadValue("Server", "IpServiceUrl").TrimEnd('/');
 
         /// <summary>
+        /// 阿里云语音合成服务地址，读取 config.ini [Server] AliTtsUrl
+        /// </summary>
+        public static string AliTtsUrl => new IniFileHelper("config.ini").IniReadValue("Server", "AliTtsUrl").TrimEnd('/');
+
+        /// <summary>
         /// 后台接口地址格式，{0} 为服务地址，{1} 为方法名，读取 config.ini [Server] AlipayUrlPrefix
         /// </summary>
         public static string AlipayUrlPrefix => new IniFileHelper("config.ini").IniReadValue("Server", "AlipayUrlPrefix");

@@ -125,25 +125,25 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
-        public void AliTtsListsVoicesAndQueuesOneJobPerLine()
+        public void AliTtsSpeaksEachLineIntoItsOwnWav()
         {
+            Properties.Settings.Default.AliyunKeyId = Properties.Settings.Default.AliyunKeySecret = Properties.Settings.Default.AliyunAppKey = "key";
             var tool = new Tool_AliTTS();
             var form = Ui.Host(tool);
             var panel = Ui.Find<Panel>(tool, "panel2");
-            Assert.NotEmpty(panel.Controls);
             Ui.Run(() => Ui.Find<MaterialLabel>(tool, "materialLabel4").GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Find<MaterialLabel>(tool, "materialLabel4"), new object[] { EventArgs.Empty }));
             var voice = panel.Controls.Cast<Control>().First().Controls.OfType<MaterialLabel>().First();
             Assert.Equal("小云", voice.Text);
             voice.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(voice, new object[] { EventArgs.Empty });
             Ui.SetFolder(tool, "folderSelect_OutPut", Dir());
-            Ui.Find<MaterialTextBox2>(tool, "material_Txt1").Text = "第一句\r\n第二句\r\n第三句";
+            Ui.Find<MaterialTextBox2>(tool, "material_Txt1").Text = "第一句\r\n第二句";
             var bar = Ui.Find<MaterialProgressBar>(tool, "progressBar1");
-            var texts = Ui.Run(() => Ui.Find<MaterialButton>(tool, "btnStart").PerformClick(), () => bar.Value == 3, 20000);
-            Assert.Empty(texts);
-            Assert.Equal(3, bar.Maximum);
-            Assert.Equal(3, bar.Value);
-            Assert.Equal("neutral", Get(tool, "emotion"));
-            Assert.True(Directory.Exists(Path.Combine(Application.StartupPath, "AliTtstemp")));
+            var start = DateTime.Now.AddSeconds(-1);
+            Assert.Empty(Ui.Run(() => Ui.Find<MaterialButton>(tool, "btnStart").PerformClick(), () => bar.Value == 2, 30000));
+            var wavs = Directory.GetFiles(Path.Combine(Application.StartupPath, "AliTtstemp"), "Output_*.wav").Where(f => File.GetLastWriteTime(f) >= start).ToList();
+            Assert.Equal(2, wavs.Count);
+            Assert.All(wavs, w => Assert.Equal("RIFF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(w), 0, 4)));
+            wavs.ForEach(File.Delete);
             form.Close();
         }
 

@@ -33,18 +33,24 @@ namespace StandInServer
             if (refused != null) return refused;
             if (Empty(f["text"])) return new { code = 3010, message = "text is empty", data = (object)null };
             var format = Empty(f["format"]) ? "mp3" : f["format"];
+            long id = Interlocked.Increment(ref volcTaskId);
+            volcAudio[id] = Convert.ToBase64String(Speak(f["text"], format));
+            return new { code = 3000, message = "Success", data = new { task_id = id, task_status = 3 } };
+        }
+
+        /// <summary>Speaks the text with espeak-ng and converts it with ffmpeg to the format (and sample rate, 0 keeps espeak's) asked for.</summary>
+        private static byte[] Speak(string text, string format, int sampleRate = 0)
+        {
             var wav = Path.Combine(Path.GetTempPath(), "tts_" + Guid.NewGuid().ToString("N"));
             var txt = wav + ".txt";
             var output = wav + "." + format;
-            wav += ".wav";
+            wav += "_espeak.wav";
             try
             {
-                File.WriteAllText(txt, f["text"]);
+                File.WriteAllText(txt, text);
                 VolcRun("espeak-ng", $"-v zh -w \"{wav}\" -f \"{txt}\"");
-                VolcRun("ffmpeg", $"-hide_banner -loglevel error -y -i \"{wav}\" \"{output}\"");
-                long id = Interlocked.Increment(ref volcTaskId);
-                volcAudio[id] = Convert.ToBase64String(File.ReadAllBytes(output));
-                return new { code = 3000, message = "Success", data = new { task_id = id, task_status = 3 } };
+                VolcRun("ffmpeg", $"-hide_banner -loglevel error -y -i \"{wav}\"{(sampleRate > 0 ? " -ar " + sampleRate : "")} \"{output}\"");
+                return File.ReadAllBytes(output);
             }
             finally
             {

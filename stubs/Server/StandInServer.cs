@@ -37,6 +37,7 @@ namespace StandInServer
             AddTemplateRoutes();
             AddTemplateZipRoutes();
             AddVolcRoutes();
+            AddAliTtsRoutes();
             AddRegionalRoutes();
             routes["/sts/AssumeRole"] = AssumeRole;
             routes["/template/submit"] = TemplateSubmit;

@@ -17,6 +17,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Text;
 using System.Windows.Forms;
 using TikTokHelper.MyForms.UC;
 using TikTokHelper.TKSDK.JobHelper;
@@ -405,9 +407,10 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
 
         /// <summary>
         /// Builds the settings for one request: wav output at 16000 Hz, the text, the chosen voice
-        /// or "xiaoyun" when none was picked, and the emotion found in ChangeVideo.
+        /// or "xiaoyun" when none was picked, and the emotion found in ChangeVideo; asks Aliyun's
+        /// speech synthesis for them and saves the audio. Returns the file, null when refused.
         /// </summary>
-        private void tts(string txt)
+        private string tts(string txt)
         {
             //你好，欢迎使用阿里语音服务。
             string text = txt;
@@ -423,7 +426,8 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
             }
             else
             {
-                voice = this.voiceName;
+                // 发音人传目录中的代码（code），不是显示名称
+                voice = (string)JObject.Parse(aliVoicejson)["Voicelist"].First(x => (string)x["name"] == this.voiceName)["code"];
             }
 
             // The AliTtstemp folder under the application's startup folder is created on first
@@ -434,14 +438,28 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
             {
                 directory.Create();
             }
-            // The file name has one-second resolution, so two calls within the same second give
-            // the same name and the older file is deleted. The path is relative and is resolved
-            // against the process's current directory.
-            string audioSaveFile= Path.Combine("AliTtstemp", "Output_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".wav"); //保存音频文件路径
+            string audioSaveFile= Path.Combine(directory.FullName, "Output_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".wav"); //保存音频文件路径
             if (File.Exists(audioSaveFile))
             {
                 File.Delete(audioSaveFile);
             }
+
+            // 阿里云语音合成（RESTful），服务地址读取 config.ini [Server] AliTtsUrl；成功时返回音频本身，失败时返回 JSON
+            var settings = Properties.Settings.Default;
+            string request = JsonConvert.SerializeObject(new { appkey = settings.AliyunAppKey ?? "", accessKeyId = settings.AliyunKeyId ?? "", accessKeySecret = settings.AliyunKeySecret ?? "", text, format, sample_rate = sampleRate, voice, speech_rate, pitch_rate });
+            using (var client = new WebClient())
+            {
+                client.Headers[HttpRequestHeader.ContentType] = "application/json";
+                byte[] audio = client.UploadData(Config.AliTtsUrl + "/stream/v1/tts", Encoding.UTF8.GetBytes(request));
+                if (!(client.ResponseHeaders[HttpResponseHeader.ContentType] ?? "").StartsWith("audio/"))
+                {
+                    string tips = "阿里云语音合成失败：" + Encoding.UTF8.GetString(audio);
+                    ConfigUtil.LogHelper.Error(tips, new Exception(tips));
+                    return null;
+                }
+                File.WriteAllBytes(audioSaveFile, audio);
+            }
+            return audioSaveFile;
         }
         #endregion
 
@@ -566,6 +584,11 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
             }
             else
             {
+                string audio = await System.Threading.Tasks.Task.Run(() => tts(testText));
+                if (audio != null)
+                {
+                    TikTokHelper.V2.Helper.MiscHelper.PlayVide(audio, "-nodisp -autoexit", IntPtr.Zero);
+                }
             }
 
         }
