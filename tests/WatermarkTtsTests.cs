@@ -98,30 +98,18 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
-        public void WatermarkAddModeWritesTheDrawTextCommandWhenEnabled()
+        public void WatermarkAddModeBurnsTheTextIntoANewVideo()
         {
-            var src = Dir(Clip);
-            var textFile = Path.Combine(Application.StartupPath, "FFmpeg", "Text.txt");
-            if (File.Exists(textFile)) File.Delete(textFile);
-            JsonUtil.SetJson("DrawText.AddWord", "true");
-            try
-            {
-                var tool = Watermark(src, Dir(), out var form);
-                Ui.Find<MaterialRadioButton>(tool, "RadioAdd").Checked = true;
-                Ui.Find<MaterialTextBox2>(tool, "txtWords").Text = "水印";
-                Ui.Find<MaterialButton>(tool, "btnEdit").PerformClick();
-                Ui.Find<MaterialButton>(tool, "btnStart").PerformClick();
-                Assert.True(Ui.Pump(() => File.Exists(textFile) && File.ReadAllText(textFile).Length > 0, 20000));
-                var text = File.ReadAllText(textFile);
-                Assert.Contains("drawtext=", text);
-                Assert.Contains("text='水印'", text);
-                Assert.Contains(Path.Combine(src, "a.mp4"), text);
-                form.Close();
-            }
-            finally
-            {
-                JsonUtil.SetJson("DrawText.AddWord", "false");
-            }
+            var src = Dir("-f lavfi -i color=c=black:s=160x120:d=1");
+            var tool = Watermark(src, Dir(), out var form);
+            Ui.Find<MaterialRadioButton>(tool, "RadioAdd").Checked = true;
+            Ui.Find<MaterialTextBox2>(tool, "txtWords").Text = "水印 AB";
+            Ui.Find<MaterialButton>(tool, "btnEdit").PerformClick();
+            Ui.Find<MaterialButton>(tool, "btnStart").PerformClick();
+            string output = null;
+            Assert.True(Ui.Pump(() => (output = Directory.GetFiles(src, "a_*.mp4").FirstOrDefault()) != null && FFmpegHelper.GetVideoDuration(output) > 0, 60000));
+            Assert.Contains(Gray(output), b => b > 100);
+            form.Close();
         }
 
         [Fact]

@@ -11,7 +11,7 @@ namespace TikTokHelper.Utils
     public static class DrawTextUtil
     {
         /// <summary>
-        /// 生成给 video 加文字水印的 ffmpeg 参数，输出为 dir 下的 名称_text.mp4；字体取 fontsFolder 中第一个字体文件
+        /// 生成给 video 加文字水印的 ffmpeg 参数，输出为 dir 下的 名称_guid.mp4；字体取 fontsFolder 中第一个字体文件
         /// </summary>
         public static string ConvertData(this Dictionary<string, JObject> textDic, string fontsFolder, string dir, string video)
         {
@@ -25,7 +25,7 @@ namespace TikTokHelper.Utils
                 if (t.Value<int>("borderw") > 0) s += $":borderw={t.Value<int>("borderw")}:bordercolor={Color(t.Value<string>("bordercolor"), "black")}";
                 return s;
             });
-            string output = Path.Combine(dir, Path.GetFileNameWithoutExtension(video) + "_text.mp4");
+            string output = Path.Combine(dir, Tools_Utils.GetOutputPathExt(Path.GetFileNameWithoutExtension(video) + "_" + System.Guid.NewGuid().ToString()));
             return $"-y -i \"{video}\" -vf \"{string.Join(",", filters)}\" -c:a copy \"{output}\"";
         }
 

@@ -505,8 +505,11 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
         private string DrawText(string workPath)
         {
             // Writes the FFmpeg text produced by textDic.ConvertData to FFmpeg\Text.txt under the
-            // startup folder, overwriting it for each video, and returns null.
-            MyTools.Write(Path.Combine(Application.StartupPath, "FFmpeg", "Text.txt"), textDic.ConvertData(Consts.FontsFolder, Path.GetDirectoryName(workPath), workPath));
+            // startup folder, overwriting it for each video, runs it (the video with the text
+            // burned in is <name>_<guid>.mp4 beside the source) and returns null.
+            string command = textDic.ConvertData(Consts.FontsFolder, Path.GetDirectoryName(workPath), workPath);
+            MyTools.Write(Path.Combine(Application.StartupPath, "FFmpeg", "Text.txt"), command);
+            FFmpegHelper.Run(command);
             return null;
         }
         /// <summary>
@@ -556,6 +559,8 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
         #region 选择方式
          private void RadioAdd_CheckedChanged(object sender, EventArgs e)
         {
+            // 选中“添加”时才添加文字水印
+            JsonUtil.SetJson("DrawText.AddWord", RadioAdd.Checked.ToString());
             panel_fontConfig.Visible = RadioAdd.Checked;
 
             tableLayoutPanel1.SetRow(panel2, 8);
