@@ -59,7 +59,6 @@ namespace TikTokHelper.Tests
             var head = Clip(inputs, "head.mp4", 1, "640x480", "white", true);
             var music = Path.Combine(inputs, "m.mp3");
             Run("ffmpeg", $"-v error -f lavfi -i sine=frequency=300:duration=2 \"{music}\"");
-            new V2.V2Common.IniFileHelper("config.ini").IniWriteValue("Video", "OutputPath", Folder());
             Properties.Settings.Default.AliyunKeyId = Properties.Settings.Default.AliyunKeySecret = Properties.Settings.Default.AliyunAppKey = "key";
             var part = new VideoSynthesis();
             var form = Ui.Host(part);
@@ -69,7 +68,9 @@ namespace TikTokHelper.Tests
             F<MaterialTextBox2>(part, "txtFilmBegins").Text = head;
             F<MaterialTextBox2>(part, "txt_MusicFile").Text = music;
             F<V2.Parts.Tools.AliyunAudioToSrt>(part, "aliyunAudioToSrt1").AutoAddSrt = true;
-            var proj = Path.Combine(AppDataService.OutputPath, "proj_" + DateTime.Now.ToString("yyyyMMdd"));
+            var chosen = Folder();
+            F<MaterialTextBox2>(part, "txtOutPath").Text = chosen;
+            var proj = Path.Combine(chosen, "proj_" + DateTime.Now.ToString("yyyyMMdd"));
             Ui.Run(() => F<MaterialButton>(part, "btnOutToFolder").PerformClick(),
                 () => Directory.Exists(proj) && Directory.GetFiles(proj, "*.guid").Length == 1, 120000);
             var video = Directory.GetFiles(proj, "vm_*.mp4", SearchOption.AllDirectories).Single();
@@ -89,6 +90,13 @@ namespace TikTokHelper.Tests
             var preview = Application.OpenForms.OfType<FrmPreviewVideo>().Single();
             Assert.InRange(Duration(preview.playUrl), 3.3, 3.8);
             preview.Close();
+            // subtitles off: no recognition is asked (it would be refused without keys), the joined clip is the result
+            F<V2.Parts.Tools.AliyunAudioToSrt>(part, "aliyunAudioToSrt1").AutoAddSrt = false;
+            Properties.Settings.Default.AliyunKeyId = "";
+            Ui.Run(() => F<MaterialButton>(part, "btnOutToFolder").PerformClick(), () => Directory.GetFiles(proj, "*.guid").Length == 2, 120000);
+            Assert.Equal(2, Directory.GetFiles(proj, "*.guid").Length);
+            Assert.Single(Directory.GetFiles(Path.Combine(proj, "cache"), "s_*.srt"));
+            Properties.Settings.Default.AliyunKeyId = "key";
             form.Close();
         }
 

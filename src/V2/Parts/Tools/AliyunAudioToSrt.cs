@@ -95,8 +95,9 @@ namespace TikTokHelper.V2.Parts.Tools
         public string SrtColor
         {
             // The text colour is held in label1's BackColor. ForceStyle cuts the HTML string at
-            // fixed offsets, so the string must have at least seven characters.
-            get => ColorTranslator.ToHtml(this.label1.BackColor);
+            // fixed offsets, so the string must have at least seven characters: the colour is
+            // taken by its ARGB value, so a known colour gives "#000000", not its name "Black".
+            get => ColorTranslator.ToHtml(Color.FromArgb(this.label1.BackColor.ToArgb()));
             set => this.label1.BackColor = ColorTranslator.FromHtml(value);
         }
 
@@ -122,7 +123,7 @@ namespace TikTokHelper.V2.Parts.Tools
 
         private string BorderColor
         {
-            get => ColorTranslator.ToHtml(this.btnBorderColor.BackColor);
+            get => ColorTranslator.ToHtml(Color.FromArgb(this.btnBorderColor.BackColor.ToArgb()));
             set => this.btnBorderColor.BackColor = ColorTranslator.FromHtml(value);
         }
 

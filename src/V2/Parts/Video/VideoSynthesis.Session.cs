@@ -19,8 +19,6 @@ namespace TikTokHelper.V2.Parts.Video
 
         private readonly Random rnd = new Random();
 
-        private const string SessionSection = "VideoSynthesis";
-
         /// <summary>
         /// 合成结果的文件信息
         /// </summary>
@@ -41,20 +39,20 @@ namespace TikTokHelper.V2.Parts.Video
         }
 
         /// <summary>
-        /// 输出目录为空时用上次保存的
+        /// 输出目录为空时用上次保存的（AppDataService.OutputPath）
         /// </summary>
         private VideoSynthesis TryLoadLastSession()
         {
-            if (string.IsNullOrEmpty(txtOutPath.Text)) txtOutPath.Text = new IniFileHelper("config.ini").IniReadValue(SessionSection, "OutPath");
+            if (string.IsNullOrEmpty(txtOutPath.Text)) txtOutPath.Text = AppDataService.OutputPath;
             return this;
         }
 
         /// <summary>
-        /// 保存输出目录
+        /// 保存输出目录为合成作品的输出目录 [Video] OutputPath
         /// </summary>
         private VideoSynthesis Save()
         {
-            new IniFileHelper("config.ini").IniWriteValue(SessionSection, "OutPath", txtOutPath.Text);
+            new IniFileHelper("config.ini").IniWriteValue("Video", "OutputPath", txtOutPath.Text);
             return this;
         }
 

@@ -843,13 +843,13 @@ namespace TikTokHelper.V2.Parts.Video
                 FileUtils.MoveFile(mergFile, newFle);
 
                 // The subtitle name is also stamped to the second, so it normally does not exist
-                // yet and recognition runs on every export.
+                // yet and recognition runs on every export that adds subtitles.
                 var srt = Path.Combine(cachePath, $"s_{DateTime.Now.ToString("yyyyMMddHHmmss")}.srt");
 
                 //新视频
                 var vmm = Path.Combine(outPath, $"v_{DateTime.Now.ToString("yyyyMMddHHmmss")}{Path.GetExtension(mergFile)}");
 
-                if (!srt.ExistFile())
+                if (AutoAddSrt && !srt.ExistFile())
                 {
                     //生成语言识别字幕
 
