@@ -60,7 +60,7 @@ namespace TikTokHelper.Tests
             new IniFileHelper("config.ini").IniWriteValue("Video", "VideoChangeScaleVertical", "90*160");
             string src = Folder(), music = Folder(), output = Folder();
             Run("ffmpeg", $"-v error -f lavfi -i color=red:size=64x64 -frames:v 1 \"{src}/a.png\"");
-            Run("ffmpeg", $"-v error -f lavfi -i color=blue:size=90x330 -frames:v 1 \"{src}/b.jpg\"");
+            Run("ffmpeg", $"-v error -f lavfi -i color=red:size=90x165 -f lavfi -i color=blue:size=90x165 -filter_complex vstack -frames:v 1 \"{src}/b.jpg\"");
             Run("ffmpeg", $"-v error -f lavfi -i color=green:size=50x30 -frames:v 1 \"{src}/c.bmp\"");
             Run("ffmpeg", $"-v error -f lavfi -i sine=duration=1 \"{music}/m.mp3\"");
             var form = new Form { Size = new System.Drawing.Size(1100, 700) };
@@ -70,12 +70,13 @@ namespace TikTokHelper.Tests
             Ui.Find<MaterialRadioButton>(part, "radVideo").Checked = true;
             Ui.Find<MaterialRadioButton>(part, "radio1080x1920").Checked = true;
             Ui.Find<MaterialTextBox2>(part, "txtImagePlaySecond").Text = "1";
-            part.txtCountNumber.Text = "1";
+            Ui.Find<TextBox>(part, "txtCountNumber").Text = "2";
             Ui.Find<MaterialButton>(part, "btnStart").PerformClick();
-            Assert.True(File.Exists(Path.Combine(src, "b_0.png")) && File.Exists(Path.Combine(src, "b_1.png")), "tall image cut into two 90x160 slices");
-            Assert.True(Ui.Pump(() => Directory.GetFiles(output, "*.mp4").Length == 1, 60000));
+            using (System.Drawing.Bitmap top = new System.Drawing.Bitmap(Path.Combine(src, "b_0.png")), bottom = new System.Drawing.Bitmap(Path.Combine(src, "b_1.png")))
+                Assert.True(top.GetPixel(45, 80).R > 200 && bottom.GetPixel(45, 80).B > 200, "tall image cut into two 90x160 slices, one below the other");
+            Assert.True(Ui.Pump(() => Directory.GetFiles(output, "*.mp4").Length == 2, 60000));
             Ui.Pump(() => false, 1000);
-            var video = Directory.GetFiles(output, "*.mp4").Single();
+            var video = Directory.GetFiles(output, "*.mp4").First();
             var info = Run("ffprobe", $"-v error -show_entries stream=codec_type,width,height:format=duration -of compact \"{video}\"");
             Assert.Contains("codec_type=video|width=90|height=160", info);
             Assert.Contains("codec_type=audio", info);

@@ -44,6 +44,7 @@ namespace TikTokHelper.V2.Parts.Video
             this.materialLabel7 = new MaterialSkin.Controls.MaterialLabel();
             this.txtImagePlaySecond = new MaterialSkin.Controls.MaterialTextBox2();
             this.materialLabel10 = new MaterialSkin.Controls.MaterialLabel();
+            this.materialLabel5 = new MaterialSkin.Controls.MaterialLabel();
             this.materialLabel8 = new MaterialSkin.Controls.MaterialLabel();
             this.aliyunAudioToSrt1 = new TikTokHelper.V2.Parts.Tools.AliyunAudioToSrt();
             this.tableLayoutPanel1.SuspendLayout();
@@ -97,6 +98,8 @@ namespace TikTokHelper.V2.Parts.Video
             this.materialCard1.Controls.Add(this.materialLabel7);
             this.materialCard1.Controls.Add(this.txtImagePlaySecond);
             this.materialCard1.Controls.Add(this.materialLabel10);
+            this.materialCard1.Controls.Add(this.materialLabel5);
+            this.materialCard1.Controls.Add(this.txtCountNumber);
             this.materialCard1.Controls.Add(this.materialLabel4);
             this.materialCard1.Controls.Add(this.folderSelect_Output);
             this.materialCard1.Controls.Add(this.materialLabel8);
@@ -247,6 +250,21 @@ namespace TikTokHelper.V2.Parts.Video
             this.materialLabel10.MouseState = MaterialSkin.MouseState.HOVER;
             this.materialLabel10.Name = "materialLabel10";
             this.materialLabel10.Text = "秒";
+            // 
+            // materialLabel5
+            // 
+            this.materialLabel5.AutoSize = true;
+            this.materialLabel5.Depth = 0;
+            this.materialLabel5.Location = new System.Drawing.Point(290, 204);
+            this.materialLabel5.MouseState = MaterialSkin.MouseState.HOVER;
+            this.materialLabel5.Name = "materialLabel5";
+            this.materialLabel5.Text = "生成数量";
+            // 
+            // txtCountNumber
+            // 
+            this.txtCountNumber.Location = new System.Drawing.Point(370, 200);
+            this.txtCountNumber.Size = new System.Drawing.Size(100, 24);
+            this.txtCountNumber.TabIndex = 5;
             // 
             // materialLabel4
             // 
@@ -439,6 +457,7 @@ namespace TikTokHelper.V2.Parts.Video
         private MaterialSkin.Controls.MaterialLabel materialLabel7;
         private MaterialSkin.Controls.MaterialTextBox2 txtImagePlaySecond;
         private MaterialSkin.Controls.MaterialLabel materialLabel10;
+        private MaterialSkin.Controls.MaterialLabel materialLabel5;
         private MaterialSkin.Controls.MaterialLabel materialLabel8;
         private TikTokHelper.V2.Parts.Tools.AliyunAudioToSrt aliyunAudioToSrt1;
     }

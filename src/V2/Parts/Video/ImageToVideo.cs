@@ -214,6 +214,8 @@ namespace TikTokHelper.V2.Parts.Video
                                     // Dictionary.Add throws ArgumentException if a slice name is
                                     // already a key.
                                     files.Add(newName, DateTime.Now.ToFileTime());
+                                    // 下一张从下面接着截
+                                    y += videoHeight;
                                 }
                             }
                         }
