@@ -63,9 +63,10 @@ namespace TikTokHelper.Tests
                 return (JArray)JObject.Parse(client.DownloadString(DouYinUrl + "/posts?uid=" + Uri.EscapeDataString(uid)))["list"];
         }
 
-        /// <summary>Picks the accounts in the account dialog the start form opens.</summary>
-        private static void PickAccounts(VideoPush form, params string[] names)
+        /// <summary>Picks the accounts in the account dialog the start form opens; returns the accounts it lists.</summary>
+        private static string[] PickAccounts(VideoPush form, params string[] names)
         {
+            string[] listed = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -73,12 +74,29 @@ namespace TikTokHelper.Tests
                 if (dialog == null) return;
                 timer.Stop();
                 var list = Ui.Find<CheckedListBox>(dialog, "listAccounts");
+                listed = list.Items.Cast<string>().ToArray();
                 for (var i = 0; i < list.Items.Count; i++) list.SetItemChecked(i, names.Contains((string)list.Items[i]));
                 Ui.Find<Button>(dialog, "btnConfirm").PerformClick();
             };
             timer.Start();
             Ui.Find<Button>(form, "selPushAccounts").PerformClick();
             timer.Dispose();
+            return listed;
+        }
+
+        [Fact]
+        public void VideoPushListsTheStoredDouyinAccountsAndPostsToThem()
+        {
+            var a = new DouYinAccount { Id = 13, AccountNickName = "寅号", DouYinUID = "uid-" + Guid.NewGuid().ToString("N"), cookie = "sessionid=s13" };
+            SaveAccounts(a, new DouYinAccount { Id = 14, AccountNickName = "删号", is_del = 1 }, new DouYinAccount { Id = 15, AccountNickName = "快号", PlatformType = 1 });
+            Post($"{DouYinUrl}/draft/upload?open_id={a.DouYinUID}&filename=v.mp4", File.ReadAllBytes(Video("v.mp4")));
+            var form = new VideoPush();
+            form.Show();
+            Assert.Equal(new[] { "寅号" }, PickAccounts(form, "寅号"));
+            Ui.Find<RadioButton>(form, "radioNormalPublish").Checked = true;
+            Ui.Run(() => Ui.Find<Button>(form, "btnStartExecutePublish").PerformClick(), () => Posts(a.DouYinUID).Count == 1);
+            form.Close();
+            Assert.Single(Posts(a.DouYinUID));
         }
 
         [Fact]

@@ -41,13 +41,19 @@ namespace TikTokHelper.Enitys
     public partial class DouYinAccountExtend
     {
         /// <summary>
-        /// 请求签名：账户 Guid
+        /// 请求签名：账户 Guid，没有时为抖音号
         /// </summary>
         [JsonIgnore]
-        public string sign => AccountGuid;
+        public string sign => AccountGuid ?? DouYinUID;
+        /// <summary>
+        /// 授权 OpenId；登录添加的账号没有授权，用登录得到的抖音号
+        /// </summary>
         [JsonIgnore]
-        public string openId => OpenId;
+        public string openId => OpenId ?? DouYinUID;
+        /// <summary>
+        /// 授权凭证；登录添加的账号用登录 Cookie
+        /// </summary>
         [JsonIgnore]
-        public string accessToken => AccessToken;
+        public string accessToken => AccessToken ?? cookie;
     }
 }

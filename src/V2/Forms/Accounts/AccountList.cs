@@ -1,5 +1,5 @@
 /*
- * 选择发布账号：列出本地账号（AutoFilter 时只列有授权 OpenId 的账号），勾选后确认，
+ * 选择发布账号：列出本地账号（AutoFilter 时只列未删除的抖音账号），勾选后确认，
  * 选中的账号写入 Geted_account_list（先清空），再发出 TransferEvent。
  */
 using Newtonsoft.Json;
@@ -22,7 +22,7 @@ namespace TikTokHelper.V2.Forms.Accounts
         public event TransferDelegate TransferEvent;
 
         /// <summary>
-        /// 只列出已授权（有 OpenId）的账号
+        /// 只列出未删除的抖音账号
         /// </summary>
         public bool AutoFilter { get; set; }
 
@@ -50,7 +50,7 @@ namespace TikTokHelper.V2.Forms.Accounts
 
         private void AccountList_Load(object sender, EventArgs e)
         {
-            accounts = DouYinModel.SelectAllAccountList().Where(a => !AutoFilter || !string.IsNullOrEmpty(a.OpenId)).ToList();
+            accounts = DouYinModel.SelectAllAccountList().Where(a => !AutoFilter || (a.PlatformType == 0 && a.is_del == 0)).ToList();
             foreach (var account in accounts)
             {
                 var index = listAccounts.Items.Add(account.AccountNickName ?? account.DouYin_Nickname ?? account.Id.ToString());
