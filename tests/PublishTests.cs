@@ -1,6 +1,6 @@
 // Publishing windows: VideoPush posts each chosen account's drafts with the form's shop/POI/mention fields (now or by a
 // Quartz cron task) and keeps its settings; EnterpriseMatrixPush downloads a matrix task's video and posts it for every
-// account, honouring pause and stop; SelectAccounts queues marked accounts as many times as chosen.
+// account, honouring pause and stop; SelectAccounts queues marked accounts as many times as chosen and the queue publishes.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -219,6 +219,7 @@ namespace TikTokHelper.Tests
             File.Copy(Video("v2.mp4"), Path.Combine(folder, "v2.mp4"));
             var a = Account(7, "庚号");
             a.Video_DefaultDir = folder;
+            a.DouYinUID = "uid-" + Guid.NewGuid().ToString("N");
             var b = Account(8, "辛号");
             b.Video_DefaultDir = folder;
             var c = Account(9, "壬号");
@@ -234,7 +235,8 @@ namespace TikTokHelper.Tests
             var messages = Ui.Run(() => Ui.Find<Button>(form, "confirmSel").PerformClick(), () => form.IsDisposed);
             Assert.Equal(new[] { "未选择代理IP提交的账号，肯能因为登录环境异常而不能发布视频。" }, messages);
             Assert.True(form.IsDisposed);
-            Assert.Equal(new[] { 0, 2, 0 }, DouYinModel.SelectAllAccountList().Select(x => x.TaskCount));
+            // 排队的两次各发布一个视频，任务数随之减回 0
+            Assert.True(Ui.Pump(() => Posts(a.DouYinUID).Count == 2 && DouYinModel.SelectAllAccountList().All(x => x.TaskCount == 0), 20000));
         }
         [Fact]
         public void MultipleAccountTileOpensThePublishFormWhichFailsWithoutABrowserSignIn()

@@ -1,9 +1,8 @@
 /*
- * 账号任务：把选中的账号推送为任务，记在本地账号数据的任务数上。
+ * 账号任务：把选中的账号推送为任务（排进发布队列，记在本地账号数据的任务数上）。
  */
 using System.Linq;
 using TikTokHelper.Enitys;
-using TikTokHelper.V2.DataMehtodHelper;
 
 namespace TikTokHelper.V2.Runtimes
 {
@@ -19,7 +18,7 @@ namespace TikTokHelper.V2.Runtimes
         /// </summary>
         public static int BatchAddTask(DouYinAccount[] accounts, QueryRequest request)
         {
-            return DouYinModel.UpdateAccounts(accounts.Select(a => a.Id), a => a.TaskCount++);
+            return accounts.Sum(a => PrePublishExecutor.AddAccount(a));
         }
     }
 }
