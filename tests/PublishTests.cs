@@ -264,18 +264,79 @@ namespace TikTokHelper.Tests
             host2.Close();
         }
 
-        [Fact]
-        public void KuaiShouVideoManageOpensTheCreatorPageWithTheAccountAndItsCookie()
+        /// <summary>Shows the ks or wx account page with two stored accounts of category 2 (the first has a clip and a cookie); returns its cards by name.</summary>
+        private Dictionary<string, V2.Parts.Accounts.AccountPushItem> AccountPage(Control page, int platform, string cookie, out Form host)
         {
-            CefSharp.Cef.GetGlobalCookieManager().SetCookie("https://cp.kuaishou.com", new CefSharp.Cookie { Name = "kuaishou.web.cp.api_st", Value = "st-123", Domain = "cp.kuaishou.com" });
-            var form = new KuaiShouVideoManage { KuaiShouUid = "ks-9", fileFullpath = Video("ks.mp4") };
-            form.Show();
-            Application.DoEvents();
-            var browser = Ui.Find<Panel>(form, "panel1").Controls.OfType<CefSharp.WinForms.ChromiumWebBrowser>().Single();
-            Assert.Equal("https://cp.kuaishou.com/profile?fromHome=true&kuaishou.web.cp.api_ph=ks-9&kuaishou.web.cp.api_st=st-123", browser.Address);
-            Ui.Pump(() => false, 1500);
-            form.Close();
+            var folder = Path.Combine(temp, "acc");
+            Directory.CreateDirectory(folder);
+            File.Copy(Video("clip.mp4"), Path.Combine(folder, "clip.mp4"));
+            SaveAccounts(new DouYinAccount { Id = 21, DouYinUID = "p-21", DouYinUniqueId = "号21", AccountNickName = "一号", cate_id = 2, PlatformType = platform, cookie = cookie, Video_DefaultDir = folder },
+                new DouYinAccount { Id = 22, DouYinUID = "p-22", AccountNickName = "二号", cate_id = 2, PlatformType = platform });
+            host = Ui.Host(page);
+            Ui.Find<V2.Parts.Accounts.AccountCategoryCombox>(page, "accountCategoryCombox1").CategoryId = 2;
+            Ui.Find<Button>(page, "btnRefshAccountList").PerformClick();
+            return Ui.Find<FlowLayoutPanel>(page, "flow_AccountPanel").Controls.OfType<V2.Parts.Accounts.AccountPushItem>().ToDictionary(c => c.Account.accountName);
         }
+
+        [Fact]
+        public void KuaishouBatchPublishOpensItsWindowWithATilePerTickedAccountAndLoadsThePublishPage()
+        {
+            var cards = AccountPage(new V2.Parts.Accounts.ksPage_Account(), 1, "kuaishou.web.cp.api_st=st-21", out var host);
+            Ui.Find<CheckBox>(cards["一号"], "chkSelect").Checked = true;
+            Ui.Find<CheckBox>(cards["二号"], "chkSelect").Checked = true;
+            Ui.Find<Button>(host, "btnKSPush").PerformClick();
+            var window = Application.OpenForms.OfType<KsMultipleAccountPublishing>().Single();
+            Assert.Equal(new[] { "一号", "二号" }, window.DouYinAccount.Select(t => t.AccountName));
+            Assert.Equal(Path.Combine(temp, "acc", "clip.mp4"), window.DouYinAccount[0].dragFileLine.videoInfo.filePath);
+            Assert.Equal("https://cp.kuaishou.com/article/publish/video", window.WebBrowser.Address);
+            Assert.Equal("st-21", Utils.Consts.GetCookie("kuaishou.web.cp.api_st"));
+            window.Dispose();
+            host.Close();
+        }
+
+        [Fact]
+        public void KuaishouCardUploadOpensTheCreatorPageWithTheAccountItsCookieAndFirstClip()
+        {
+            var cards = AccountPage(new V2.Parts.Accounts.ksPage_Account(), 1, "kuaishou.web.cp.api_st=st-9", out var host);
+            Ui.Find<Button>(cards["一号"], "btnUpload").PerformClick();
+            var form = Application.OpenForms.OfType<KuaiShouVideoManage>().Single();
+            Assert.Equal(Path.Combine(temp, "acc", "clip.mp4"), form.fileFullpath);
+            var browser = Ui.Find<Panel>(form, "panel1").Controls.OfType<CefSharp.WinForms.ChromiumWebBrowser>().Single();
+            Assert.Equal("https://cp.kuaishou.com/profile?fromHome=true&kuaishou.web.cp.api_ph=p-21&kuaishou.web.cp.api_st=st-9", browser.Address);
+            form.Close();
+            host.Close();
+        }
+
+        [Fact]
+        public void WeixinBatchPublishOpensTheMultipleAccountWindowWhichLoadsTheCreatorPageAndStopsWithoutScripts()
+        {
+            var cards = AccountPage(new V2.Parts.Accounts.wxPage_Account(), 2, "sessionid=s21", out var host);
+            Ui.Find<CheckBox>(cards["一号"], "chkSelect").Checked = true;
+            var failed = Util.ProcessManager.Failed.TryGetValue(Util.MultipleAccountPublishTask.Key, out var n) ? n : 0;
+            Ui.Find<Button>(host, "btnKSPush").PerformClick();
+            var window = Application.OpenForms.OfType<MultipleAccountPublishing>().Single();
+            Assert.Equal("一号", window.DouYinAccount.Single().AccountName);
+            Assert.True(Ui.Pump(() => Util.ProcessManager.Failed.TryGetValue(Util.MultipleAccountPublishTask.Key, out var m) && m == failed + 1));
+            Assert.Equal("https://creator.douyin.com/creator-micro/content/upload?default-tab=3", window._webBrowser.Address);
+            Assert.Contains("【号21】：视频加载中.........！", window.Messages);
+            window.Close();
+            host.Close();
+        }
+
+        [Fact]
+        public void MatrixPagePushLinkRunsTheBackEndsMatrixTaskToAPostPerAccount()
+        {
+            var a = Account(23, "矩一");
+            var job = MatrixJob("矩阵页任务", a);
+            var matrix = new V2.Parts.Accounts.Matrix();
+            var host = Ui.Host(matrix);
+            var page = (V2.Parts.Accounts.BoundObject)matrix.Controls.OfType<CefSharp.WinForms.ChromiumWebBrowser>().Single().JsObjects["clientForm"];
+            page.OpenWinPush($"{Config.AppServerUrl}/client/Douyin/materialDetail?job_id={job}");
+            Assert.True(Ui.Pump(() => Posts(a.OpenId).Count == 1, 20000));
+            Application.OpenForms.OfType<EnterpriseMatrixPush>().Single().Close();
+            host.Close();
+        }
+
         [Fact]
         public void VideoPushFirstRoundPostsOnlyTheFirstAccountGroup()
         {

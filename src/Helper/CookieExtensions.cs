@@ -1,5 +1,5 @@
 /*
- * 浏览器 Cookie 的转换：转为 CookieContainer、取出全部 Cookie、拼成请求头；以及距某时刻还有多久。
+ * 浏览器 Cookie 的转换：转为 CookieContainer、取出全部 Cookie、拼成请求头、把账号的 Cookie 交给浏览器；以及距某时刻还有多久。
  */
 using System;
 using System.Collections.Generic;
@@ -42,6 +42,18 @@ namespace TikTokHelper.Helper
         public static string ToCefCookieList(this List<CefCookie> cookies)
         {
             return cookies == null || cookies.Count == 0 ? null : string.Join("; ", cookies.Select(c => c.Name + "=" + c.Value));
+        }
+
+        /// <summary>
+        /// 把 name=value; 形式的 Cookie 交给浏览器（全局 Cookie 管理器），记在网址的域名下
+        /// </summary>
+        public static void SetBrowserCookies(this string cookies, string url)
+        {
+            var manager = CefSharp.Cef.GetGlobalCookieManager();
+            foreach (var pair in (cookies ?? "").Split(';').Select(p => p.Trim().Split(new[] { '=' }, 2)).Where(p => p.Length == 2 && p[0] != ""))
+            {
+                manager.SetCookie(url, new CefCookie { Name = pair[0], Value = pair[1], Domain = new Uri(url).Host, Path = "/" });
+            }
         }
 
         /// <summary>

@@ -4,7 +4,9 @@
  * LoadMatrixUrl. LoadMatrixUrl either uses the URL it is given or builds a login URL from
  * LocalConfig.MMSInfo. When a main frame finishes loading on the data-center or home route,
  * loading stops and the control hides, which blanks the page; other pages get a script injected.
- * BoundObject.OpenWinPush hands an http or https link to ProcessHelper.Exec on a separate task.
+ * BoundObject (bound for page script as clientForm) OpenWinPush runs a back-end matrix task link
+ * (/client/Douyin/material*?job_id=) in an EnterpriseMatrixPush window and hands any other http or
+ * https link to ProcessHelper.Exec on a separate task.
  */
 using CefSharp;
 using CefSharp.WinForms;
@@ -54,6 +56,8 @@ namespace TikTokHelper.V2.Parts.Accounts
                 LoadMatrixUrl(openUrl);
                 browser.FrameLoadEnd += WebBrowser_FrameLoadEnd;
                 browser.FrameLoadStart += WebBrowser_FrameLoadStart;
+                // 页面脚本以 clientForm 调用 OpenWinPush
+                browser.RegisterJsObject("clientForm", new BoundObject(this.FindForm()));
                 this.Controls.Add(browser);
             }
             else
@@ -199,6 +203,19 @@ namespace TikTokHelper.V2.Parts.Accounts
             if (!Uri.TryCreate(pushUrl, UriKind.Absolute, out pushUri)
                 || (pushUri.Scheme != Uri.UriSchemeHttp && pushUri.Scheme != Uri.UriSchemeHttps))
                 return;
+
+            // 后台的矩阵素材任务（/client/Douyin/material*?job_id=）在矩阵发布窗口里执行
+            var jobId = System.Web.HttpUtility.ParseQueryString(pushUri.Query)["job_id"];
+            if (pushUri.AbsolutePath.StartsWith("/client/Douyin/material") && !string.IsNullOrEmpty(jobId))
+            {
+                form.BeginInvoke(new Action(() =>
+                {
+                    var push = new TikTokHelper.V2.Forms.Accounts.EnterpriseMatrixPush();
+                    push.Show();
+                    push.StartJob(jobId);
+                }));
+                return;
+            }
 
             // ProcessHelper.Exec runs on a task, so the caller returns without waiting for it.
             Task.Factory.StartNew(

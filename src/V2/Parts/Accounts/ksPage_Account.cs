@@ -240,6 +240,7 @@ namespace TikTokHelper.V2.Parts.Accounts
 
                     ctrl.OnUploadVideo += (mainUserId) =>
                     {
+                        AccountPublishWindows.OpenKuaiShouUpload(mainUserId);
                     };
 
                     // The bool is true while the pointer is over the card, which shows its check
@@ -322,6 +323,8 @@ namespace TikTokHelper.V2.Parts.Accounts
 
         private void btnPush_Click(object sender, EventArgs e)
         {
+            // 有勾选的账号时打开多账号发布，否则进入/退出批量勾选
+            if (AccountPublishWindows.OpenBatchPublish(CurrentBatchObj, 1)) return;
             this.InitPushMode(1, 0);
             this.flow_AccountPanel.Focus();
         }
