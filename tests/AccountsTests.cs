@@ -301,6 +301,55 @@ namespace TikTokHelper.Tests
             Assert.True(picker.IsDisposed);
         }
 
+        /// <summary>Runs the test on a fresh 账号管理 page, which reads itself as the shared instance.</summary>
+        private static void OnAccountPage(Action<Page_Account> test)
+        {
+            var instance = typeof(Page_Account).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            var page = new Page_Account();
+            instance.SetValue(null, page);
+            var form = Ui.Host(page);
+            try { test(page); }
+            finally { form.Close(); instance.SetValue(null, null); }
+        }
+
+        [Fact]
+        public void CreateAccountSignsInByDouyinQrCodeAndStoresTheAccount()
+        {
+            Store();
+            OnAccountPage(page =>
+            {
+                var scan = new Timer { Interval = 50 };
+                scan.Tick += (s, e) =>
+                {
+                    var login = Application.OpenForms.OfType<frm_DouYinQrLogin>().FirstOrDefault(f => f.Visible);
+                    var qr = login == null ? null : (TKSDK.DYHelper.QrCode)typeof(frm_DouYinQrLogin).GetField("qr", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(login);
+                    if (qr?.Token == null) return;
+                    scan.Stop();
+                    using (var c = new WebClient()) c.DownloadString($"{Config.AppServerUrl}/douyin/scan?token={qr.Token}"); // the phone
+                };
+                scan.Start();
+                Ui.Find<Button>(page, "btnAdd").PerformClick();
+                scan.Dispose();
+                var account = Stored().Single();
+                Assert.Equal((0, 16), (account.PlatformType, account.DouYinUID.Length));
+                Assert.Contains("sessionid=", account.cookie);
+                Assert.NotNull(account.AccountGuid);
+                Assert.Equal(account.DouYinUID, Ui.Find<FlowLayoutPanel>(page, "flow_AccountPanel").Controls.OfType<AccountPart>().Single().AccountInfo.DouYinUID);
+            });
+        }
+
+        [Fact]
+        public void TagSearchShowsTheCardsWithTheTypedTag()
+        {
+            Store(new DouYinAccount { Id = 1, AccountNickName = "甲", work_domain = "美食" }, new DouYinAccount { Id = 2, AccountNickName = "乙", work_domain = "旅行" }, new DouYinAccount { Id = 3, AccountNickName = "丙", work_domain = "美食探店" });
+            OnAccountPage(page =>
+            {
+                Ui.Find<TextBox>(page, "txtSearchKey").Text = "美食";
+                Ui.Find<Button>(page, "btnSearch").PerformClick();
+                Assert.Equal(new[] { "甲", "丙" }, Ui.Find<FlowLayoutPanel>(page, "flow_AccountPanel").Controls.OfType<AccountPart>().Select(c => c.AccountInfo.AccountNickName).OrderBy(n => n == "丙"));
+            });
+        }
+
         [Theory]
         [InlineData(typeof(ksPage_Account))]
         [InlineData(typeof(wxPage_Account))]

@@ -63,14 +63,16 @@ namespace TikTokHelper.Tests
         public void AccountInfoCallsReachTheBackEndAndLogRefusals()
         {
             var cookies = new Dictionary<string, string> { ["sessionid"] = "s1" };
+            var douyin = new DouYinAccountInfo(cookies, Guid.NewGuid());
             var log = LogOf(() =>
             {
-                Assert.True(new DouYinAccountInfo(cookies, Guid.NewGuid()).GetAccountInfo());
+                Assert.True(douyin.GetAccountInfo());
                 Assert.True(new KuaiShouAccountInfo(cookies, "{\"userId\":42}", Guid.NewGuid()).GetAccountInfo());
                 Assert.True(new WeiXinAccountInfo(cookies).GetAccountInfo());
             });
-            // Douyin and WeChat send no cookies, so the back end refuses them; Kuaishou sends its userinfo.
-            Assert.Contains("douyin_GetAccountInfo：未携带登录信息", log);
+            // Douyin sends its cookies and gets the account's uid; WeChat sends none, so the back end refuses it; Kuaishou sends its userinfo.
+            Assert.Equal(16, douyin.DouYinUid.Length);
+            Assert.DoesNotContain("douyin_GetAccountInfo", log);
             Assert.Contains("weixin_GetAccountInfo：未携带登录信息", log);
             Assert.DoesNotContain("kuaishou_GetAccountInfo", log);
             Assert.Contains("kuaishou_GetAccountInfo：未携带登录信息", LogOf(() => new KuaiShouAccountInfo(cookies, "", Guid.NewGuid()).GetAccountInfo()));

@@ -42,14 +42,14 @@ namespace TikTokHelper.Enitys
         }
 
         /// <summary>
-        /// 账号列表查询：关键字匹配昵称/抖音号/备注，分类为0时不按分类过滤
+        /// 账号列表查询：关键字（标签）匹配昵称/抖音号/备注/分类名，分类为0时不按分类过滤
         /// </summary>
         public static QueryRequest AccountListQueryRequest(string key, int cateId, string sort, int pageSize, int pageIndex)
         {
             var list = new List<QueryRequestControl>();
             if (!string.IsNullOrWhiteSpace(key))
             {
-                list.Add(new QueryRequestControl { Operate = KeyOperate.LIKE, Key = new[] { nameof(DouYinAccount.AccountNickName), nameof(DouYinAccount.DouYinUniqueId), nameof(DouYinAccount.RemarkName) }, RawValue = key.Trim(), Title = "关键字", EntityType = nameof(DouYinAccount) });
+                list.Add(new QueryRequestControl { Operate = KeyOperate.LIKE, Key = new[] { nameof(DouYinAccount.AccountNickName), nameof(DouYinAccount.DouYinUniqueId), nameof(DouYinAccount.RemarkName), nameof(DouYinAccount.work_domain) }, RawValue = key.Trim(), Title = "关键字", EntityType = nameof(DouYinAccount) });
             }
             if (cateId > 0)
             {

@@ -1,10 +1,11 @@
 /*
- * Asks the backend for Douyin account details through the douyin_GetAccountInfo call and logs any
- * non-200 reply. The constructor stores the cookies and the account Guid, but the request itself
- * carries no parameters.
+ * Asks the backend for Douyin account details through the douyin_GetAccountInfo call, sending the
+ * signed-in cookies; a 200 reply gives DouYinUid, any other reply is logged and kept in ErrorMsg.
+ * The constructor stores the cookies and the account Guid.
  */
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using TikTokHelper.Helpers;
 using Newtonsoft.Json.Linq;
 namespace TikTokHelper.TKSDK.DYHelper
@@ -36,13 +37,19 @@ namespace TikTokHelper.TKSDK.DYHelper
         /// <returns></returns>
         public bool GetAccountInfo()
         {
-            var ret = ApiHelpers.PostToServer(null, "douyin_GetAccountInfo");
+            var dic = new SortedDictionary<string, string> { { "cookies", string.Join(";", _userCookies.Select(kv => kv.Key + "=" + kv.Value)) } };
+            var ret = ApiHelpers.PostToServer(dic, "douyin_GetAccountInfo");
             // The account Guid is added to the reply's MsgPack after the call, before the status
             // code is checked; a failure reply without MsgPack is left as it is.
             ret.MsgPack?.Add("AccountGuid",_AccGuid);
             if (ret.Code!="200")
             {
+                this.ErrorMsg = ret.Msg;
                 LogHelper.GetLog4Net().Error(ret.Msg);
+            }
+            else
+            {
+                this.DouYinUid = ret.MsgPack["uid"].ToString();
             }
             // Returns true whatever the reply code, so a failure shows only in the log.
             return true;

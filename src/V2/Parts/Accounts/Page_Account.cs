@@ -333,6 +333,15 @@ namespace TikTokHelper.V2.Parts.Accounts
             {
                 if (IsBusy) return;
                 IsBusy = true;
+                // 抖音扫码登录，存下账号后重新加载列表
+                using (var login = new frm_DouYinQrLogin())
+                {
+                    if (login.ShowDialog(this) == DialogResult.OK)
+                    {
+                        flow_AccountPanel.Controls.Clear();
+                        LoadAccountListData();
+                    }
+                }
                 IsBusy = false;
 
             }
@@ -404,7 +413,11 @@ namespace TikTokHelper.V2.Parts.Accounts
         /// </summary>
         private void btnSearch_Click(object sender, EventArgs e)
         {
-
+            // 查询条件带上输入的标签，从第一页重新加载
+            if (IsBusy) return;
+            xPages1.PageIndex = 1;
+            flow_AccountPanel.Controls.Clear();
+            LoadAccountListData();
         }
 
         /// <summary>
