@@ -330,8 +330,10 @@ namespace TikTokHelper.Tests
             var job = MatrixJob("矩阵页任务", a);
             var matrix = new V2.Parts.Accounts.Matrix();
             var host = Ui.Host(matrix);
-            var page = (V2.Parts.Accounts.BoundObject)matrix.Controls.OfType<CefSharp.WinForms.ChromiumWebBrowser>().Single().JsObjects["clientForm"];
-            page.OpenWinPush($"{Config.AppServerUrl}/client/Douyin/materialDetail?job_id={job}");
+            var browser = matrix.Controls.OfType<CefSharp.WinForms.ChromiumWebBrowser>().Single();
+            // the task's link on the console page, clicked: its script hands the push address to clientForm
+            var link = System.Text.RegularExpressions.Regex.Match(CefSharp.WebBrowserExtensions.GetSourceAsync(browser).Result, "data-push=\"([^\"]*" + job + ")\"").Groups[1].Value;
+            ((V2.Parts.Accounts.BoundObject)browser.JsObjects["clientForm"]).OpenWinPush(link);
             Assert.True(Ui.Pump(() => Posts(a.OpenId).Count == 1, 20000));
             Application.OpenForms.OfType<EnterpriseMatrixPush>().Single().Close();
             host.Close();

@@ -3,7 +3,8 @@
 // /douyin/aweme/delete and /douyin/aweme/private (only for the account the request's isLogin cookie names, which
 // must own the post); lists are newest first (publish is wrapped to note each post's time and order). Back end: /api/aweme_set (the account's posts that are not deleted, public only for status 1),
 // /api/aweme_user (all its posts), /api/aweme_exec (keeps the posts chosen for re-publishing), paged by cursor.
-// /matrix is the matrix console page.
+// /matrix is the matrix console page: each back-end matrix task is a link whose click hands its push address to the
+// program's clientForm.OpenWinPush.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Specialized;
@@ -92,7 +93,9 @@ namespace StandInServer
                 republishSets[f["uid"]] = list;
                 return new { code = 200, message = "", data = new { count = list.Count } };
             };
-            rawRoutes["/matrix"] = c => Reply(c, Encoding.UTF8.GetBytes("<html><head><title>矩阵管理</title></head><body>矩阵管理 " + HttpUtility.HtmlEncode(c.Request.Url.Query) + "</body></html>"), "text/html; charset=utf-8");
+            rawRoutes["/matrix"] = c => Reply(c, Encoding.UTF8.GetBytes("<html><head><title>矩阵管理</title></head><body>矩阵管理 " + HttpUtility.HtmlEncode(c.Request.Url.Query)
+                + string.Concat(materialJobs.Select(j => $"<p><a onclick=\"clientForm.OpenWinPush(this.dataset.push)\" data-push=\"http://127.0.0.1:{Port}/client/Douyin/materialDetail?job_id={j.Key}\">{HttpUtility.HtmlEncode(j.Value.Name)}</a></p>"))
+                + "</body></html>"), "text/html; charset=utf-8");
         }
 
         /// <summary>The account's posts, newest first.</summary>
