@@ -1,6 +1,6 @@
 // Publishing windows: VideoPush posts each chosen account's drafts with the form's shop/POI/mention fields (now or by a
 // Quartz cron task) and keeps its settings; EnterpriseMatrixPush downloads a matrix task's video and posts it for every
-// account, honouring pause and stop; SelectAccounts queues marked accounts as many times as chosen.
+// account, honouring pause and stop; SelectAccounts queues marked accounts as many times as chosen and the queue publishes.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -63,9 +63,10 @@ namespace TikTokHelper.Tests
                 return (JArray)JObject.Parse(client.DownloadString(DouYinUrl + "/posts?uid=" + Uri.EscapeDataString(uid)))["list"];
         }
 
-        /// <summary>Picks the accounts in the account dialog the start form opens.</summary>
-        private static void PickAccounts(VideoPush form, params string[] names)
+        /// <summary>Picks the accounts in the account dialog the start form opens; returns the accounts it lists.</summary>
+        private static string[] PickAccounts(VideoPush form, params string[] names)
         {
+            string[] listed = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -73,12 +74,29 @@ namespace TikTokHelper.Tests
                 if (dialog == null) return;
                 timer.Stop();
                 var list = Ui.Find<CheckedListBox>(dialog, "listAccounts");
+                listed = list.Items.Cast<string>().ToArray();
                 for (var i = 0; i < list.Items.Count; i++) list.SetItemChecked(i, names.Contains((string)list.Items[i]));
                 Ui.Find<Button>(dialog, "btnConfirm").PerformClick();
             };
             timer.Start();
             Ui.Find<Button>(form, "selPushAccounts").PerformClick();
             timer.Dispose();
+            return listed;
+        }
+
+        [Fact]
+        public void VideoPushListsTheStoredDouyinAccountsAndPostsToThem()
+        {
+            var a = new DouYinAccount { Id = 13, AccountNickName = "寅号", DouYinUID = "uid-" + Guid.NewGuid().ToString("N"), cookie = "sessionid=s13" };
+            SaveAccounts(a, new DouYinAccount { Id = 14, AccountNickName = "删号", is_del = 1 }, new DouYinAccount { Id = 15, AccountNickName = "快号", PlatformType = 1 });
+            Post($"{DouYinUrl}/draft/upload?open_id={a.DouYinUID}&filename=v.mp4", File.ReadAllBytes(Video("v.mp4")));
+            var form = new VideoPush();
+            form.Show();
+            Assert.Equal(new[] { "寅号" }, PickAccounts(form, "寅号"));
+            Ui.Find<RadioButton>(form, "radioNormalPublish").Checked = true;
+            Ui.Run(() => Ui.Find<Button>(form, "btnStartExecutePublish").PerformClick(), () => Posts(a.DouYinUID).Count == 1);
+            form.Close();
+            Assert.Single(Posts(a.DouYinUID));
         }
 
         [Fact]
@@ -201,6 +219,7 @@ namespace TikTokHelper.Tests
             File.Copy(Video("v2.mp4"), Path.Combine(folder, "v2.mp4"));
             var a = Account(7, "庚号");
             a.Video_DefaultDir = folder;
+            a.DouYinUID = "uid-" + Guid.NewGuid().ToString("N");
             var b = Account(8, "辛号");
             b.Video_DefaultDir = folder;
             var c = Account(9, "壬号");
@@ -216,7 +235,8 @@ namespace TikTokHelper.Tests
             var messages = Ui.Run(() => Ui.Find<Button>(form, "confirmSel").PerformClick(), () => form.IsDisposed);
             Assert.Equal(new[] { "未选择代理IP提交的账号，肯能因为登录环境异常而不能发布视频。" }, messages);
             Assert.True(form.IsDisposed);
-            Assert.Equal(new[] { 0, 2, 0 }, DouYinModel.SelectAllAccountList().Select(x => x.TaskCount));
+            // 排队的两次各发布一个视频，任务数随之减回 0
+            Assert.True(Ui.Pump(() => Posts(a.DouYinUID).Count == 2 && DouYinModel.SelectAllAccountList().All(x => x.TaskCount == 0), 20000));
         }
         [Fact]
         public void MultipleAccountTileOpensThePublishFormWhichFailsWithoutABrowserSignIn()
@@ -244,18 +264,81 @@ namespace TikTokHelper.Tests
             host2.Close();
         }
 
-        [Fact]
-        public void KuaiShouVideoManageOpensTheCreatorPageWithTheAccountAndItsCookie()
+        /// <summary>Shows the ks or wx account page with two stored accounts of category 2 (the first has a clip and a cookie); returns its cards by name.</summary>
+        private Dictionary<string, V2.Parts.Accounts.AccountPushItem> AccountPage(Control page, int platform, string cookie, out Form host)
         {
-            CefSharp.Cef.GetGlobalCookieManager().SetCookie("https://cp.kuaishou.com", new CefSharp.Cookie { Name = "kuaishou.web.cp.api_st", Value = "st-123", Domain = "cp.kuaishou.com" });
-            var form = new KuaiShouVideoManage { KuaiShouUid = "ks-9", fileFullpath = Video("ks.mp4") };
-            form.Show();
-            Application.DoEvents();
-            var browser = Ui.Find<Panel>(form, "panel1").Controls.OfType<CefSharp.WinForms.ChromiumWebBrowser>().Single();
-            Assert.Equal("https://cp.kuaishou.com/profile?fromHome=true&kuaishou.web.cp.api_ph=ks-9&kuaishou.web.cp.api_st=st-123", browser.Address);
-            Ui.Pump(() => false, 1500);
-            form.Close();
+            var folder = Path.Combine(temp, "acc");
+            Directory.CreateDirectory(folder);
+            File.Copy(Video("clip.mp4"), Path.Combine(folder, "clip.mp4"));
+            SaveAccounts(new DouYinAccount { Id = 21, DouYinUID = "p-21", DouYinUniqueId = "号21", AccountNickName = "一号", cate_id = 2, PlatformType = platform, cookie = cookie, Video_DefaultDir = folder },
+                new DouYinAccount { Id = 22, DouYinUID = "p-22", AccountNickName = "二号", cate_id = 2, PlatformType = platform });
+            host = Ui.Host(page);
+            Ui.Find<V2.Parts.Accounts.AccountCategoryCombox>(page, "accountCategoryCombox1").CategoryId = 2;
+            Ui.Find<Button>(page, "btnRefshAccountList").PerformClick();
+            return Ui.Find<FlowLayoutPanel>(page, "flow_AccountPanel").Controls.OfType<V2.Parts.Accounts.AccountPushItem>().ToDictionary(c => c.Account.accountName);
         }
+
+        [Fact]
+        public void KuaishouBatchPublishOpensItsWindowWithATilePerTickedAccountAndLoadsThePublishPage()
+        {
+            var cards = AccountPage(new V2.Parts.Accounts.ksPage_Account(), 1, "kuaishou.web.cp.api_st=st-21", out var host);
+            Ui.Find<CheckBox>(cards["一号"], "chkSelect").Checked = true;
+            Ui.Find<CheckBox>(cards["二号"], "chkSelect").Checked = true;
+            Ui.Find<Button>(host, "btnKSPush").PerformClick();
+            var window = Application.OpenForms.OfType<KsMultipleAccountPublishing>().Single();
+            Assert.Equal(new[] { "一号", "二号" }, window.DouYinAccount.Select(t => t.AccountName));
+            Assert.Equal(Path.Combine(temp, "acc", "clip.mp4"), window.DouYinAccount[0].dragFileLine.videoInfo.filePath);
+            Assert.Equal("https://cp.kuaishou.com/article/publish/video", window.WebBrowser.Address);
+            Assert.Equal("st-21", Utils.Consts.GetCookie("kuaishou.web.cp.api_st"));
+            window.Dispose();
+            host.Close();
+        }
+
+        [Fact]
+        public void KuaishouCardUploadOpensTheCreatorPageWithTheAccountItsCookieAndFirstClip()
+        {
+            var cards = AccountPage(new V2.Parts.Accounts.ksPage_Account(), 1, "kuaishou.web.cp.api_st=st-9", out var host);
+            Ui.Find<Button>(cards["一号"], "btnUpload").PerformClick();
+            var form = Application.OpenForms.OfType<KuaiShouVideoManage>().Single();
+            Assert.Equal(Path.Combine(temp, "acc", "clip.mp4"), form.fileFullpath);
+            var browser = Ui.Find<Panel>(form, "panel1").Controls.OfType<CefSharp.WinForms.ChromiumWebBrowser>().Single();
+            Assert.Equal("https://cp.kuaishou.com/profile?fromHome=true&kuaishou.web.cp.api_ph=p-21&kuaishou.web.cp.api_st=st-9", browser.Address);
+            form.Close();
+            host.Close();
+        }
+
+        [Fact]
+        public void WeixinBatchPublishOpensTheMultipleAccountWindowWhichLoadsTheCreatorPageAndStopsWithoutScripts()
+        {
+            var cards = AccountPage(new V2.Parts.Accounts.wxPage_Account(), 2, "sessionid=s21", out var host);
+            Ui.Find<CheckBox>(cards["一号"], "chkSelect").Checked = true;
+            var failed = Util.ProcessManager.Failed.TryGetValue(Util.MultipleAccountPublishTask.Key, out var n) ? n : 0;
+            Ui.Find<Button>(host, "btnKSPush").PerformClick();
+            var window = Application.OpenForms.OfType<MultipleAccountPublishing>().Single();
+            Assert.Equal("一号", window.DouYinAccount.Single().AccountName);
+            Assert.True(Ui.Pump(() => Util.ProcessManager.Failed.TryGetValue(Util.MultipleAccountPublishTask.Key, out var m) && m == failed + 1));
+            Assert.Equal("https://creator.douyin.com/creator-micro/content/upload?default-tab=3", window._webBrowser.Address);
+            Assert.Contains("【号21】：视频加载中.........！", window.Messages);
+            window.Close();
+            host.Close();
+        }
+
+        [Fact]
+        public void MatrixPagePushLinkRunsTheBackEndsMatrixTaskToAPostPerAccount()
+        {
+            var a = Account(23, "矩一");
+            var job = MatrixJob("矩阵页任务", a);
+            var matrix = new V2.Parts.Accounts.Matrix();
+            var host = Ui.Host(matrix);
+            var browser = matrix.Controls.OfType<CefSharp.WinForms.ChromiumWebBrowser>().Single();
+            // the task's link on the console page, clicked: its script hands the push address to clientForm
+            var link = System.Text.RegularExpressions.Regex.Match(CefSharp.WebBrowserExtensions.GetSourceAsync(browser).Result, "data-push=\"([^\"]*" + job + ")\"").Groups[1].Value;
+            ((V2.Parts.Accounts.BoundObject)browser.JsObjects["clientForm"]).OpenWinPush(link);
+            Assert.True(Ui.Pump(() => Posts(a.OpenId).Count == 1, 20000));
+            Application.OpenForms.OfType<EnterpriseMatrixPush>().Single().Close();
+            host.Close();
+        }
+
         [Fact]
         public void VideoPushFirstRoundPostsOnlyTheFirstAccountGroup()
         {
