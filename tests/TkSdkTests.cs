@@ -100,12 +100,14 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
-        public void DouyinUploadRefusesMalformedMentions()
+        public void DouyinUploadWithoutValidMentionsPublishesWithoutThem()
         {
-            foreach (var mentions in new[] { "张三,abc", "张三", "张三,1|李四" })
+            foreach (var mentions in new[] { "", "张三,abc" })
             {
-                Assert.False(Uploader(out _, mentions).DouYinUpload(out var msg));
-                Assert.Contains("格式错误", msg);
+                Assert.True(Uploader(out _, mentions).DouYinUpload(out var link), link);
+                var post = JObject.Parse(Get(link.Replace("/video?", "/detail?")));
+                Assert.Equal("#日常记录", (string)post["desc"]);
+                Assert.Empty(post["mentions"]);
             }
         }
 

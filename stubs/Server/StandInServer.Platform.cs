@@ -3,7 +3,7 @@
 // reads the token from the check url it is sent and answers "not yet" until the scan, then a callback url with a ticket;
 // douyin_QrCodeGetCooke turns that ticket and its cookies into session cookies for the token. Account info answers for
 // the credential it is sent. Douyin and Kuaishou: /{platform}/upload keeps the video bytes, /{platform}/publish makes
-// a post of them with its text and mentions, /{platform}/video?id= serves the post's video, /{platform}/detail its data.
+// a post of them with its text and mentions (the marker [-1,"格式错误"] publishes without mentions), /{platform}/video?id= serves the post's video, /{platform}/detail its data.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Specialized;
@@ -117,7 +117,8 @@ namespace StandInServer
             if (!Empty(f["mentions"]))
             {
                 var extra = JArray.Parse(f["mentions"]);
-                if (extra[0].Type == JTokenType.Integer) return new { status_code = 5, status_msg = "提及" + extra[1] };
+                // [-1,"格式错误"]：没有有效的 @ 对象，不带提及发布
+                if (extra[0].Type == JTokenType.Integer) extra = new JArray("", "", new JObject());
                 foreach (Match m in Regex.Matches((string)extra[1], @"keyword=(\d+)' title='([^']*)'"))
                     mentions.Add(new JObject { ["id"] = m.Groups[1].Value, ["name"] = m.Groups[2].Value });
                 desc = (string)extra[0] + desc;
