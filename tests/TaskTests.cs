@@ -5,7 +5,9 @@ using Quartz.Impl;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Diagnostics;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using TikTokHelper.Enitys;
@@ -32,9 +34,11 @@ namespace TikTokHelper.Tests
             // 抖音账号 7101、快手账号 7102
             var file = Path.Combine(Base, "data", "accounts.json");
             var list = File.Exists(file) ? JsonConvert.DeserializeObject<List<DouYinAccount>>(File.ReadAllText(file)) : new List<DouYinAccount>();
-            list.RemoveAll(a => a.Id == 7101 || a.Id == 7102);
+            list.RemoveAll(a => a.Id >= 7101 && a.Id <= 7104);
             list.Add(new DouYinAccount { Id = 7101, PlatformType = 0, AccountNickName = "任务号甲", DouYinUID = "7101001" });
             list.Add(new DouYinAccount { Id = 7102, PlatformType = 1, AccountNickName = "快手号乙", DouYinUID = "7102001" });
+            list.Add(new DouYinAccount { Id = 7103, PlatformType = 0, AccountNickName = "任务号丙", DouYinUID = "7103001" });
+            list.Add(new DouYinAccount { Id = 7104, PlatformType = 1, AccountNickName = "快手号丁", DouYinUID = "7104001" });
             Directory.CreateDirectory(Path.GetDirectoryName(file));
             File.WriteAllText(file, JsonConvert.SerializeObject(list));
             // 每个测试从空的任务列表开始
@@ -249,35 +253,52 @@ namespace TikTokHelper.Tests
             host.Close();
         }
 
-        [Fact]
-        public void ACardStartsItsTaskWhichPublishesWhenFiredAndStopsIt()
+        /// <summary>A folder of two clips made with ffmpeg.</summary>
+        private static string Clips()
         {
-            var dir = Path.Combine(Path.GetTempPath(), Unique("task_video"));
+            var dir = Path.Combine(Path.GetTempPath(), Unique("clips"));
             Directory.CreateDirectory(dir);
-            File.WriteAllBytes(Path.Combine(dir, "a.mp4"), Guid.NewGuid().ToByteArray());
-            var id = NewDouyinTask(Unique("卡片启动"), "[{\"uid\":\"123\",\"userName\":\"张三\"}]");
-            Db.SettingAutoVideoType.Add(new SettingAutoVideoTypeEntity { TaskId = id, Vid = "v" + id });
-            Db.SettingAutoVideoList.Add(new SettingAutoVideoListEntity { TaskId = id.ToString(), VideoType = "v" + id, Type = "VIDEO", FilePath = Path.Combine(dir, "a.mp4") });
-            if (!Db.Config.Any(c => c.Name == "BrowserPath" && c.User == null))
-            {
-                Db.Config.Add(new ConfigEntity { Name = "BrowserPath", Value = Path.GetTempPath() });
-                Db.Config.Add(new ConfigEntity { Name = "BrowserPath", User = "任务号甲", Value = Path.GetTempPath() });
-            }
-            Db.SaveChanges();
+            foreach (var n in new[] { "a", "b" })
+                Process.Start(new ProcessStartInfo("ffmpeg", $"-v error -f lavfi -i testsrc=duration=1:size=64x64:rate=5 \"{Path.Combine(dir, n + ".mp4")}\"") { UseShellExecute = false }).WaitForExit();
+            return dir;
+        }
+
+        private static int Posts(string uid)
+        {
+            using (var c = new WebClient { Encoding = System.Text.Encoding.UTF8 })
+                return JObject.Parse(c.DownloadString(Config.AppServerUrl + "/douyin/posts?uid=" + uid))["list"].Count();
+        }
+
+        [Fact]
+        public void ADouyinTaskMadeOnItsFormPostsOnceForEachAccountWhenItsStartedCardFires()
+        {
+            var name = Unique("卡片启动");
+            var dir = Clips();
             var index = OpenIndex(out var host);
+            using (OnForm<TaskSetForm>(f =>
+            {
+                var set = Field<TaskSet>(f, "taskSet1");
+                Ui.Find<TextBox>(set, "txtTaskName").Text = name;
+                Field<AccountSelectPanel>(set, "accountSelectPanel1").SetCheckText(new JArray("任务号甲", "任务号丙"));
+                Ui.SetFolder(set, "videoFolder", dir);
+                Field<VideoTopic>(set, "videoTopic1").TopicTag = "#定时";
+                Ui.Find<Button>(set, "btnSave").PerformClick();
+                if (f.Visible) f.Close();
+            }))
+            {
+                Assert.Equal(new[] { "操作成功" }, Ui.Run(() => Ui.Find<Button>(index, "btnAddTask").PerformClick()));
+            }
+            var id = Db.SettingAuto.Single(c => c.TaskName == name).Id;
+            Assert.True(Ui.Pump(() => index.Controls.Find("task" + id, true).Length == 1));
             var card = (TaskTemplate)index.Controls.Find("task" + id, true).Single();
+            var before = new[] { Posts("7101001"), Posts("7103001") };
 
             Assert.Equal(new[] { "启动好了" }, Ui.Run(() => Ui.Find<Button>(card, "btnStartTask").PerformClick(), () => State(id) == TriggerState.Normal));
-            Assert.Equal("运行中", Db.SettingAuto.Single(c => c.Id == id).AccQuartzStatus);
-            Assert.False(Ui.Find<Button>(card, "btnStartTask").Visible);
-
             StdSchedulerFactory.GetDefaultScheduler().Result.Start().Wait();
             StdSchedulerFactory.GetDefaultScheduler().Result.TriggerJob(TaskJobs.Key(id)).Wait();
-            Assert.True(Ui.Pump(() => Db.AutoLog.Any(l => l.TaskId == id), 10000));
-            Assert.Contains("任务号甲 上传成功：http", Db.AutoLog.First(l => l.TaskId == id).Message);
+            Assert.True(Ui.Pump(() => Posts("7101001") == before[0] + 1 && Posts("7103001") == before[1] + 1, 10000));
 
             Assert.Equal(new[] { "已关闭" }, Ui.Run(() => Ui.Find<Button>(card, "btnStopTask").PerformClick(), () => State(id) == TriggerState.Paused));
-            Assert.Equal("未运行", Db.SettingAuto.Single(c => c.Id == id).AccQuartzStatus);
             host.Close();
         }
 

@@ -450,6 +450,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
             // Controls.
             if (Events.ksAutoTask.CreateTask(txtTaskName.Text, cycleType, accounts, cycleMethod, this.autoTaskId))
             {
+                Events.ksAutoTask.SaveVideos(this.autoTaskId, txtTaskName.Text, txtCustomVideoPath.Text);
 
                 ToolsHelper.MyAppHepler.MessageSuccess("操作成功");
                 this.Dispose();

@@ -638,6 +638,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
             // the control disposes itself.
             if (Events.AutoTask.CreateTask(txtTaskName.Text, cycleType, accounts, pushValue, cycleMethod, this.autoTaskId, txtMentions.Text))
             {
+                Events.AutoTask.SaveVideos(this.autoTaskId, txtTaskName.Text, txtCustomVideoPath.Text, videoLinks1.GetMediaList());
 
                 ToolsHelper.MyAppHepler.MessageSuccess("操作成功");
                 this.Dispose();

@@ -1,14 +1,17 @@
 /*
- * 发布任务（TaskSet）中视频链接部分的账号和视频列表。
+ * 发布任务（TaskSet）中视频链接部分的账号和视频列表；视频文件夹选择后，列表为文件夹中的视频。
  */
 using System.Collections.Generic;
 using TikTokHelper.Enitys;
+using TikTokHelper.V2.Parts.Tasks;
+using TikTokHelper.V2.Parts.Tools;
 
 namespace TikTokHelper.V2.Parts.AutoTask
 {
     public partial class VideoLinks
     {
         private List<MediaListExtend> mediaList = new List<MediaListExtend>();
+        private FolderSelect videoFolder;
 
         /// <summary>
         /// 选中的抖音账号（与 selDouYinAccountUid 为同一个值）
@@ -27,6 +30,19 @@ namespace TikTokHelper.V2.Parts.AutoTask
         public List<MediaListExtend> GetMediaList()
         {
             return mediaList;
+        }
+
+        /// <summary>
+        /// 视频选择：选定文件夹后，文件夹中的视频（mp4、mov、flv）成为视频列表
+        /// </summary>
+        private void InitVideoPicker()
+        {
+            videoFolder = new FolderSelect { Name = "videoFolder", Description = "视频文件夹", Width = 420, Height = 48 };
+            videoFolder.FolderPathChanged += () =>
+            {
+                SetMediaList(Db.FolderVideos(videoFolder.FolderPath));
+            };
+            flowLayoutPanel1.Controls.Add(videoFolder);
         }
     }
 }

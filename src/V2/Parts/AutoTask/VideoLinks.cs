@@ -81,6 +81,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
         public VideoLinks()
         {
             this.InitializeComponent();
+            this.InitVideoPicker();
         }
 
         private VideoLinksType GetLinkType()

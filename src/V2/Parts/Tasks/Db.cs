@@ -60,6 +60,28 @@ namespace TikTokHelper.V2.Parts.Tasks
         }
 
         /// <summary>
+        /// 文件夹中的视频（mp4、mov、flv），按文件名排序；文件夹不存在时为空
+        /// </summary>
+        public static List<Enitys.MediaListExtend> FolderVideos(string dir)
+        {
+            return !Directory.Exists(dir ?? "") ? new List<Enitys.MediaListExtend>() : Directory.GetFiles(dir).Where(f => new[] { ".mp4", ".mov", ".flv" }.Contains(Path.GetExtension(f).ToLower())).OrderBy(f => f)
+                .Select(f => new Enitys.MediaListExtend { type = "VIDEO", file_path = f }).ToList();
+        }
+
+        /// <summary>
+        /// 任务的视频：一个视频分类（Vid 为 "task"+编号）和其中的视频，替换任务原有的
+        /// </summary>
+        public static void SaveTaskVideos(int taskId, List<Enitys.MediaListExtend> list)
+        {
+            var vid = "task" + taskId;
+            SettingAutoVideoType.RemoveRange(SettingAutoVideoType.Where(c => c.TaskId == taskId));
+            SettingAutoVideoList.RemoveRange(SettingAutoVideoList.Where(c => c.TaskId == taskId.ToString()));
+            SettingAutoVideoType.Add(new SettingAutoVideoTypeEntity { TaskId = taskId, Vid = vid });
+            list.ForEach(m => SettingAutoVideoList.Add(new SettingAutoVideoListEntity { TaskId = taskId.ToString(), VideoType = vid, Type = m.type, GenType = m.genType, FilePath = m.file_path }));
+            SaveChanges();
+        }
+
+        /// <summary>
         /// 新任务的编号：抖音和快手任务共用一个序列，与任务列表（AutoTaskService）中的编号一致
         /// </summary>
         public static int NextTaskId(IEnumerable<int> listed)

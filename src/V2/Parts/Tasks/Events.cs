@@ -106,6 +106,18 @@ namespace TikTokHelper.V2.Parts.Tasks
                 return false;
             }
         }
+
+        /// <summary>
+        /// 保存任务的视频目录和视频列表（autoTaskId 为 0 时按任务名找新建的任务），并为任务账号记下用户数据目录
+        /// </summary>
+        public void SaveVideos(int autoTaskId, string taskName, string folder, List<MediaListExtend> list)
+        {
+            var row = Db.SettingAuto.First(c => autoTaskId > 0 ? c.Id == autoTaskId : c.TaskName == taskName);
+            row.CustomVideoPath = folder;
+            row.PermVideoData = JsonConvert.SerializeObject(list);
+            Db.SaveTaskVideos(row.Id, list);
+            DatabaseHelper.SaveBrowserPath(JsonConvert.DeserializeObject<List<string>>(row.TaskAccount));
+        }
     }
 
     public class KsAutoTaskEvents
@@ -132,6 +144,17 @@ namespace TikTokHelper.V2.Parts.Tasks
                 Log.LogWriter.WriteLog("保存任务失败：" + ex.Message);
                 return false;
             }
+        }
+
+        /// <summary>
+        /// 保存任务的视频目录，目录中的视频为任务的视频列表，并为任务账号记下用户数据目录
+        /// </summary>
+        public void SaveVideos(int autoTaskId, string taskName, string folder)
+        {
+            var row = Db.SettingKsAuto.First(c => autoTaskId > 0 ? c.Id == autoTaskId : c.TaskName == taskName);
+            row.IsCustomVideoPath = folder;
+            Db.SaveTaskVideos(row.Id, Db.FolderVideos(folder));
+            DatabaseHelper.SaveBrowserPath(JsonConvert.DeserializeObject<List<string>>(row.TaskAccount));
         }
     }
 

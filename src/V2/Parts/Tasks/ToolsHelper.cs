@@ -2,6 +2,8 @@
  * 任务界面的提示框、进度提示和设置读取。
  */
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -58,6 +60,30 @@ namespace TikTokHelper.V2.Parts.Tasks
         public static string ReadConfig(string name, string user = null)
         {
             return Db.Config.FirstOrDefault(c => c.Name == name && c.User == user)?.Value;
+        }
+
+        /// <summary>
+        /// 账号的用户数据目录：全局目录未设置时为程序的 AppData\Cache，账号目录为其下以账号名命名的目录；没有的记下并建立
+        /// </summary>
+        public static void SaveBrowserPath(IEnumerable<string> users)
+        {
+            var root = ReadConfig("BrowserPath");
+            if (string.IsNullOrEmpty(root))
+            {
+                root = Path.Combine(TikTokHelper.Utils.Consts.AppDataPath, "Cache");
+                Db.Config.Add(new ConfigEntity { Name = "BrowserPath", Value = root });
+            }
+            foreach (var user in users)
+            {
+                var path = ReadConfig("BrowserPath", user);
+                if (string.IsNullOrEmpty(path))
+                {
+                    path = Path.Combine(root, user);
+                    Db.Config.Add(new ConfigEntity { Name = "BrowserPath", User = user, Value = path });
+                }
+                Directory.CreateDirectory(path);
+            }
+            Db.SaveChanges();
         }
     }
 }
