@@ -302,6 +302,55 @@ namespace TikTokHelper.Tests
             host.Close();
         }
 
+        /// <summary>Answers OK to every message box while it runs.</summary>
+        private static Timer Confirming()
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    box.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.OK || b.Text == "OK").PerformClick();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void AKuaishouTaskMadeOnItsFormListsItsAccountsPostsOnceForEachWhenStartedAndIsDeletedFromItsCard()
+        {
+            var name = Unique("快手启动");
+            var dir = Clips();
+            var index = OpenIndex(out var host);
+            using (OnForm<KSTaskSetForm>(f =>
+            {
+                var set = Field<KSTaskSet>(f, "ksTaskSet1");
+                Ui.Find<TextBox>(set, "txtTaskName").Text = name;
+                Field<AccountSelectPanel>(set, "accountSelectPanel1").SetCheckText(new JArray("快手号乙", "快手号丁"));
+                Ui.Find<TextBox>(set, "txtCustomVideoPath").Text = dir;
+                Ui.Find<Button>(set, "btnSave").PerformClick();
+                if (f.Visible) f.Close();
+            }))
+            {
+                Assert.Equal(new[] { "操作成功" }, Ui.Run(() => Ui.Find<Button>(index, "btnAddksTask").PerformClick()));
+            }
+            var id = Db.SettingKsAuto.Single(c => c.TaskName == name).Id;
+            Assert.True(Ui.Pump(() => index.Controls.Find("task" + id, true).Length == 1));
+            var card = (TaskTemplate)index.Controls.Find("task" + id, true).Single();
+            Assert.Equal("快手号乙|7102001\r\n快手号丁|7104001\r\n", Field<Label>(card, "txtTaskAccs").Text);
+            var before = new[] { Posts("7102001"), Posts("7104001") };
+
+            Assert.Equal(new[] { "启动好了" }, Ui.Run(() => Ui.Find<Button>(card, "btnStartTask").PerformClick(), () => State(id) == TriggerState.Normal));
+            Assert.Equal("运行中", Db.SettingKsAuto.Single(c => c.Id == id).AccQuartzStatus);
+            StdSchedulerFactory.GetDefaultScheduler().Result.Start().Wait();
+            StdSchedulerFactory.GetDefaultScheduler().Result.TriggerJob(TaskJobs.Key(id)).Wait();
+            Assert.True(Ui.Pump(() => Posts("7102001") == before[0] + 1 && Posts("7104001") == before[1] + 1, 10000));
+
+            using (Confirming()) Ui.Find<Button>(card, "btnDel").PerformClick();
+            Assert.True(Ui.Pump(() => index.Controls.Find("task" + id, true).Length == 0));
+            Assert.False(Db.SettingKsAuto.Any(c => c.Id == id));
+            host.Close();
+        }
+
         [Fact]
         public void DeletingACardRemovesTheTaskItsRowsAndItsJob()
         {
@@ -311,16 +360,7 @@ namespace TikTokHelper.Tests
             Db.SaveChanges();
             var index = OpenIndex(out var host);
             var card = index.Controls.Find("task" + id, true).Single();
-            using (var timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                        box.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.OK || b.Text == "OK").PerformClick();
-                };
-                timer.Start();
-                Ui.Find<Button>(card, "btnDel").PerformClick();
-            }
+            using (Confirming()) Ui.Find<Button>(card, "btnDel").PerformClick();
             Assert.True(Ui.Pump(() => !AutoTaskService.GetList().Result.Result.Any(t => t.Id == id)));
             Assert.False(Db.SettingAuto.Any(c => c.Id == id));
             Assert.False(Db.AutoLog.Any(c => c.TaskId == id));

@@ -1,5 +1,6 @@
 /*
- * Shows one Db.SettingAuto task as a card in the task list. The owner sets Id, PlatformType,
+ * Shows one task as a card in the task list: a Db.SettingAuto row with Db.Account accounts, or for
+ * PlatformType 1 a Db.SettingKsAuto row with Db.KSAccount accounts. The owner sets Id, PlatformType,
  * ParentObjec and the write-only display properties, which write straight into labels. The buttons
  * start or stop the task, delete it together with its dependent rows, or switch the owner's tabs
  * to the task's run information or template editor. Running state lives in the row's
@@ -101,7 +102,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
         {
             foreach (var item in _accountList)
             {
-                var getAccount = Db.Account.FirstOrDefault(c => c.username == item.ToString());
+                var getAccount = Db.Accounts(PlatformType).FirstOrDefault(c => c.username == item.ToString());
                 if (getAccount != null)
                 {
                     txtTaskAccs.Text += getAccount.username + "|" + getAccount.uid + "\r\n";
@@ -131,7 +132,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
             }
             // The start button is hidden while the stored status text is "运行中", the value
             // btnStartTask_Click writes after a successful start.
-            var getData = Db.SettingAuto.FirstOrDefault(c => c.Id == Id);
+            var getData = Db.TaskRow(PlatformType, Id);
             if (getData != null)
             {
                 btnStartTask.Visible = getData.AccQuartzStatus != "运行中";
@@ -148,7 +149,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
             if (btnStartTask.Text.Contains("启动"))
             {
 
-                var getSetting = Db.SettingAuto.FirstOrDefault(c => c.Id == Id);
+                var getSetting = Db.TaskRow(PlatformType, Id);
                 if (getSetting != null)
                 {
                     // For "task" rows, TaskAccount is a JSON list of usernames. Each name found in
@@ -163,7 +164,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
 
                         foreach (var item in json)
                         {
-                            var getAccountInfo = Db.Account.FirstOrDefault(c => c.username == item.ToString());
+                            var getAccountInfo = Db.Accounts(PlatformType).FirstOrDefault(c => c.username == item.ToString());
                             if (getAccountInfo != null)
                             {
                                 var accountPath = DatabaseHelper.ReadConfig("BrowserPath", getAccountInfo.username);
@@ -227,7 +228,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
 
                         foreach (var item in json)
                         {
-                            var getAccountInfo = Db.Account.FirstOrDefault(c => c.username == item.ToString());
+                            var getAccountInfo = Db.Accounts(PlatformType).FirstOrDefault(c => c.username == item.ToString());
                             if (getAccountInfo != null)
                             {
                                 var accountPath = DatabaseHelper.ReadConfig("BrowserPath", getAccountInfo.username);
@@ -242,10 +243,10 @@ namespace TikTokHelper.V2.Parts.AutoTask
 
                     }
 
-                    // Non-permanent tasks must already have a Title saved.
-                    if (getSetting.TaskType != "permanent")
+                    // Non-permanent Douyin tasks must already have a Title saved; Kuaishou tasks have none.
+                    if (getSetting.TaskType != "permanent" && getSetting is SettingAutoEntity autoSetting)
                     {
-                        if (string.IsNullOrEmpty(getSetting.Title))
+                        if (string.IsNullOrEmpty(autoSetting.Title))
                         {
                             ToolsHelper.MyAppHepler.MessageError("请先点击任务类型中的【视频话题设置】，对视频话题进行设置");
                             return;
@@ -334,7 +335,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
                 // Stop path: hides the button, writes "未运行", then calls EndTask off the UI thread
                 // with a StoredTaskQueue that carries only the task Id.
                 btnStartTask.Visible = false;
-                var getSetting = Db.SettingAuto.FirstOrDefault(c => c.Id == Id);
+                var getSetting = Db.TaskRow(PlatformType, Id);
                 if (getSetting != null)
                 {
                     getSetting.AccQuartzStatus = "未运行";
@@ -374,7 +375,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
         private async void btnStopTask_Click(object sender, EventArgs e)
         {
             btnStartTask.Visible = true;
-            var getSetting = Db.SettingAuto.FirstOrDefault(c => c.Id == Id);
+            var getSetting = Db.TaskRow(PlatformType, Id);
             if (getSetting != null)
             {
                 getSetting.AccQuartzStatus = "未运行";
@@ -409,7 +410,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
         /// </summary>
         private void btnDel_Click(object sender, EventArgs e)
         {
-            var getData = Db.SettingAuto.FirstOrDefault(c => c.Id == Id);
+            var getData = Db.TaskRow(PlatformType, Id);
             if (getData != null)
             {
                 if (MessageBox.Show("确认删除任务" + getData.TaskName, "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
@@ -438,7 +439,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
                     Db.SaveChanges();
 
 
-                    Db.SettingAuto.Remove(getData);
+                    Db.RemoveTask(getData);
                     Db.SaveChanges();
 
                     if (ParentObjec != null)

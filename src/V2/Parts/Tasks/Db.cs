@@ -82,6 +82,31 @@ namespace TikTokHelper.V2.Parts.Tasks
         }
 
         /// <summary>
+        /// 任务的设置行：平台 1 为快手任务（SettingKsAuto），其余为抖音任务（SettingAuto）
+        /// </summary>
+        public static SettingTaskEntity TaskRow(int platformType, int taskId)
+        {
+            return platformType == 1 ? (SettingTaskEntity)SettingKsAuto.FirstOrDefault(c => c.Id == taskId) : SettingAuto.FirstOrDefault(c => c.Id == taskId);
+        }
+
+        /// <summary>
+        /// 平台的账号：平台 1 为快手账号，其余为抖音账号
+        /// </summary>
+        public static List<AccountEntity> Accounts(int platformType)
+        {
+            return platformType == 1 ? KSAccount.Select(a => new AccountEntity { Id = a.Id, uid = a.uid, username = a.Name }).ToList() : Account;
+        }
+
+        /// <summary>
+        /// 删除任务的设置行
+        /// </summary>
+        public static void RemoveTask(SettingTaskEntity row)
+        {
+            if (row is SettingKsAutoEntity ks) SettingKsAuto.Remove(ks);
+            else SettingAuto.Remove((SettingAutoEntity)row);
+        }
+
+        /// <summary>
         /// 新任务的编号：抖音和快手任务共用一个序列，与任务列表（AutoTaskService）中的编号一致
         /// </summary>
         public static int NextTaskId(IEnumerable<int> listed)
@@ -153,16 +178,8 @@ namespace TikTokHelper.V2.Parts.Tasks
     /// <summary>
     /// 抖音发布任务
     /// </summary>
-    public class SettingAutoEntity
+    public class SettingAutoEntity : SettingTaskEntity
     {
-        public int Id { get; set; }
-        //task 定时任务，permanent 常驻任务，custom 自定义视频目录
-        public string TaskType { get; set; }
-        public string TaskName { get; set; }
-        //账号名称的 JSON 数组
-        public string TaskAccount { get; set; }
-        //执行周期（Cron 表达式或 ACTIVE）
-        public string Cron { get; set; }
         public bool onlyTalkTitle { get; set; }
         public string talkTitle { get; set; }
         public string Title { get; set; }
@@ -176,23 +193,32 @@ namespace TikTokHelper.V2.Parts.Tasks
         public string MentionsUid { get; set; }
         public string CustomVideoPath { get; set; }
         public string PermVideoData { get; set; } = "[]";
-        public string AccQuartzStatus { get; set; } = "未运行";
     }
 
     /// <summary>
     /// 快手发布任务
     /// </summary>
-    public class SettingKsAutoEntity
+    public class SettingKsAutoEntity : SettingTaskEntity
     {
-        public int Id { get; set; }
-        public string TaskType { get; set; }
-        public string TaskName { get; set; }
-        public string TaskAccount { get; set; }
-        public string Cron { get; set; }
         public string IsCustomVideoPath { get; set; }
         public string Goods { get; set; }
         public string EeditGoods { get; set; }
         public string physical { get; set; }
+    }
+
+    /// <summary>
+    /// 抖音、快手发布任务共有的列
+    /// </summary>
+    public class SettingTaskEntity
+    {
+        public int Id { get; set; }
+        //task 定时任务，permanent 常驻任务，custom 自定义视频目录
+        public string TaskType { get; set; }
+        public string TaskName { get; set; }
+        //账号名称的 JSON 数组
+        public string TaskAccount { get; set; }
+        //执行周期（Cron 表达式或 ACTIVE）
+        public string Cron { get; set; }
         public string AccQuartzStatus { get; set; } = "未运行";
     }
 
