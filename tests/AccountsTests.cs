@@ -301,13 +301,30 @@ namespace TikTokHelper.Tests
             Assert.True(picker.IsDisposed);
         }
 
-        [Theory]
-        [InlineData(typeof(ksPage_Account))]
-        [InlineData(typeof(wxPage_Account))]
-        public void AccountListPagesByCategorySortSearchToggleAndTick(Type pageType)
+        [Fact]
+        public void TheAccountPageListsOnlyDouyinAccounts()
         {
-            Store(Enumerable.Range(1, 35).Select(i => new DouYinAccount { Id = i, DouYinUID = "u" + i, AccountNickName = (i == 7 ? "搜索号" : "号") + i, cate_id = 2, DouYin_Follower_Count = i % 10, IsGiveUp = i == 35 })
-                .Concat(new[] { new DouYinAccount { Id = 99, DouYinUID = "other", AccountNickName = "别的分类", cate_id = 3 } }).ToArray());
+            Store(new DouYinAccount { Id = 1, DouYinUID = "dy1", AccountNickName = "抖音号" }, new DouYinAccount { Id = 2, DouYinUID = "ks1", AccountNickName = "快手号", PlatformType = 1 });
+            // the page reads its shared instance when shown; this one stands in for it while the test runs
+            var shared = typeof(Page_Account).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            var kept = shared.GetValue(null);
+            var page = new Page_Account();
+            shared.SetValue(null, page);
+            var form = Ui.Host(page);
+            var flow = Ui.Find<FlowLayoutPanel>(page, "flow_AccountPanel");
+            Assert.True(Ui.Pump(() => flow.Controls.Count > 0));
+            Assert.Equal(new[] { "dy1" }, flow.Controls.OfType<AccountPart>().Select(c => c.AccountInfo.DouYinUID));
+            form.Close();
+            shared.SetValue(null, kept);
+        }
+
+        [Theory]
+        [InlineData(typeof(ksPage_Account), 1)]
+        [InlineData(typeof(wxPage_Account), 2)]
+        public void AccountListPagesByCategorySortSearchToggleAndTick(Type pageType, int platform)
+        {
+            Store(Enumerable.Range(1, 35).Select(i => new DouYinAccount { Id = i, DouYinUID = "u" + i, AccountNickName = (i == 7 ? "搜索号" : "号") + i, cate_id = 2, DouYin_Follower_Count = i % 10, IsGiveUp = i == 35, PlatformType = platform })
+                .Concat(new[] { new DouYinAccount { Id = 99, DouYinUID = "other", AccountNickName = "别的分类", cate_id = 3, PlatformType = platform }, new DouYinAccount { Id = 98, DouYinUID = "douyin", AccountNickName = "抖音号", cate_id = 2 } }).ToArray());
             var page = (Control)Activator.CreateInstance(pageType);
             var form = Ui.Host(page);
             Ui.Find<AccountCategoryCombox>(page, "accountCategoryCombox1").CategoryId = 2;
@@ -349,6 +366,7 @@ namespace TikTokHelper.Tests
             add.Start();
             Ui.Find<Button>(page, "btnAdd").PerformClick();
             Assert.Equal(100, Stored().Single(a => a.DouYinUID == "new1").Id);
+            Assert.Equal(platform, Stored().Single(a => a.DouYinUID == "new1").PlatformType);
             form.Close();
         }
     }

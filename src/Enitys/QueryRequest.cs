@@ -46,7 +46,8 @@ namespace TikTokHelper.Enitys
         /// </summary>
         public static QueryRequest AccountListQueryRequest(string key, int cateId, string sort, int pageSize, int pageIndex)
         {
-            var list = new List<QueryRequestControl>();
+            // 账号管理页只列抖音账号（平台 0），快手、视频号账号在各自的页面
+            var list = new List<QueryRequestControl> { new QueryRequestControl { Operate = KeyOperate.AND, Key = nameof(DouYinAccount.PlatformType), RawValue = 0, Title = "平台", EntityType = nameof(DouYinAccount) } };
             if (!string.IsNullOrWhiteSpace(key))
             {
                 list.Add(new QueryRequestControl { Operate = KeyOperate.LIKE, Key = new[] { nameof(DouYinAccount.AccountNickName), nameof(DouYinAccount.DouYinUniqueId), nameof(DouYinAccount.RemarkName) }, RawValue = key.Trim(), Title = "关键字", EntityType = nameof(DouYinAccount) });

@@ -1,5 +1,5 @@
 /*
- * 添加账号：填写账号名称与平台账号ID，保存到本地账号数据（编号取最大编号加一）。
+ * 添加账号：填写账号名称与平台账号ID，保存到本地账号数据（编号取最大编号加一），平台由打开它的页面给出。
  */
 using MaterialSkin.Controls;
 using System;
@@ -14,6 +14,11 @@ namespace TikTokHelper.V2.Parts.Accounts
         private readonly MaterialTextBox2 txtName;
         private readonly MaterialTextBox2 txtUid;
         private readonly MaterialButton btnSave;
+
+        /// <summary>
+        /// 添加的账号所属平台：0 抖音，1 快手，2 视频号
+        /// </summary>
+        public int PlatformType { get; set; }
 
         public frm_AccountLogin()
         {
@@ -39,6 +44,7 @@ namespace TikTokHelper.V2.Parts.Accounts
                 Id = list.Count == 0 ? 1 : list.Max(a => a.Id) + 1,
                 AccountNickName = txtName.Text.Trim(),
                 DouYinUID = txtUid.Text.Trim(),
+                PlatformType = PlatformType,
                 CreateTime = DateTime.Now,
                 UpdateTime = DateTime.Now,
             });

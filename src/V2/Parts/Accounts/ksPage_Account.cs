@@ -329,7 +329,7 @@ namespace TikTokHelper.V2.Parts.Accounts
         private void btnAdd_Click(object sender, EventArgs e)
         {
             // The login dialog is modal, so ReloadAccountList runs only after it closes.
-            frm_AccountLogin frmAccountLogin = new frm_AccountLogin();
+            frm_AccountLogin frmAccountLogin = new frm_AccountLogin { PlatformType = 1 };
             frmAccountLogin.ShowDialog();
             this.ReloadAccountList();
         }
@@ -360,7 +360,7 @@ namespace TikTokHelper.V2.Parts.Accounts
             {
                 CateAccountList = JsonDb.AccountsDb;
                 int cateId = item.cateId;
-                CateAccountList = CateAccountList.Where(c => c.cateId == cateId).ToList();
+                CateAccountList = CateAccountList.Where(c => c.cateId == cateId && c.PlatformType == 1).ToList();
                 // btnSearch_Click uses neither argument, so nulls are passed.
                 btnSearch_Click(null, null);
             }

@@ -335,7 +335,7 @@ namespace TikTokHelper.V2.Parts.Accounts
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            frm_AccountLogin frmAccountLogin = new frm_AccountLogin();
+            frm_AccountLogin frmAccountLogin = new frm_AccountLogin { PlatformType = 2 };
             // ShowDialog blocks until the login window closes, so the list is reloaded only
             // afterwards.
             frmAccountLogin.ShowDialog();
@@ -368,7 +368,7 @@ namespace TikTokHelper.V2.Parts.Accounts
             {
                 CateAccountList = JsonDb.AccountsDb;
                 int cateId = item.cateId;
-                CateAccountList = CateAccountList.Where(c => c.cateId == cateId).ToList();
+                CateAccountList = CateAccountList.Where(c => c.cateId == cateId && c.PlatformType == 2).ToList();
                 btnSearch_Click(null, null);
             }
         }
