@@ -25,7 +25,7 @@ using Timer = System.Windows.Forms.Timer;
 namespace TikTokHelper.Tests
 {
     [Collection("ui")]
-    public class TaskTests
+    public class TaskTests : IDisposable
     {
         private static string Base => AppDomain.CurrentDomain.BaseDirectory;
 
@@ -41,12 +41,16 @@ namespace TikTokHelper.Tests
             list.Add(new DouYinAccount { Id = 7104, PlatformType = 1, AccountNickName = "快手号丁", DouYinUID = "7104001" });
             Directory.CreateDirectory(Path.GetDirectoryName(file));
             File.WriteAllText(file, JsonConvert.SerializeObject(list));
-            // 每个测试从空的任务列表开始
+            // 每个测试从空的任务列表开始；任务可以自动运行
+            foreach (var t in AutoTaskService.GetList().Result.Result ?? new List<AutoTaskResponse>()) ParDouYinWork.DeleteJob(t.Id).Wait();
             File.Delete(Path.Combine(Base, "dyserver", "autotask.json"));
+            new V2.V2Common.IniFileHelper("config.ini").IniWriteValue("AutoTask", "AutoPublishRun", "true");
             Db.SettingAuto.RemoveRange(Db.SettingAuto.ToList());
             Db.SettingKsAuto.RemoveRange(Db.SettingKsAuto.ToList());
             Db.SaveChanges();
         }
+
+        public void Dispose() => new V2.V2Common.IniFileHelper("config.ini").IniWriteValue("AutoTask", "AutoPublishRun", "false");
 
         private static T Field<T>(object o, string name)
         {
@@ -62,7 +66,7 @@ namespace TikTokHelper.Tests
         private static TriggerState State(int id)
         {
             var scheduler = StdSchedulerFactory.GetDefaultScheduler().Result;
-            return scheduler.GetTriggerState(new TriggerKey(TaskJobs.Key(id).Name, "0")).Result;
+            return scheduler.GetTriggerState(new TriggerKey("JobTigger_" + id, "JobGroup_" + id)).Result;
         }
 
         /// <summary>Each time a form of type T shows, runs fill on it once.</summary>
@@ -125,7 +129,7 @@ namespace TikTokHelper.Tests
             Assert.Equal(new[] { "任务号甲" }, JsonConvert.DeserializeObject<string[]>(row.TaskAccount));
             Assert.Equal("#春天", row.TalkTag);
             Assert.Equal("已停止", Listed(name).Status);
-            Assert.Equal(TriggerState.Paused, State(row.Id));
+            Assert.Equal(TriggerState.None, State(row.Id));
             Assert.True(Ui.Pump(() => index.Controls.Find("task" + row.Id, true).Length == 1));
 
             string loadedName = null, cycle = null;
@@ -171,7 +175,7 @@ namespace TikTokHelper.Tests
             var row = Db.SettingKsAuto.Single(c => c.TaskName == name);
             Assert.Equal("0 30 8,15 * * ?", row.Cron);
             Assert.Equal(1, Listed(name).PlatformType);
-            Assert.Equal(TriggerState.Paused, State(row.Id));
+            Assert.Equal(TriggerState.None, State(row.Id));
 
             string hours = null;
             using (OnForm<KSTaskSetForm>(f =>
@@ -269,36 +273,48 @@ namespace TikTokHelper.Tests
                 return JObject.Parse(c.DownloadString(Config.AppServerUrl + "/douyin/posts?uid=" + uid))["list"].Count();
         }
 
-        [Fact]
-        public void ADouyinTaskMadeOnItsFormPostsOnceForEachAccountWhenItsStartedCardFires()
+        /// <summary>Makes a task that fires when started on the form the index's button opens; returns its card.</summary>
+        private static TaskTemplate MakeTask<T>(TaskIndex index, string button, string name, Action<Control> fill) where T : Form
         {
-            var name = Unique("卡片启动");
-            var dir = Clips();
-            var index = OpenIndex(out var host);
-            using (OnForm<TaskSetForm>(f =>
+            using (OnForm<T>(f =>
             {
-                var set = Field<TaskSet>(f, "taskSet1");
+                var set = f.Controls.Find(typeof(T) == typeof(TaskSetForm) ? "taskSet1" : "ksTaskSet1", true).Single();
                 Ui.Find<TextBox>(set, "txtTaskName").Text = name;
-                Field<AccountSelectPanel>(set, "accountSelectPanel1").SetCheckText(new JArray("任务号甲", "任务号丙"));
-                Ui.SetFolder(set, "videoFolder", dir);
-                Field<VideoTopic>(set, "videoTopic1").TopicTag = "#定时";
+                Check(Field<FlowLayoutPanel>(set, "cyclePanel"), "激活日");
+                fill(set);
                 Ui.Find<Button>(set, "btnSave").PerformClick();
                 if (f.Visible) f.Close();
             }))
             {
-                Assert.Equal(new[] { "操作成功" }, Ui.Run(() => Ui.Find<Button>(index, "btnAddTask").PerformClick()));
+                Assert.Equal(new[] { "操作成功" }, Ui.Run(() => Ui.Find<Button>(index, button).PerformClick()));
             }
-            var id = Db.SettingAuto.Single(c => c.TaskName == name).Id;
+            var id = Listed(name).Id;
             Assert.True(Ui.Pump(() => index.Controls.Find("task" + id, true).Length == 1));
-            var card = (TaskTemplate)index.Controls.Find("task" + id, true).Single();
-            var before = new[] { Posts("7101001"), Posts("7103001") };
+            return (TaskTemplate)index.Controls.Find("task" + id, true).Single();
+        }
 
-            Assert.Equal(new[] { "启动好了" }, Ui.Run(() => Ui.Find<Button>(card, "btnStartTask").PerformClick(), () => State(id) == TriggerState.Normal));
-            StdSchedulerFactory.GetDefaultScheduler().Result.Start().Wait();
-            StdSchedulerFactory.GetDefaultScheduler().Result.TriggerJob(TaskJobs.Key(id)).Wait();
-            Assert.True(Ui.Pump(() => Posts("7101001") == before[0] + 1 && Posts("7103001") == before[1] + 1, 10000));
+        /// <summary>Starts the card's task; when its trigger fires each account gets one new post.</summary>
+        private static void StartPostsOnceEach(TaskTemplate card, params string[] uids)
+        {
+            var before = uids.Select(Posts).ToList();
+            Assert.Equal(new[] { "启动好了" }, Ui.Run(() => Ui.Find<Button>(card, "btnStartTask").PerformClick()));
+            Assert.True(Ui.Pump(() => uids.Select(Posts).SequenceEqual(before.Select(n => n + 1)), 10000));
+        }
 
-            Assert.Equal(new[] { "已关闭" }, Ui.Run(() => Ui.Find<Button>(card, "btnStopTask").PerformClick(), () => State(id) == TriggerState.Paused));
+        [Fact]
+        public void ADouyinTaskMadeOnItsFormPostsOnceForEachAccountWhenItsStartedCardFires()
+        {
+            var dir = Clips();
+            var index = OpenIndex(out var host);
+            var card = MakeTask<TaskSetForm>(index, "btnAddTask", Unique("卡片启动"), set =>
+            {
+                Field<AccountSelectPanel>(set, "accountSelectPanel1").SetCheckText(new JArray("任务号甲", "任务号丙"));
+                Ui.SetFolder(set, "videoFolder", dir);
+                Field<VideoTopic>(set, "videoTopic1").TopicTag = "#定时";
+            });
+            StartPostsOnceEach(card, "7101001", "7103001");
+            Assert.Equal(new[] { "已关闭" }, Ui.Run(() => Ui.Find<Button>(card, "btnStopTask").PerformClick()));
+            Assert.Equal("未运行", Db.SettingAuto.Single(c => c.Id == card.Id).AccQuartzStatus);
             host.Close();
         }
 
@@ -318,36 +334,20 @@ namespace TikTokHelper.Tests
         [Fact]
         public void AKuaishouTaskMadeOnItsFormListsItsAccountsPostsOnceForEachWhenStartedAndIsDeletedFromItsCard()
         {
-            var name = Unique("快手启动");
             var dir = Clips();
             var index = OpenIndex(out var host);
-            using (OnForm<KSTaskSetForm>(f =>
+            var card = MakeTask<KSTaskSetForm>(index, "btnAddksTask", Unique("快手启动"), set =>
             {
-                var set = Field<KSTaskSet>(f, "ksTaskSet1");
-                Ui.Find<TextBox>(set, "txtTaskName").Text = name;
                 Field<AccountSelectPanel>(set, "accountSelectPanel1").SetCheckText(new JArray("快手号乙", "快手号丁"));
                 Ui.Find<TextBox>(set, "txtCustomVideoPath").Text = dir;
-                Ui.Find<Button>(set, "btnSave").PerformClick();
-                if (f.Visible) f.Close();
-            }))
-            {
-                Assert.Equal(new[] { "操作成功" }, Ui.Run(() => Ui.Find<Button>(index, "btnAddksTask").PerformClick()));
-            }
-            var id = Db.SettingKsAuto.Single(c => c.TaskName == name).Id;
-            Assert.True(Ui.Pump(() => index.Controls.Find("task" + id, true).Length == 1));
-            var card = (TaskTemplate)index.Controls.Find("task" + id, true).Single();
+            });
             Assert.Equal("快手号乙|7102001\r\n快手号丁|7104001\r\n", Field<Label>(card, "txtTaskAccs").Text);
-            var before = new[] { Posts("7102001"), Posts("7104001") };
-
-            Assert.Equal(new[] { "启动好了" }, Ui.Run(() => Ui.Find<Button>(card, "btnStartTask").PerformClick(), () => State(id) == TriggerState.Normal));
-            Assert.Equal("运行中", Db.SettingKsAuto.Single(c => c.Id == id).AccQuartzStatus);
-            StdSchedulerFactory.GetDefaultScheduler().Result.Start().Wait();
-            StdSchedulerFactory.GetDefaultScheduler().Result.TriggerJob(TaskJobs.Key(id)).Wait();
-            Assert.True(Ui.Pump(() => Posts("7102001") == before[0] + 1 && Posts("7104001") == before[1] + 1, 10000));
+            StartPostsOnceEach(card, "7102001", "7104001");
+            Assert.Equal("运行中", Db.SettingKsAuto.Single(c => c.Id == card.Id).AccQuartzStatus);
 
             using (Confirming()) Ui.Find<Button>(card, "btnDel").PerformClick();
-            Assert.True(Ui.Pump(() => index.Controls.Find("task" + id, true).Length == 0));
-            Assert.False(Db.SettingKsAuto.Any(c => c.Id == id));
+            Assert.True(Ui.Pump(() => index.Controls.Find("task" + card.Id, true).Length == 0));
+            Assert.False(Db.SettingKsAuto.Any(c => c.Id == card.Id));
             host.Close();
         }
 
@@ -365,7 +365,7 @@ namespace TikTokHelper.Tests
             Assert.False(Db.SettingAuto.Any(c => c.Id == id));
             Assert.False(Db.AutoLog.Any(c => c.TaskId == id));
             Assert.False(Db.SettingAutoVideoType.Any(c => c.TaskId == id));
-            Assert.False(StdSchedulerFactory.GetDefaultScheduler().Result.CheckExists(TaskJobs.Key(id)).Result);
+            Assert.False(V2.V2Common.QuartzHelper.IsJobExists(id));
             Assert.True(Ui.Pump(() => index.Controls.Find("task" + id, true).Length == 0));
             host.Close();
         }

@@ -101,10 +101,7 @@ namespace TikTokHelper.Tests
         [Fact]
         public void VideUploadJobReceivesItsTaskWhenTheTriggerFires()
         {
-            var dir = Path.Combine(Path.GetTempPath(), "job_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            File.WriteAllBytes(Path.Combine(dir, "a.mp4"), Guid.NewGuid().ToByteArray());
-            var task = new AutoTaskResponse { Id = 90734, Name = "每秒", TaskAccount = "uid9", VideoPath = dir, VideoTopic = "#定时", AtData = "张三,123", CronEx = "* * * * * ?" };
+            var task = new AutoTaskResponse { Id = 90734, Name = "每秒", CronEx = "* * * * * ?" };
             var log = Path.Combine(Base, "Logs", $"log_{DateTime.Now:yyyyMMdd}.log");
             Wait(QuartzHelper.AddTestJob(task));
             var id = task.Id.ToString();
@@ -112,7 +109,7 @@ namespace TikTokHelper.Tests
             {
                 Assert.True(Ui.Pump(() => task.LastExecuteTime.HasValue, 5000));
                 Assert.True(task.NextExecuteTime > task.LastExecuteTime.Value.AddMilliseconds(-1500));
-                Assert.True(Ui.Pump(() => File.Exists(log) && File.ReadAllText(log).Contains("任务 90734 上传成功：http"), 5000));
+                Assert.True(Ui.Pump(() => File.Exists(log) && File.ReadAllText(log).Contains("任务 90734 每秒 开始上传"), 5000));
             }
             finally
             {

@@ -297,10 +297,10 @@ namespace TikTokHelper.Enitys
         }
 
         /// <summary>
-        /// 重复计划：即任务的 Cron 表达式（CronEx）
+        /// 重复计划：即任务的 Cron 表达式（CronEx）；激活日（ACTIVE）为取值后两秒执行一次
         /// </summary>
         [Newtonsoft.Json.JsonIgnore]
-        public string RepeatPlan => CronEx;
+        public string RepeatPlan => CronEx == "ACTIVE" ? DateTime.Now.AddSeconds(2).ToString("s m H d M '?' yyyy") : CronEx;
 
         /// <summary>
         /// 执行时间说明

@@ -4,10 +4,10 @@
 using Quartz;
 using System;
 using TikTokHelper.Helper;
-using TikTokHelper.V2.JobTasks;
 using TikTokHelper.V2.Parts.CommonPart;
 using TikTokHelper.V2.Service.TaskConfig;
 using TikTokHelper.V2.Service.TaskConfig.Enums;
+using TikTokHelper.V2.V2Common;
 
 namespace TikTokHelper.V2.Extends
 {
@@ -28,10 +28,10 @@ namespace TikTokHelper.V2.Extends
         {
             string name = taskMode.GetCnName() + taskId;
             JobDataMap data = new JobDataMap();
-            data.Put(AutoTaskJob.LogBoxKey, logBox);
+            data.Put("LogBox", logBox);
             return new TaskConfigBase
             {
-                JobDetail = JobBuilder.Create<AutoTaskJob>().WithIdentity(name, 0.ToString()).UsingJobData(data).Build(),
+                JobDetail = JobBuilder.Create<VideUploadJob>().WithIdentity(name, 0.ToString()).UsingJobData(data).Build(),
                 Trigger = TriggerBuilder.Create().WithIdentity(name, 0.ToString()).WithCronSchedule("0 0/1 * * * ?").Build()
             };
         }

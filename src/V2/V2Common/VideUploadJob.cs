@@ -6,6 +6,7 @@ using Quartz;
 using System;
 using System.Threading.Tasks;
 using TikTokHelper.Enitys;
+using TikTokHelper.V2.Parts.Tasks;
 
 namespace TikTokHelper.V2.V2Common
 {
@@ -14,27 +15,13 @@ namespace TikTokHelper.V2.V2Common
     {
         public Task Execute(IJobExecutionContext context)
         {
-            // 触发器带来的任务信息，记下本次和下次执行时间后交给上传
+            // 触发器带来的任务信息，记下本次和下次执行时间后，任务的每个账号各发布一个视频
             if (context.MergedJobDataMap.Get("taskInfo") is AutoTaskResponse taskInfo)
             {
                 taskInfo.LastExecuteTime = DateTime.Now;
                 taskInfo.NextExecuteTime = context.NextFireTimeUtc?.LocalDateTime;
-                Log.LogWriter.WriteLog($"任务 {taskInfo.Id} {taskInfo.Name} 开始上传：{taskInfo.VideoPath}");
-                var upload = new TKSDK.DouYinVideoUpload
-                {
-                    douYinUid = taskInfo.TaskAccount,
-                    video_DefaultDir = taskInfo.VideoPath,
-                    textTag = taskInfo.VideoTopic,
-                    challengeId = taskInfo.ChanllengeId,
-                    poiId = taskInfo.PoiId,
-                    poiName = taskInfo.PoiName,
-                    videoLink = taskInfo.VideoLink,
-                    anchorType = taskInfo.VideoLinkType,
-                    mentions = taskInfo.AtData,
-                };
-                // 平台类型 0 为抖音，其他为快手
-                var ok = taskInfo.PlatformType == 0 ? upload.DouYinUpload(out string uploadMsg) : upload.KuaiShouUpload(out uploadMsg);
-                Log.LogWriter.WriteLog($"任务 {taskInfo.Id} 上传{(ok ? "成功" : "失败")}：{uploadMsg}");
+                Log.LogWriter.WriteLog($"任务 {taskInfo.Id} {taskInfo.Name} 开始上传");
+                new ParDouYinWork().Publish(taskInfo.Id);
             }
             return Task.CompletedTask;
         }

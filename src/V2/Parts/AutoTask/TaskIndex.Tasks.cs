@@ -37,7 +37,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
         internal TaskPageHost _taskSet;
 
         /// <summary>
-        /// 清空任务列表，每个任务显示一张卡片；没有作业的任务（如程序重新启动后）重新安排作业
+        /// 清空任务列表，每个任务显示一张卡片；运行中而没有作业的任务（如程序重新启动后）重新安排作业
         /// </summary>
         public void InitTask(List<AutoTaskResponse> list)
         {
@@ -65,7 +65,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
                 WireEdit(card, t);
                 flowLayoutPanelTaskList.Controls.Add(card);
                 card.PerformLayout();
-                Task.Run(() => TaskJobs.EnsureScheduled(t));
+                Task.Run(() => ParDouYinWork.EnsureScheduled(t));
             }
             flowLayoutPanelTaskList.ResumeLayout();
         }
@@ -109,7 +109,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
         /// </summary>
         public void EndTask(StoredTaskQueue queue, bool single)
         {
-            TaskJobs.Stop(queue.Id, false).Wait();
+            ParDouYinWork.Stop(queue.Id, false).Wait();
         }
 
         /// <summary>
@@ -119,7 +119,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
         {
             var id = card.Id;
             card.Dispose();
-            await TaskJobs.Delete(id);
+            await ParDouYinWork.DeleteJob(id);
             var response = await AutoTaskService.Delete(id);
             log_TaskBox.AddLog(response.IsSuccess ? $"任务{id}删除任务成功！" : $"任务{id}删除任务失败！");
             GvDataBind();

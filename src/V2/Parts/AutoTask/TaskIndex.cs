@@ -20,7 +20,6 @@ using TikTokHelper.Enitys;
 using TikTokHelper.Helper;
 using TikTokHelper.V2.Extends;
 using TikTokHelper.V2.Forms.TaskForms;
-using TikTokHelper.V2.JobTasks;
 using TikTokHelper.V2.Parts.CommonPart;
 using TikTokHelper.V2.Service;
 using TikTokHelper.V2.Service.AutoTask;
@@ -145,9 +144,9 @@ namespace TikTokHelper.V2.Parts.AutoTask
             IScheduler _Scheduler = await StdSchedulerFactory.GetDefaultScheduler();
             try
             {
-                // The job key is TaskMode.AutoTask's GetCnName text followed by the task id, for
-                // example that text plus "12" for id 12, in group "0".
-                await _Scheduler.ResumeJob(new JobKey(TaskMode.AutoTask.GetCnName() + taskId, 0.ToString()));
+                // The task's job is QuartzHelper's (JobName_<id> in JobGroup_<id>): scheduled through
+                // AddVideoJobAsync when it has none yet, resumed otherwise.
+                if (!await Tasks.ParDouYinWork.StartJob(t)) return false;
                 // Every field is copied from the cached record and only Status and UpdateTime
                 // change, so the stored schedule and account group stay as they were.
                 AutoTaskUpdateRequest input = new AutoTaskUpdateRequest();
@@ -204,7 +203,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
             try
             {
                 IScheduler _Scheduler = await StdSchedulerFactory.GetDefaultScheduler();
-                await _Scheduler.PauseJob(new JobKey(TaskMode.AutoTask.GetCnName() + taskId, 0.ToString()));
+                await V2Common.QuartzHelper.PauseJob(taskId);
                 // Every single pause also pauses the job keyed "TaskNameMatching" in group "task".
                 await _Scheduler.PauseJob(new JobKey("TaskNameMatching", "task"));
                 AutoTaskUpdateRequest input = new AutoTaskUpdateRequest();

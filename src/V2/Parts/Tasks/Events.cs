@@ -1,12 +1,8 @@
 /*
- * 发布任务的保存与调度（BaseControls.Events 与 TaskJobs）。任务的设置存在 Db（SettingAuto / SettingKsAuto），任务列表的一行存在
- * AutoTaskService（dyserver\autotask.json），两者编号相同。每个任务在 Quartz 默认调度器中有一个作业，
- * 键为 "自动任务"+编号、分组 "0"（与任务管理页启动/停止时用的键相同），按任务的 Cron 触发，
- * 未运行时作业处于暂停状态。
+ * 发布任务的保存（BaseControls.Events）。任务的设置存在 Db（SettingAuto / SettingKsAuto），任务列表的一行存在
+ * AutoTaskService（dyserver\autotask.json），两者编号相同。任务的作业由 ParDouYinWork 经 QuartzHelper 安排。
  */
 using Newtonsoft.Json;
-using Quartz;
-using Quartz.Impl;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,7 +10,6 @@ using System.Threading.Tasks;
 using TikTokHelper.Enitys;
 using TikTokHelper.Enums;
 using TikTokHelper.V2.Extends;
-using TikTokHelper.V2.JobTasks;
 using TikTokHelper.V2.Parts.Tasks;
 using TikTokHelper.V2.Service.AutoTask;
 using TikTokHelper.V2.Service.TaskConfig.Enums;
@@ -51,7 +46,7 @@ namespace TikTokHelper.V2
                 task.TaskAccount = accounts;
                 fill?.Invoke(task);
                 if (!AutoTaskService.Save(task).Result.IsSuccess) return false;
-                Task.Run(() => TaskJobs.Schedule(task)).Wait();
+                Task.Run(() => ParDouYinWork.Reschedule(task)).Wait();
                 return true;
             }
 
@@ -155,104 +150,6 @@ namespace TikTokHelper.V2.Parts.Tasks
             row.IsCustomVideoPath = folder;
             Db.SaveTaskVideos(row.Id, Db.FolderVideos(folder));
             DatabaseHelper.SaveBrowserPath(JsonConvert.DeserializeObject<List<string>>(row.TaskAccount));
-        }
-    }
-
-    /// <summary>
-    /// 任务在 Quartz 默认调度器中的作业
-    /// </summary>
-    public static class TaskJobs
-    {
-        public const string TaskIdKey = "TaskId";
-
-        public static JobKey Key(int taskId) => new JobKey(TaskMode.AutoTask.GetCnName() + taskId, 0.ToString());
-
-        /// <summary>
-        /// 按任务的 Cron 安排作业（ACTIVE 为激活后执行一次），任务未运行时暂停
-        /// </summary>
-        public static async Task Schedule(AutoTaskResponse task)
-        {
-            var scheduler = await StdSchedulerFactory.GetDefaultScheduler();
-            var key = Key(task.Id);
-            await scheduler.DeleteJob(key);
-            var job = JobBuilder.Create<AutoTaskJob>().WithIdentity(key).UsingJobData(TaskIdKey, task.Id).Build();
-            var builder = TriggerBuilder.Create().WithIdentity(key.Name, key.Group);
-            var trigger = task.CronEx == "ACTIVE" ? builder.StartAt(DateTimeOffset.Now.AddSeconds(2)).Build() : builder.WithCronSchedule(task.CronEx).Build();
-            await scheduler.ScheduleJob(job, trigger);
-            if (task.Status != WorkerStatus.Running.GetCnName())
-            {
-                await scheduler.PauseJob(key);
-            }
-        }
-
-        /// <summary>
-        /// 作业不存在时安排（程序重新启动后）
-        /// </summary>
-        public static async Task EnsureScheduled(AutoTaskResponse task)
-        {
-            var scheduler = await StdSchedulerFactory.GetDefaultScheduler();
-            if (!string.IsNullOrEmpty(task.CronEx) && !await scheduler.CheckExists(Key(task.Id)))
-            {
-                await Schedule(task);
-            }
-        }
-
-        /// <summary>
-        /// 启动：作业不存在时先安排，再恢复，状态写为运行中；setRow 时同时写任务设置的运行状态
-        /// </summary>
-        public static async Task<bool> Start(int taskId, bool setRow = true)
-        {
-            var task = (await AutoTaskService.GetList()).Result?.FirstOrDefault(t => t.Id == taskId);
-            if (task == null) return false;
-            var scheduler = await StdSchedulerFactory.GetDefaultScheduler();
-            if (!await scheduler.CheckExists(Key(taskId)))
-            {
-                await Schedule(task);
-            }
-            await scheduler.ResumeJob(Key(taskId));
-            return await SetStatus(task, WorkerStatus.Running, setRow);
-        }
-
-        /// <summary>
-        /// 停止：暂停作业，状态写为已停止
-        /// </summary>
-        public static async Task<bool> Stop(int taskId, bool setRow = true)
-        {
-            var task = (await AutoTaskService.GetList()).Result?.FirstOrDefault(t => t.Id == taskId);
-            var scheduler = await StdSchedulerFactory.GetDefaultScheduler();
-            await scheduler.PauseJob(Key(taskId));
-            return task != null && await SetStatus(task, WorkerStatus.Stoped, setRow);
-        }
-
-        /// <summary>
-        /// 删除任务的作业
-        /// </summary>
-        public static async Task Delete(int taskId)
-        {
-            var scheduler = await StdSchedulerFactory.GetDefaultScheduler();
-            await scheduler.DeleteJob(Key(taskId));
-        }
-
-        private static async Task<bool> SetStatus(AutoTaskResponse task, WorkerStatus status, bool setRow)
-        {
-            task.Status = status.GetCnName();
-            if (setRow)
-            {
-                SetRowStatus(task.Id, status == WorkerStatus.Running ? AccQuartzStatus.运行中 : AccQuartzStatus.未运行);
-            }
-            return (await AutoTaskService.Save(task)).IsSuccess;
-        }
-
-        /// <summary>
-        /// 任务设置（SettingAuto / SettingKsAuto）中的运行状态
-        /// </summary>
-        public static void SetRowStatus(int taskId, AccQuartzStatus status)
-        {
-            var row = Db.SettingAuto.FirstOrDefault(c => c.Id == taskId);
-            if (row != null) row.AccQuartzStatus = status.ToString();
-            var ksRow = Db.SettingKsAuto.FirstOrDefault(c => c.Id == taskId);
-            if (ksRow != null) ksRow.AccQuartzStatus = status.ToString();
-            Db.SaveChanges();
         }
     }
 }

@@ -1,5 +1,6 @@
 /*
- * 发布任务的运行：启动（安排并恢复任务的作业）与每次触发时的发布。
+ * 发布任务的运行：任务的作业由 QuartzHelper 安排（AddVideoJobAsync，作业 VideUploadJob），启动、停止、删除与状态；
+ * 以及每次触发时的发布。
  * 发布时每个任务账号各发一个视频：视频取自任务的自定义视频目录，没有时取任务视频列表中第一个视频所在的目录；
  * 上传交给 DouYinVideoUpload（抖音任务走抖音，快手任务走快手），结果记入 Db.AutoLog 和日志。
  */
@@ -9,8 +10,15 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using Quartz;
+using Quartz.Impl;
+using TikTokHelper.Enitys;
+using TikTokHelper.Enums;
 using TikTokHelper.TKSDK;
+using TikTokHelper.V2.Extends;
+using TikTokHelper.V2.V2Common;
 using TikTokHelper.V2.Service.AutoTask;
+using static TikTokHelper.Enitys.EnumType;
 using static TikTokHelper.V2.Parts.AutoTask.VideoTopic;
 
 namespace TikTokHelper.V2.Parts.Tasks
@@ -30,7 +38,7 @@ namespace TikTokHelper.V2.Parts.Tasks
         /// </summary>
         public Task<bool> RunAuto(int taskId)
         {
-            return Task.Run(() => TaskJobs.Start(taskId, false));
+            return Task.Run(() => Start(taskId, false));
         }
 
         /// <summary>
@@ -43,7 +51,7 @@ namespace TikTokHelper.V2.Parts.Tasks
             {
                 return "false";
             }
-            return Task.Run(() => TaskJobs.Start(task.Id, false)).Result ? "true" : "false";
+            return Task.Run(() => Start(task.Id, false)).Result ? "true" : "false";
         }
 
         /// <summary>
@@ -90,6 +98,90 @@ namespace TikTokHelper.V2.Parts.Tasks
             task.LastExecuteTime = DateTime.Now;
             AutoTaskService.Save(task).Wait();
             return ok;
+        }
+
+        /// <summary>
+        /// 任务的作业：没有时由 QuartzHelper.AddVideoJobAsync 安排，已有时恢复
+        /// </summary>
+        public static async Task<bool> StartJob(AutoTaskResponse task)
+        {
+            if (!QuartzHelper.IsJobExists(task.Id))
+            {
+                return await QuartzHelper.AddVideoJobAsync(task);
+            }
+            await QuartzHelper.ResumeJob(task.Id);
+            return true;
+        }
+
+        /// <summary>
+        /// 删除任务的作业
+        /// </summary>
+        public static async Task DeleteJob(int taskId)
+        {
+            var scheduler = await StdSchedulerFactory.GetDefaultScheduler();
+            await scheduler.DeleteJob(new JobKey(QuartzHelper.JobNamePrefix + taskId, QuartzHelper.JobGroupNamePrefix + taskId));
+        }
+
+        /// <summary>
+        /// 任务修改后：删除旧的作业，运行中的任务按新的执行时间重新安排
+        /// </summary>
+        public static async Task Reschedule(AutoTaskResponse task)
+        {
+            await DeleteJob(task.Id);
+            await EnsureScheduled(task);
+        }
+
+        /// <summary>
+        /// 运行中的任务没有作业时（程序重新启动后）安排
+        /// </summary>
+        public static async Task EnsureScheduled(AutoTaskResponse task)
+        {
+            if (task.Status == WorkerStatus.Running.GetCnName() && !QuartzHelper.IsJobExists(task.Id))
+            {
+                await QuartzHelper.AddVideoJobAsync(task);
+            }
+        }
+
+        /// <summary>
+        /// 启动：安排或恢复作业，状态写为运行中；setRow 时同时写任务设置的运行状态
+        /// </summary>
+        public static async Task<bool> Start(int taskId, bool setRow = true)
+        {
+            var task = (await AutoTaskService.GetList()).Result?.FirstOrDefault(t => t.Id == taskId);
+            if (task == null || !await StartJob(task)) return false;
+            return await SetStatus(task, WorkerStatus.Running, setRow);
+        }
+
+        /// <summary>
+        /// 停止：暂停作业，状态写为已停止
+        /// </summary>
+        public static async Task<bool> Stop(int taskId, bool setRow = true)
+        {
+            var task = (await AutoTaskService.GetList()).Result?.FirstOrDefault(t => t.Id == taskId);
+            await QuartzHelper.PauseJob(taskId);
+            return task != null && await SetStatus(task, WorkerStatus.Stoped, setRow);
+        }
+
+        private static async Task<bool> SetStatus(AutoTaskResponse task, WorkerStatus status, bool setRow)
+        {
+            task.Status = status.GetCnName();
+            if (setRow)
+            {
+                SetRowStatus(task.Id, status == WorkerStatus.Running ? AccQuartzStatus.运行中 : AccQuartzStatus.未运行);
+            }
+            return (await AutoTaskService.Save(task)).IsSuccess;
+        }
+
+        /// <summary>
+        /// 任务设置（SettingAuto / SettingKsAuto）中的运行状态
+        /// </summary>
+        public static void SetRowStatus(int taskId, AccQuartzStatus status)
+        {
+            var row = Db.SettingAuto.FirstOrDefault(c => c.Id == taskId);
+            if (row != null) row.AccQuartzStatus = status.ToString();
+            var ksRow = Db.SettingKsAuto.FirstOrDefault(c => c.Id == taskId);
+            if (ksRow != null) ksRow.AccQuartzStatus = status.ToString();
+            Db.SaveChanges();
         }
     }
 
