@@ -2,6 +2,7 @@
  * 发布任务（TaskSet）中视频链接部分的账号和视频列表；视频文件夹选择后，列表为文件夹中的视频。
  */
 using System.Collections.Generic;
+using System.Windows.Forms;
 using TikTokHelper.Enitys;
 using TikTokHelper.V2.Parts.Tasks;
 using TikTokHelper.V2.Parts.Tools;
@@ -37,12 +38,13 @@ namespace TikTokHelper.V2.Parts.AutoTask
         /// </summary>
         private void InitVideoPicker()
         {
-            videoFolder = new FolderSelect { Name = "videoFolder", Description = "视频文件夹", Width = 420, Height = 48 };
+            videoFolder = new FolderSelect { Name = "videoFolder", Description = "视频文件夹", Dock = DockStyle.Top, Height = 48 };
             videoFolder.FolderPathChanged += () =>
             {
                 SetMediaList(Db.FolderVideos(videoFolder.FolderPath));
             };
-            flowLayoutPanel1.Controls.Add(videoFolder);
+            // 放在地点与链接之上
+            this.Controls.Add(videoFolder);
         }
     }
 }

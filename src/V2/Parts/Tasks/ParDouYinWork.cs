@@ -132,11 +132,11 @@ namespace TikTokHelper.V2.Parts.Tasks
         }
 
         /// <summary>
-        /// 运行中的任务没有作业时（程序重新启动后）安排
+        /// 运行中的任务没有作业时（程序重新启动后）安排；激活日的任务每次启动只执行一次，不再安排
         /// </summary>
         public static async Task EnsureScheduled(AutoTaskResponse task)
         {
-            if (task.Status == WorkerStatus.Running.GetCnName() && !QuartzHelper.IsJobExists(task.Id))
+            if (task.Status == WorkerStatus.Running.GetCnName() && task.CronEx != "ACTIVE" && !QuartzHelper.IsJobExists(task.Id))
             {
                 await QuartzHelper.AddVideoJobAsync(task);
             }
