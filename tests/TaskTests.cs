@@ -5,7 +5,9 @@ using Quartz.Impl;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Diagnostics;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using TikTokHelper.Enitys;
@@ -23,7 +25,7 @@ using Timer = System.Windows.Forms.Timer;
 namespace TikTokHelper.Tests
 {
     [Collection("ui")]
-    public class TaskTests
+    public class TaskTests : IDisposable
     {
         private static string Base => AppDomain.CurrentDomain.BaseDirectory;
 
@@ -32,17 +34,23 @@ namespace TikTokHelper.Tests
             // 抖音账号 7101、快手账号 7102
             var file = Path.Combine(Base, "data", "accounts.json");
             var list = File.Exists(file) ? JsonConvert.DeserializeObject<List<DouYinAccount>>(File.ReadAllText(file)) : new List<DouYinAccount>();
-            list.RemoveAll(a => a.Id == 7101 || a.Id == 7102);
+            list.RemoveAll(a => a.Id >= 7101 && a.Id <= 7104);
             list.Add(new DouYinAccount { Id = 7101, PlatformType = 0, AccountNickName = "任务号甲", DouYinUID = "7101001" });
             list.Add(new DouYinAccount { Id = 7102, PlatformType = 1, AccountNickName = "快手号乙", DouYinUID = "7102001" });
+            list.Add(new DouYinAccount { Id = 7103, PlatformType = 0, AccountNickName = "任务号丙", DouYinUID = "7103001" });
+            list.Add(new DouYinAccount { Id = 7104, PlatformType = 1, AccountNickName = "快手号丁", DouYinUID = "7104001" });
             Directory.CreateDirectory(Path.GetDirectoryName(file));
             File.WriteAllText(file, JsonConvert.SerializeObject(list));
-            // 每个测试从空的任务列表开始
+            // 每个测试从空的任务列表开始；任务可以自动运行
+            foreach (var t in AutoTaskService.GetList().Result.Result ?? new List<AutoTaskResponse>()) ParDouYinWork.DeleteJob(t.Id).Wait();
             File.Delete(Path.Combine(Base, "dyserver", "autotask.json"));
+            new V2.V2Common.IniFileHelper("config.ini").IniWriteValue("AutoTask", "AutoPublishRun", "true");
             Db.SettingAuto.RemoveRange(Db.SettingAuto.ToList());
             Db.SettingKsAuto.RemoveRange(Db.SettingKsAuto.ToList());
             Db.SaveChanges();
         }
+
+        public void Dispose() => new V2.V2Common.IniFileHelper("config.ini").IniWriteValue("AutoTask", "AutoPublishRun", "false");
 
         private static T Field<T>(object o, string name)
         {
@@ -58,7 +66,7 @@ namespace TikTokHelper.Tests
         private static TriggerState State(int id)
         {
             var scheduler = StdSchedulerFactory.GetDefaultScheduler().Result;
-            return scheduler.GetTriggerState(new TriggerKey(TaskJobs.Key(id).Name, "0")).Result;
+            return scheduler.GetTriggerState(new TriggerKey("JobTigger_" + id, "JobGroup_" + id)).Result;
         }
 
         /// <summary>Each time a form of type T shows, runs fill on it once.</summary>
@@ -121,7 +129,7 @@ namespace TikTokHelper.Tests
             Assert.Equal(new[] { "任务号甲" }, JsonConvert.DeserializeObject<string[]>(row.TaskAccount));
             Assert.Equal("#春天", row.TalkTag);
             Assert.Equal("已停止", Listed(name).Status);
-            Assert.Equal(TriggerState.Paused, State(row.Id));
+            Assert.Equal(TriggerState.None, State(row.Id));
             Assert.True(Ui.Pump(() => index.Controls.Find("task" + row.Id, true).Length == 1));
 
             string loadedName = null, cycle = null;
@@ -167,7 +175,7 @@ namespace TikTokHelper.Tests
             var row = Db.SettingKsAuto.Single(c => c.TaskName == name);
             Assert.Equal("0 30 8,15 * * ?", row.Cron);
             Assert.Equal(1, Listed(name).PlatformType);
-            Assert.Equal(TriggerState.Paused, State(row.Id));
+            Assert.Equal(TriggerState.None, State(row.Id));
 
             string hours = null;
             using (OnForm<KSTaskSetForm>(f =>
@@ -249,35 +257,97 @@ namespace TikTokHelper.Tests
             host.Close();
         }
 
-        [Fact]
-        public void ACardStartsItsTaskWhichPublishesWhenFiredAndStopsIt()
+        /// <summary>A folder of two clips made with ffmpeg.</summary>
+        private static string Clips()
         {
-            var dir = Path.Combine(Path.GetTempPath(), Unique("task_video"));
+            var dir = Path.Combine(Path.GetTempPath(), Unique("clips"));
             Directory.CreateDirectory(dir);
-            File.WriteAllBytes(Path.Combine(dir, "a.mp4"), Guid.NewGuid().ToByteArray());
-            var id = NewDouyinTask(Unique("卡片启动"), "[{\"uid\":\"123\",\"userName\":\"张三\"}]");
-            Db.SettingAutoVideoType.Add(new SettingAutoVideoTypeEntity { TaskId = id, Vid = "v" + id });
-            Db.SettingAutoVideoList.Add(new SettingAutoVideoListEntity { TaskId = id.ToString(), VideoType = "v" + id, Type = "VIDEO", FilePath = Path.Combine(dir, "a.mp4") });
-            if (!Db.Config.Any(c => c.Name == "BrowserPath" && c.User == null))
+            foreach (var n in new[] { "a", "b" })
+                Process.Start(new ProcessStartInfo("ffmpeg", $"-v error -f lavfi -i testsrc=duration=1:size=64x64:rate=5 \"{Path.Combine(dir, n + ".mp4")}\"") { UseShellExecute = false }).WaitForExit();
+            return dir;
+        }
+
+        private static int Posts(string uid)
+        {
+            using (var c = new WebClient { Encoding = System.Text.Encoding.UTF8 })
+                return JObject.Parse(c.DownloadString(Config.AppServerUrl + "/douyin/posts?uid=" + uid))["list"].Count();
+        }
+
+        /// <summary>Makes a task that fires when started on the form the index's button opens; returns its card.</summary>
+        private static TaskTemplate MakeTask<T>(TaskIndex index, string button, string name, Action<Control> fill) where T : Form
+        {
+            using (OnForm<T>(f =>
             {
-                Db.Config.Add(new ConfigEntity { Name = "BrowserPath", Value = Path.GetTempPath() });
-                Db.Config.Add(new ConfigEntity { Name = "BrowserPath", User = "任务号甲", Value = Path.GetTempPath() });
+                var set = f.Controls.Find(typeof(T) == typeof(TaskSetForm) ? "taskSet1" : "ksTaskSet1", true).Single();
+                Ui.Find<TextBox>(set, "txtTaskName").Text = name;
+                Check(Field<FlowLayoutPanel>(set, "cyclePanel"), "激活日");
+                fill(set);
+                Ui.Find<Button>(set, "btnSave").PerformClick();
+                if (f.Visible) f.Close();
+            }))
+            {
+                Assert.Equal(new[] { "操作成功" }, Ui.Run(() => Ui.Find<Button>(index, button).PerformClick()));
             }
-            Db.SaveChanges();
+            var id = Listed(name).Id;
+            Assert.True(Ui.Pump(() => index.Controls.Find("task" + id, true).Length == 1));
+            return (TaskTemplate)index.Controls.Find("task" + id, true).Single();
+        }
+
+        /// <summary>Starts the card's task; when its trigger fires each account gets one new post.</summary>
+        private static void StartPostsOnceEach(TaskTemplate card, params string[] uids)
+        {
+            var before = uids.Select(Posts).ToList();
+            Assert.Equal(new[] { "启动好了" }, Ui.Run(() => Ui.Find<Button>(card, "btnStartTask").PerformClick()));
+            Assert.True(Ui.Pump(() => uids.Select(Posts).SequenceEqual(before.Select(n => n + 1)), 10000));
+        }
+
+        [Fact]
+        public void ADouyinTaskMadeOnItsFormPostsOnceForEachAccountWhenItsStartedCardFires()
+        {
+            var dir = Clips();
             var index = OpenIndex(out var host);
-            var card = (TaskTemplate)index.Controls.Find("task" + id, true).Single();
+            var card = MakeTask<TaskSetForm>(index, "btnAddTask", Unique("卡片启动"), set =>
+            {
+                Field<AccountSelectPanel>(set, "accountSelectPanel1").SetCheckText(new JArray("任务号甲", "任务号丙"));
+                Ui.SetFolder(set, "videoFolder", dir);
+                Field<VideoTopic>(set, "videoTopic1").TopicTag = "#定时";
+            });
+            StartPostsOnceEach(card, "7101001", "7103001");
+            Assert.Equal(new[] { "已关闭" }, Ui.Run(() => Ui.Find<Button>(card, "btnStopTask").PerformClick()));
+            Assert.Equal("未运行", Db.SettingAuto.Single(c => c.Id == card.Id).AccQuartzStatus);
+            host.Close();
+        }
 
-            Assert.Equal(new[] { "启动好了" }, Ui.Run(() => Ui.Find<Button>(card, "btnStartTask").PerformClick(), () => State(id) == TriggerState.Normal));
-            Assert.Equal("运行中", Db.SettingAuto.Single(c => c.Id == id).AccQuartzStatus);
-            Assert.False(Ui.Find<Button>(card, "btnStartTask").Visible);
+        /// <summary>Answers OK to every message box while it runs.</summary>
+        private static Timer Confirming()
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    box.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.OK || b.Text == "OK").PerformClick();
+            };
+            timer.Start();
+            return timer;
+        }
 
-            StdSchedulerFactory.GetDefaultScheduler().Result.Start().Wait();
-            StdSchedulerFactory.GetDefaultScheduler().Result.TriggerJob(TaskJobs.Key(id)).Wait();
-            Assert.True(Ui.Pump(() => Db.AutoLog.Any(l => l.TaskId == id), 10000));
-            Assert.Contains("任务号甲 上传成功：http", Db.AutoLog.First(l => l.TaskId == id).Message);
+        [Fact]
+        public void AKuaishouTaskMadeOnItsFormListsItsAccountsPostsOnceForEachWhenStartedAndIsDeletedFromItsCard()
+        {
+            var dir = Clips();
+            var index = OpenIndex(out var host);
+            var card = MakeTask<KSTaskSetForm>(index, "btnAddksTask", Unique("快手启动"), set =>
+            {
+                Field<AccountSelectPanel>(set, "accountSelectPanel1").SetCheckText(new JArray("快手号乙", "快手号丁"));
+                Ui.Find<TextBox>(set, "txtCustomVideoPath").Text = dir;
+            });
+            Assert.Equal("快手号乙|7102001\r\n快手号丁|7104001\r\n", Field<Label>(card, "txtTaskAccs").Text);
+            StartPostsOnceEach(card, "7102001", "7104001");
+            Assert.Equal("运行中", Db.SettingKsAuto.Single(c => c.Id == card.Id).AccQuartzStatus);
 
-            Assert.Equal(new[] { "已关闭" }, Ui.Run(() => Ui.Find<Button>(card, "btnStopTask").PerformClick(), () => State(id) == TriggerState.Paused));
-            Assert.Equal("未运行", Db.SettingAuto.Single(c => c.Id == id).AccQuartzStatus);
+            using (Confirming()) Ui.Find<Button>(card, "btnDel").PerformClick();
+            Assert.True(Ui.Pump(() => index.Controls.Find("task" + card.Id, true).Length == 0));
+            Assert.False(Db.SettingKsAuto.Any(c => c.Id == card.Id));
             host.Close();
         }
 
@@ -290,21 +360,12 @@ namespace TikTokHelper.Tests
             Db.SaveChanges();
             var index = OpenIndex(out var host);
             var card = index.Controls.Find("task" + id, true).Single();
-            using (var timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                        box.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.OK || b.Text == "OK").PerformClick();
-                };
-                timer.Start();
-                Ui.Find<Button>(card, "btnDel").PerformClick();
-            }
+            using (Confirming()) Ui.Find<Button>(card, "btnDel").PerformClick();
             Assert.True(Ui.Pump(() => !AutoTaskService.GetList().Result.Result.Any(t => t.Id == id)));
             Assert.False(Db.SettingAuto.Any(c => c.Id == id));
             Assert.False(Db.AutoLog.Any(c => c.TaskId == id));
             Assert.False(Db.SettingAutoVideoType.Any(c => c.TaskId == id));
-            Assert.False(StdSchedulerFactory.GetDefaultScheduler().Result.CheckExists(TaskJobs.Key(id)).Result);
+            Assert.False(V2.V2Common.QuartzHelper.IsJobExists(id));
             Assert.True(Ui.Pump(() => index.Controls.Find("task" + id, true).Length == 0));
             host.Close();
         }
