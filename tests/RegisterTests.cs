@@ -44,6 +44,21 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
+        public void ForgetPasswordSendsTheSmsCodeAndResetsWithItOnce()
+        {
+            using (var host = Ui.Host(new V2.Parts.User.Part_ForgetPassword()))
+            {
+                var mobile = "13600136000";
+                Ui.Find<TextBox>(host, "ForgetMobile").Text = mobile;
+                Assert.Empty(Ui.Run(Ui.Find<Button>(host, "btnForgetSendSms").PerformClick, () => fixture.Server.CodeSentTo(mobile) != null));
+                Ui.Find<TextBox>(host, "ForgetCode").Text = fixture.Server.CodeSentTo(mobile);
+                Ui.Find<TextBox>(host, "ForgetPwd").Text = "abcdef";
+                Assert.Equal(new[] { "密码已重置" }, Ui.Run(Ui.Find<Button>(host, "btnForget").PerformClick));
+                Assert.Equal(new[] { "验证码错误" }, Ui.Run(Ui.Find<Button>(host, "btnForget").PerformClick));
+            }
+        }
+
+        [Fact]
         public void BindingAMobileChecksTheCodeAndIsRefusedForAnUnknownCardKey()
         {
             var mobile = "13900139000";

@@ -1,4 +1,4 @@
-// Stand-in server for the program's back end (sign-in, SMS, registration, mobile binding, version check,
+// Stand-in server for the program's back end (sign-in, SMS, registration, password reset, mobile binding, version check,
 // keep-online, user centre, local-service agreements) on 127.0.0.1. Every answer is computed from the request; sign-in always refuses, as a licence
 // server that knows no card key or account would.
 using System;
@@ -50,6 +50,7 @@ namespace StandInServer
             routes["/api/user/login"] = f => Empty(f["account"]) || Empty(f["cardKey"]) ? Fail("账号和卡密不能为空") : Fail("卡密无效或已过期，请联系客服");
             routes["/api/user/sendSms"] = f => SendCode(f["mobile"]) ? Ok($"验证码已发送至 {f["mobile"]}") : Fail("手机号格式不正确");
             routes["/api/user/register"] = Register;
+            routes["/api/user/resetPwd"] = ResetPwd;
             routes["/api/user/bindMobile"] = BindMobile;
             routes["/api/user/keepOnline"] = f => new { msg = "登录已失效，请重新登录", code = 1, data = (object)null };
             routes["/api/user/service"] = f => new { msg = "请先登录", code = 1, data = (object)null };
@@ -147,6 +148,15 @@ namespace StandInServer
             if (!registered.TryAdd(mobile, true)) return Fail("该手机号已注册");
             smsCodes.TryRemove(mobile, out _);
             return Ok("注册成功", mobile);
+        }
+
+        private object ResetPwd(NameValueCollection f)
+        {
+            var mobile = f["mobile"];
+            if (!IsMobile(mobile)) return Fail("手机号格式不正确");
+            if ((f["pwd"] ?? "").Length < 6) return Fail("密码至少6位");
+            if (!CodeMatches(mobile, f["code"]) || !smsCodes.TryRemove(mobile, out _)) return Fail("验证码错误");
+            return Ok("密码已重置", mobile);
         }
 
         private object BindMobile(NameValueCollection f)

@@ -1,5 +1,5 @@
 /*
- * 后台接口：卡密登录、发送短信、注册、绑定手机号。地址取自 Config.AppServerUrl，
+ * 后台接口：卡密登录、发送短信、注册、找回密码、绑定手机号。地址取自 Config.AppServerUrl，
  * 以表单提交，返回 ApiResult（msg、code、data）。
  */
 using Newtonsoft.Json;
@@ -38,6 +38,14 @@ namespace TikTokHelper.V2.Common
             var result = Post("/api/user/register", new NameValueCollection { { "mobile", mobile }, { "code", code }, { "pwd", pwd }, { "invite", invite } });
             flag = result.Success;
             return result;
+        }
+
+        /// <summary>
+        /// 找回密码：手机号 + 短信验证码 + 新密码
+        /// </summary>
+        public static ApiResult ResetPwd(string mobile, string code, string pwd)
+        {
+            return Post("/api/user/resetPwd", new NameValueCollection { { "mobile", mobile }, { "code", code }, { "pwd", pwd } });
         }
 
         public static ApiResult BindUserMoble(out string errorMessage, string cardId, string mobile, string code)

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
+using TikTokHelper.V2.Common;
 
 namespace TikTokHelper.MyForms.DOUYIN.XControls
 {
@@ -28,11 +29,15 @@ namespace TikTokHelper.MyForms.DOUYIN.XControls
                 MessageBoxHelper.ShowMessageBoxError("请输入手机号");
                 return;
             }
-            System.Threading.Thread.Sleep(2000);
+            e.Result = API_Helper.SendSms(this.ForgetMobile.Text.Trim());
         }
 
         private void Work_SendSMS_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Result is TikTokHelper.Helpers.ApiResult api && !api.Success)
+            {
+                MessageBoxHelper.ShowMessageBoxError(api.Message);
+            }
             this.ReSetTimer1();
         }
 
@@ -67,6 +72,23 @@ namespace TikTokHelper.MyForms.DOUYIN.XControls
 
         private void btnForget_Click(object sender, EventArgs e)
         {
+            string mobile = this.ForgetMobile.Text.Trim();
+            string code = this.ForgetCode.Text.Trim();
+            string pwd = this.ForgetPwd.Text.Trim();
+            if (mobile.Length == 0 || code.Length == 0 || pwd.Length == 0)
+            {
+                MessageBoxHelper.ShowMessageBoxError("请输入手机号、验证码和新密码");
+                return;
+            }
+            var api = API_Helper.ResetPwd(mobile, code, pwd);
+            if (api.Success)
+            {
+                MessageBoxHelper.ShowMessageBoxWarring(api.Message);
+            }
+            else
+            {
+                MessageBoxHelper.ShowMessageBoxError(api.Message);
+            }
         }
     }
 }
