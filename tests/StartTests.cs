@@ -64,6 +64,35 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
+        public void RememberedCardKeyIsWrittenAtTheSuccessStepAndTicksTheBoxNextTime()
+        {
+            var ini = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "config.ini");
+            var original = File.ReadAllText(ini);
+            try
+            {
+                using (var login = new User_Login())
+                {
+                    Ui.Find<CheckBox>(login, "chk_SavePassword").Checked = true;
+                    // 登录成功之后的一步（服务器总是拒绝登录）
+                    typeof(User_Login).GetMethod("SaveLogin", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(login, new object[] { "demo", "ABCD-1234" });
+                }
+                var helper = new IniFileHelper("config.ini");
+                Assert.Equal(new[] { "true", "demo", "ABCD-1234" }, new[] { "Login", "UId", "Pwd" }.Select(k => helper.IniReadValue("Login", k)));
+                using (var login = new User_Login())
+                {
+                    // 打开时勾上并用保存的卡密自动登录（被服务器拒绝）
+                    Assert.Equal(new[] { "卡密无效或已过期，请联系客服" }, Ui.Run(login.Show, () => Ui.Find<CheckBox>(login, "chk_SavePassword").Checked));
+                    Assert.True(Ui.Find<CheckBox>(login, "chk_SavePassword").Checked);
+                    Assert.Equal("demo", Ui.Find<TextBox>(login, "txtUserAcount").Text);
+                }
+            }
+            finally
+            {
+                File.WriteAllText(ini, original);
+            }
+        }
+
+        [Fact]
         public void AccountSignInIsRefusedByTheServer()
         {
             using (var login = new MyForms.DOUYIN.Login())

@@ -137,6 +137,7 @@ namespace TikTokHelper.V2.Forms
                 string openUrl = iniFileHelper.IniReadValue("Login", "OpenUrl");
                 bool load = Convert.ToBoolean(iniFileHelper.IniReadValue("Login", "LoadNotice"));
                 bool login = Convert.ToBoolean(iniFileHelper.IniReadValue("Login", "Login"));
+                this.chk_SavePassword.Checked = login;
 
                 if (load)
                 {
@@ -189,6 +190,7 @@ namespace TikTokHelper.V2.Forms
                 }
                 else if (API.Success)
                 {
+                    this.SaveLogin(account, text);
                     Environment.SetEnvironmentVariable("UId", account, EnvironmentVariableTarget.Machine);
                     Environment.SetEnvironmentVariable("Pwd", text, EnvironmentVariableTarget.Machine);
                     if (!account.Equals(this.txtUserMobile.Text.TrimSafe()) && this.txtUserMobile.Text.TrimSafe().Length > 0)
@@ -212,6 +214,18 @@ namespace TikTokHelper.V2.Forms
                     base.Cursor = Cursors.Default;
                 }
             }
+        }
+
+        /// <summary>
+        /// 记住卡密：勾选时把账号和卡密写入 config.ini [Login]，下次打开自动登录；不勾选时清除
+        /// </summary>
+        private void SaveLogin(string account, string pwd)
+        {
+            var iniFileHelper = new V2Common.IniFileHelper("config.ini");
+            bool save = this.chk_SavePassword.Checked;
+            iniFileHelper.IniWriteValue("Login", "Login", save.ToString().ToLower());
+            iniFileHelper.IniWriteValue("Login", "UId", save ? account : "");
+            iniFileHelper.IniWriteValue("Login", "Pwd", save ? pwd : "");
         }
 
         private void btnBindMobileSendSms_Click(object sender, EventArgs e)
@@ -271,6 +285,7 @@ namespace TikTokHelper.V2.Forms
             }
             else
             {
+                this.SaveLogin(cardId, this.txtPassword.Text.TrimSafe());
                 Environment.SetEnvironmentVariable("UId", this.txtUserAcount.Text, EnvironmentVariableTarget.Machine);
                 Environment.SetEnvironmentVariable("Pwd", this.txtPassword.Text, EnvironmentVariableTarget.Machine);
                 Index.Instance.Show();
