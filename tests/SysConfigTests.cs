@@ -21,5 +21,30 @@ namespace TikTokHelper.Tests
                 Assert.Equal(Environment.UserName, Ui.Find<Label>(info, "labUser").Text);
             }
         }
+
+        [Fact]
+        public void ChoosingDarkAppliesAndStoresItAndReopeningShowsIt()
+        {
+            try
+            {
+                using (var host = Ui.Host(new SysTheme()))
+                {
+                    Ui.Run(Ui.Find<RadioButton>(host, "radThmeDark").PerformClick);
+                    Assert.Equal(MaterialSkin.MaterialSkinManager.Themes.DARK, MaterialSkin.MaterialSkinManager.Instance.Theme);
+                }
+                using (var host = Ui.Host(new SysTheme()))
+                {
+                    Assert.True(Ui.Find<RadioButton>(host, "radThmeDark").Checked);
+                    Assert.Equal(MaterialSkin.MaterialSkinManager.Themes.DARK, MaterialSkin.MaterialSkinManager.Instance.Theme);
+                }
+            }
+            finally
+            {
+                using (var host = Ui.Host(new SysTheme()))
+                {
+                    Ui.Run(Ui.Find<RadioButton>(host, "radThemeLit").PerformClick);
+                }
+            }
+        }
     }
 }

@@ -190,7 +190,11 @@ namespace TikTokHelper.V2.Parts.SysConfig
 
         private void SetControlStatus()
         {
-
+            // 选中深色或浅色时应用并保存；两者都不选（关闭所有背景）时不切换
+            if (radThmeDark.Checked || radThemeLit.Checked)
+            {
+                ChageThems();
+            }
         }
 
 
