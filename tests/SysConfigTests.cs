@@ -46,5 +46,30 @@ namespace TikTokHelper.Tests
                 }
             }
         }
+
+        [Fact]
+        public void PerformanceModeAndSpeedAreSavedAndShownOnReopening()
+        {
+            var ini = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.ini");
+            var original = System.IO.File.ReadAllText(ini);
+            try
+            {
+                using (var host = Ui.Host(new sysPerformance()))
+                {
+                    Ui.Find<ComboBox>(host, "combox1").SelectedIndex = 1;
+                    Assert.Equal(new[] { "保存设置，下次启动时将按此配置运行" }, Ui.Run(Ui.Find<Button>(host, "materialButton1").PerformClick));
+                    Ui.Find<CheckBox>(host, "chkSpeedSoftware").Checked = true;
+                }
+                using (var host = Ui.Host(new sysPerformance()))
+                {
+                    Assert.Equal(1, Ui.Find<ComboBox>(host, "combox1").SelectedIndex);
+                    Assert.True(Ui.Find<CheckBox>(host, "chkSpeedSoftware").Checked);
+                }
+            }
+            finally
+            {
+                System.IO.File.WriteAllText(ini, original);
+            }
+        }
     }
 }

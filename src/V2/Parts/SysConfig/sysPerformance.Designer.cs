@@ -20,6 +20,7 @@ namespace TikTokHelper.V2.Parts.SysConfig
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
         private MaterialSkin.Controls.MaterialLabel materialLabel4;
         private MaterialSkin.Controls.MaterialCheckbox chkSpeedSoftware;
+        private MaterialSkin.Controls.MaterialButton materialButton1;
 
 
         #region 组件设计器生成的代码
@@ -43,6 +44,7 @@ namespace TikTokHelper.V2.Parts.SysConfig
             this.materialLabel4 = new MaterialSkin.Controls.MaterialLabel();
             this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
             this.chkSpeedSoftware = new MaterialSkin.Controls.MaterialCheckbox();
+            this.materialButton1 = new MaterialSkin.Controls.MaterialButton();
             this.tableLayoutPanel1.SuspendLayout();
             this.tableLayoutPanel2.SuspendLayout();
             this.tableLayoutPanel3.SuspendLayout();
@@ -61,13 +63,15 @@ namespace TikTokHelper.V2.Parts.SysConfig
             this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel2, 1, 2);
             this.tableLayoutPanel1.Controls.Add(this.materialLabel4, 0, 3);
             this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel3, 1, 3);
+            this.tableLayoutPanel1.Controls.Add(this.materialButton1, 1, 4);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
-            this.tableLayoutPanel1.RowCount = 4;
+            this.tableLayoutPanel1.RowCount = 5;
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 56F));
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 90F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 48F));
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 48F));
             this.tableLayoutPanel1.Size = new System.Drawing.Size(589, 300);
             this.tableLayoutPanel1.TabIndex = 0;
@@ -195,6 +199,17 @@ namespace TikTokHelper.V2.Parts.SysConfig
             this.chkSpeedSoftware.Text = "开启";
             this.chkSpeedSoftware.UseVisualStyleBackColor = true;
             this.chkSpeedSoftware.CheckedChanged += new System.EventHandler(this.chkSpeedSoftware_CheckedChanged);
+            // 
+            // materialButton1
+            // 
+            this.materialButton1.Depth = 0;
+            this.materialButton1.MouseState = MaterialSkin.MouseState.HOVER;
+            this.materialButton1.Name = "materialButton1";
+            this.materialButton1.Size = new System.Drawing.Size(100, 36);
+            this.materialButton1.TabIndex = 8;
+            this.materialButton1.Text = "保存设置";
+            this.materialButton1.UseVisualStyleBackColor = true;
+            this.materialButton1.Click += new System.EventHandler(this.materialButton1_Click);
             // 
             // sysPerformance
             // 

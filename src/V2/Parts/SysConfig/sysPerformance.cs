@@ -24,6 +24,7 @@ namespace TikTokHelper.V2.Parts.SysConfig
         private void sysPerformance_Load(object sender, EventArgs e)
         {
             txtCpu.Text = SystemInsideService.GetCpu();
+            chkSpeedSoftware.Checked = Inifile.INIGetStringValue(GData.SysConfigPath, "Speed", "open", "0") == "1";
         }
 
         private void SysPerformance_VisibleChanged(object sender, EventArgs e)
