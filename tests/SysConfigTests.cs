@@ -71,5 +71,33 @@ namespace TikTokHelper.Tests
                 System.IO.File.WriteAllText(ini, original);
             }
         }
+
+        [Fact]
+        public void VolcengineKeysArePostedSavedAndShownOnReopening()
+        {
+            var ini = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.ini");
+            var original = System.IO.File.ReadAllText(ini);
+            try
+            {
+                GData.SaveGlobalDto(new Enitys.account.AccountDto()); // 登录后留下的本地账户
+                using (var host = Ui.Host(new volcengine()))
+                {
+                    Ui.Find<TextBox>(host, "txtAppId").Text = "app-42";
+                    Ui.Find<TextBox>(host, "txtAccessToken").Text = "token-42";
+                    Assert.Equal(new[] { "保存成功" }, Ui.Run(Ui.Find<Button>(host, "btnSavevolcengine").PerformClick));
+                }
+                Assert.Contains("app-42", System.IO.File.ReadAllText("./ServiceProvider/volcengine.Json"));
+                using (var host = Ui.Host(new volcengine()))
+                {
+                    Assert.Equal("app-42", Ui.Find<TextBox>(host, "txtAppId").Text);
+                    Assert.Equal("token-42", Ui.Find<TextBox>(host, "txtAccessToken").Text);
+                }
+            }
+            finally
+            {
+                System.IO.File.WriteAllText(ini, original);
+                System.IO.File.Delete("./ServiceProvider/volcengine.Json");
+            }
+        }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in server for the program's back end (sign-in, SMS, registration, password reset, mobile binding, version check,
-// keep-online, user centre, local-service agreements) on 127.0.0.1. Every answer is computed from the request; sign-in always refuses, as a licence
+// keep-online, user centre, the account's Volcengine product list, local-service agreements) on 127.0.0.1. Every answer is computed from the request; sign-in always refuses, as a licence
 // server that knows no card key or account would.
 using System;
 using System.Collections.Concurrent;
@@ -24,6 +24,8 @@ namespace StandInServer
         private readonly ConcurrentDictionary<string, string> smsCodes = new ConcurrentDictionary<string, string>();
         private readonly ConcurrentDictionary<string, bool> registered = new ConcurrentDictionary<string, bool>();
         private readonly Random random = new Random();
+        /// <summary>The account's Volcengine products as last posted (the request names no account: one list).</summary>
+        private Newtonsoft.Json.Linq.JArray accountProducts = new Newtonsoft.Json.Linq.JArray();
 
         public Server(int port, string latestVersion = "1.0.0.0")
         {
@@ -60,6 +62,7 @@ namespace StandInServer
             routes["/localService/agreementInfo"] = f => new { msg = "", code = 0, value = (f["keys"] ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToDictionary(k => k, k => new object[0]) };
             routes["/capi/Account/UserLogin"] = f => new { Code = -1, Msg = "账号或密码错误" };
             routes["/capi/Account/GetAccountStatics"] = f => new { Code = -1, Msg = "请先登录" };
+            rawRoutes["/capi/Account/UpdateProductApi"] = UpdateProductApi;
             routes["/api/app/checkUpdate"] = f => Older(f["version"])
                 ? (object)new { success = true, data = new { Version = LatestVersion.ToString(), Content = $"更新内容：版本 {LatestVersion}", PhotoHeight = "0", PhotoWidth = "0", PhotoColor = "0", DatePickerClr = "0", DatePickerClrText = "0", DouYin_ChatNum = "0" } }
                 : new { success = false, data = (object)null };
@@ -165,6 +168,29 @@ namespace StandInServer
             if (!IsMobile(f["mobile"])) return Fail("手机号格式不正确");
             if (!CodeMatches(f["mobile"], f["code"])) return Fail("验证码错误");
             return Fail("卡密不存在，无法绑定手机号");
+        }
+
+        /// <summary>Keeps the posted product list (a JSON array) and answers the plain text OK.</summary>
+        private void UpdateProductApi(HttpListenerContext context)
+        {
+            string reply;
+            using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+            {
+                try
+                {
+                    accountProducts = Newtonsoft.Json.Linq.JArray.Parse(reader.ReadToEnd());
+                    reply = "OK";
+                }
+                catch (JsonException e)
+                {
+                    context.Response.StatusCode = 400;
+                    reply = "产品列表无效：" + e.Message;
+                }
+            }
+            var bytes = Encoding.UTF8.GetBytes(reply);
+            context.Response.ContentType = "text/plain; charset=utf-8";
+            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            context.Response.Close();
         }
 
         private object AppSms(NameValueCollection f)
