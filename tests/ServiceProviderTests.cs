@@ -190,5 +190,26 @@ namespace TikTokHelper.Tests
             Assert.Empty(Directory.GetFiles(Path.Combine(bucket, "app", "shop-videos")));
             form.Close();
         }
+
+        [Fact]
+        public void AliyunSettingsSavesAndTestsTheKeysOfTheLoadedProfileAndShowsThemOnReopening()
+        {
+            Assert.True(WebApi.Post("service/update", new { ServiceMobile = "13500135000", ServiceTrueName = "孙八", ServiceProviderTitle = "西溪服务商", IsUpKey = true,
+                AliOSS_AccessKeyId = "LTAI-old", AliOSS_RoleArn = "acs:ram::1000:role/service-oss", AliOSS_EndPoint = "oss-h15", AliOSS_BucketName = "shop-videos", AliOSS_AccessKeySecret = "secret-old" }).Success);
+            using (var host = Ui.Host(new AliyunSettings()))
+            {
+                var keyId = Ui.Find<TextBox>(host, "txtAliOSS_AccessKeyId");
+                Ui.Pump(() => keyId.Text == "LTAI-old");
+                keyId.Text = "LTAI-h15";
+                Ui.Find<TextBox>(host, "txtAli_AppKey").Text = "appkey-h15";
+                Assert.Equal(new[] { "服务商信息已更新" }, Ui.Run(Ui.Find<Button>(host, "btnSave").PerformClick));
+                Assert.Equal(new[] { "阿里云秘钥测试 成功!" }, Ui.Run(Ui.Find<Button>(host, "btnTest").PerformClick));
+            }
+            using (var host = Ui.Host(new AliyunSettings()))
+            {
+                Assert.True(Ui.Pump(() => Ui.Find<TextBox>(host, "txtAliOSS_AccessKeyId").Text == "LTAI-h15"));
+                Assert.Equal("appkey-h15", Ui.Find<TextBox>(host, "txtAli_AppKey").Text);
+            }
+        }
     }
 }

@@ -2,7 +2,7 @@
 // group-buying portal and merchant pages (/tuan/platform, /tuan/merchant, plain HTML naming what was asked), a model
 // file for AI drawing (/ai/model?name=&size= MB, bytes computed from the name, sent with its length so the client can
 // show progress), Chinese-to-English prompt translation by a small glossary (/translate/cn2en: known words are
-// replaced, everything else is kept), and the service provider's profile with its OSS keys (service/getInfo, service/update,
+// replaced, everything else is kept), and the service provider's profile with its OSS keys and Aliyun AppKey (service/getInfo, service/update,
 // aliyun/oss/auth) and video deletion (service/video/del). The profile is kept in memory as it was last saved.
 // Service-provider stores: a POI search made from the keyword (localService/poi/search), the provider's stores kept in
 // memory per run (localService/shop/list|add|del); store material: the videos under app/ of the bucket the saved OSS keys
@@ -51,7 +51,7 @@ namespace StandInServer
             rawRoutes["/tuan/platform"] = c => Html(c, "团购平台", "团购平台首页");
             rawRoutes["/tuan/merchant"] = c => Html(c, "团购商家后台", "团购商家后台");
             rawRoutes["/ai/model"] = ModelFile;
-            routes["/service/getInfo"] = f => Ok("", profileFields.Concat(keyFields).ToDictionary(k => k, k => serviceProfile.TryGetValue(k, out var v) ? v : ""));
+            routes["/service/getInfo"] = f => Ok("", profileFields.Concat(keyFields).Append("Ali_AppKey").ToDictionary(k => k, k => serviceProfile.TryGetValue(k, out var v) ? v : ""));
             routes["/service/update"] = ServiceUpdate;
             routes["/aliyun/oss/auth"] = f => keyFields.Any(k => !serviceProfile.ContainsKey(k))
                 ? Fail("请先在服务商设置中填写阿里OSS秘钥")
@@ -175,6 +175,7 @@ namespace StandInServer
             var keys = string.Equals(f["IsUpKey"], "true", StringComparison.OrdinalIgnoreCase);
             if (keys && keyFields.Any(k => Empty(f[k]))) return Fail("请填写完整的阿里OSS秘钥");
             foreach (var k in keys ? profileFields.Concat(keyFields) : profileFields) serviceProfile[k] = f[k];
+            if (f["Ali_AppKey"] != null) serviceProfile["Ali_AppKey"] = f["Ali_AppKey"];
             return Ok("服务商信息已更新");
         }
 

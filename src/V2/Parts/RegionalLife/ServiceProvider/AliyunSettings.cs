@@ -2,8 +2,10 @@
  * Settings panel that shows the account's agreement permissions and takes cloud-storage account
  * fields. The constructor loads data at once: it shows the cached mobile number and requests
  * agreement info with the keys agreement_description and tuan_open_v1. The reply fills two
- * permission grids inside InvokeFunc. Save and test only check input: both need info to be loaded
- * and all four account fields to be non-blank.
+ * permission grids inside InvokeFunc; the service-provider profile (service/getInfo) fills info and the
+ * key boxes. Save and test need info to be loaded and all four account fields to be non-blank: save
+ * posts the boxes with the loaded profile to service/update, test asks STS with the boxes' key and
+ * the role from aliyun/oss/auth.
  */
 using CefSharp;
 using CefSharp.WinForms;
@@ -11,7 +13,9 @@ using MetroFramework;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using TikTokHelper.AliOSS;
 using TikTokHelper.Helpers;
 using TikTokHelper.V2.Parts.CommonPart;
 using TikTokHelper.V2.Parts.LocalServicesCrawler;
@@ -94,6 +98,22 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
 
 
             }), "agreement_description,tuan_open_v1");
+
+            //获取服务商信息和秘钥
+            Task.Run(() =>
+            {
+                ApiResult res = WebApi.Get("service/getInfo");
+                if (res.code != 0 || res.data == null) return;
+                JObject jsonData = (JObject)res.data;
+                this.InvokeFunc(() =>
+                {
+                    this.txtAliOSS_AccessKeyId.Text = jsonData["AliOSS_AccessKeyId"].ObjToStr();
+                    this.txtAliOSS_AccessKeySecret.Text = jsonData["AliOSS_AccessKeySecret"].ObjToStr();
+                    this.txtAliOSS_EndPoint.Text = jsonData["AliOSS_EndPoint"].ObjToStr();
+                    this.txtAli_AppKey.Text = jsonData["Ali_AppKey"].ObjToStr();
+                    info = res;
+                });
+            });
         }
         /// <summary>
         /// 保存
@@ -117,6 +137,22 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
                 ShowError("请输入完整内容");
                 return;
             }
+
+            JObject jsonData = (JObject)info.data;
+            ApiResult res = WebApi.Post("service/update", new
+            {
+                ServiceMobile = jsonData["ServiceMobile"].ObjToStr(),
+                ServiceTrueName = jsonData["ServiceTrueName"].ObjToStr(),
+                ServiceProviderTitle = jsonData["ServiceProviderTitle"].ObjToStr(),
+                IsUpKey = true,
+                AliOSS_AccessKeyId = this.txtAliOSS_AccessKeyId.Text.Trim(),
+                AliOSS_RoleArn = jsonData["AliOSS_RoleArn"].ObjToStr(),
+                AliOSS_EndPoint = this.txtAliOSS_EndPoint.Text.Trim(),
+                AliOSS_BucketName = jsonData["AliOSS_BucketName"].ObjToStr(),
+                AliOSS_AccessKeySecret = this.txtAliOSS_AccessKeySecret.Text.Trim(),
+                Ali_AppKey = this.txtAli_AppKey.Text.Trim(),
+            });
+            if (res.code == 0) ShowInfo(res.msg); else ErrorMessage(res);
         }
 
         private void btnTest_Click(object sender, EventArgs e)
@@ -136,6 +172,12 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
                 return;
             }
 
+            ApiResult auth = WebApi.Get("aliyun/oss/auth");
+            if (auth.code != 0) { ErrorMessage(auth); return; }
+            JObject keys = (JObject)auth.data;
+            AliyunOss aliyun = new AliyunOss(this.txtAliOSS_AccessKeyId.Text.Trim(), keys["AliOSS_RoleArn"].ObjToStr(), this.txtAliOSS_EndPoint.Text.Trim(), keys["AliOSS_BucketName"].ObjToStr(), this.txtAliOSS_AccessKeySecret.Text.Trim());
+            CreateObject sts = aliyun.GetStsToken();
+            if (sts.code == 200) ShowInfo("阿里云秘钥测试 成功!"); else ShowError($"阿里云秘钥测试 失败! =>{sts.data}");
         }
     }
 }
