@@ -241,6 +241,21 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
+        public void ABackgroundTaskShowsItsRowInTheTaskNoticesUntilItEnds()
+        {
+            var corner = new LowerRightCorner();
+            corner.Show();
+            var list = Ui.Find<ListView>(corner, "lv1");
+            bool Row() => list.Items.Cast<ListViewItem>().Any(i => i.SubItems[1].Text == "检测账号 h15");
+            var release = new System.Threading.ManualResetEventSlim();
+            var task = V2.Model.TaskManager.EnqueueImmediateTask("检测账号 h15", () => release.Wait());
+            Assert.True(Ui.Pump(Row));
+            release.Set();
+            Assert.True(Ui.Pump(() => task.IsCompleted && !Row()));
+            corner.Dispose();
+        }
+
+        [Fact]
         public void ThemeTileAppliesItsColourScheme()
         {
             var tile = new V2.Parts.SysConfig.Template_ThemPart { ThemeKey = 1 };

@@ -106,6 +106,29 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
+        public void AToolboxJobShowsItsRowInTheLowerRightTaskNoticesWhileItRuns()
+        {
+            var corner = new V2.Forms.NotificationPanel.LowerRightCorner();
+            corner.Show();
+            Assert.Equal(new Point(SystemInformation.WorkingArea.Width - corner.Width - 5, SystemInformation.WorkingArea.Height - corner.Height), corner.Location);
+            var list = Ui.Find<ListView>(corner, "lv1");
+            bool Row() => list.Items.Cast<ListViewItem>().Any(i => i.SubItems[1].Text == "clip.mov" && i.SubItems[2].Text == "剪辑中");
+            var src = Dir();
+            Exec("ffmpeg", $"-v error -y -f lavfi -i testsrc=duration=4:size=320x240:rate=25 \"{Path.Combine(src, "clip.mov")}\"");
+            var tool = new Tool_FormatConversion();
+            var form = Ui.Host(tool);
+            Ui.SetFolder(tool, "folderSelect_Source", src);
+            Ui.SetFolder(tool, "folderSelect_OutPut", Dir());
+            Ui.Find<MaterialRadioButton>(tool, "radioMovToMp4").Checked = true;
+            Click(tool, "btnStart");
+            Assert.True(Ui.Pump(Row));
+            Assert.True(Ui.Pump(() => Log(tool).Contains("处理已经完成了！"), 60000));
+            Assert.False(Row());
+            form.Close();
+            corner.Dispose();
+        }
+
+        [Fact]
         public void FormatConversionConvertsCompressesAndReshapes()
         {
             var src = Dir("x.mov", "x.mp4");

@@ -1,9 +1,10 @@
 /*
- * 临时批处理：为每一项建立上下文，界面线程取数据，队列中处理，界面线程更新进度和状态。
+ * 临时批处理：为每一项建立上下文，界面线程取数据，队列中处理，界面线程更新进度和状态，每项开始和结束时通知右下角任务窗口。
  */
 using System;
 using System.Threading;
 using TikTokHelper.TKSDK.JobHelper;
+using TikTokHelper.V2.Parts.NotificationPanel;
 
 namespace TikTokHelper.Utils
 {
@@ -27,6 +28,7 @@ namespace TikTokHelper.Utils
             for (int i = 0; isThreads || i < count; i++)
             {
                 var ctx = new TaskContext { index = i };
+                var notice = new WindowLogstFacade();
                 if (isThreads && !uiTask(ctx)) break;
                 manager.AddTask(() =>
                 {
@@ -34,8 +36,10 @@ namespace TikTokHelper.Utils
                     if (!isThreads) send(() => go = uiTask(ctx));
                     if (!go) return;
                     post(() => status(ctx));
+                    notice.Name = ctx.ToString().Substring(ctx.ToString().LastIndexOfAny(new[] { '\\', '/' }) + 1);
+                    post(notice.VideoCutStart);
                     work(ctx);
-                }, done => post(() => progress(ctx)));
+                }, done => post(() => { notice.VideoCutEnd(); progress(ctx); }));
             }
             return manager;
         }

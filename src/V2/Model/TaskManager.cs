@@ -1,11 +1,14 @@
 /*
- * 账号卡片的后台任务队列：按加入顺序一个接一个执行；账号分类名称与素材文件计数。
+ * 账号卡片的后台任务队列：按加入顺序一个接一个执行，开始和结束时通知右下角任务窗口；账号分类名称与素材文件计数。
  */
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
+using TikTokHelper.V2.Forms.NotificationPanel.Enum;
+using TikTokHelper.V2.Utils;
 
 namespace TikTokHelper.V2.Model
 {
@@ -13,6 +16,7 @@ namespace TikTokHelper.V2.Model
     {
         private static readonly object locker = new object();
         private static Task last = Task.CompletedTask;
+        private static int lastId;
 
         /// <summary>
         /// 已加入（含执行完）的任务名称
@@ -27,8 +31,27 @@ namespace TikTokHelper.V2.Model
             lock (locker)
             {
                 TaskNames.Add(name);
-                last = last.ContinueWith(t => work()).Unwrap().ContinueWith(t => AppLogHelper.ErrorWithNoWrite(name + "：" + t.Exception?.GetBaseException().Message), TaskContinuationOptions.OnlyOnFaulted);
+                int id = ++lastId;
+                var ui = SynchronizationContext.Current;
+                last = last.ContinueWith(t => Run(id, name, work, ui)).Unwrap().ContinueWith(t => AppLogHelper.ErrorWithNoWrite(name + "：" + t.Exception?.GetBaseException().Message), TaskContinuationOptions.OnlyOnFaulted);
                 return last;
+            }
+        }
+
+        /// <summary>
+        /// 执行任务；开始和结束的通知交给加入任务的界面线程
+        /// </summary>
+        private static async Task Run(int id, string name, Func<Task> work, SynchronizationContext ui)
+        {
+            Action<Action> post = a => { if (ui != null) ui.Post(_ => a(), null); else a(); };
+            post(() => EventHelper.Dispatch(EventType.StartBackTask, id, name));
+            try
+            {
+                await work();
+            }
+            finally
+            {
+                post(() => EventHelper.Dispatch(EventType.FinishBackTask, id));
             }
         }
 

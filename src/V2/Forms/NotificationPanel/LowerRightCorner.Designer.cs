@@ -60,6 +60,7 @@ namespace TikTokHelper.V2.Forms.NotificationPanel
             this.Name = "LowerRightCorner";
             this.ShowInTaskbar = false;
             this.Text = "任务通知";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Load += new System.EventHandler(this.LowerRightCorner_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.LowerRightCorner_FormClosing);
             this.ResumeLayout(false);

@@ -27,6 +27,7 @@ using TikTokHelper.Helpers;
 using TikTokHelper.TKSDK.JobHelper;
 using TikTokHelper.Utils;
 using TikTokHelper.V2.Parts.CommonPart;
+using TikTokHelper.V2.Parts.NotificationPanel;
 using System.IO;
 
 namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
@@ -348,6 +349,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
 
             // The first delegate does the work; the second updates progress on the UI thread
             // through Invoke.
+            var notice = new WindowLogstFacade { Name = sourcePath.ToFileInfo().Name };
             taskManager?.AddTask(() =>
             {
                 if (this.isStop == true)
@@ -357,6 +359,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
                 }
 
                this.ShowInfo($"{indexWrap.Value + 1}队:[{sourcePath.ToFileInfo().Name}]+[{Path.GetFileNameWithoutExtension(bgmPath)}] 开始处理...", false, true);
+                this.Invoke(notice.VideoCutStart);
 
                 // isStop is checked again between the FFmpeg steps, so a stop takes effect between
                 // runs instead of after the whole chain.
@@ -391,6 +394,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
             {
                 this.Invoke(() =>
                 {
+                    notice.VideoCutEnd();
                     // The bar wraps instead of filling: with Maximum 100, a Value of 99 goes back
                     // to 0.
                     if (this.progressBar1.Value + 1 == this.progressBar1.Maximum)

@@ -25,6 +25,7 @@ using TikTokHelper.Helpers;
 using TikTokHelper.TKSDK.JobHelper;
 using TikTokHelper.Utils;
 using TikTokHelper.V2.Parts.CommonPart;
+using TikTokHelper.V2.Parts.NotificationPanel;
 
 namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
 {
@@ -204,6 +205,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
 
             // The first delegate does the work; the second updates progress on the UI thread
             // through Invoke.
+            var notice = new WindowLogstFacade { Name = sourcePath.ToFileInfo().Name };
             taskManager?.AddTask(() =>
             {
                 if (this.isStop == true)
@@ -213,6 +215,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
                 }
 
                 this.ShowInfo($"{indexWrap.Value + 1}队:[{sourcePath.ToFileInfo().Name}] 开始处理...", false, true);
+                this.Invoke(notice.VideoCutStart);
 
                 // Each pass returns its output path, or "" on failure or stop, and isStop is
                 // checked again between passes so a stop takes effect between FFmpeg runs.
@@ -255,6 +258,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
             {
                 this.Invoke(() =>
                 {
+                    notice.VideoCutEnd();
                     // The bar wraps instead of filling: with Maximum 100, a Value of 99 goes back
                     // to 0.
                     if (this.progressBar1.Value + 1 == this.progressBar1.Maximum)

@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using TikTokHelper.Common;
 using TikTokHelper.TKSDK.JobHelper;
 using TikTokHelper.Utils;
+using TikTokHelper.V2.Parts.NotificationPanel;
 
 namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
 {
@@ -99,10 +100,13 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
                 this.taskManager.AddTask(() =>
                 {
                     if (this.isStop) return;
+                    var notice = new WindowLogstFacade { Name = source.ToFileInfo().Name };
+                    this.InvokeFunc(notice.VideoCutStart);
                     string output = Path.Combine(outFolder, Guid.NewGuid().ToString("N") + source.ToFileInfo().Name);
                     this.ChangeVideo(source, output, filter, begin, end);
                     this.InvokeFunc(() =>
                     {
+                        notice.VideoCutEnd();
                         this.progressBar1.Value = Math.Min(this.progressBar1.Maximum, this.progressBar1.Value + 1);
                         this.logoBox1.WriteLog(source.ToFileInfo().Name + (File.Exists(output) ? "->处理完成" : "->处理失败!"));
                     });

@@ -27,6 +27,7 @@ using TikTokHelper.Helpers;
 using TikTokHelper.TKSDK.JobHelper;
 using TikTokHelper.Utils;
 using TikTokHelper.V2.Parts.CommonPart;
+using TikTokHelper.V2.Parts.NotificationPanel;
 
 namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
 {
@@ -233,6 +234,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
             ValueWrappers.Int indexWrap = new ValueWrappers.Int(index);
             ValueWrappers.Int countWrap = new ValueWrappers.Int(this.files.Count());
 
+            var notice = new WindowLogstFacade { Name = sourcePath.ToFileInfo().Name };
             taskManager?.AddTask(() =>
             {
                 if (this.isStop == true)
@@ -242,6 +244,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
                 }
 
                 this.ShowInfo($"{indexWrap.Value + 1}队:[{sourcePath.ToFileInfo().Name}] 开始处理...", false, true);
+                this.Invoke(notice.VideoCutStart);
 
                 bool workStatus;
 
@@ -286,6 +289,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
             {
                 this.Invoke(() =>
                 {
+                    notice.VideoCutEnd();
                     // The bar wraps instead of filling: with Maximum 100, a Value of 99 goes back
                     // to 0.
                     if (this.progressBar1.Value + 1 == this.progressBar1.Maximum)
