@@ -16,16 +16,20 @@ namespace TikTokHelper.Tests
         private static string[] Goods(Control root) => Ui.Find<FlowLayoutPanel>(root, "panel_Goods").Controls.Cast<Control>().Select(c => c.Text).ToArray();
 
         [Fact]
-        public void GoodIndexListsCategoriesAndAPageOfGoodsThenFiltersByCategory()
+        public void GoodIndexListsCategoriesPagesThenFiltersByCategoryFromPageOne()
         {
             var part = new GoodIndex();
             var form = Ui.Host(part);
             var cats = Ui.Find<FlowLayoutPanel>(part, "panel_Cat");
             Assert.True(Ui.Pump(() => Goods(part).Length == 10));
             Assert.Equal(new[] { "美妆", "食品", "数码" }, cats.Controls.Cast<Control>().Select(c => c.Text));
-            Assert.Contains("共12条", Ui.Find<MaterialLabel>(part, "labInfo").Text);
-            ((Chip)cats.Controls[1]).PerformClick();
+            var info = Ui.Find<MaterialLabel>(part, "labInfo");
+            Assert.Contains("共12条", info.Text);
+            Ui.Find<Control>(part, "xPages1").Controls[0].Controls.OfType<Button>().Single(b => b.Text == "下一页").PerformClick();
             Assert.True(Ui.Pump(() => Goods(part).Length == 2));
+            Assert.Equal(new[] { "口红礼盒  ￥199", "保湿面霜  ￥89" }, Goods(part));
+            ((Chip)cats.Controls[1]).PerformClick();
+            Assert.True(Ui.Pump(() => Goods(part).Length == 2 && info.Text.StartsWith("第1/1页")));
             Assert.Equal(new[] { "牛肉干  ￥45", "坚果礼包  ￥59" }, Goods(part));
             form.Close();
         }

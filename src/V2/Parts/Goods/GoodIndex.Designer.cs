@@ -242,6 +242,7 @@ namespace TikTokHelper.V2.Parts.Goods
             this.xPages1.PageIndex = 1;
             this.xPages1.PageSize = 10;
             this.xPages1.Name = "xPages1";
+            this.xPages1.EventPaging += new TikTokHelper.V2.Parts.CommonPart.XPages.EventPagingHandler(this.XPages1_EventPaging);
             // 
             // panel2
             // 

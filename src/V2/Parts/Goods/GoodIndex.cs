@@ -2,7 +2,8 @@
  * Browses the product catalogue. Load selects newest-first sorting and requests the categories,
  * turns each one into a Chip tagged with its ID, then loads an unfiltered first page. Clicking a
  * chip, or the sort button with catId 0, reads the sort controls and the optional price range and
- * requests page one again, ten items per page. Replies go to requestFinish on the UI thread.
+ * requests page one again, ten items per page; the pager asks for its page with the same conditions.
+ * Replies go to requestFinish on the UI thread.
  */
 using MaterialSkin;
 using MaterialSkin.Controls;
@@ -20,6 +21,7 @@ namespace TikTokHelper.V2.Parts.Goods
         private readonly TKSDK.JobHelper.QueueManager manager;
         private List<CategoryEntity> catList;
         private XPageResponse goodsList;
+        private Action pageQuery;
 
         public bool ShowSelectButton { get; set; }
 
@@ -105,16 +107,18 @@ namespace TikTokHelper.V2.Parts.Goods
                 maxYufuK = endP;
             }
             // yufuK is never changed here, so priceDis always goes out as 0.
+            this.xPages1.PageIndex = 1;
             LoadProdcut(_catId, sort, XDC, yufuK, minYufuK, maxYufuK);
         }
 
         private void LoadProdcut(int catId = 0, int sortType = 0, int staticsTotal = 0, decimal priceDis = 0, decimal minPriceDis = 0, decimal maxPriceDis = 0)
         {
             // The grid is emptied before the request, so old products disappear while the new page
-            // loads; current is fixed at 1.
+            // loads; current is the pager's page, and paging repeats these conditions.
             this.panel_Goods.Controls.Clear();
+            pageQuery = () => LoadProdcut(catId, sortType, staticsTotal, priceDis, minPriceDis, maxPriceDis);
 
-            int current = 1;
+            int current = this.xPages1.PageIndex;
             var cost = TKSDK.BaseHttpRequest.Instance.GoodsList(catId, sortType, staticsTotal, priceDis, minPriceDis, maxPriceDis, 10, current);
             cost.ContinueWith(t => requestFinish(t), TaskScheduler.FromCurrentSynchronizationContext());
         }
@@ -138,6 +142,10 @@ namespace TikTokHelper.V2.Parts.Goods
                 }
                 this.panel_Goods.Controls.Add(label);
             }
+        }
+        private void XPages1_EventPaging(EventArgs e)
+        {
+            pageQuery?.Invoke();
         }
         private void btnSort_Click(object sender, EventArgs e)
         {
