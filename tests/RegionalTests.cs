@@ -136,14 +136,13 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
-        public void OssKeyTestUploadsATestFile()
+        public void OssKeyTestUploadsTheShippedTestFile()
         {
             var part = new ServiceSettings();
             var form = Ui.Host(part);
             var bucket = FillKeys(part);
-            File.WriteAllText("test.txt", "oss key test");
             Assert.Equal(new[] { "OSS 秘钥测试 成功! 返回账号管理" }, Ui.Run(Ui.Find<MaterialButton>(part, "btnTest").PerformClick));
-            Assert.Equal("oss key test", File.ReadAllText(Path.Combine(bucket, "appTest", "test.txt")));
+            Assert.Equal("OSS 秘钥测试\n", File.ReadAllText(Path.Combine(bucket, "appTest", "test.txt")));
             form.Close();
         }
 
