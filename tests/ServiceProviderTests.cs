@@ -22,10 +22,10 @@ namespace TikTokHelper.Tests
         private static string Unique(string name) => name + Guid.NewGuid().ToString("N").Substring(0, 6);
 
         /// <summary>Adds a store for the provider and returns its poi id.</summary>
-        private static string AddStore(string name)
+        private static string AddStore(string name, string city = "杭州市")
         {
             var poiId = Unique("66");
-            Assert.True(WebApi.Post("localService/shop/add", new { poi_id = poiId, poi_name = name, address = name + "路1号", city = "杭州市" }).Success);
+            Assert.True(WebApi.Post("localService/shop/add", new { poi_id = poiId, poi_name = name, address = name + "路1号", city }).Success);
             return poiId;
         }
 
@@ -76,6 +76,26 @@ namespace TikTokHelper.Tests
             var all = Search(part, "");
             Assert.Contains(a, all);
             Assert.Contains(b, all);
+            form.Close();
+        }
+
+        [Fact]
+        public void CityComboListsTheProvincesCitiesAndPickingOneListsItsStores()
+        {
+            var name = Unique("鹿城");
+            AddStore(name, "温州市");
+            AddStore(Unique("宁海"), "宁波市");
+            var part = new Service_Index();
+            var form = Ui.Host(part);
+            var area = Ui.Find<TikTokHelper.V2.Parts.CommonPart.AreaSelect>(part, "areaSelect1");
+            var province = Ui.Find<MaterialComboBox>(area, "comboxProvince");
+            Assert.True(Ui.Pump(() => province.Items.Count == 4));
+            province.SelectedIndex = 2;
+            var city = Ui.Find<MaterialComboBox>(area, "comboxCitys");
+            Assert.Equal(new[] { "杭州市", "宁波市", "温州市" }, city.Items.Cast<string>());
+            city.SelectedIndex = 2;
+            Assert.Contains(name, Ui.Find<DataGridView>(part, "gvMerchant").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["poi_name"].Value));
+            Assert.All(LocalServiceAPI.TuanDatas, p => Assert.Equal("温州市", p.city));
             form.Close();
         }
 

@@ -46,6 +46,16 @@ namespace TikTokHelper.V2.Parts.CommonPart
         {
             get { return comboxCitys.Text; }
         }
+
+        /// <summary>
+        /// 城市下拉框（门店页的城市选择即此框）
+        /// </summary>
+        public MaterialComboBox CityBox => comboxCitys;
+
+        /// <summary>
+        /// 按所选省份填好城市列表后触发
+        /// </summary>
+        public event Action CitysBound;
         public AreaSelect()
         {
             InitializeComponent();
@@ -88,6 +98,7 @@ namespace TikTokHelper.V2.Parts.CommonPart
                         comboxCitys.Items.Add(c.name);
                     }
                 }
+                CitysBound?.Invoke();
             }
         }
         #endregion

@@ -11,7 +11,8 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
             this.panel1 = new System.Windows.Forms.Panel();
             this.txtSearchKey = new MaterialSkin.Controls.MaterialComboBox();
             this.txtSearchValue = new MaterialSkin.Controls.MaterialTextBox2();
-            this.comboxCitys = new MaterialSkin.Controls.MaterialComboBox();
+            this.areaSelect1 = new TikTokHelper.V2.Parts.CommonPart.AreaSelect();
+            this.comboxCitys = this.areaSelect1.CityBox;
             this.comboxShopLevel = new MaterialSkin.Controls.MaterialComboBox();
             this.btnSearch = new MaterialSkin.Controls.MaterialButton();
             this.btnAddMerchant = new MaterialSkin.Controls.MaterialButton();
@@ -39,7 +40,7 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
             this.tabMerchants.Controls.Add(this._ShopSteps);
             this.tabMerchants.Controls.Add(this.txtSearchKey);
             this.tabMerchants.Controls.Add(this.txtSearchValue);
-            this.tabMerchants.Controls.Add(this.comboxCitys);
+            this.tabMerchants.Controls.Add(this.areaSelect1);
             this.tabMerchants.Controls.Add(this.comboxShopLevel);
             this.tabMerchants.Controls.Add(this.btnSearch);
             this.tabMerchants.Controls.Add(this.btnAddMerchant);
@@ -76,11 +77,13 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
             this.txtSearchValue.Size = new System.Drawing.Size(200, 36);
             this.txtSearchValue.Hint = "搜索内容";
             // 
+            // areaSelect1
+            // 
+            this.areaSelect1.Location = new System.Drawing.Point(10, 56);
+            this.areaSelect1.Name = "areaSelect1";
+            // 
             // comboxCitys
             // 
-            this.comboxCitys.Location = new System.Drawing.Point(340, 10);
-            this.comboxCitys.Name = "comboxCitys";
-            this.comboxCitys.Size = new System.Drawing.Size(110, 36);
             this.comboxCitys.SelectedIndexChanged += new System.EventHandler(this.comboxCitys_SelectedIndexChanged);
             // 
             // comboxShopLevel
@@ -122,9 +125,9 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
             // 
             // merchant_List1
             // 
-            this.merchant_List1.Location = new System.Drawing.Point(10, 56);
+            this.merchant_List1.Location = new System.Drawing.Point(10, 96);
             this.merchant_List1.Name = "merchant_List1";
-            this.merchant_List1.Size = new System.Drawing.Size(900, 460);
+            this.merchant_List1.Size = new System.Drawing.Size(900, 420);
             this.merchant_List1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.merchant_List1.DeleteItem = this.DelteMerchantItem;
             this.merchant_List1.OpenMaterial = this.sucaiOSS;
@@ -153,6 +156,7 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
         private MaterialSkin.Controls.MaterialComboBox txtSearchKey;
         private MaterialSkin.Controls.MaterialTextBox2 txtSearchValue;
         private MaterialSkin.Controls.MaterialComboBox comboxCitys;
+        private TikTokHelper.V2.Parts.CommonPart.AreaSelect areaSelect1;
         private MaterialSkin.Controls.MaterialComboBox comboxShopLevel;
         private MaterialSkin.Controls.MaterialButton btnSearch;
         private MaterialSkin.Controls.MaterialButton btnAddMerchant;

@@ -93,6 +93,8 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
             this.IsDesignMode = this.InternalDesignMode(this.GetType());
             if (this.IsDesignMode) return;
             this.Load += Service_Index_Load;
+            // 城市下拉框是地区选择的城市框：选省份后按 /tuan/areas 填该省城市，citys 与各项同序，键为城市名
+            this.areaSelect1.CitysBound += () => this.citys = this.comboxCitys.Items.Cast<string>().ToDictionary(c => c, c => c);
             TikTokHelper._Load._LoadInvoke.AddEvents(new Action(() =>
             {
                 merchantFiles = new Video_OSS();
