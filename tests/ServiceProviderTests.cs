@@ -32,12 +32,20 @@ namespace TikTokHelper.Tests
         /// <summary>Saves a profile whose OSS keys name a fresh stand-in bucket holding two uploaded clips; returns the bucket folder.</summary>
         private static string UploadedMaterial(string mobile)
         {
+            var bucket = SavedKeys(mobile);
+            Directory.CreateDirectory(Path.Combine(bucket, "app", "shop-videos"));
+            foreach (var name in new[] { "a.mp4", "b.mp4" }) File.WriteAllBytes(Path.Combine(bucket, "app", "shop-videos", name), new byte[30000]);
+            return bucket;
+        }
+
+        /// <summary>Saves a profile whose OSS keys name a fresh stand-in bucket; returns the bucket folder.</summary>
+        private static string SavedKeys(string mobile)
+        {
             var endpoint = Unique("hsp-");
             Assert.True(WebApi.Post("service/update", new { ServiceMobile = mobile, ServiceTrueName = "钱七", ServiceProviderTitle = "湖滨服务商", IsUpKey = true,
                 AliOSS_AccessKeyId = "LTAI-hsp", AliOSS_RoleArn = "acs:ram::1000:role/service-oss", AliOSS_EndPoint = endpoint, AliOSS_BucketName = "shop-videos", AliOSS_AccessKeySecret = "secret-hsp" }).Success);
             var bucket = Path.Combine(Path.GetTempPath(), "oss", endpoint, "shop-videos");
-            Directory.CreateDirectory(Path.Combine(bucket, "app", "shop-videos"));
-            foreach (var name in new[] { "a.mp4", "b.mp4" }) File.WriteAllBytes(Path.Combine(bucket, "app", "shop-videos", name), new byte[30000]);
+            Directory.CreateDirectory(bucket);
             return bucket;
         }
 
@@ -173,6 +181,27 @@ namespace TikTokHelper.Tests
             Assert.Equal("app/shop-videos/a.mp4", Grid(material).Rows[0].Cells["FileKey"].Value);
             Assert.Equal("当前:2条素材", Ui.Find<MaterialLabel>(material, "txtCount").Text);
             form.Close();
+        }
+
+        [Fact]
+        public void ClipsUploadedFromTheMaterialPageJoinItsList()
+        {
+            SavedKeys("13900006666");
+            var dir = Path.Combine(Path.GetTempPath(), Unique("hsp-clips-"));
+            Directory.CreateDirectory(dir);
+            foreach (var name in new[] { "c.mp4", "d.mp4" })
+                System.Diagnostics.Process.Start("ffmpeg", $"-v error -y -f lavfi -i testsrc2=size=640x360:rate=25 -t 2 -pix_fmt yuv420p {Path.Combine(dir, name)}").WaitForExit();
+            var part = new Service_Index();
+            var form = Ui.Host(part);
+            var material = Material(part, "6604");
+            Ui.Find<MaterialButton>(material, "btnUpload").PerformClick();
+            var upload = Application.OpenForms.OfType<UploadToOss>().Single();
+            Assert.Equal("6604", upload.PoiId);
+            Ui.SetFolder(upload, "folderSelect_upload", dir);
+            Assert.Empty(Ui.Run(Ui.Find<MaterialButton>(upload, "btn_UploadFileToOss").PerformClick, () => upload.IsDisposed && Grid(material).Rows.Count == 2, 20000));
+            Assert.Equal(new[] { "c.mp4", "d.mp4" }, Grid(material).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FileName"].Value));
+            form.Close();
+            Directory.Delete(dir, true);
         }
 
         [Fact]

@@ -18,6 +18,7 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
             this.btnDelAllSelected = new MaterialSkin.Controls.MaterialButton();
             this.btnPass = new MaterialSkin.Controls.MaterialButton();
             this.chkSelect = new MaterialSkin.Controls.MaterialCheckbox();
+            this.btnUpload = new MaterialSkin.Controls.MaterialButton();
             this.txtCount = new MaterialSkin.Controls.MaterialLabel();
             this.colCheck = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.colFileKey = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -103,6 +104,14 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
             this.chkSelect.Size = new System.Drawing.Size(80, 30);
             this.chkSelect.Text = "全选";
             this.chkSelect.Click += new System.EventHandler(this.chkSelect_Click);
+            // 
+            // btnUpload
+            // 
+            this.btnUpload.Location = new System.Drawing.Point(310, 48);
+            this.btnUpload.Name = "btnUpload";
+            this.btnUpload.Size = new System.Drawing.Size(100, 36);
+            this.btnUpload.Text = "上传素材";
+            this.btnUpload.Click += new System.EventHandler(this.btnUpload_Click);
             // 
             // txtCount
             // 
@@ -216,6 +225,7 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
             this.Controls.Add(this.btnDelAllSelected);
             this.Controls.Add(this.btnPass);
             this.Controls.Add(this.chkSelect);
+            this.Controls.Add(this.btnUpload);
             this.Controls.Add(this.txtCount);
             this.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Name = "Video_OSS";
@@ -236,6 +246,7 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
         private MaterialSkin.Controls.MaterialButton btnDelAllSelected;
         private MaterialSkin.Controls.MaterialButton btnPass;
         private MaterialSkin.Controls.MaterialCheckbox chkSelect;
+        private MaterialSkin.Controls.MaterialButton btnUpload;
         private MaterialSkin.Controls.MaterialLabel txtCount;
         private System.Windows.Forms.DataGridViewCheckBoxColumn colCheck;
         private System.Windows.Forms.DataGridViewTextBoxColumn colFileKey;

@@ -4,7 +4,7 @@
  * the store id and the pager's page and size. All three share the same result handling: parse the
  * JSON, stop with a no-data message if videoList is missing or empty, convert it to a table
  * through gvList, bind it and show total as the count. Deleting acts on rows ticked in the Check
- * column.
+ * column. 上传素材 opens UploadToOss for the store and reloads the list once its upload is done.
  */
 using MetroFramework.Controls;
 using Newtonsoft.Json;
@@ -398,6 +398,14 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
 
         private void gvList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+        }
+
+        /// <summary>
+        /// 上传素材：把文件夹里的视频传到 OSS，传完重新获取本门店的素材列表
+        /// </summary>
+        private void btnUpload_Click(object sender, EventArgs e)
+        {
+            new UploadToOss { PoiId = this.PoiId, PoiName = this.PoiName, OnDataChange = () => this.InvokeFunc(this.LoadVideoItemList) }.Show();
         }
     }
 }
