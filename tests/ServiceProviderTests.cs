@@ -22,22 +22,30 @@ namespace TikTokHelper.Tests
         private static string Unique(string name) => name + Guid.NewGuid().ToString("N").Substring(0, 6);
 
         /// <summary>Adds a store for the provider and returns its poi id.</summary>
-        private static string AddStore(string name)
+        private static string AddStore(string name, string city = "杭州市")
         {
             var poiId = Unique("66");
-            Assert.True(WebApi.Post("localService/shop/add", new { poi_id = poiId, poi_name = name, address = name + "路1号", city = "杭州市" }).Success);
+            Assert.True(WebApi.Post("localService/shop/add", new { poi_id = poiId, poi_name = name, address = name + "路1号", city }).Success);
             return poiId;
         }
 
         /// <summary>Saves a profile whose OSS keys name a fresh stand-in bucket holding two uploaded clips; returns the bucket folder.</summary>
         private static string UploadedMaterial(string mobile)
         {
+            var bucket = SavedKeys(mobile);
+            Directory.CreateDirectory(Path.Combine(bucket, "app", "shop-videos"));
+            foreach (var name in new[] { "a.mp4", "b.mp4" }) File.WriteAllBytes(Path.Combine(bucket, "app", "shop-videos", name), new byte[30000]);
+            return bucket;
+        }
+
+        /// <summary>Saves a profile whose OSS keys name a fresh stand-in bucket; returns the bucket folder.</summary>
+        private static string SavedKeys(string mobile)
+        {
             var endpoint = Unique("hsp-");
             Assert.True(WebApi.Post("service/update", new { ServiceMobile = mobile, ServiceTrueName = "钱七", ServiceProviderTitle = "湖滨服务商", IsUpKey = true,
                 AliOSS_AccessKeyId = "LTAI-hsp", AliOSS_RoleArn = "acs:ram::1000:role/service-oss", AliOSS_EndPoint = endpoint, AliOSS_BucketName = "shop-videos", AliOSS_AccessKeySecret = "secret-hsp" }).Success);
             var bucket = Path.Combine(Path.GetTempPath(), "oss", endpoint, "shop-videos");
-            Directory.CreateDirectory(Path.Combine(bucket, "app", "shop-videos"));
-            foreach (var name in new[] { "a.mp4", "b.mp4" }) File.WriteAllBytes(Path.Combine(bucket, "app", "shop-videos", name), new byte[30000]);
+            Directory.CreateDirectory(bucket);
             return bucket;
         }
 
@@ -76,6 +84,26 @@ namespace TikTokHelper.Tests
             var all = Search(part, "");
             Assert.Contains(a, all);
             Assert.Contains(b, all);
+            form.Close();
+        }
+
+        [Fact]
+        public void CityComboListsTheProvincesCitiesAndPickingOneListsItsStores()
+        {
+            var name = Unique("鹿城");
+            AddStore(name, "温州市");
+            AddStore(Unique("宁海"), "宁波市");
+            var part = new Service_Index();
+            var form = Ui.Host(part);
+            var area = Ui.Find<TikTokHelper.V2.Parts.CommonPart.AreaSelect>(part, "areaSelect1");
+            var province = Ui.Find<MaterialComboBox>(area, "comboxProvince");
+            Assert.True(Ui.Pump(() => province.Items.Count == 4));
+            province.SelectedIndex = 2;
+            var city = Ui.Find<MaterialComboBox>(area, "comboxCitys");
+            Assert.Equal(new[] { "杭州市", "宁波市", "温州市" }, city.Items.Cast<string>());
+            city.SelectedIndex = 2;
+            Assert.Contains(name, Ui.Find<DataGridView>(part, "gvMerchant").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["poi_name"].Value));
+            Assert.All(LocalServiceAPI.TuanDatas, p => Assert.Equal("温州市", p.city));
             form.Close();
         }
 
@@ -153,6 +181,27 @@ namespace TikTokHelper.Tests
             Assert.Equal("app/shop-videos/a.mp4", Grid(material).Rows[0].Cells["FileKey"].Value);
             Assert.Equal("当前:2条素材", Ui.Find<MaterialLabel>(material, "txtCount").Text);
             form.Close();
+        }
+
+        [Fact]
+        public void ClipsUploadedFromTheMaterialPageJoinItsList()
+        {
+            SavedKeys("13900006666");
+            var dir = Path.Combine(Path.GetTempPath(), Unique("hsp-clips-"));
+            Directory.CreateDirectory(dir);
+            foreach (var name in new[] { "c.mp4", "d.mp4" })
+                System.Diagnostics.Process.Start("ffmpeg", $"-v error -y -f lavfi -i testsrc2=size=640x360:rate=25 -t 2 -pix_fmt yuv420p {Path.Combine(dir, name)}").WaitForExit();
+            var part = new Service_Index();
+            var form = Ui.Host(part);
+            var material = Material(part, "6604");
+            Ui.Find<MaterialButton>(material, "btnUpload").PerformClick();
+            var upload = Application.OpenForms.OfType<UploadToOss>().Single();
+            Assert.Equal("6604", upload.PoiId);
+            Ui.SetFolder(upload, "folderSelect_upload", dir);
+            Assert.Empty(Ui.Run(Ui.Find<MaterialButton>(upload, "btn_UploadFileToOss").PerformClick, () => upload.IsDisposed && Grid(material).Rows.Count == 2, 20000));
+            Assert.Equal(new[] { "c.mp4", "d.mp4" }, Grid(material).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FileName"].Value));
+            form.Close();
+            Directory.Delete(dir, true);
         }
 
         [Fact]
