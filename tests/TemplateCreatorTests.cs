@@ -11,14 +11,14 @@ namespace TikTokHelper.Tests
     [Collection("ui")]
     public class TemplateCreatorTests
     {
-        private static string Tool(string exe, string args)
+        internal static string Tool(string exe, string args)
         {
             var p = Process.Start(new ProcessStartInfo(exe, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
             var o = p.StandardOutput.ReadToEndAsync(); p.StandardError.ReadToEnd(); p.WaitForExit();
             return o.Result.Trim();
         }
 
-        private static string Clip(string name, string src)
+        internal static string Clip(string name, string src)
         {
             var path = Path.Combine(Path.GetTempPath(), "vd_" + name + ".mp4");
             if (!File.Exists(path)) Tool("ffmpeg", $"-y -f lavfi -i {src}:duration=2:size=160x120 -f lavfi -i sine=duration=2 -shortest -pix_fmt yuv420p \"{path}\"");

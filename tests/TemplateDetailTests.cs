@@ -31,22 +31,25 @@ namespace TikTokHelper.Tests
         }
 
         /// <summary>点按钮，读出打开的模板编辑器（标题、视频、音乐、场景）后关掉它。</summary>
-        private static List<string> ClickAndReadEditor(VideoTemplateDetail detail, string button)
+        private static List<string> ClickAndReadEditor(VideoTemplateDetail detail, string button, Action<VideoEditForm> use = null, List<string> shown = null)
         {
             var seen = new List<string>();
             var closer = new Timer { Interval = 100 };
             closer.Tick += (s, e) => Application.OpenForms.OfType<VideoEditForm>().ToList().ForEach(f =>
             {
+                closer.Stop();
                 seen.Add(f.Text);
                 seen.Add(Ui.Find<Label>(f, "labVideo").Text);
                 seen.Add(Ui.Find<Label>(f, "labMusic").Text);
                 seen.AddRange(Ui.Find<ListBox>(f, "lstScenes").Items.Cast<string>());
+                use?.Invoke(f);
                 f.Close();
             });
             closer.Start();
-            var shown = Ui.Run(() => Ui.Find<Button>(detail, button).PerformClick(), () => seen.Count > 0, 60000);
+            var texts = Ui.Run(() => Ui.Find<Button>(detail, button).PerformClick(), () => seen.Count > 0, 60000);
             closer.Dispose();
-            Assert.True(seen.Count > 0, string.Join("|", shown));
+            Assert.True(seen.Count > 0, string.Join("|", texts));
+            shown?.AddRange(texts);
             return seen;
         }
 
@@ -55,7 +58,25 @@ namespace TikTokHelper.Tests
         {
             var (form, detail) = OpenDetail("101");
             Assert.Equal("3个场景 1s / 场景", Ui.Find<Label>(detail, "labInfo").Text);
-            var editor = ClickAndReadEditor(detail, "btnUseTemplate");
+            // 在场景1、2放入自己的两段视频，生成：三个场景（第3个取模板的一段）配模板音乐
+            var shown = new List<string>();
+            var editor = ClickAndReadEditor(detail, "btnUseTemplate", f =>
+            {
+                foreach (var (i, clip) in new[] { (0, "a"), (1, "g") })
+                {
+                    Ui.Find<ListBox>(f, "lstScenes").SelectedIndex = i;
+                    VideoSynthesisTests.Answer(TemplateCreatorTests.Clip(clip, clip == "a" ? "testsrc=rate=25" : "color=c=green:rate=25"), () => Ui.Find<Button>(f, "btnSelectClip").PerformClick());
+                }
+                Ui.Find<Button>(f, "btnMake").PerformClick();
+                Ui.Pump(() => Ui.Find<Button>(f, "btnMake").Enabled, 60000);
+            }, shown);
+            var made = shown.Single(t => t.StartsWith("视频已生成：")).Substring(6);
+            Assert.InRange(double.Parse(TemplateCreatorTests.Tool("ffprobe", $"-v error -show_entries format=duration -of csv=p=0 \"{made}\""), System.Globalization.CultureInfo.InvariantCulture), 2.9, 3.3);
+            Assert.Equal("video\naudio", TemplateCreatorTests.Tool("ffprobe", $"-v error -show_entries stream=codec_type -of csv=p=0 \"{made}\"").Replace("\r", ""));
+            // 第2个场景是放入的绿色视频
+            var rgb = Path.Combine(Path.GetTempPath(), "tpl-frame.rgb");
+            TemplateCreatorTests.Tool("ffmpeg", $"-y -ss 1.5 -i \"{made}\" -frames:v 1 -vf scale=1:1,format=rgb24 -f rawvideo \"{rgb}\"");
+            Assert.True(File.ReadAllBytes(rgb)[1] > 100 && File.ReadAllBytes(rgb)[0] < 60, string.Join(",", File.ReadAllBytes(rgb)));
             var video = Path.Combine(Configs.UserHelperVideoPath, "tpl101.mp4");
             Assert.Equal(new[] { "模板编辑 - 101 tpl101_fit.mp4", "视频：" + video }, editor.Take(2));
             Assert.Matches(@"^音乐：.*bgm\.mp3$", editor[2]);

@@ -105,7 +105,7 @@ namespace TikTokHelper.Tests
         }
     
         /// <summary>Runs the action, answering the file or folder dialog it opens with path.</summary>
-        private static void Answer(string path, Action action)
+        internal static void Answer(string path, Action action)
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
