@@ -26,6 +26,16 @@ namespace TikTokHelper.Tests
             var body = Ui.Find<Panel>(index, "panel_Body");
             // 详情页编入程序后显示在主体区，此前提示尚未加入
             Assert.True(body.Controls.Cast<Control>().Any(c => c.GetType().Name == "VideoTemplateDetail") || shown.Single().EndsWith("：702"), string.Join("|", shown));
+            // 官方模板/我的模板：共用的模板列表显示在主体区
+            var hot = VideoHotTemplate.SingleInstance();
+            var list = Ui.Find<FlowLayoutPanel>(hot, "panel_templateList");
+            var header = Ui.Find<Control>(index, "materialCard2");
+            Ui.Run(() => Ui.Find<Button>(header, "btnAddTemplate").PerformClick(), () => list.Controls.Count == 3);
+            Assert.Same(hot, body.Controls.Cast<Control>().Single());
+            Assert.Equal(new[] { "tpl_101", "tpl_102", "tpl_103" }, Tiles(list));
+            Ui.Run(() => Ui.Find<Button>(header, "btnMyTemplate").PerformClick(), () => list.Controls.Count == 2);
+            Assert.Equal(new[] { "tpl_201", "tpl_202" }, Tiles(list));
+            body.Controls.Remove(hot);
             form.Dispose();
         }
 

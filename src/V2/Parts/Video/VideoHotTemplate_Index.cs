@@ -2,7 +2,7 @@
  * Hosts the template pages as one shared instance. On Load it links the VideoHotTemplate singleton
  * to itself and to a new VideoHotTemplateContainer, then shows that container through LoadControl.
  * The header buttons mark the chosen tab by fill colour and ask the shared VideoHotTemplate for a
- * category's list. LoadTemplateListById is the entry point that category clicks in
+ * category's list; 官方模板 and 我的模板 show it in the page body. LoadTemplateListById is the entry point that category clicks in
  * VideoHotTemplate use.
  */
 using MaterialSkin.Controls;
@@ -97,6 +97,7 @@ namespace TikTokHelper.V2.Parts.Video
             this.btnAddTemplate.FillColor = Color.White;
             this.btnMyTemplate.FillColor = Color.DimGray;
             this.btnDesignTemplateList.FillColor = Color.White;
+            LoadControl(hotTemplate);
             // Sends category 3 with op left at 0.
             hotTemplate.GetTemplateList("3");
         }
@@ -109,6 +110,7 @@ namespace TikTokHelper.V2.Parts.Video
             this.btnMyTemplate.FillColor = Color.White;
             this.btnDesignTemplateList.FillColor = Color.White;
 
+            LoadControl(hotTemplate);
             hotTemplate.GetTemplateList("2");
         }
 
