@@ -35,6 +35,7 @@ namespace TikTokHelper.Tests
             Assert.Equal(new[] { "tpl_101", "tpl_102", "tpl_103" }, Tiles(list));
             Ui.Run(() => Ui.Find<Button>(header, "btnMyTemplate").PerformClick(), () => list.Controls.Count == 2);
             Assert.Equal(new[] { "tpl_201", "tpl_202" }, Tiles(list));
+            Assert.Equal(list.Controls[0].Size, list.Controls[0].Controls[0].Size);
             body.Controls.Remove(hot);
             form.Dispose();
         }

@@ -52,6 +52,8 @@ namespace TikTokHelper.V2.Parts.Video
             var item = new VideoHotTemplate_Item { Name = "tpl_" + id, FatherControl = father, CatId = id, CatName = name };
             item.Controls.Find("txtBtn", true)[0].Text = name;
             item.CatPic = thumb;
+            // 设计器代码只挂起/恢复布局而不排版，卡片内容按卡片大小排一次
+            item.PerformLayout();
             return item;
         }
     }
