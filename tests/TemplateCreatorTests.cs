@@ -25,12 +25,30 @@ namespace TikTokHelper.Tests
             return path;
         }
 
+        /// <summary>热门模板页表头的按钮打开的窗口</summary>
+        private static T OpenFromHotTemplates<T>(string button) where T : Form
+        {
+            var page = new VideoHotTemplate_Index();
+            Ui.Host(page);
+            Ui.Run(() => Ui.Find<Button>(page, button).PerformClick(), () => Application.OpenForms.OfType<T>().Any());
+            return Application.OpenForms.OfType<T>().Single();
+        }
+
         private static string Floating(Form f) => string.Join("|", f.Controls.Find("floatingMessage", true).Select(c => c.Text));
 
         [Fact]
         public void ScenesAddAndRemoveAndSubmitBuildsTheTemplateWithMusicTextAndEndClip()
         {
-            var form = new VideoTemplateCreator();
+            var submit = OpenFromHotTemplates<TikTokHelper.V2.Parts.Tools.VideoTemplateSubmit>("btnSubmitTemplate");
+            Assert.True(submit.Visible);
+            submit.Owner.Dispose();
+            var form = OpenFromHotTemplates<VideoTemplateCreator>("btnCreateTemplate");
+            // 模板分类取自模板分类接口
+            var type = Ui.Find<ComboBox>(form, "cbbType");
+            Assert.Equal(new[] { "官方模板", "我的模板", "专属模板", "节日祝福" }, type.Items.Cast<object>().Select(type.GetItemText));
+            Assert.Equal("2", type.SelectedValue);
+            var music = Path.Combine(Path.GetTempPath(), "vd_m.mp3");
+            Tool("ffmpeg", $"-y -f lavfi -i sine=duration=2 \"{music}\"");
             var add = Ui.Find<Button>(form, "btnAddScene");
             var remove = Ui.Find<Button>(form, "btnRemoveScene");
             var panel = Ui.Find<FlowLayoutPanel>(form, "template_panle");
@@ -48,7 +66,8 @@ namespace TikTokHelper.Tests
                 Ui.Find<TextBox>(form, "txtTemplateName").Text = "demo";
                 Ui.Find<TextBox>(form, "txtBeginVideo").Text = Clip("a", "testsrc=rate=25");
                 Ui.Find<TextBox>(form, "txtEndVideo").Text = Clip("g", "color=c=green:rate=25");
-                Ui.Find<TextBox>(form, "txtMusic").Text = Clip("m", "testsrc=rate=25");
+                VideoSynthesisTests.Answer(music, () => Ui.Find<Button>(form, "btnSelectMusic").PerformClick());
+                Assert.Equal(music, Ui.Find<TextBox>(form, "txtMusic").Text);
                 Ui.Find<TextBox>(form, "txtText").Text = "Hi: it's";
                 Ui.Find<Button>(form, "btnSubmit").PerformClick();
             });
@@ -58,7 +77,13 @@ namespace TikTokHelper.Tests
             Assert.InRange(double.Parse(Tool("ffprobe", $"-v error -show_entries format=duration -of csv=p=0 \"{video}\""), System.Globalization.CultureInfo.InvariantCulture), 3.8, 4.3);
             Assert.Equal("2", Tool("ffprobe", $"-v error -select_streams a -show_entries stream=channels -of csv=p=0 \"{video}\""));
             Assert.True(File.Exists(video + ".png"));
-            form.Dispose();
+            // 两个场景时可预览：播放生成的 template.mp4
+            Ui.Run(() => { add.PerformClick(); Ui.Find<Button>(form, "btnView").PerformClick(); }, () => Application.OpenForms.OfType<TikTokHelper.V2.Forms.Video.VideoPreview>().Any());
+            var preview = Application.OpenForms.OfType<TikTokHelper.V2.Forms.Video.VideoPreview>().Single();
+            Assert.Equal(video, preview.playUrl);
+            Assert.EndsWith("template.mp4", video);
+            preview.Close();
+            form.Owner.Dispose();
         }
 
         [Fact]

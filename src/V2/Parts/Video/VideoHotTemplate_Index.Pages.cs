@@ -1,8 +1,10 @@
 /*
- * 模板首页：在主体区显示页面、提示信息、打开模板详情。
+ * 模板首页：在主体区显示页面、提示信息、打开模板详情，表头有模板作者的创建模板、提交模板。
  */
 using System;
 using System.Windows.Forms;
+using MaterialSkin.Controls;
+using TikTokHelper.V2.Parts.Tools;
 
 namespace TikTokHelper.V2.Parts.Video
 {
@@ -42,6 +44,20 @@ namespace TikTokHelper.V2.Parts.Video
             var detail = (Control)Activator.CreateInstance(type);
             type.GetProperty("Tid").SetValue(detail, catId);
             LoadControl(detail);
+        }
+
+        /// <summary>
+        /// 模板作者的入口：表头加“创建模板”（模板创建窗口）和“提交模板”（模板作者提交窗口）
+        /// </summary>
+        private void AddAuthorButtons()
+        {
+            foreach (var (name, text, open) in new (string, string, Func<Form>)[] { ("btnCreateTemplate", "创建模板", () => new VideoTemplateCreator()), ("btnSubmitTemplate", "提交模板", () => new VideoTemplateSubmit()) })
+            {
+                var button = new MaterialButton { Name = name, Text = text, HighEmphasis = true };
+                button.Click += (s, e) => open().Show(FindForm());
+                this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 110F));
+                this.tableLayoutPanel2.Controls.Add(button, this.tableLayoutPanel2.ColumnCount++, 0);
+            }
         }
 
         /// <summary>

@@ -24,6 +24,7 @@ namespace TikTokHelper.V2.Parts.Video
         public VideoHotTemplate_Index()
         {
             InitializeComponent();
+            AddAuthorButtons();
         }
 
         private void VideoHotTemplate_Index_Paint(object sender, PaintEventArgs e)

@@ -294,6 +294,23 @@ namespace TikTokHelper.V2.Parts.Video
 
         private void GetTemType()
         {
+            // 模板分类：显示名称，提交时取分类Id（SelectedValue）
+            var res = API.调用接口("/Home/Index/GetTemplateCategory", new
+            {
+            });
+            if (res["code"]?.Value<int>() != 1)
+            {
+                this.ShowFloatingMessage((string)res["Message"]);
+                return;
+            }
+            var types = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, string>>();
+            foreach (var item in (JArray)res["data"])
+            {
+                types.Add(new System.Collections.Generic.KeyValuePair<string, string>(item["id"].ToString(), item["name"].ToString()));
+            }
+            cbbType.DisplayMember = "Value";
+            cbbType.ValueMember = "Key";
+            cbbType.DataSource = types;
         }
 
         /// <summary>
@@ -305,7 +322,10 @@ namespace TikTokHelper.V2.Parts.Video
 
         private void VideoBatch_VisibleChanged(object sender, EventArgs e)
         {
-
+            if (this.Visible)
+            {
+                GetTemType();
+            }
         }
 
         private void pic_back_Click(object sender, EventArgs e)
@@ -388,12 +408,20 @@ namespace TikTokHelper.V2.Parts.Video
 
         private void btnSelectMusic_Click(object sender, EventArgs e)
         {
-
+            var file = OpenFile("音乐文件 (*.mp3;*.wav;*.m4a)|*.mp3;*.wav;*.m4a");
+            if (string.IsNullOrEmpty(file)) return;
+            this.txtMusic.Text = file;
         }
 
         private void btnView_Click(object sender, EventArgs e)
         {
-           
+            // 预览提交时生成的模板视频 template.mp4
+            if (!File.Exists(this.SuccessVideoUrl))
+            {
+                this.ShowFloatingMessage("请先提交生成模板视频");
+                return;
+            }
+            new TikTokHelper.V2.Forms.Video.VideoPreview(this.SuccessVideoUrl) { Title = "模板预览" }.Show();
         }
 
         private void btnSubmit_Click(object sender, EventArgs e)
