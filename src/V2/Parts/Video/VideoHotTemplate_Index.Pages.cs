@@ -1,8 +1,10 @@
 /*
- * 模板首页：在主体区显示页面、提示信息、打开模板详情。
+ * 模板首页：在主体区显示页面、提示信息、打开模板详情，表头有模板作者的创建模板、提交模板。
  */
 using System;
 using System.Windows.Forms;
+using MaterialSkin.Controls;
+using TikTokHelper.V2.Parts.Tools;
 
 namespace TikTokHelper.V2.Parts.Video
 {
@@ -45,6 +47,20 @@ namespace TikTokHelper.V2.Parts.Video
         }
 
         /// <summary>
+        /// 模板作者的入口：表头加“创建模板”（模板创建窗口）和“提交模板”（模板作者提交窗口）
+        /// </summary>
+        private void AddAuthorButtons()
+        {
+            foreach (var (name, text, open) in new (string, string, Func<Form>)[] { ("btnCreateTemplate", "创建模板", () => new VideoTemplateCreator()), ("btnSubmitTemplate", "提交模板", () => new VideoTemplateSubmit()) })
+            {
+                var button = new MaterialButton { Name = name, Text = text, HighEmphasis = true };
+                button.Click += (s, e) => open().Show(FindForm());
+                this.tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 110F));
+                this.tableLayoutPanel2.Controls.Add(button, this.tableLayoutPanel2.ColumnCount++, 0);
+            }
+        }
+
+        /// <summary>
         /// 模板卡片：点击后由本页打开详情
         /// </summary>
         internal static VideoHotTemplate_Item CreateItem(VideoHotTemplate_Index father, string id, string name, string thumb)
@@ -52,6 +68,8 @@ namespace TikTokHelper.V2.Parts.Video
             var item = new VideoHotTemplate_Item { Name = "tpl_" + id, FatherControl = father, CatId = id, CatName = name };
             item.Controls.Find("txtBtn", true)[0].Text = name;
             item.CatPic = thumb;
+            // 设计器代码只挂起/恢复布局而不排版，卡片内容按卡片大小排一次
+            item.PerformLayout();
             return item;
         }
     }
