@@ -35,25 +35,21 @@ namespace TikTokHelper.Tests
             return output.Result;
         }
 
-        /// <summary>A RecordList past its config.ini keys, with Volcengine keys and the normal voice.</summary>
+        /// <summary>A RecordList as on a new install: no config/config.ini, the voice settings the program ships.</summary>
         private static RecordList Open()
         {
             if (File.Exists(Ini)) File.Delete(Ini);
             // the program's own paths join to its folder without a separator; under the test host that folder has none
             Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "resource/voice");
-            var ini = new IniFileHelper(Ini);
-            ini.WriteString("Config", "filebin", "0");
-            ini.WriteString("Config", "YinlvCode", "123456789");
-            ini.WriteString("Config", "VoiceOutputType", "火山");
-            Properties.Settings.Default.VolcEngineKeyId = "key";
-            Properties.Settings.Default.VolcEngineKeySecret = "key";
-            Properties.Settings.Default.VolcEngineAppid = "key";
-            Properties.Settings.Default.VolcEngineTts = "normal";
-            Properties.Settings.Default.VolcEngineVoiceType = "BV001_streaming";
-            Properties.Settings.Default.VolcEngineVolume = "1";
-            Properties.Settings.Default.VolcEngineSpeed = "1";
-            Properties.Settings.Default.VolcEngineInglection = "1";
+            // the settings the program ships, whatever a saved user.config holds
+            foreach (System.Configuration.SettingsProperty p in Properties.Settings.Default.Properties) Properties.Settings.Default[p.Name] = new System.Configuration.SettingsPropertyValue(p).PropertyValue;
             return new RecordList();
+        }
+
+        /// <summary>Hosts the list; the settings dialog it opens for the missing authorisation is closed unanswered.</summary>
+        private static Form Host(RecordList list)
+        {
+            using (Answer(f => f is SettingIni, f => f.Close())) return Ui.Host(list);
         }
 
         /// <summary>While the returned timer runs, every open window that matches is handed to act.</summary>
@@ -76,24 +72,26 @@ namespace TikTokHelper.Tests
             return footage;
         }
 
+        private static double Seconds(string args) => double.Parse(Run("ffprobe", "-v error " + args + " -of csv=p=0").Trim(), System.Globalization.CultureInfo.InvariantCulture);
+
         private static Task Call(object target, string method, params object[] args) =>
             (Task)target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
 
         [Fact]
-        public void EachLineBecomesAVideoWithVoiceSubtitlesAndMusic()
+        public void EachLineBecomesAVideoAsLongAsItsVoiceWithSubtitlesAndMusic()
         {
             var save = Temp();
             var footage = Footage();
             Directory.CreateDirectory(Path.Combine(save, "bkaudio"));
             Run("ffmpeg", $"-y -f lavfi -i sine=f=440 -t 20 \"{save}/bkaudio/music.mp3\"");
             var list = Open();
-            using (var form = Ui.Host(list))
+            using (Host(list))
             {
                 Assert.Equal("1", Ui.Find<MaterialTextBox2>(list, "txtVolume").Text);
                 Ui.Find<MaterialTextBox2>(list, "txtSaveFolder").Text = save;
                 Ui.Find<MaterialTextBox2>(list, "txtAudioMatchVideo").Text = "2";
                 Ui.SetFolder(list, "folderSelectVideo", footage);
-                Ui.Find<TextBox>(list, "textContent").Text = "the first line is spoken slowly for the video test\r\nthe second line is spoken slowly for the video test";
+                Ui.Find<TextBox>(list, "textContent").Text = "the first line is spoken slowly for the video test\r\na short line";
                 var start = Ui.Find<MaterialButton>(list, "btnStartTask");
                 Task run = null;
                 Ui.Run(() => run = Call(list, "SynthesisAsync"), () => run.IsCompleted, 120000);
@@ -110,6 +108,10 @@ namespace TikTokHelper.Tests
                 Assert.Contains("h264,video", streams);
                 Assert.Contains("aac,audio", streams);
             }
+            // the picture covers the voice, also for the line spoken in under 2 s
+            var voices = new[] { 1, 2 }.Select(n => Seconds($"-show_entries format=duration \"{save}/第{n}个视频/first-run.mp3\"")).OrderBy(d => d).ToArray();
+            var pictures = videos.Select(v => Seconds($"-select_streams v -show_entries stream=duration \"{v}\"")).OrderBy(d => d).ToArray();
+            Assert.True(voices[0] < 2 && pictures[0] >= voices[0] && pictures[1] >= voices[1], string.Join(" ", voices.Concat(pictures)));
             // the line folders hold the spoken line and its subtitles
             Assert.True(File.Exists(Path.Combine(save, "第1个视频", "first-run.mp3")));
             Assert.Contains("the first line", File.ReadAllText(Path.Combine(save, "第1个视频", "第1个视频.srt")));
@@ -123,7 +125,7 @@ namespace TikTokHelper.Tests
             Directory.CreateDirectory(Path.Combine(save, "bkaudio"));
             Run("ffmpeg", $"-y -f lavfi -i sine=f=440 -t 20 \"{save}/bkaudio/music.mp3\"");
             var list = Open();
-            using (Ui.Host(list))
+            using (Host(list))
             {
                 Ui.Find<MaterialTextBox2>(list, "txtSaveFolder").Text = save;
                 Ui.Find<MaterialTextBox2>(list, "txtAudioMatchVideo").Text = "2";
@@ -141,15 +143,19 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
-        public void VoiceTestWritesTestMp3IntoTheSaveFolder()
+        public void VoiceTestOnANewInstallWritesTestMp3AndGivesTheButtonBack()
         {
             var save = Temp();
             var list = Open();
-            using (Ui.Host(list))
+            new IniFileHelper(Ini).WriteString("Config", "VoiceOutputType", "火山");
+            using (Host(list))
             {
                 Ui.Find<MaterialTextBox2>(list, "txtSaveFolder").Text = save;
                 Ui.Find<TextBox>(list, "textContent").Text = "a short voice test";
-                Ui.Run(() => Ui.Find<MaterialButton>(list, "btnTest").PerformClick(), () => File.Exists(Path.Combine(save, "test.mp3")), 30000);
+                var add = Ui.Find<MaterialButton>(list, "BtnAddRecord");
+                Ui.Run(() => Ui.Find<MaterialButton>(list, "btnTest").PerformClick(), () => File.Exists(Path.Combine(save, "test.mp3")) && add.Enabled, 30000);
+                Assert.Equal("开始合成", add.Text);
+                Assert.True(add.Enabled);
             }
             Assert.Contains("audio", Run("ffprobe", $"-v error -show_entries stream=codec_type -of csv=p=0 \"{Path.Combine(save, "test.mp3")}\""));
         }
@@ -158,7 +164,7 @@ namespace TikTokHelper.Tests
         public void CounterCountsLettersWithoutSpacesAndPunctuationAndTruncatesAt10000()
         {
             var list = Open();
-            using (Ui.Host(list))
+            using (Host(list))
             {
                 var text = Ui.Find<TextBox>(list, "textContent");
                 var counter = Ui.Find<MaterialLabel>(list, "materialLabel11");
@@ -174,7 +180,7 @@ namespace TikTokHelper.Tests
         public void SaveFolderPickerFillsTheSaveFolder()
         {
             var list = Open();
-            using (Ui.Host(list))
+            using (Host(list))
             using (Answer(f => f.Visible && Ok(f) != null, f =>
             {
                 // pick the first folder of the dialog's tree, then OK
@@ -190,20 +196,23 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
-        public void MissingAuthorisationKeysOpenSettingsAndRefuseTheBatch()
+        public void WithoutAuthorisationTheSettingsOpenAndTheStartWritesNothing()
         {
+            var save = Temp();
             var list = Open();
-            File.Delete(Ini);
             var settings = 0;
             using (Answer(f => f is SettingIni, f => { settings++; f.Close(); }))
             using (Ui.Host(list))
             {
                 Ui.Pump(() => settings > 0, 5000);
                 Assert.Equal(1, settings);
+                Ui.Find<MaterialTextBox2>(list, "txtSaveFolder").Text = save;
+                Ui.Find<TextBox>(list, "textContent").Text = "a short line";
                 var shown = Ui.Run(() => Ui.Find<MaterialButton>(list, "btnStartTask").PerformClick());
                 Assert.Equal(new[] { "请输入允许使用人数\r\n" }, shown);
                 Assert.Equal("开始处理视频", Ui.Find<MaterialButton>(list, "btnStartTask").Text);
             }
+            Assert.Empty(Directory.GetFileSystemEntries(save));
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 /*
  * 用户设置：火山引擎语音合成的密钥、音色参数与字幕样式。
+ * 密钥随程序发放，对应 config.ini [Server] VolcEngineUrl 指向的替身服务器（如 config.ini [Oss] 的 OSS 密钥）。
  */
 using System.Configuration;
 
@@ -7,13 +8,13 @@ namespace TikTokHelper.Properties
 {
     internal sealed partial class Settings
     {
-        [UserScopedSetting, DefaultSettingValue("")]
+        [UserScopedSetting, DefaultSettingValue("AKLT-standin")]
         public string VolcEngineKeyId { get => (string)this[nameof(VolcEngineKeyId)]; set => this[nameof(VolcEngineKeyId)] = value; }
 
-        [UserScopedSetting, DefaultSettingValue("")]
+        [UserScopedSetting, DefaultSettingValue("standin-secret")]
         public string VolcEngineKeySecret { get => (string)this[nameof(VolcEngineKeySecret)]; set => this[nameof(VolcEngineKeySecret)] = value; }
 
-        [UserScopedSetting, DefaultSettingValue("")]
+        [UserScopedSetting, DefaultSettingValue("volc-standin")]
         public string VolcEngineAppid { get => (string)this[nameof(VolcEngineAppid)]; set => this[nameof(VolcEngineAppid)] = value; }
 
         /// <summary>

@@ -448,9 +448,8 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                 //cmd命令，打开并向ffmpeg.exe传参数
                 //启动cmd窗口 执行生成操作
                 var p = new Process();
-                // The relative path deps/ffmpeg.exe is resolved against the process's current
-                // directory, not against the application folder. This applies both to the
-                // File.Exists check and to the launch.
+                // Config.FFmpegPath is the ffmpeg found on PATH, for both the File.Exists check
+                // and the launch.
                 p.StartInfo.FileName = Config.FFmpegPath;
                 p.StartInfo.UseShellExecute = false;
                 p.StartInfo.RedirectStandardInput = true;
@@ -590,6 +589,8 @@ namespace TikTokHelper.V2.Parts.AutoRecord
             //获取相隔的秒数
             var startTime = 1;
             var endTime = (int)Math.Ceiling(GetDur.GetDurSpacePublic(audioPath));
+            //配音不足 1 秒时从头截取
+            if (endTime <= startTime) startTime = 0;
             var ShotVideoList = new List<string>();
             var workPath = audioPath.Replace(audioName, "");
             //使用视频源
@@ -619,6 +620,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
 
                     var tempWorkPath = AppDomain.CurrentDomain.BaseDirectory + "video" + System.IO.Path.DirectorySeparatorChar + Guid.NewGuid().ToString().Replace("-", "") + ".mp4";
 
+                    var chipSec = 0;
                     //随机抽取摄像头视频
                     using (var enumerator = cList.GetEnumerator())
                     {
@@ -640,22 +642,21 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                             if (iWorkVideoTime <= lastPositonCamera + cRandCount) lastPositonCamera = 0;
 
                             Random rd = new Random(Guid.NewGuid().GetHashCode());
-                            var chipSec = 0;
-                            var cLength = 0;
-                            for (; cLength == 0 || cLength + chipSec > endTime;)
+                            var cLength = -1;
+                            for (; cLength < 0 || cLength + chipSec > endTime;)
                             {
                                 rd = new Random(Guid.NewGuid().GetHashCode());
                                 // chipSec is 2 or 3 seconds when v is 0, and 3 or 4 when v is 1.
-                                // If it exceeds endTime - startTime it drops by 1 when odd and by
-                                // 2 when even: endTime 3 with chipSec 3 gives 2.
+                                // It is cut to endTime - startTime when longer, but never below 1:
+                                // endTime 3 with chipSec 3 gives 2, endTime 2 gives 1.
                                 chipSec = rd.Next(2+v, 4+v);
-                                if (chipSec > endTime - startTime) chipSec -= chipSec % 2 == 1 ? 1 : 2;
+                                if (chipSec > endTime - startTime) chipSec = Math.Max(1, endTime - startTime);
                                 rd = new Random(Guid.NewGuid().GetHashCode());
                                 cLength = rd.Next(startTime, endTime - chipSec);
                             }
-                            // offset is a whole second from 1 to endTime - chipSec - 1, so it is
-                            // bounded by the voice length, not the footage length. Random.Next
-                            // throws if endTime - chipSec is below 1. The command seeks before -i,
+                            // offset is a whole second from startTime to endTime - chipSec (the
+                            // upper bound only when the two meet), so the piece stays inside the
+                            // voice length, not the footage length. The command seeks before -i,
                             // keeps chipSec seconds and scales to 1080x1920 with square pixels, as
                             // the concat filter needs matching frames.
                             var offset = rd.Next(startTime, endTime - chipSec);
@@ -688,7 +689,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                     //剔除掉过长的文件
                     if (File.Exists(tempWorkPath)) ShotVideoList.Add(tempWorkPath);
                     //文件时长相加
-                    toatlClipSeconds += endTime;
+                    toatlClipSeconds += chipSec;
                 } while (toatlClipSeconds < endTime);
             }
             else
@@ -1597,19 +1598,22 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                     }
                     // TextToVoiceAsync is started on a new thread and not awaited, so the click
                     // returns at once. With istest true the audio is copied into audioDir as
-                    // test.mp3.
+                    // test.mp3; when it ends, BtnAddRecord is enabled again.
                     audioDir = txtSaveFolder.Text;
                     new Thread(() =>
                     {
+                        Task<bool> voice;
                         if (ttsEmotion)
                         {
-                            TextToVoiceAsync((double)volcEngineAudio1.Volume, (double)volcEngineAudio1.Speed, (double)volcEngineAudio1.Pitch, VoiceName, result, istest:true);
+                            voice = TextToVoiceAsync((double)volcEngineAudio1.Volume, (double)volcEngineAudio1.Speed, (double)volcEngineAudio1.Pitch, VoiceName, result, istest:true);
                         }
                         else
                         {
                             //生成字幕文件
-                            TextToVoiceAsync((double)volcEngineAudio1.Volume * 100, (0.5 + (double)(int)volcEngineAudio1.Speed * 0.1) * 100, (0.5 + 0.1 * (double)(int)volcEngineAudio1.Pitch) * 100, VoiceName, result, istest: true);
+                            voice = TextToVoiceAsync((double)volcEngineAudio1.Volume * 100, (0.5 + (double)(int)volcEngineAudio1.Speed * 0.1) * 100, (0.5 + 0.1 * (double)(int)volcEngineAudio1.Pitch) * 100, VoiceName, result, istest: true);
                         }
+                        //试听结束后按钮恢复为“开始合成”
+                        voice.ContinueWith(t => BtnAddRecord.Invoke(new Action(() => { BtnAddRecord.Enabled = true; BtnAddRecord.Text = "开始合成"; })));
                     }).Start();
                     break;
             }
