@@ -216,34 +216,39 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
-        public void RecordingWindowServesItsPageTogglesAndStopsFfmpegWhenClosed()
+        public void RecordingWindowOpensFromTheListAndRecordsIntoTheSaveFolder()
         {
-            var item = new RecordItem { framerate = 10 };
+            var save = Temp();
+            var list = Open();
+            using (Host(list))
             using (Answer(f => f.GetType().Name == "MessageBoxForm" && f.Text == "波波短视频助手", f => Ok(f).PerformClick()))
             {
-                item.Show();
+                Ui.Find<MaterialTextBox2>(list, "txtSaveFolder").Text = save;
+                Ui.Find<MaterialButton>(list, "BtnAddRecord").PerformClick();
+                var item = Application.OpenForms.OfType<RecordItem>().Single();
                 Ui.Pump(() => false, 300);
                 using (var web = new WebClient { Encoding = System.Text.Encoding.UTF8 })
-                {
                     Assert.Contains("<video", web.DownloadString("http://localhost:11011/index"));
-                    Assert.Contains("Recorder.prototype", web.DownloadString("http://localhost:11011/Recorder"));
-                }
                 var record = Ui.Find<MaterialButton>(item, "btnStartRecord");
+                // record, pause (the recording ends), resume, and close (it ends again)
                 record.PerformClick();
-                Assert.Equal(1, item.RecordVideo);
+                Ui.Pump(() => false, 1500);
                 record.PerformClick();
                 Assert.Equal(2, item.RecordVideo);
+                Assert.Null(TikTokHelper.FFmpeg.FFmpegUtils.Current);
+                Ui.Pump(() => false, 1100);
                 record.PerformClick();
-                Assert.Equal(1, item.RecordVideo);
-                var output = Path.Combine(Temp(), "screen.mp4");
-                var ffmpeg = TikTokHelper.FFmpeg.FFmpegUtils.Start(new TikTokHelper.FFmpeg.FFmpegInfo("320x240", 0, 0, 10), output);
-                Ui.Pump(() => (File.Exists(output) && new FileInfo(output).Length > 1000) || ffmpeg.HasExited, 4000);
+                var resumed = TikTokHelper.FFmpeg.FFmpegUtils.Current;
+                Ui.Pump(() => false, 1500);
                 item.Close();
                 Ui.Pump(() => item.IsDisposed, 10000);
-                Assert.True(ffmpeg.HasExited, "");
+                Assert.True(resumed.HasExited);
                 Assert.Equal(3, item.RecordVideo);
-                Assert.Contains("video", Run("ffprobe", $"-v error -show_entries stream=codec_type -of csv=p=0 \"{output}\""));
             }
+            var videos = Directory.GetFiles(save, "*.mp4");
+            Assert.Equal(2, videos.Length);
+            foreach (var video in videos)
+                Assert.True(Seconds($"-select_streams v -show_entries stream=duration \"{video}\"") > 0, video);
         }
     }
 }

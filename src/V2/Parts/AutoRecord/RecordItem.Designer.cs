@@ -122,6 +122,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
         private void vFFplay()
         {
             FFmpegInfo fFmpegInfo = new FFmpegInfo(this.video_size, this.offset_x, this.offset_y, this.framerate);
+            FFmpegUtils.Start(fFmpegInfo, Path.Combine(this.VideoFolder, DateTime.Now.ToString("yyyyMMddHHmmss") + ".mp4"));
         }
 
         private void RecordItem_Load(object sender, EventArgs e)
@@ -191,9 +192,8 @@ namespace TikTokHelper.V2.Parts.AutoRecord
         {
             await Task.Delay(TimeSpan.FromMilliseconds(250.0));
             string fileName = Path.Combine(this.VideoFolder, "抖音热点视频3.0.exe");
-            this.gameplay = new Process();
-            this.gameplay.StartInfo.FileName = fileName;
-            this.gameplay.Start();
+            // 播放程序启动后才记下，找不到它时关闭窗口不去结束它
+            this.gameplay = Process.Start(fileName);
             this.panel1.Visible = true;
         }
 
@@ -292,6 +292,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                 {
                     this.RecordVideo = 1;
                     this.btnStartRecord.Icon = Resources.Pause;
+                    this.vFFplay();
                 }
                 else
                 {
@@ -300,6 +301,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                     {
                         this.RecordVideo = 2;
                         this.btnStartRecord.Icon = Resources.Start;
+                        FFmpegUtils.Stop();
                     }
                     else
                     {

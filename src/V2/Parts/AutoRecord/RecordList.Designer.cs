@@ -112,7 +112,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
             this.materialLabel18.Size = new System.Drawing.Size(100, 36);
             this.panel1.Controls.Add(this.materialLabel18);
             this.txtFrameRate.Name = "txtFrameRate";
-            this.txtFrameRate.Text = "";
+            this.txtFrameRate.Text = "25";
             this.txtFrameRate.Location = new System.Drawing.Point(115, 166);
             this.txtFrameRate.Size = new System.Drawing.Size(300, 48);
             this.panel1.Controls.Add(this.txtFrameRate);

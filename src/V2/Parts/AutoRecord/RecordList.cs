@@ -178,6 +178,8 @@ namespace TikTokHelper.V2.Parts.AutoRecord
         }
         private void BtnAddRecord_Click(object sender, EventArgs e)
         {
+            //打开录制窗口，按帧率录制到保存目录
+            new RecordItem { VideoFolder = txtSaveFolder.Text, framerate = Convert.ToInt32(txtFrameRate.Text) }.Show();
         }
         /// <summary>
         /// Extracts zipFile into DestinationDirectory on a worker thread. Returns true when the
