@@ -41,8 +41,9 @@ namespace TikTokHelper.Tests
             if (File.Exists(Ini)) File.Delete(Ini);
             // the program's own paths join to its folder without a separator; under the test host that folder has none
             Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "resource/voice");
-            // the settings the program ships, whatever a saved user.config holds
-            foreach (System.Configuration.SettingsProperty p in Properties.Settings.Default.Properties) Properties.Settings.Default[p.Name] = new System.Configuration.SettingsPropertyValue(p).PropertyValue;
+            // the voice settings the program ships, whatever a saved user.config holds
+            foreach (System.Configuration.SettingsProperty p in Properties.Settings.Default.Properties)
+                if (p.Name.StartsWith("VolcEngine")) Properties.Settings.Default[p.Name] = new System.Configuration.SettingsPropertyValue(p).PropertyValue;
             return new RecordList();
         }
 
