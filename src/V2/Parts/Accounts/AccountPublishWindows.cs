@@ -5,7 +5,6 @@
  */
 using Newtonsoft.Json;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using TikTokHelper.Enitys;
 using TikTokHelper.Helper;
@@ -18,16 +17,13 @@ namespace TikTokHelper.V2.Parts.Accounts
     {
         private const string KuaiShouUrl = "https://cp.kuaishou.com";
         private const string DouYinCreatorUrl = "https://creator.douyin.com";
-        private static readonly string[] videoExtensions = { ".mp4", ".mov", ".avi", ".flv", ".mkv", ".wmv" };
 
         /// <summary>
         /// 账号视频目录里的第一个视频，没有时为空字符串
         /// </summary>
         private static string FirstVideo(DouYinAccount account)
         {
-            var folder = account.VideosFolderPath;
-            if (string.IsNullOrEmpty(folder) || !Directory.Exists(folder)) return "";
-            return Directory.GetFiles(folder).Where(f => videoExtensions.Contains(Path.GetExtension(f).ToLowerInvariant())).OrderBy(f => f).FirstOrDefault() ?? "";
+            return Tasks.Db.FolderVideos(account.VideosFolderPath).FirstOrDefault()?.file_path ?? "";
         }
 
         /// <summary>
