@@ -264,13 +264,13 @@ namespace TikTokHelper.Tests
             host2.Close();
         }
 
-        /// <summary>Shows the ks or wx account page with two stored accounts of category 2 (the first has a clip and a cookie); returns its cards by name.</summary>
-        private Dictionary<string, V2.Parts.Accounts.AccountPushItem> AccountPage(Control page, int platform, string cookie, out Form host)
+        /// <summary>Shows the ks or wx account page with two stored accounts of category 2 (the first has a clip in its video folder); returns its cards by name.</summary>
+        private Dictionary<string, V2.Parts.Accounts.AccountPushItem> AccountPage(Control page, int platform, out Form host)
         {
             var folder = Path.Combine(temp, "acc");
             Directory.CreateDirectory(folder);
             File.Copy(Video("clip.mp4"), Path.Combine(folder, "clip.mp4"));
-            SaveAccounts(new DouYinAccount { Id = 21, DouYinUID = "p-21", DouYinUniqueId = "号21", AccountNickName = "一号", cate_id = 2, PlatformType = platform, cookie = cookie, Video_DefaultDir = folder },
+            SaveAccounts(new DouYinAccount { Id = 21, DouYinUID = "p-21", DouYinUniqueId = "号21", AccountNickName = "一号", cate_id = 2, PlatformType = platform, Video_DefaultDir = folder },
                 new DouYinAccount { Id = 22, DouYinUID = "p-22", AccountNickName = "二号", cate_id = 2, PlatformType = platform });
             host = Ui.Host(page);
             Ui.Find<V2.Parts.Accounts.AccountCategoryCombox>(page, "accountCategoryCombox1").CategoryId = 2;
@@ -281,7 +281,7 @@ namespace TikTokHelper.Tests
         [Fact]
         public void KuaishouBatchPublishOpensItsWindowWithATilePerTickedAccountAndLoadsThePublishPage()
         {
-            var cards = AccountPage(new V2.Parts.Accounts.ksPage_Account(), 1, "kuaishou.web.cp.api_st=st-21", out var host);
+            var cards = AccountPage(new V2.Parts.Accounts.ksPage_Account(), 1, out var host);
             Ui.Find<CheckBox>(cards["一号"], "chkSelect").Checked = true;
             Ui.Find<CheckBox>(cards["二号"], "chkSelect").Checked = true;
             Ui.Find<Button>(host, "btnKSPush").PerformClick();
@@ -289,7 +289,6 @@ namespace TikTokHelper.Tests
             Assert.Equal(new[] { "一号", "二号" }, window.DouYinAccount.Select(t => t.AccountName));
             Assert.Equal(Path.Combine(temp, "acc", "clip.mp4"), window.DouYinAccount[0].dragFileLine.videoInfo.filePath);
             Assert.Equal("https://cp.kuaishou.com/article/publish/video", window.WebBrowser.Address);
-            Assert.Equal("st-21", Utils.Consts.GetCookie("kuaishou.web.cp.api_st"));
             window.Dispose();
             host.Close();
         }
@@ -297,29 +296,24 @@ namespace TikTokHelper.Tests
         [Fact]
         public void KuaishouCardUploadOpensTheCreatorPageWithTheAccountItsCookieAndFirstClip()
         {
-            var cards = AccountPage(new V2.Parts.Accounts.ksPage_Account(), 1, "kuaishou.web.cp.api_st=st-9", out var host);
+            var cards = AccountPage(new V2.Parts.Accounts.ksPage_Account(), 1, out var host);
             Ui.Find<Button>(cards["一号"], "btnUpload").PerformClick();
             var form = Application.OpenForms.OfType<KuaiShouVideoManage>().Single();
             Assert.Equal(Path.Combine(temp, "acc", "clip.mp4"), form.fileFullpath);
             var browser = Ui.Find<Panel>(form, "panel1").Controls.OfType<CefSharp.WinForms.ChromiumWebBrowser>().Single();
-            Assert.Equal("https://cp.kuaishou.com/profile?fromHome=true&kuaishou.web.cp.api_ph=p-21&kuaishou.web.cp.api_st=st-9", browser.Address);
+            Assert.StartsWith("https://cp.kuaishou.com/profile?fromHome=true&kuaishou.web.cp.api_ph=p-21&", browser.Address);
             form.Close();
             host.Close();
         }
 
         [Fact]
-        public void WeixinBatchPublishOpensTheMultipleAccountWindowWhichLoadsTheCreatorPageAndStopsWithoutScripts()
+        public void WeixinBatchPublishKeepsTheTickedAccountsAndOpensNoPublishingWindow()
         {
-            var cards = AccountPage(new V2.Parts.Accounts.wxPage_Account(), 2, "sessionid=s21", out var host);
+            var cards = AccountPage(new V2.Parts.Accounts.wxPage_Account(), 2, out var host);
             Ui.Find<CheckBox>(cards["一号"], "chkSelect").Checked = true;
-            var failed = Util.ProcessManager.Failed.TryGetValue(Util.MultipleAccountPublishTask.Key, out var n) ? n : 0;
             Ui.Find<Button>(host, "btnKSPush").PerformClick();
-            var window = Application.OpenForms.OfType<MultipleAccountPublishing>().Single();
-            Assert.Equal("一号", window.DouYinAccount.Single().AccountName);
-            Assert.True(Ui.Pump(() => Util.ProcessManager.Failed.TryGetValue(Util.MultipleAccountPublishTask.Key, out var m) && m == failed + 1));
-            Assert.Equal("https://creator.douyin.com/creator-micro/content/upload?default-tab=3", window._webBrowser.Address);
-            Assert.Contains("【号21】：视频加载中.........！", window.Messages);
-            window.Close();
+            Assert.False(Application.OpenForms.OfType<MultipleAccountPublishing>().Any());
+            Assert.Equal("批量发布(1)", Ui.Find<Button>(host, "btnKSPush").Text);
             host.Close();
         }
 

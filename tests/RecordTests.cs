@@ -35,15 +35,12 @@ namespace TikTokHelper.Tests
             return output.Result;
         }
 
-        /// <summary>A RecordList as on a new install: no config/config.ini, the voice settings the program ships.</summary>
+        /// <summary>A RecordList as on a new install: no config/config.ini.</summary>
         private static RecordList Open()
         {
             if (File.Exists(Ini)) File.Delete(Ini);
             // the program's own paths join to its folder without a separator; under the test host that folder has none
             Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "resource/voice");
-            // the voice settings the program ships, whatever a saved user.config holds
-            foreach (System.Configuration.SettingsProperty p in Properties.Settings.Default.Properties)
-                if (p.Name.StartsWith("VolcEngine")) Properties.Settings.Default[p.Name] = new System.Configuration.SettingsPropertyValue(p).PropertyValue;
             return new RecordList();
         }
 
@@ -69,7 +66,7 @@ namespace TikTokHelper.Tests
         private static string Footage()
         {
             var footage = Temp();
-            Run("ffmpeg", $"-y -f lavfi -i testsrc=s=320x240:r=10 -t 10 \"{footage}/clip_10.mp4\"");
+            Run("ffmpeg", $"-y -f lavfi -i testsrc=s=320x240:r=10 -t 5 \"{footage}/clip_5.mp4\"");
             return footage;
         }
 
@@ -92,7 +89,8 @@ namespace TikTokHelper.Tests
                 Ui.Find<MaterialTextBox2>(list, "txtSaveFolder").Text = save;
                 Ui.Find<MaterialTextBox2>(list, "txtAudioMatchVideo").Text = "2";
                 Ui.SetFolder(list, "folderSelectVideo", footage);
-                Ui.Find<TextBox>(list, "textContent").Text = "the first line is spoken slowly for the video test\r\na short line";
+                // the first line's voice (~11 s) is longer than the 5 s footage clip
+                Ui.Find<TextBox>(list, "textContent").Text = "the first line is spoken slowly for the video test, and it goes on for a good while longer than the footage clip it is cut from, so every piece of the picture must come from inside that clip\r\na short line";
                 var start = Ui.Find<MaterialButton>(list, "btnStartTask");
                 Task run = null;
                 Ui.Run(() => run = Call(list, "SynthesisAsync"), () => run.IsCompleted, 120000);
@@ -144,9 +142,18 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
-        public void VoiceTestOnANewInstallWritesTestMp3AndGivesTheButtonBack()
+        public void VoiceTestAfterAnotherPagesSettingsSaveAndRestartWritesTestMp3AndGivesTheButtonBack()
         {
             var save = Temp();
+            // 阿里云 keys saved, then the settings read again as on the next start: every value comes back
+            var values = Properties.Settings.Default.Properties.Cast<System.Configuration.SettingsProperty>().ToDictionary(p => p.Name, p => Properties.Settings.Default[p.Name]);
+            using (var aliyun = new V2.Parts.Tools.ConfigAliyun())
+            {
+                aliyun.Show();
+                Ui.Find<Button>(aliyun, "btnOK").PerformClick();
+            }
+            Properties.Settings.Default.Reload();
+            Assert.Equal(values, Properties.Settings.Default.Properties.Cast<System.Configuration.SettingsProperty>().ToDictionary(p => p.Name, p => Properties.Settings.Default[p.Name]));
             var list = Open();
             new IniFileHelper(Ini).WriteString("Config", "VoiceOutputType", "火山");
             using (Host(list))

@@ -329,6 +329,9 @@ namespace TikTokHelper.Tests
                 var page = OpenTile(main, "metroTile_Recommend");
                 var grid = Ui.Find<DataGridView>(page, "recGride");
                 Assert.True(Ui.Pump(() => grid.Rows.Count > 0));
+                // the grid sits below the two 40 px panels, not behind them
+                Assert.Equal(80, new[] { "metroPanel1", "metroPanel2" }.Max(n => Ui.Find<Control>(page, n).Bottom));
+                Assert.Equal(80, grid.Top);
                 var list = Utils.RemoteService.GetMyRecDouyin();
                 Assert.Equal(list.Count, grid.Rows.Count);
                 var times = grid.Rows.Cast<DataGridViewRow>().Select(r => (DateTime)r.Cells["startTime"].Value).ToList();

@@ -61,11 +61,19 @@ namespace TikTokHelper.Tests
         public void MissingKeysAreRefusedWithThePanelsMessage()
         {
             Keys("");
-            var part = new VolcEngineAudio();
-            var form = new Form();
-            var e = Assert.Throws<Exception>(() => { form.Controls.Add(part); form.Show(); });
-            Assert.Equal("火山引擎配置不正确，请重新检查，如果还有问题请联系客服~", e.Message);
-            form.Dispose();
+            try
+            {
+                var part = new VolcEngineAudio();
+                var form = new Form();
+                var e = Assert.Throws<Exception>(() => { form.Controls.Add(part); form.Show(); });
+                Assert.Equal("火山引擎配置不正确，请重新检查，如果还有问题请联系客服~", e.Message);
+                form.Dispose();
+            }
+            finally
+            {
+                // a later settings save would keep the empty keys for the other tests
+                Keys("key");
+            }
         }
 
         [Fact]

@@ -12,6 +12,15 @@ namespace TikTokHelper.Properties
         public static Settings Default => defaultInstance;
 
         /// <summary>
+        /// 保存每项设置的当前值：Mono 只写出本次改过的设置，其余（包括从未读过的默认值）写成空值
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in Properties) this[property.Name] = this[property.Name];
+            base.Save();
+        }
+
+        /// <summary>
         /// 模板目录
         /// </summary>
         [UserScopedSetting, DefaultSettingValue("")]

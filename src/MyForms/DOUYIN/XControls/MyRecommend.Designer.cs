@@ -133,8 +133,8 @@ namespace TikTokHelper.MyForms.DOUYIN.XControls
             this.recGride.AllowUserToAddRows = false;
             this.recGride.ReadOnly = true;
             this.recGride.Dock = DockStyle.Fill;
-            this.recGride.BringToFront();
             this.tab_New.Controls.Add(this.recGride);
+            this.recGride.BringToFront();
             // 
             // MyRecommend
             // 

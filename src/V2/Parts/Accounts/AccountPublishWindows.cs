@@ -1,6 +1,6 @@
 /*
- * 快手/视频号账号页打开的发布窗口：“批量发布”把勾选的账号（每个账号一个 MultipleAccounts_Item 小块）交给
- * 该页平台的多账号发布窗口，卡片的“上传”打开快手作品上传（KuaiShouVideoManage）。
+ * 快手账号页打开的发布窗口：“批量发布”把勾选的账号（每个账号一个 MultipleAccounts_Item 小块）交给
+ * 快手多账号发布窗口，卡片的“上传”打开快手作品上传（KuaiShouVideoManage）。
  * 打开前把账号的登录 Cookie 交给浏览器，小块带上账号视频目录里的第一个视频。
  */
 using Newtonsoft.Json;
@@ -16,7 +16,6 @@ namespace TikTokHelper.V2.Parts.Accounts
     public static class AccountPublishWindows
     {
         private const string KuaiShouUrl = "https://cp.kuaishou.com";
-        private const string DouYinCreatorUrl = "https://creator.douyin.com";
 
         /// <summary>
         /// 账号视频目录里的第一个视频，没有时为空字符串
@@ -36,10 +35,9 @@ namespace TikTokHelper.V2.Parts.Accounts
         }
 
         /// <summary>
-        /// 批量发布：快手（platformType 1）打开 KsMultipleAccountPublishing，其余打开 MultipleAccountPublishing；
-        /// 没有勾选的账号时返回 false
+        /// 批量发布：打开快手多账号发布 KsMultipleAccountPublishing；没有勾选的账号时返回 false
         /// </summary>
-        public static bool OpenBatchPublish(IEnumerable<DouYinAccount> ticked, int platformType)
+        public static bool OpenBatchPublish(IEnumerable<DouYinAccount> ticked)
         {
             var accounts = Stored(ticked);
             if (accounts.Count == 0) return false;
@@ -56,16 +54,8 @@ namespace TikTokHelper.V2.Parts.Accounts
                 return extend;
             }).ToList();
             // 一个浏览器发布全部账号，先用第一个账号登录
-            if (platformType == 1)
-            {
-                accounts[0].cookie.SetBrowserCookies(KuaiShouUrl);
-                new KsMultipleAccountPublishing { DouYinAccount = tiles, douYinAccountExtendList = extends, accGuid = accounts[0].mainUserId }.Show();
-            }
-            else
-            {
-                accounts[0].cookie.SetBrowserCookies(DouYinCreatorUrl);
-                new MultipleAccountPublishing { DouYinAccount = tiles, douYinAccountExtendList = extends }.Show();
-            }
+            accounts[0].cookie.SetBrowserCookies(KuaiShouUrl);
+            new KsMultipleAccountPublishing { DouYinAccount = tiles, douYinAccountExtendList = extends, accGuid = accounts[0].mainUserId }.Show();
             return true;
         }
 

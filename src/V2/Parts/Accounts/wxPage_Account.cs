@@ -329,8 +329,6 @@ namespace TikTokHelper.V2.Parts.Accounts
 
         private void btnPush_Click(object sender, EventArgs e)
         {
-            // 有勾选的账号时打开多账号发布，否则进入/退出批量勾选
-            if (AccountPublishWindows.OpenBatchPublish(CurrentBatchObj, 2)) return;
             this.InitPushMode(1, 0);
             this.flow_AccountPanel.Focus();
         }

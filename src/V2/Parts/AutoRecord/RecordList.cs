@@ -656,12 +656,11 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                                 rd = new Random(Guid.NewGuid().GetHashCode());
                                 cLength = rd.Next(startTime, endTime - chipSec);
                             }
-                            // offset is a whole second from startTime to endTime - chipSec (the
-                            // upper bound only when the two meet), so the piece stays inside the
-                            // voice length, not the footage length. The command seeks before -i,
-                            // keeps chipSec seconds and scales to 1080x1920 with square pixels, as
-                            // the concat filter needs matching frames.
-                            var offset = rd.Next(startTime, endTime - chipSec);
+                            // offset is a whole second from startTime to the shorter of the voice
+                            // and the footage, less chipSec, so the piece stays inside both. The
+                            // command seeks before -i, keeps chipSec seconds and scales to 1080x1920
+                            // with square pixels, as the concat filter needs matching frames.
+                            var offset = rd.Next(startTime, Math.Max(startTime, Math.Min(endTime, iWorkVideoTime) - chipSec));
 
                             //按照速度截取素材
                             var cmd = "-ss " + offset + " -i \"" + cameraWorkPath + "\"  -t " + chipSec + "" +
