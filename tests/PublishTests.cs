@@ -294,7 +294,7 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
-        public void KuaishouCardUploadOpensTheCreatorPageWithTheAccountItsCookieAndFirstClip()
+        public void KuaishouCardUploadOpensTheCreatorPageWithTheAccountAndItsFirstClip()
         {
             var cards = AccountPage(new V2.Parts.Accounts.ksPage_Account(), 1, out var host);
             Ui.Find<Button>(cards["一号"], "btnUpload").PerformClick();
