@@ -125,14 +125,17 @@ namespace TikTokHelper.Tests
         {
             var cover = TempFile(new byte[] { 9, 8, 7 });
             var handler = new KsRequestHandler(new DouYinAccountExtend { CovorShutPath = cover }, null);
+            new KsRequestHandler(new DouYinAccountExtend { CovorShutPath = TempFile(new byte[] { 1 }) }, null); // a second window's account
 
             var upload = new Request { Url = "https://imgs.ssl.kscdn.com/upload?x=1" };
             upload.Headers.Add("accept", "*/*");
             upload.Headers.Add("cookie", "a=1; api_ph=tok");
             upload.Headers.Add("host", "imgs.ssl.kscdn.com");
+            upload.Headers.Add("referer", "https://cp.kuaishou.com/");
             Load(handler, upload);
             Assert.Equal("tok", upload.Headers["x-ph-token"]);
             Assert.Equal("image/jpeg", upload.Headers["content-type"]);
+            Assert.Equal("application/json, text/plain, */*", upload.Headers["accept"]);
             Assert.Equal("https://imgs.ssl.kscdn.com", upload.Referrer);
             Assert.Equal(new byte[] { 9, 8, 7 }, upload.Elements.Single().Bytes);
 

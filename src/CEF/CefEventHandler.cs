@@ -3,9 +3,8 @@
  * with one preset path, F5 reload, popup suppression, context-menu trimming with an open-folder
  * item, downloads through a save dialog, and request rewriting. On every resource request,
  * KsRequestHandler (and RequestHandler in DouyinRequestHandler.cs) returns a new resource handler,
- * which rewrites matching upload and publish POST requests and then lets the load continue. The
- * resource handlers keep the account and path in static fields. The most recently constructed
- * handler therefore sets the values used for every later request in the process.
+ * which rewrites matching upload and publish POST requests and then lets the load continue. Each
+ * resource handler keeps the account and path of the handler that built it.
  */
 using CefSharp;
 using CefSharp.Handler;
@@ -285,10 +284,10 @@ namespace TikTokHelper.CEF
     internal class KsCefResourceRequestHandler : ResourceRequestHandler
     {
         /// <summary>
-        /// Static, so each constructor call overwrites these for every instance.
+        /// Per instance, so each handler keeps the account it was constructed with.
         /// </summary>
-        private static DouYinAccountExtend AccountExtend;
-        private static string FileFullpath;
+        private DouYinAccountExtend AccountExtend;
+        private string FileFullpath;
         public KsCefResourceRequestHandler(DouYinAccountExtend KuaiShouAccount, string fileFullpath)
         {
             AccountExtend = KuaiShouAccount;
@@ -307,12 +306,11 @@ namespace TikTokHelper.CEF
                     request.SetReferrer("https://imgs.ssl.kscdn.com", ReferrerPolicy.Default);
 
                     var list = new NameValueCollection(request.Headers);
-                    list.Add("origin", "https://imgs.ssl.kscdn.com");
-                    // The cookie header is taken by position, as the second-to-last header. Its
+                    list.Set("origin", "https://imgs.ssl.kscdn.com");
+                    // The cookie header is taken by name. Its
                     // api_ph pair becomes x-ph-token. For "a=1; api_ph=xyz" the token is "xyz";
                     // with no api_ph pair it stays empty.
-                    int length = request.Headers.Count;
-                    string CookeString = request.Headers[length - 2];
+                    string CookeString = request.Headers["cookie"] ?? "";
                     String[] list1 = CookeString.Split(';');
                     String value = "";
                     foreach (var item2 in list1)
@@ -325,8 +323,8 @@ namespace TikTokHelper.CEF
                             break;
                         }
                     }
-                    list.Add("content-type", "image/jpeg");
-                    list.Add("accept", "application/json, text/plain, */*");
+                    list.Set("content-type", "image/jpeg");
+                    list.Set("accept", "application/json, text/plain, */*");
                     list.Add("x-ph-kpf", "KUAISHOU_BROWSER_VISION");
                     list.Add("x-kpn", "KUAISHOU_BROWSER_VISION");
                     list.Add("x-ph-client", "PC_VISION");
@@ -343,8 +341,8 @@ namespace TikTokHelper.CEF
                 if (request.Url.ToString().Contains("http://apimcnvision.kuaishou.com")&& request.Method== "POST")
                 {
                     var list = new NameValueCollection(request.Headers);
-                    list.Add("origin", "http://vision.cpc.inkuai.cn");
-                    list.Add("referer", "http://vision.cpc.inkuai.cn/video/oemanage/uploadVideo");
+                    list.Set("origin", "http://vision.cpc.inkuai.cn");
+                    list.Set("referer", "http://vision.cpc.inkuai.cn/video/oemanage/uploadVideo");
                     request.Headers = list;
 
                     // The bytes are read before the element is removed, and at least one body
@@ -376,7 +374,7 @@ namespace TikTokHelper.CEF
         /// Nulls binding_method, timing_method and publish_ext_info under post_web_info, and puts
         /// the cover file there as Base64 text. The body must contain a post_web_info object.
         /// </summary>
-        private static string ChangePostData(byte[] bytes)
+        private string ChangePostData(byte[] bytes)
         {
             string s = Encoding.UTF8.GetString(bytes);
             JSONObject jSONObject1 = JSONHelper.ParseJSONObject(s);
@@ -401,8 +399,8 @@ namespace TikTokHelper.CEF
     /// </summary>
     public class KsRequestHandler : IRequestHandler
     {
-        private static DouYinAccountExtend AccountExtend;
-        private static string FileFullpath;
+        private DouYinAccountExtend AccountExtend;
+        private string FileFullpath;
         public KsRequestHandler(DouYinAccountExtend KuaiShouAccount, string fileFullpath)
         {
             AccountExtend = KuaiShouAccount;
@@ -445,8 +443,7 @@ namespace TikTokHelper.CEF
 
         public IResourceRequestHandler GetResourceRequestHandler(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, IRequest request, bool isNavigation, bool isDownload, string requestInitiator, ref bool disableDefaultHandling)
         {
-            // Each construction reassigns that class's static account and path with this handler's
-            // values.
+            // Each construction gives the new resource handler this handler's account and path.
             return new KsCefResourceRequestHandler(AccountExtend,FileFullpath);
         }
 
@@ -461,9 +458,9 @@ namespace TikTokHelper.CEF
     /// </summary>
     internal class CefResourceRequestHandler : ResourceRequestHandler
     {
-        private static DouYinAccountExtend douYinAccountExtend;
-        private static string smallApp;
-        private static CookieContainer _cookieContainer;
+        private DouYinAccountExtend douYinAccountExtend;
+        private string smallApp;
+        private CookieContainer _cookieContainer;
 
         /// <summary>
         /// SmallAppUrl is copied once here, so later changes to the account object are not picked
@@ -510,7 +507,7 @@ namespace TikTokHelper.CEF
         /// </summary>
         /// <param name="bytes"></param>
         /// <returns></returns>
-        private static string ChangePostData(byte[] bytes)
+        private string ChangePostData(byte[] bytes)
         {
             // Sets rn_data.identity and writes the same poi_info text twice: as a field of the
             // string publish_extra, and inside the publish_param object. Location must be integer
@@ -545,7 +542,7 @@ namespace TikTokHelper.CEF
         /// </summary>
         /// <param name="postString"></param>
         /// <returns></returns>
-        private static Dictionary<string, string> publishExtInfo(Dictionary<string, string> postString)
+        private Dictionary<string, string> publishExtInfo(Dictionary<string, string> postString)
         {
             // Splits HashTag on spaces and drops empty entries. "a  b" is stored as the JSON array
             // ["a","b"] under hashtags, and nothing is stored when the split is empty. category_id
