@@ -93,6 +93,7 @@ namespace TikTokHelper.Tests
             var video = TempFile(new byte[] { 1, 2, 3 });
             var account = new DouYinAccountExtend { Location = "0012", HashTag = "#a #b", UploadConfig = new UploadConfig { SmallAppUrl = "https://app.example/x", FialePath = video } };
             var handler = new RequestHandler(account, new System.Net.CookieContainer());
+            new RequestHandler(new DouYinAccountExtend { Location = "7", UploadConfig = new UploadConfig { SmallAppUrl = "https://other.example/y" } }, new System.Net.CookieContainer()); // a second window's account
 
             var square = new Request { Url = "https://creator.douyin.com/web/api/media/v4/juhuasuan/square/index" };
             square.AddData(Encoding.UTF8.GetBytes("{\"rn_data\":{\"a\":1}}"));
