@@ -172,10 +172,11 @@ namespace TikTokHelper.Common
                 // OpenSubKey returns null when the key is missing, and the GetValue call then
                 // throws, which the catch turns into an empty string. A missing Identifier value
                 // fails the same way, at ToString.
-                Microsoft.Win32.RegistryKey sysKey = rk.OpenSubKey(regPath);
-
-                string systemType = sysKey.GetValue("Identifier").ToString();
-                return systemType;
+                using (Microsoft.Win32.RegistryKey sysKey = rk.OpenSubKey(regPath))
+                {
+                    string systemType = sysKey.GetValue("Identifier").ToString();
+                    return systemType;
+                }
             }
             catch
             {
