@@ -24,10 +24,10 @@ namespace TikTokHelper.Common
             _fileinfo = new FileInfo(postFile.FileName);
             _filename = _fileinfo.Name;
             _mimetype = postFile.ContentType;
-            // The buffer is sized from the stream's Length, and one Read call is made with that
-            // length cast to int.
-            byte[] bytes = new byte[postFile.InputStream.Length];
-            postFile.InputStream.Read(bytes, 0, (int)postFile.InputStream.Length);
+            // The stream is rewound, and the bytes are read until the stream's Length, cast to
+            // int, is reached.
+            postFile.InputStream.Position = 0;
+            byte[] bytes = new BinaryReader(postFile.InputStream).ReadBytes((int)postFile.InputStream.Length);
             _content = bytes;
         }
         /// <summary>
@@ -39,8 +39,7 @@ namespace TikTokHelper.Common
             _fileinfo = new FileInfo(postFile.FileName);
             _filename = _fileinfo.Name;
             _mimetype = postFile.ContentType;
-            byte[] bytes = new byte[postFile.InputStream.Length];
-            postFile.InputStream.Read(bytes, 0, (int)postFile.InputStream.Length);
+            byte[] bytes = new BinaryReader(postFile.InputStream).ReadBytes((int)postFile.InputStream.Length);
             _content = bytes;
         }
 
@@ -115,10 +114,10 @@ namespace TikTokHelper.Common
         {
             if (_content == null)
             {
-                // Runs only on the first call for a local file. FileMode.OpenOrCreate creates a
-                // missing file empty, which gives a zero-length array. Later calls return the
+                // Runs only on the first call for a local file. FileMode.Open throws
+                // FileNotFoundException for a missing file. Later calls return the
                 // cached array even if the file has changed.
-                FileStream fs = new FileStream(_fileinfo.FullName, FileMode.OpenOrCreate);
+                FileStream fs = new FileStream(_fileinfo.FullName, FileMode.Open);
                 _content = new byte[fs.Length];
                 fs.Read(_content, 0, _content.Length);
                 fs.Close();
