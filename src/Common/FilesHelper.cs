@@ -121,9 +121,9 @@ namespace TikTokHelper.Common
         public static int GetFileSize(string path)
         {
             var FileInfo = new FileInfo(path);
-            // Length is a long cast to int, so a file of 2 GiB or more does not fit and yields a
-            // wrapped value.
-            return (int) FileInfo.Length;
+            // Length is a long; a file of 2 GiB or more does not fit in int, so the result is
+            // capped at int.MaxValue.
+            return (int) Math.Min(FileInfo.Length, int.MaxValue);
         }
 
         /// <summary>
