@@ -23,13 +23,16 @@ namespace TikTokHelper.Common
         {
             try
             {
-                if (SelfBackgroundWorker.IsBusy)
+                lock (Lock)
                 {
-                    WaiteQueue.Enqueue(objs);
-                }
-                else
-                {
-                    SelfBackgroundWorker.RunWorkerAsync(objs);
+                    if (SelfBackgroundWorker.IsBusy)
+                    {
+                        WaiteQueue.Enqueue(objs);
+                    }
+                    else
+                    {
+                        SelfBackgroundWorker.RunWorkerAsync(objs);
+                    }
                 }
             }
             catch (Exception)
