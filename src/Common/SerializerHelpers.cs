@@ -12,6 +12,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -265,7 +266,11 @@ namespace TikTokHelper.Common
             if (t == null || ddr == null) return null;
             // When the caller has not advanced the reader, one Read() is done here, and no row
             // left returns null.
-            if (!isRead && ddr.Read() == false) return null;
+            if (!isRead && ddr.Read() == false)
+            {
+                if (isCloseDataReader && !ddr.IsClosed) ddr.Close();
+                return null;
+            }
             if (propertys == null) propertys = typeof(T).GetProperties();
             // The defaults let a single call stand alone; callers looping over rows should pass
             // these in so they are not rebuilt per row.
@@ -637,10 +642,17 @@ namespace TikTokHelper.Common
                             strJson.Append(strValue);
                             break;
                         default:
-                            // Every other type, numbers included, is written unquoted and
-                            // lowercased, with blank text becoming 0; e.g. 12.5 stays 12.5.
-                            strValue = string.IsNullOrWhiteSpace(strValue) ? "0" : strValue.ToLower().Trim();
-                            strJson.Append(strValue);
+                            // Numeric types are written unquoted in invariant format and
+                            // lowercased, with blank text becoming 0; e.g. 12.5 stays 12.5. Every
+                            // other type is quoted after passing through Encrypted.ToJson.
+                            TypeCode typeCode = Type.GetTypeCode(dr.GetFieldType(iListCols[i]));
+                            if (typeCode >= TypeCode.SByte && typeCode <= TypeCode.Decimal)
+                            {
+                                strValue = string.IsNullOrWhiteSpace(strValue) ? "0" : Convert.ToString(dr.GetValue(iListCols[i]), CultureInfo.InvariantCulture).ToLower().Trim();
+                                strJson.Append(strValue);
+                            }
+                            else
+                                strJson.Append("\"" + Encrypted.ToJson(strValue.Trim()) + "\"");
                             break;
                     }
 
@@ -757,10 +769,9 @@ namespace TikTokHelper.Common
         {
             // Null, empty or whitespace input is returned as is.
             if (StringHelpers.IsNullOrWhiteSpace(json)) return json;
-            // The text is parsed into a JToken and written back through the one-argument
-            // SerializeToJson, so the result is compact, without indentation; invalid JSON throws
-            // JsonReaderException.
-            return SerializerHelpers.SerializeToJson(SerializerHelpers.DeserializeByJson(json));
+            // The text is parsed into a JToken and written back with Formatting.Indented, so the
+            // result is indented; invalid JSON throws JsonReaderException.
+            return SerializerHelpers.SerializeToJson(SerializerHelpers.DeserializeByJson(json), Newtonsoft.Json.Formatting.Indented);
         }
         #endregion
     }
