@@ -33,7 +33,7 @@ namespace TikTokHelper.Common
         {
             // Optional leading 0, a listed three-digit prefix and 8 more digits: 11 digits, or 12
             // with the 0.
-            return Regex.IsMatch(str_mobile, @"^0{0,1}(13[1-9]|15[0-3]|15[5-9]|18[0-9]|14[5|7])[0-9]{8}$");
+            return Regex.IsMatch(str_mobile, @"^0{0,1}(13[0-9]|15[0-9]|16[0-9]|17[0-9]|18[0-9]|19[0-9]|14[57])[0-9]{8}$");
         }
 
         /// <summary>
