@@ -201,7 +201,10 @@ namespace TikTokHelper.FFmpeg
         {
             // Appends each line; at the end of a stream e.Data is null and AppendLine adds only a
             // line break.
-            output.AppendLine(e.Data);
+            lock (lockToken)
+            {
+                output.AppendLine(e.Data);
+            }
             DataReceived?.Invoke(sender, e);
         }
     }
