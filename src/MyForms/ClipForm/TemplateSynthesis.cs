@@ -158,8 +158,8 @@ namespace TikTokHelper.MyForms.ClipForm
                     this.labVague.Visible = false;
                     this.comVague.Visible = false;
                     // Resets the blur choice to its first entry. Any exception from the copy, the
-                    // metadata read or this reset lands in the catch below, which shows a message
-                    // instead of rethrowing.
+                    // metadata read or this reset lands in the catch below, which clears the
+                    // template fields and shows the error instead of rethrowing.
                     this.comVague.SelectedIndex = 0;
 
                     VideoData val = MediaHelper.CreateNewFfmpeg().GetVideoData(this.templateVideo);
@@ -173,7 +173,9 @@ namespace TikTokHelper.MyForms.ClipForm
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(this, "视频文件太大正在通过FFmpe组件对视频分离处理，请稍后...");
+                    this.templateSource = null;
+                    this.templateVideo = "";
+                    MessageBox.Show(this, ex.Message);
                 }
 			}
 		}
@@ -407,8 +409,13 @@ namespace TikTokHelper.MyForms.ClipForm
 		{
             var source = @"G:\测试视频\四个角\合成\20220404.mp4";
             var tempPath = this.GetTempDirectory();
-            // Empties the temp directory before the test output is written there.
+            // Empties the temp directory before the test output is written there, then copies
+            // the chosen template back into it.
             DirectoryUtils.DeleteFiles(tempPath);
+            if (!this.templateSource.IsNullOrEmpty())
+            {
+                this.templateVideo = MyUtils.CopyFileToDir(this.templateSource, tempPath);
+            }
             VideoData val = MediaHelper.CreateNewFfmpeg().GetVideoData(source);
             // Output name carries the merge size; for example, 202x302 gives out202x302.mp4 in the
             // temp directory.
@@ -464,9 +471,9 @@ namespace TikTokHelper.MyForms.ClipForm
             // example, D:\bgm becomes <temp>\bgm.
             DirectoryUtils.CopyDirectory(root, dir);
 
-            // Returns the first file named exactly music in the copied folder, with no subfolders
-            // searched, or null when there is none.
-            return Directory.EnumerateFiles(dir,"music") .FirstOrDefault();
+            // Returns the first file in the copied folder, with no subfolders searched, or null
+            // when there is none.
+            return Directory.EnumerateFiles(dir,"*") .FirstOrDefault();
         }
 
         private void btnStop_Click(object sender, EventArgs e)
@@ -529,7 +536,7 @@ namespace TikTokHelper.MyForms.ClipForm
                 string text = Path.Combine(copyFile, this.souceMedia.HexEncode());
                 File.Copy(this.souceMedia, text);
 
-                VideoData val = MediaHelper.CreateNewFfmpeg().GetVideoData(this.copyFile);
+                VideoData val = MediaHelper.CreateNewFfmpeg().GetVideoData(text);
                 // PostProcess runs synchronously on the UI thread with the temp copy and output
                 // folder, and its returned path is reported.
                 var outpath = this.PostProcess(text, txtOutpuDir.Text);
