@@ -24,6 +24,7 @@ namespace TikTokHelper.MyForms.ClipForm
             player = new AxWindowsMediaPlayer();
             Controls.Add(player);
             player.Dock = DockStyle.Fill;
+            player.BringToFront();
         }
 
         private void VideoPreview_Load(object sender, EventArgs e)
