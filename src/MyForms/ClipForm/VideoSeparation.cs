@@ -161,6 +161,9 @@ namespace TikTokHelper.MyForms.ClipForm
                     this.btn_SelectDir.Enabled = true;
                     this.btn_SelectOutDir.Enabled = true;
                     this.btnStart.Enabled = true;
+                    this.btn_Stop.Enabled = false;
+                    this.grid_FileList.Visible = true;
+                    isRunCut = false;
                 }
                 MessageBox.Show(ex.Message);
             }
