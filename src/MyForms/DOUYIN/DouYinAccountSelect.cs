@@ -63,6 +63,7 @@ namespace TikTokHelper.MyForms.DOUYIN
                         //将路径赋值到textbox中
                         accountGrid.Rows[e.RowIndex].Cells["VideoPath"].Value = accountVideoPath;
                     }
+                    dialog.Dispose();
                 }
             }
         }
