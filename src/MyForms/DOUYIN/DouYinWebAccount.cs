@@ -129,7 +129,7 @@ namespace TikTokHelper.MyForms.DOUYIN
             var result = MetroFramework.MetroHttpHelper.HttpGet(信息1Url, "", HttpHelper.ContentType.ALL, "");
             var jarr = JObject.Parse(result);
 
-            var setcookie = jarr[System.Net.HttpResponseHeader.SetCookie.ToString()].ToString();
+            var setcookie = jarr[System.Net.HttpResponseHeader.SetCookie.ToString()]?.ToString();
             if (!string.IsNullOrWhiteSpace(setcookie))
             {
 
