@@ -28,7 +28,8 @@ namespace TikTokHelper.MyForms.DOUYIN
                 }
                 else if (this.RoomUrl.ToLower().Contains("www."))
                 {
-                    return;
+                    webBrowser1.Url = new Uri(this.RoomUrl.Contains("://") ? this.RoomUrl : $"https://{this.RoomUrl}");
+                    wb_info = true;
                 }
                 else
                 {
