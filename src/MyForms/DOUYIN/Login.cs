@@ -89,7 +89,7 @@ namespace TikTokHelper.MyForms.DOUYIN
 
         private void Work_SendSMS_DoWork(object sender, DoWorkEventArgs e)
         {
-            e.Result = API.RegisterLogin.SmsSender(txtRegMobile.Text, true);
+            e.Result = API.RegisterLogin.SmsSender(e.Argument as string, true);
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace TikTokHelper.MyForms.DOUYIN
 
             if (!work_SendSMS.IsBusy)
             {
-                work_SendSMS.RunWorkerAsync();
+                work_SendSMS.RunWorkerAsync(txtRegMobile.Text);
             }
         }
 
