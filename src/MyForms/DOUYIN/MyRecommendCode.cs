@@ -41,7 +41,14 @@ namespace TikTokHelper.MyForms.DOUYIN
                     string reqResult = HttpHelper.SpecialHttpRequest(url);
                     if (!string.IsNullOrEmpty(reqResult))
                     {
-                        ResultBase ret = JsonConvert.DeserializeObject<ResultBase>(reqResult);
+                        ResultBase ret = null;
+                        try
+                        {
+                            ret = JsonConvert.DeserializeObject<ResultBase>(reqResult);
+                        }
+                        catch (JsonException)
+                        {
+                        }
                         if (ret != null)
                         {
                             if (ret.status)
