@@ -52,7 +52,7 @@ namespace TikTokHelper.MyForms.DOUYIN
             dad(new SuCaiWebsiteItem(TikTokHelper.Properties.Resources.自然, "AAA素材网（素材较多，停止更新，无F姐，无个F弟，需自行判断）", "http://www.tbsucai.com/"));
             dad(new SuCaiWebsiteItem(TikTokHelper.Properties.Resources.外星人, "牛牛素材网（素材较多，可持续更新，素材分类归属不清晰，无众姐，无众弟，需自行判断）", "https://www.nncjt.com/"));
             dad(new SuCaiWebsiteItem(TikTokHelper.Properties.Resources.夜色, "奇优短视频素材（素材较多，预计停止更新，无F姐，无F弟，需自行判断）", "https://www.qiyousc.com/"));
-            dad(new SuCaiWebsiteItem(TikTokHelper.Properties.Resources.芙蓉街, "溜溜短视频素材矩阵（可持续更新，无F姐，无F弟，小程序需自行判断）", "a18sp.vip/"));
+            dad(new SuCaiWebsiteItem(TikTokHelper.Properties.Resources.芙蓉街, "溜溜短视频素材矩阵（可持续更新，无F姐，无F弟，小程序需自行判断）", "https://a18sp.vip/"));
             dad(new SuCaiWebsiteItem(TikTokHelper.Properties.Resources.风云, "疯影（可持续更新，素材较少，无F姐，无F弟，需自行判断）", "http://www.fysucai.com/"));
             dad(new SuCaiWebsiteItem(TikTokHelper.Properties.Resources.餐饮食, "中华素材网（素材较多，停止更新，无FD姐，无FD弟）", "http://www.zhsucai.org/"));
             dad(new SuCaiWebsiteItem(TikTokHelper.Properties.Resources.军情, "威客素材（素材丰富，无FD姐，无FD弟，需自行判断）", "http://www.vccsc.com/"));
