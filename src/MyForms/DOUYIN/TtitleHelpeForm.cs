@@ -22,7 +22,7 @@ namespace TikTokHelper.MyForms.DOUYIN
                 this.grid_SourceDir.Rows.Clear();
                 string filters = this.txt_FileExt.Text.Trim();
                 string[] arr = filters.Split('|');
-                if (arr.Length == 0)
+                if (string.IsNullOrEmpty(filters) || arr.Length == 0)
                 {
                     MessageBoxHelper.ShowMessageBoxWarring("请输入要过滤的格式，并使用“|”隔开多个");
                     return;
@@ -162,7 +162,7 @@ namespace TikTokHelper.MyForms.DOUYIN
                 {
                     if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
-                        FileHelper.TextWrite(this.txtFilterArr.Text, saveFileDialog.FileName, true);
+                        FileHelper.TextWrite(this.txtFilterArr.Text, saveFileDialog.FileName, false);
 
                         MessageBoxHelper.ShowMessageBoxWarring("保存成功...");
                     }
