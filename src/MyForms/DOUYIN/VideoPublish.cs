@@ -124,9 +124,14 @@ namespace TikTokHelper.MyForms.DOUYIN
             sw.Start();
 
             bool is_test_account = false;
+            int round = 0;
 
-            while (true)
+            while (round < pushCount)
             {
+                if (round++ > 0)
+                {
+                    Thread.Sleep(pushInterval * 1000);
+                }
                 if (is_test_account)
                 {
                     Thread.Sleep(1000 * 60 * 10);
