@@ -85,7 +85,7 @@ namespace TikTokHelper.MyForms.DOUYIN.XControls
                         // control.
                         recGride.BeginInvoke(bindList);
                     }
-                });
+                }).ContinueWith(t => recGride.BeginInvoke((Action)(() => MessageBox.Show(t.Exception.GetBaseException().Message))), TaskContinuationOptions.OnlyOnFaulted);
             }
         }
 
