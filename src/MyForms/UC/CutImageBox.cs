@@ -101,16 +101,16 @@ namespace TikTokHelper.MyForms.UC
         private enum MouseDirection
         {
             /// <summary>
-            /// N through ALL double as indexes into Lites in DoResponse and name the drag kind that
+            /// NW through ALL double as indexes into Lites in DoResponse and name the drag kind that
             /// OnMouseDown chooses; NONE means no drag is active and is restored on mouse-up.
             /// </summary>
+            NW,
             N,
-            S,
+            NE,
             W,
             E,
-            NE,
             SW,
-            NW,
+            S,
             SE,
             ALL,
             NONE
@@ -543,6 +543,7 @@ namespace TikTokHelper.MyForms.UC
             Rectangle destRect = new Rectangle(0, 0, width, height);
 
             graph.DrawImage(sourceImg, destRect, srcRect, GraphicsUnit.Pixel);
+            graph.Dispose();
 
             GC.Collect();
 
@@ -586,6 +587,12 @@ namespace TikTokHelper.MyForms.UC
         /// </summary>
         protected override void OnMouseDoubleClick(MouseEventArgs e)
         {
+            if (Image == null || CutImageArea.Width <= 0 || CutImageArea.Height <= 0)
+            {
+                base.OnMouseDoubleClick(e);
+                return;
+            }
+
             int width, height, X, Y;
             // Crops the frame as it stands after the preceding mouse-up. This method does not
             // dispose the bitmap it hands to subscribers.
@@ -752,6 +759,7 @@ namespace TikTokHelper.MyForms.UC
                 _Y = Height - CutImageArea.Height;
 
             CutImageArea.X = _X; CutImageArea.Y = _Y;
+            Refresh();
 
             base.OnKeyDown(e);
         }
@@ -864,10 +872,10 @@ namespace TikTokHelper.MyForms.UC
                     return;
                 }
 
-                // Dispatches on the hash code of Cursor.Current, matched against the constants
+                // Dispatches on CursorCode(Cursor.Current), matched against the constants
                 // labelled in each case. The resize branches also need the mouseDirection that
                 // OnMouseDown set.
-                switch (Cursor.Current.GetHashCode())
+                switch (CursorCode(Cursor.Current))
                 {
                     case 1059120://SizeAll
                         // A pointer within one pixel of the control edge stops the move, so
@@ -943,7 +951,7 @@ namespace TikTokHelper.MyForms.UC
 
                         if (mouseDirection == MouseDirection.S)
                         {
-                            CutImageArea.Size = new Size(CutImageArea.Width, CutImageOldLocation.Y + e.Location.Y - MouseDownPoint.Y);
+                            CutImageArea.Size = new Size(CutImageArea.Width, OldCutImageAreaSize.Height + e.Location.Y - MouseDownPoint.Y);
                             Refresh();
                         }
                         else if (mouseDirection == MouseDirection.N)
@@ -1016,7 +1024,7 @@ namespace TikTokHelper.MyForms.UC
                                     return;
                                 }
 
-                                int _height = CutImageOldLocation.Y + e.Location.Y - MouseDownPoint.Y;
+                                int _height = OldCutImageAreaSize.Height + e.Location.Y - MouseDownPoint.Y;
 
                                 CutImageArea.X = _X;
                                 CutImageArea.Size = new Size(_width, _height);
@@ -1041,14 +1049,14 @@ namespace TikTokHelper.MyForms.UC
                         }
                     case 68165926://SizeNWSE
                         {
-                            // Sizes for a top-left drag are computed first, and the step is
-                            // dropped if either falls below its minimum; this check runs for SE as
-                            // well. E.g. 160x120 with the pointer moved 10 left and 6 up gives
+                            // Sizes for a top-left drag are computed first, and for NW the step is
+                            // dropped if either falls below its minimum; SE checks its own sizes.
+                            // E.g. 160x120 with the pointer moved 10 left and 6 up gives
                             // 170x126.
                             int _MiniWidth = OldCutImageAreaSize.Width + MouseDownPoint.X - e.Location.X;
                             int _MiniHeight = OldCutImageAreaSize.Height + MouseDownPoint.Y - e.Location.Y;
 
-                            if (_MiniWidth < MiniWidth || _MiniHeight < MiniHeight)
+                            if (mouseDirection == MouseDirection.NW && (_MiniWidth < MiniWidth || _MiniHeight < MiniHeight))
                             {
                                 return;
                             }
@@ -1085,9 +1093,14 @@ namespace TikTokHelper.MyForms.UC
                                     _MiniWidth = Width - CutImageArea.X;
                                 }
 
-                                if (tmpPoint.Y + _MiniHeight > Height)
+                                if (CutImageArea.Y + _MiniHeight > Height)
                                 {
                                     _MiniHeight = Height - CutImageArea.Y;
+                                }
+
+                                if (_MiniWidth < MiniWidth || _MiniHeight < MiniHeight)
+                                {
+                                    return;
                                 }
 
                                 CutImageArea.Size = new Size(_MiniWidth, _MiniHeight);
@@ -1170,6 +1183,17 @@ namespace TikTokHelper.MyForms.UC
             return true;
         }
 
+        private static int CursorCode(Cursor cursor)
+        {
+            if (cursor == Cursors.SizeAll) return 1059120;
+            if (cursor == Cursors.SizeNS) return 68165944;
+            if (cursor == Cursors.SizeNESW) return 68165943;
+            if (cursor == Cursors.SizeNWSE) return 68165926;
+            if (cursor == Cursors.SizeWE) return 68165960;
+            if (cursor == Cursors.Default) return 1060574;
+            return 0;
+        }
+
         protected override void OnMouseDown(MouseEventArgs e)
         {
             // Nothing is recorded without an image, and the base MouseDown event is not raised
@@ -1204,7 +1228,7 @@ namespace TikTokHelper.MyForms.UC
                 // The direction comes from the cursor that DoResponse set on the last move, then
                 // is confirmed by finding which edge lies within 3.5 pixels of the press; if none
                 // does, mouseDirection stays as it was.
-                switch (Cursor.Current.GetHashCode())
+                switch (CursorCode(Cursor.Current))
                 {
                     case 1060574://Default
                         break;
