@@ -71,6 +71,7 @@ namespace TikTokHelper.MyForms.UC
 
             // 检查扫描情况
             workClose = false;
+            workScanCode.RunWorkerAsync();
         }
 
         /// <summary>
@@ -123,6 +124,7 @@ metroLabel1.Text = "获取不到您的提现帐号，请重新扫描二维码。
 
         private void WeChatWithdramAccount_FormClosing(object sender, FormClosingEventArgs e)
         {
+            workClose = true;
         }
 
         private void workScanCode_DoWork(object sender, DoWorkEventArgs e)
@@ -135,6 +137,12 @@ metroLabel1.Text = "获取不到您的提现帐号，请重新扫描二维码。
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+
+            if (disposing && picWechatQrCode != null && picWechatQrCode.Image != null)
+            {
+                picWechatQrCode.Image.Dispose();
+                picWechatQrCode.Image = null;
             }
 
             base.Dispose(disposing);
