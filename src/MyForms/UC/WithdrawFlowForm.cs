@@ -97,9 +97,9 @@ senderWelcome.Safe(delegate
     gridWithdrawList.Rows.Clear();
     foreach (var item in list)
     {
-        // Each flow fills the first four cells: trade id, a fixed literal, amount and creation
-        // time.
-        gridWithdrawList.Rows.Add(item.outer_trade_id, "<失败或审核中>", item.amount, item.create_time);
+        // Each flow fills the cells: trade id, an empty pay type, amount, a fixed status literal
+        // and creation time.
+        gridWithdrawList.Rows.Add(item.outer_trade_id, null, item.amount, "<失败或审核中>", item.create_time);
     }
 });
 });
