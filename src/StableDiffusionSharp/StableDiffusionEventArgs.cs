@@ -39,7 +39,7 @@ namespace StableDiffusionSharp
             /// <summary>
             /// 每秒钟多少步数
             /// </summary>
-            public float IterationsPerSecond { get => Time / Step; }
+            public float IterationsPerSecond { get => Step / Time; }
         }
 
         public class StableDiffusionLogEventArgs : EventArgs
