@@ -48,8 +48,10 @@ namespace TikTokHelper.TKSDK.DYHelper
             if (ret.Code!="200")
             {
                 LogHelper.GetLog4Net().Error(ret.Msg);
+                ErrorMsg = ret.Msg;
+                return false;
             }
-            // True comes back on every path, and a non-200 reply is only logged.
+            // A non-200 reply is logged, stored in ErrorMsg and returns false.
             return true;
         }
     }
