@@ -68,7 +68,7 @@ namespace TikTokHelper.Tests
             {
                 Assert.True(douyin.GetAccountInfo());
                 Assert.True(new KuaiShouAccountInfo(cookies, "{\"userId\":42}", Guid.NewGuid()).GetAccountInfo());
-                Assert.True(new WeiXinAccountInfo(cookies).GetAccountInfo());
+                Assert.False(new WeiXinAccountInfo(cookies).GetAccountInfo());
             });
             // Douyin sends its cookies and gets the account's uid; WeChat sends none, so the back end refuses it; Kuaishou sends its userinfo.
             Assert.Equal(16, douyin.DouYinUid.Length);

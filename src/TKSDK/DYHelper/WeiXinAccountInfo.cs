@@ -56,8 +56,10 @@ namespace TikTokHelper.TKSDK.DYHelper
             if (ret.Code!="200")
             {
                 LogHelper.GetLog4Net().Error(ret.Msg);
+                ErrorMsg = ret.Msg;
+                return false;
             }
-            // Returns true whatever the reply, so a failure leaves only a log entry.
+            // Returns true when the reply succeeds; a failure is logged and returns false.
             return true;
         }
     }
