@@ -258,8 +258,8 @@ namespace TikTokHelper.V2.Forms.Accounts
             foreach (dynamic item in acclist)
             {
                 var control = new TikTokHelper.Parts.CommonParts.AccountControl();
-                control.AccountId = item.sid;
-                control.Avatar = item.avatar_larger;
+                control.AccountId = item?.sid;
+                control.Avatar = item?.avatar_larger;
                 control.JObject = item;
                 if (item == null)
                 {
@@ -273,7 +273,7 @@ namespace TikTokHelper.V2.Forms.Accounts
                 }
                 control.Location = new System.Drawing.Point(0, 0);
                 control.Margin = new System.Windows.Forms.Padding(3, 3, 3, 3);
-                control.Name = "head" + item.sid;
+                control.Name = "head" + item?.sid;
                 control.Size = new System.Drawing.Size(52, 74);
                 control.TabIndex = 0;
                 this.panel_accList.Controls.Add(control);
