@@ -101,7 +101,7 @@ namespace TikTokHelper.V2.Forms.Accounts
             // set the static flag.
             if (e.Frame.IsMain)//事件触发完成
             {
-                this.metroLabel1.Text = "页面正在加载。。。。。。";
+                this.BeginInvoke(new Action(() => this.metroLabel1.Text = "页面正在加载。。。。。。"));
                 // StartNew with an async lambda returns a Task<Task>. Awaiting it resumes as soon
                 // as the lambda reaches its first await, not when the routing has finished.
                 await Task.Factory.StartNew(async () =>
@@ -213,7 +213,10 @@ namespace TikTokHelper.V2.Forms.Accounts
         {
             if (Cef.IsInitialized == false)
             {
-                File.Delete(Consts.AppDataPath + "\\Cache\\" + guid + "\\LOCK");
+                if (Directory.Exists(Consts.AppDataPath + "\\Cache\\" + guid))
+                {
+                    File.Delete(Consts.AppDataPath + "\\Cache\\" + guid + "\\LOCK");
+                }
                 BrowserSettings browserSetting = new BrowserSettings();//浏览器设置
                 browserSetting.ApplicationCacheDisabled = true;
                 browserSetting.FileAccessFromFileUrlsAllowed = false;
@@ -251,6 +254,7 @@ namespace TikTokHelper.V2.Forms.Accounts
         private async void MultipleAccountPublishing_Load(object sender, EventArgs e)
         {
             // Created and added to the panel before InitBrower, which dereferences WebBrowser.
+            KsMultipleAccountPublishing.IsWebLoadComplate = false;
             this.WebBrowser = new ChromiumWebBrowser("https://cp.kuaishou.com/article/publish/video");
             this.webPanel.Controls.Add(this.WebBrowser);
             try
@@ -260,7 +264,9 @@ namespace TikTokHelper.V2.Forms.Accounts
                 this.WebBrowser.JsDialogHandler = new CustomJsDialogHandler();
             }
             catch(Exception ex)
-            { }
+            {
+                KsMultipleAccountPublishing.log.Error(ex.Message);
+            }
 
                             //10秒检测页面是否加载完成
             await Task.Factory.StartNew(async () =>
@@ -279,12 +285,15 @@ namespace TikTokHelper.V2.Forms.Accounts
             {
 
                 await Task.Delay(60000);
-                this.metroLabel1.Text = "发布成功。。。。。。";
-                if (metroStyleManager1 != null)
+                this.BeginInvoke(new Action(() =>
                 {
-                    metroStyleManager1.Dispose();
-                    metroStyleManager1 = null;
-                }
+                    this.metroLabel1.Text = "发布成功。。。。。。";
+                    if (metroStyleManager1 != null)
+                    {
+                        metroStyleManager1.Dispose();
+                        metroStyleManager1 = null;
+                    }
+                }));
              
             });
         }
@@ -374,6 +383,7 @@ namespace TikTokHelper.V2.Forms.Accounts
                     catch (Exception ex)
                     {
                         KsMultipleAccountPublishing.log.Error(ex.Message);
+                        DouYinAccount[index].pushStatus = 2;
                     }
                     pushCount ++;
                     pushResultAction();
