@@ -1,9 +1,9 @@
 /*
- * Shows the creator site's profile page in an embedded Chromium browser inside panel1. Whenever a
- * frame finishes loading on the upload page, it simulates dragging the file at fileFullpath onto
+ * Shows the creator site's profile page in an embedded Chromium browser inside panel1. Whenever the
+ * main frame finishes loading on the upload page, it simulates dragging the file at fileFullpath onto
  * the page and then clicking at a fixed point. Load builds the browser from the account id and a
- * stored cookie, and InitBrower subscribes the load handlers. Every FrameLoadEnd waits one second
- * and then calls UploadFile. The caller must assign fileFullpath and KuaiShouUid before the form
+ * stored cookie, and InitBrower subscribes the load handlers. Every main-frame FrameLoadEnd waits one
+ * second and then calls UploadFile. The caller must assign fileFullpath and KuaiShouUid before the form
  * loads, because Load and UploadFile read them.
  */
 using System;
@@ -61,12 +61,20 @@ namespace TikTokHelper.V2.Forms.Accounts
         }
 
         /// <summary>
-        /// Raised for every frame, main or child, so one navigation can start UploadFile more than
-        /// once; the one-second pause comes before the address check.
+        /// Raised for every frame, main or child; only the main frame starts UploadFile, and the
+        /// one-second pause comes before the address check.
         /// </summary>
         private async void WebBrowser_FrameLoadEnd(object sender, FrameLoadEndEventArgs e)
         {
+            if (!e.Frame.IsMain)
+            {
+                return;
+            }
             await Task.Delay(1000);
+            if (browser == null || browser.IsDisposed)
+            {
+                return;
+            }
             this.UploadFile(browser);
         }
 
@@ -79,6 +87,10 @@ namespace TikTokHelper.V2.Forms.Accounts
             if (browser.Address.Contains("chuangzuo/content/upload") )
             {
                 await Task.Delay(1000);
+                if (browser.IsDisposed)
+                {
+                    return;
+                }
                 // Fixed view coordinates: the five drag-over calls step diagonally from (105,468)
                 // to (109,472), and each click lands one pixel further on, at (110,473).
                 double x1=105;
@@ -90,18 +102,31 @@ namespace TikTokHelper.V2.Forms.Accounts
                 browser.GetBrowser().GetHost().DragTargetDragOver(this.fileFullpath, x1 + 4, y + 4, DragOperationsMask.Link);
 
                 await Task.Delay(1000);
+                if (browser.IsDisposed)
+                {
+                    return;
+                }
                 // A press here (mouseUp false) and the release two seconds later make the first
-                // click, with clickCount 2. The third event, ten seconds after that, is another
-                // release at the same point.
+                // click, with clickCount 2. The second click, ten seconds after that, is a press
+                // and release at the same point.
                 SendMouseClickEvent(browser.GetBrowser().GetHost(), (int)x1+5, (int)y+5, MouseButtonType.Left, false, 2, CefEventFlags.LeftMouseButton);
                
                 await Task.Delay(2000);
+                if (browser.IsDisposed)
+                {
+                    return;
+                }
                 KuaiShouVideoManage.log.Error(" 点击开始 选择文件tj。");
 
                 SendMouseClickEvent(browser.GetBrowser().GetHost(), (int)x1+5, (int)y+5, MouseButtonType.Left, true, 2, CefEventFlags.LeftMouseButton);
       
                 await Task.Delay(10000);
+                if (browser.IsDisposed)
+                {
+                    return;
+                }
                 KuaiShouVideoManage.log.Error(" 点击开始投稿。");
+                SendMouseClickEvent(browser.GetBrowser().GetHost(), (int)x1+5, (int)y+5, MouseButtonType.Left, false, 2, CefEventFlags.LeftMouseButton);
                 SendMouseClickEvent(browser.GetBrowser().GetHost(), (int)x1+5, (int)y+5, MouseButtonType.Left, true, 2, CefEventFlags.LeftMouseButton);
             }
         }
