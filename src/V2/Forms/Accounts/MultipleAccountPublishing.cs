@@ -212,16 +212,17 @@ namespace TikTokHelper.V2.Forms.Accounts
 
                 while (!IsWebLoadComplate)
                 {
-                    continue;
+                    await Task.Delay(100);
                 }
                 bool flag = _webBrowser.Address != openUrl;
                 if (flag)
                 {
+                    IsWebLoadComplate = false;
                     this._webBrowser.GetMainFrame().LoadUrl(openUrl);
                 }
-                while (_webBrowser.IsLoading)
+                while (_webBrowser.IsLoading || !IsWebLoadComplate)
                 {
-                    continue;
+                    await Task.Delay(100);
                 }
                 RaiseMessage($"【{this.DouYinAccountExtend.Acc.douyinAccountName}】：视频加载中" +
                     $".........！");
