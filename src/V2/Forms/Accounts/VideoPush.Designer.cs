@@ -647,7 +647,6 @@ namespace TikTokHelper.V2.Forms.Accounts
             this.panel4.Controls.Add(this.txtAppUrl);
             this.panel4.Controls.Add(this.txtMentionsUid);
             this.panel4.Controls.Add(this.txtMentions);
-            this.panel4.Controls.Add(this.materialLabel5);
             this.panel4.Location = new System.Drawing.Point(232, 14);
             this.panel4.Name = "panel4";
             this.panel4.Size = new System.Drawing.Size(430, 105);
