@@ -90,7 +90,7 @@ namespace TikTokHelper.V2.Forms.Finance
                 }
                 else
                 {
-                    SnackBarMessage.Show(rr["message"].ToString());
+                    SnackBarMessage.Show(rr["message"]?.ToString() ?? string.Empty);
                 }
                 this.btnNiceNumber.Invoke(new Action(() =>
                 {
@@ -131,7 +131,7 @@ namespace TikTokHelper.V2.Forms.Finance
                 }
                 else
                 {
-                    SnackBarMessage.Show(rr["message"].ToString());
+                    SnackBarMessage.Show(rr["message"]?.ToString() ?? string.Empty);
                 }
                 // Runs after either branch, so the button always comes back once the server
                 // answers.
