@@ -61,6 +61,7 @@ namespace TikTokHelper.V2.Forms.Finance
                     };
                     var bytes = client.GetByteArrayAsync(imgUrl);
                     File.WriteAllBytes(path, bytes.Result);
+                    client.Dispose();
                     Image image = null;
                     // The image is cloned inside the using block so the file is released before it
                     // is deleted below.
@@ -84,7 +85,7 @@ namespace TikTokHelper.V2.Forms.Finance
                     { 
                         await Task.Delay(delay);
                         this.workClose = true;
-                        this.Close();
+                        this.Invoke(new Action(() => this.Close()));
                     });
                     CheckScanOK();
                 }
