@@ -209,7 +209,7 @@ namespace CefSharp
     public interface IWindowInfo { }
     public interface IBrowserSettings { }
     public interface IContextMenuParams { }
-    public interface IRunContextMenuCallback { }
+    public interface IRunContextMenuCallback { void Cancel(); }
     public interface IBrowserHost : IDisposable
     {
         void SendMouseClickEvent(MouseEvent mouseEvent, MouseButtonType mouseButtonType, bool mouseUp, int clickCount);

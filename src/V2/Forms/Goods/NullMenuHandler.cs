@@ -11,6 +11,7 @@ namespace TikTokHelper.V2.Forms.Goods
     {
         public bool RunContextMenu(IWebBrowser browserControl, IBrowser browser, IFrame frame, IContextMenuParams parameters, IMenuModel model, IRunContextMenuCallback callback)
         {
+            callback.Cancel();
             return true;
         }
 
