@@ -75,10 +75,10 @@ namespace TikTokHelper.V2.Forms.NotificationPanel
 
             // Item records use their Id as Tag and show "-" as state when State is 3, otherwise
             // their message.
+            int rowIndex = 0;
             foreach (var item in Models.ItemSetModel.GetList())
             {
-                int myIndex = 0;
-                var l = new ListViewItem(new string[] { " " + DateTime.Now.ToShortTimeString() + "[" + (++myIndex).ToString() + "]", item.Title, item.State == 3 ? "-" : item.Msg });
+                var l = new ListViewItem(new string[] { " " + DateTime.Now.ToShortTimeString() + "[" + (++rowIndex).ToString() + "]", item.Title, item.State == 3 ? "-" : item.Msg });
                 l.Tag = item.Id;
                 this.lv1.Items.Add(l);
             }
@@ -147,24 +147,30 @@ namespace TikTokHelper.V2.Forms.NotificationPanel
 
             Utils.EventHelper.AddListener(Enum.EventType.StartBackTask, (kk) =>
             {
-                int myIndex = 0;
-                var l = new ListViewItem(new string[] { " " + DateTime.Now.ToShortTimeString() + "[" + (++myIndex).ToString() + "]", (string)kk.Parms[1], "-" });
-                l.Tag = kk.Parms[0];
-                this.lv1.Items.Add(l);
+                this.lv1.InvokeAction(() =>
+                {
+                    int myIndex = 0;
+                    var l = new ListViewItem(new string[] { " " + DateTime.Now.ToShortTimeString() + "[" + (++myIndex).ToString() + "]", (string)kk.Parms[1], "-" });
+                    l.Tag = kk.Parms[0];
+                    this.lv1.Items.Add(l);
+                });
             });
 
             // Removes only the first row whose Tag is an int equal to Parms[0]; break stops the
             // loop right after removal so the changed collection is not enumerated further.
             Utils.EventHelper.AddListener(Enum.EventType.FinishBackTask, (kk) =>
             {
-                foreach (ListViewItem item in this.lv1.Items)
+                this.lv1.InvokeAction(() =>
                 {
-                    if (item.Tag is int && (int)item.Tag == (int)kk.Parms[0])
+                    foreach (ListViewItem item in this.lv1.Items)
                     {
-                        item.Remove();
-                        break;
+                        if (item.Tag is int && (int)item.Tag == (int)kk.Parms[0])
+                        {
+                            item.Remove();
+                            break;
+                        }
                     }
-                }
+                });
             });
         }
 
