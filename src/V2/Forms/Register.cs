@@ -31,6 +31,9 @@ namespace TikTokHelper.V2.Forms
         [DllImport("gdi32.dll", SetLastError = true)]
         public static extern int GetDeviceCaps(IntPtr hdc, int nIndex);
 
+        [DllImport("gdi32.dll", SetLastError = true)]
+        private static extern bool DeleteDC(IntPtr hdc);
+
         public Size GetSizeOfScreen()
         {
             const int DESKTOPVERTRES = 117;
@@ -40,6 +43,7 @@ namespace TikTokHelper.V2.Forms
             IntPtr hdc = CreateDC("DISPLAY", null, null, IntPtr.Zero);
             screenHeight = GetDeviceCaps(hdc, DESKTOPVERTRES);
             screenWidth = GetDeviceCaps(hdc, DESKTOPHORZRES);
+            DeleteDC(hdc);
 
             return new Size(screenWidth, screenHeight);
         }
@@ -63,11 +67,15 @@ namespace TikTokHelper.V2.Forms
                 this.timer1.Start();
                 new MaterialSnackBar(api.Message, 10000).Show(this.FindForm());
             }
+            else
+            {
+                new MaterialSnackBar(api.Message, 10000).Show(this.FindForm());
+            }
         }
 
         private void Work_SendSMS_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            TikTokHelper.Helpers.ApiResult api = API_Helper.SendSms(txtRegMobile.Text);
+            TikTokHelper.Helpers.ApiResult api = API_Helper.SendSms((string)e.Argument);
             e.Result = api;
         }
 
@@ -137,11 +145,11 @@ namespace TikTokHelper.V2.Forms
                 new MaterialSnackBar("请先输入手机号码", 10000).Show(this.FindForm());
                 return;
             }
-            if (this.work_SendSMS.IsBusy)
+            if (this.work_SendSMS.IsBusy || this.timer1.Enabled)
             {
                 return;
             }
-            this.work_SendSMS.RunWorkerAsync();
+            this.work_SendSMS.RunWorkerAsync(this.txtRegMobile.Text);
         }
 
         private void timer1_Tick(object sender, EventArgs e)
