@@ -34,7 +34,7 @@ namespace TikTokHelper.V2.Forms.Video
             {
                 BrowserSubprocessPath = @".\CefSharp.BrowserSubprocess.exe"
             };
-            if (!Cef.Initialize(settings))
+            if (Cef.IsInitialized != true && !Cef.Initialize(settings))
             {
                 throw new Exception("Unable to Initialize Cef");
             }
