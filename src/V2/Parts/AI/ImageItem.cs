@@ -192,7 +192,12 @@ namespace TikTokHelper.V2.Parts.AI
 
                                     // Only the PictureBox image is replaced by the scaled one; the
                                     // file at filePath is left as generated.
-                                    picture.Image = helper.Upscaler.Scale(picture.Image);
+                                    var originalImage = picture.Image;
+                                    picture.Image = helper.Upscaler.Scale(originalImage);
+                                    if (!ReferenceEquals(picture.Image, originalImage))
+                                    {
+                                        originalImage.Dispose();
+                                    }
                                 }
                             }
 
@@ -215,7 +220,12 @@ namespace TikTokHelper.V2.Parts.AI
                     // Any failure, including an image file that cannot be loaded, is logged and
                     // shown; pictures already added stay in the panel.
                     Utils.WriteToLogFile(ex.ToString());
-                    MetroMessageBox.Show(MetroParentForm, "错误：" + ex.ToString());
+                    this.Invoke(new Action(() =>
+                    {
+                        this.State = false;
+                        setBtn();
+                        MetroMessageBox.Show(MetroParentForm, "错误：" + ex.ToString());
+                    }));
                 }
 
             });
@@ -278,7 +288,13 @@ namespace TikTokHelper.V2.Parts.AI
             }
             else
             {
+                var pictures = this.flowImageList.Controls.OfType<PictureBox>().ToArray();
                 this.flowImageList.Controls.Clear();
+                foreach (var p in pictures)
+                {
+                    p.Image?.Dispose();
+                    p.Dispose();
+                }
                 this.IsCreateImage = false;
                 this.btnCreateImage.Text = "创建";
             }
