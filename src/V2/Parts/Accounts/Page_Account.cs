@@ -400,10 +400,10 @@ namespace TikTokHelper.V2.Parts.Accounts
         /// </summary>
         private void CategoryChange()
         {
-            // Keeps the entries of the selector's cateAccounts whose id equals the chosen
+            // Keeps the entries of the selector's cateAccounts whose cate_id equals the chosen
             // CategoryId, then rebinds on a cleared panel.
             var cateId = accountCategoryCombox1.CategoryId;
-            var accountCate = accountCategoryCombox1.cateAccounts.Where(c => c.id == cateId).ToList();
+            var accountCate = accountCategoryCombox1.cateAccounts.Where(c => c.cate_id == cateId).ToList();
             flow_AccountPanel.Controls.Clear();
             BindListData(accountCate);
         }
