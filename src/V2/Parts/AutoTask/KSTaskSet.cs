@@ -371,10 +371,10 @@ namespace TikTokHelper.V2.Parts.AutoTask
                 return;
             }
 
-            // Non-permanent tasks are saved with cycle type "task". A loaded permanent task
+            // Other tasks are saved with cycle type "task". A loaded permanent or custom task
             // becomes "permanent" or "custom", depending on which content radio is checked.
             var cycleType = etaskType == "permanent" ? "permanent" : "task";
-            if (etaskType == "permanent")
+            if (etaskType == "permanent" || etaskType == "custom")
             {
                 cycleType = RadioContentType1.Checked ? "permanent" : "custom";
             }
@@ -401,9 +401,9 @@ namespace TikTokHelper.V2.Parts.AutoTask
                 }
             }
 
-            // Runs only when the loaded row's type is "custom" and RadioContentType2 is checked;
+            // Runs only when the task is saved as "custom" and RadioContentType2 is checked;
             // it then requires a non-empty path to an existing directory.
-            if (etaskType == "custom")
+            if (cycleType == "custom")
             {
                 if (RadioContentType2.Checked)
                 {
