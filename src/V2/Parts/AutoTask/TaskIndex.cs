@@ -33,10 +33,10 @@ namespace TikTokHelper.V2.Parts.AutoTask
     {
         /// <summary>
         /// Holds the tasks from the last successful GvDataBind. Search filters this list locally,
-        /// and the start, pause and delete methods find tasks in it by Id. It stays null until the
+        /// and the start, pause and delete methods find tasks in it by Id. It stays empty until the
         /// first successful load.
         /// </summary>
-        List<AutoTaskResponse> autoTaskRequests;
+        List<AutoTaskResponse> autoTaskRequests = new List<AutoTaskResponse>();
         private static TaskIndex _instance;
 
         /// <summary>
@@ -189,8 +189,8 @@ namespace TikTokHelper.V2.Parts.AutoTask
 
         /// <summary>
         /// Returns false at once for a task that is already Stoped, and DeleteTask reports that
-        /// case as a pause failure. Otherwise it returns true once the status update call
-        /// completes, and returns false only when an exception is thrown.
+        /// case as a pause failure. Otherwise it returns the status update's IsSuccess, and
+        /// returns false when an exception is thrown.
         /// </summary>
         public async Task<bool> SinglePause(int taskId)
         {
@@ -220,7 +220,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
                 input.UpdateTime = DateTime.Now;
                 input.EndTime = t.EndTime;
                 var response = await AutoTaskService.UpdateStatus(input);
-                return true;
+                return response.IsSuccess;
             }
             catch
             {
