@@ -202,7 +202,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
                                                 ToolsHelper.MyAppHepler.MessageError("账号" + getAccountInfo.username + ",任务中有设置视频裁剪,请先点击视频话题管理,点击所有视频的视频分享设置，检查是否设置好裁剪内容。");
                                                 return;
                                             }
-                                            var checkShareValue = JArray.FromObject(Newtonsoft.Json.JsonConvert.DeserializeObject(my.ShareValues));
+                                            var checkShareValue = Newtonsoft.Json.JsonConvert.DeserializeObject(my.ShareValues) as JArray;
                                             if (checkShareValue == null)
                                             {
                                                 ToolsHelper.MyAppHepler.MessageError("账号" + getAccountInfo.username + ",任务中有设置视频裁剪,请先点击视频话题管理,点击所有视频的视频分享设置，检查是否设置好裁剪内容。");
@@ -271,7 +271,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
                     {
                         // The status becomes "运行中" when RunAuto reports true, and the button is
                         // hidden only if the save changed a row. If Initlize returns false,
-                        // nothing further happens here.
+                        // the start fails the same way as a false RunAuto result.
                         var parDouYinWork = new ParDouYinWork();
                         if (parDouYinWork.Initlize())
                         {
@@ -290,6 +290,11 @@ namespace TikTokHelper.V2.Parts.AutoTask
                                 ToolsHelper.MyAppHepler.ExitJindu();
                                 ToolsHelper.MyAppHepler.MessageError("启动失败");
                             }
+                        }
+                        else
+                        {
+                            ToolsHelper.MyAppHepler.ExitJindu();
+                            ToolsHelper.MyAppHepler.MessageError("启动失败");
                         }
                     }
                     else
