@@ -86,7 +86,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
             this.txtLinkValue.Hint = "视频作品链接";
             this.txtLinkValue.LeadingIcon = null;
             this.txtLinkValue.Location = new System.Drawing.Point(10, 68);
-            this.txtLinkValue.MaxLength = 50;
+            this.txtLinkValue.MaxLength = 32767;
             this.txtLinkValue.MouseState = MouseState.OUT;
             this.txtLinkValue.Name = "txtLinkValue";
             this.txtLinkValue.PasswordChar = '\0';
