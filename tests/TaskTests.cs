@@ -113,6 +113,7 @@ namespace TikTokHelper.Tests
                 Ui.Find<TextBox>(set, "txtTaskName").Text = name;
                 Field<AccountSelectPanel>(set, "accountSelectPanel1").SetCheckText(new JArray("任务号甲"));
                 Field<VideoLinks>(set, "videoLinks1").SetMediaList(new List<MediaListExtend> { new MediaListExtend { type = "VIDEO", file_path = video } });
+                Assert.True(Ui.Find<Control>(Field<VideoLinks>(set, "videoLinks1"), "txtLinkValue").Enabled); // the video-link choice takes a link
                 Field<VideoTopic>(set, "videoTopic1").TopicTag = "#春天";
                 Check(Field<FlowLayoutPanel>(set, "cyclePanel"), "明天");
                 Ui.Find<Button>(set, "btnSave").PerformClick();

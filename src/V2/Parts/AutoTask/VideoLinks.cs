@@ -56,11 +56,11 @@ namespace TikTokHelper.V2.Parts.AutoTask
                 // exception hit.
                 try
                 {
-                    TNotification.ShowNotification("info", $"{txtPoiName.Text}:已选定,id:{value}");
                     // Assigning PoiName raises txtPoiName_TextChanged, so the combo is re-filtered
                     // by the new name before its text is set below.
                     this.PoiName = new AccountDataSet().GetPoiName(selDouYinAccountUid, value);
                     this.cbbPoi.Text = new AccountDataSet().GetPoiName(selDouYinAccountUid, value);
+                    TNotification.ShowNotification("info", $"{txtPoiName.Text}:已选定,id:{value}");
                 }
                 catch {}
             }
@@ -139,9 +139,8 @@ namespace TikTokHelper.V2.Parts.AutoTask
             }
             else
             {
-                 // Only the work-ID choice enables the box; the link choice keeps its text but
-                 // leaves it disabled.
-                 this.txtLinkValue.Enabled = VideoLinksType.GameID == this.GetLinkType();
+                 // Both the link choice and the work-ID choice enable the box and keep its text.
+                 this.txtLinkValue.Enabled = true;
             }
         }
 
