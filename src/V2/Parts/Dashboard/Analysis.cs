@@ -162,7 +162,7 @@ namespace TikTokHelper.V2.Parts.Dashboard
         {
             columnHeader1.Width = grid_FansList.ClientRectangle.Width - 5;
             columnHeader2.Width = columnHeader1.Width / 4;
-            columnHeader3.Width = columnHeader3.Width / 2;
+            columnHeader3.Width = columnHeader1.Width / 2;
             columnHeader4.Width = columnHeader2.Width;
             columnHeader5.Width = columnHeader2.Width;
             columnHeader6.Width = columnHeader2.Width;
