@@ -206,7 +206,7 @@ namespace TikTokHelper.V2.Parts.DouYin
                     DirectoryInfo folder = new DirectoryInfo(VideoFolder);
                     int len = folder.GetFiles("*.mp4", SearchOption.AllDirectories).Length;
                     this.videoFileCount = len;
-                    btnVideoFilesCount.Text = "已搬运视频数量：" + len + " 个";
+                    this.Invoke(new Action(() => btnVideoFilesCount.Text = "已搬运视频数量：" + len + " 个"));
                     if (len == 0)
                     {
                         return "";
@@ -216,7 +216,7 @@ namespace TikTokHelper.V2.Parts.DouYin
                 }
                 else
                 {
-                    btnVideoFilesCount.Text = "已搬运视频数量：0 个";
+                    this.Invoke(new Action(() => btnVideoFilesCount.Text = "已搬运视频数量：0 个"));
                     return "";
                 }
             }
@@ -245,7 +245,7 @@ namespace TikTokHelper.V2.Parts.DouYin
                 {
                     FileStream stream = File.Create(TitleFile);
                     stream.Close();
-                    btnTitleFileCount.Text = "抖音标题数量：0 个";
+                    this.Invoke(new Action(() => btnTitleFileCount.Text = "抖音标题数量：0 个"));
                     return "0";
                 }
                 else
@@ -260,7 +260,7 @@ namespace TikTokHelper.V2.Parts.DouYin
                         }
                     }
                     this.titleLineCount = _text.Count.ToString();
-                    btnTitleFileCount.Text = "视频标题数量：" + _text.Count + " 个";
+                    this.Invoke(new Action(() => btnTitleFileCount.Text = "视频标题数量：" + _text.Count + " 个"));
                     return this.titleLineCount;
                 }
 
@@ -297,6 +297,7 @@ namespace TikTokHelper.V2.Parts.DouYin
         {
             if (string.IsNullOrEmpty(ckDouYinUID))
             {
+                webBrowser?.Dispose();
                 webBrowser = new ChromiumWebBrowser(RouteConfig.DouYin.CaptureRoute);
                 webBrowser.FrameLoadEnd += WebBrowser_FrameLoadEnd;
 
@@ -327,10 +328,13 @@ namespace TikTokHelper.V2.Parts.DouYin
                         co.Domain = cookie.Domain;
                         _cookieContainer.Add(co);
                     }
-                    string CacheUID = Utilities.RegularExpressionHelper.MatchString(WebCookies
-                        .Find(o => o.Name.ToLower() == "odin_tt")
-                        .Value, "\\w+(?<=sid_guard=(\\w+))");
-                    this.ckDouYinUID = CacheUID;
+                    var odinCookie = WebCookies.Find(o => o.Name.ToLower() == "odin_tt");
+                    if (odinCookie != null)
+                    {
+                        string CacheUID = Utilities.RegularExpressionHelper.MatchString(odinCookie
+                            .Value, "\\w+(?<=sid_guard=(\\w+))");
+                        this.ckDouYinUID = CacheUID;
+                    }
                 }
             }
 
@@ -360,6 +364,10 @@ namespace TikTokHelper.V2.Parts.DouYin
         /// </summary>
         private void btnAccountCheck_Click(object sender, EventArgs e)
         {
+            if (webBrowser == null)
+            {
+                return;
+            }
             SetWebCookie();
             webBrowser.Load(RouteConfig.DouYin.UserInfo_Home + DouYinUID);
             webBrowser.FrameLoadEnd += new EventHandler<FrameLoadEndEventArgs>(WebBrowser_FrameLoadEndAsync);
@@ -533,6 +541,7 @@ namespace TikTokHelper.V2.Parts.DouYin
         {
             if (string.IsNullOrEmpty(ckDouYinUID))
             {
+                webBrowser?.Dispose();
                 webBrowser = new ChromiumWebBrowser(RouteConfig.DouYin.CaptureRoute);
                 webBrowser.FrameLoadEnd += WebBrowser_FrameLoadEnd;
 
@@ -569,6 +578,10 @@ namespace TikTokHelper.V2.Parts.DouYin
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                webBrowser?.Dispose();
             }
             base.Dispose(disposing);
         }
