@@ -55,6 +55,7 @@ namespace TikTokHelper.V2.Parts.DouYin
                 else
                 {
                     this.txtAccountNickName.Text = value;
+                    toolTip1.SetToolTip(this.txtAccountNickName, null);
                 }
             }
         }
