@@ -107,7 +107,14 @@ namespace TikTokHelper.V2.Parts.DouYin
         {
             if (!string.IsNullOrEmpty(ImgUrl))
             {
-                pic_AccHeader.Load(ImgUrl);
+                try
+                {
+                    pic_AccHeader.Load(ImgUrl);
+                }
+                catch (Exception)
+                {
+                    // A cover that cannot be downloaded leaves the picture blank.
+                }
             }
         }
         /// <summary>
