@@ -266,6 +266,7 @@ namespace TikTokHelper.V2.Parts.DouYin
             var accountEditForm = new AccountEditForm(this.DouYinUID);
             // ShowDialog blocks this row's UI thread until the edit window closes.
             accountEditForm.ShowDialog();
+            accountEditForm.Dispose();
         }
 
         /// <summary>
