@@ -92,7 +92,7 @@ namespace TikTokHelper.V2.Parts.DouYin
                     Common.MessageDialog("最多添加10个账号");
                     return;
                 }
-                var settings = new MultipleAccountPublish();
+                using (var settings = new MultipleAccountPublish())
                 if (settings.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     IsActive = true;
@@ -101,7 +101,7 @@ namespace TikTokHelper.V2.Parts.DouYin
             if (IsActive)
             {
                 // One form per tile, reused on every later activation.
-                if (AccountForm == null) { AccountForm = new MultipleAccountPublishing(); }
+                if (AccountForm == null || AccountForm.IsDisposed) { AccountForm = new MultipleAccountPublishing(); }
                 AccountForm.Show();
             }
         }
