@@ -26,8 +26,8 @@ namespace TikTokHelper.V2.Parts.Personal
         }
         private void Timer1_Tick(object sender, EventArgs e)
         {
-            // Turns the timer off while no notices are held; Load is the only place here that
-            // turns it on.
+            // Turns the timer off while no notices are held; Load and a successful article reply
+            // turn it on.
             if (noticList == null || noticList.Count == 0)
             {
                 timer1.Enabled = false;
@@ -68,6 +68,7 @@ namespace TikTokHelper.V2.Parts.Personal
                     x.FromUrlParse = this.catId == 1 ? " 新功能" : "通知 ";
                     return x;
                 }).ToList();
+                timer1.Enabled = true;
             }
             GC.Collect();
         }
