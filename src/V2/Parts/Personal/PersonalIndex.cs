@@ -81,6 +81,11 @@ namespace TikTokHelper.V2.Parts.Personal
 
         private void btnReload_Click(object sender, EventArgs e)
         {
+            if (browser != null)
+            {
+                this.panelXiaoGUo.Controls.Remove(browser);
+                browser.Dispose();
+            }
             LoadWebBrower();
         }
 
