@@ -95,23 +95,29 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
                 {
                     // A 500 with exactly this message opens the first registration step and
                     // disposes this control, since there is no profile to edit.
-                    new ServiceProvider_Step1() { isLogin = false }.Show();
+                    this.Invoke((Action)(() =>
+                    {
+                        new ServiceProvider_Step1() { isLogin = false }.Show();
 
-                    this.Dispose();
+                        this.Dispose();
+                    }));
                 }
                 else
                 {
                     // For any other error the user chooses: OK switches to the personal info page
                     // and disposes this control, while Cancel keeps it and calls loadingData(2).
-                    if (CDialog.ShowOkCancel(res.msg, "错误") == DialogResult.OK)
+                    this.Invoke((Action)(() =>
                     {
-                        ParentHelper.ShowControl("个人信息管理");
-                        Dispose();
-                    }
-                    else
-                    {
-                        loadingData(2);
-                    }
+                        if (CDialog.ShowOkCancel(res.msg, "错误") == DialogResult.OK)
+                        {
+                            ParentHelper.ShowControl("个人信息管理");
+                            Dispose();
+                        }
+                        else
+                        {
+                            loadingData(2);
+                        }
+                    }));
                 }
                 return 0;
             });
@@ -206,7 +212,7 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
             // duplicate update.
             btnSave.Enabled = false;
 
-            await Task.Run(() =>
+            ApiResult saveRes = await Task.Run(() =>
             {
                 // The checkbox state is posted as IsUpKey next to the key values, whether or not
                 // it is ticked.
@@ -222,13 +228,19 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
                     AliOSS_BucketName = AliOSS_BucketName,
                     AliOSS_AccessKeySecret = AliOSS_AccessKeySecret,
                 });
-                // Only success gives feedback here; a non-zero code shows nothing from this
-                // handler.
+                // Success gives feedback here; a non-zero code is reported after the task.
                 if (res.code == 0)
                 {
                     se("服务商信息更新成功!  点击确认返回账户管理", true);
                 }
+                return res;
             });
+            if (saveRes.code != 0)
+            {
+                CDialog.ShowWarn(saveRes.msg);
+                btnSave.Enabled = true;
+                return;
+            }
             // Reloading shows the stored values after the save. Because LoadServiceInfo is async
             // void, the button is re-enabled as soon as the reload starts, not when it finishes.
             LoadServiceInfo();
@@ -261,13 +273,16 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
             var aliOSS_AccessKeySecret = this.txtAliOSS_AccessKeySecret.Text;
             AliyunOss aliyun = new AliyunOss(aliOSS_AccessKeyId, aliOSS_RoleArn, aliOSS_EndPoint, aliOSS_BucketName, aliOSS_AccessKeySecret);
             TikTokHelper.AliOSS.CreateObject createObject = null;
-            // The STS result is cached under a fixed key, and a cached one is reused without
-            // calling GetStsToken. A fresh one is stored with the lifetime argument 3400.
-            createObject = TikTokHelper.Helpers.CacheHelper.Get<TikTokHelper.AliOSS.CreateObject>("AliOSS_CreateObject");
+            // The STS result is cached under a key built from the current key values, and a cached
+            // one is reused without calling GetStsToken. A fresh successful one is stored with the
+            // lifetime argument 3400.
+            string cacheKey = $"AliOSS_CreateObject_{aliOSS_AccessKeyId}_{aliOSS_RoleArn}_{aliOSS_EndPoint}_{aliOSS_BucketName}_{aliOSS_AccessKeySecret}";
+            createObject = TikTokHelper.Helpers.CacheHelper.Get<TikTokHelper.AliOSS.CreateObject>(cacheKey);
             if (createObject == null)
             {
                 createObject = aliyun.GetStsToken();
-                TikTokHelper.Helpers.CacheHelper.Set("AliOSS_CreateObject", createObject, 3400);
+                if (createObject.code == 200)
+                    TikTokHelper.Helpers.CacheHelper.Set(cacheKey, createObject, 3400);
             }
             // Any code other than 200 stops the test and shows the result's data as the warning
             // text.
