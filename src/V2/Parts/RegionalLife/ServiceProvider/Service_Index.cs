@@ -279,6 +279,7 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
                 // set, and it uses DelPoi's bind_id.
                 FilterForm filter = new FilterForm("", "", poi);
                 var dialog=filter.ShowDialog();
+                filter.Dispose();
                 var ss=LocalServiceAPI.CurrentPoi_TuanItemRequestOption.DelPoi;
                 if(dialog==DialogResult.OK  && ss!=null)
                 {       
@@ -350,6 +351,7 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
             // ResetKeywords also sets cityKey back to 0, so a new search drops any earlier city
             // choice; its placeholder keyword is then replaced by the trimmed text box.
             ResetKeywords();
+            this.searchKey = this.txtSearchKey.SelectedValue?.ToString();
             this.searchValue = this.txtSearchValue.Text.Trim();
             if (!LocalServiceAPI.PageStartIndexAndLimit.ContainsKey(this.searchValue))
             {
