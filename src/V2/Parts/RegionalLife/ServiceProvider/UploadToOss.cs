@@ -132,8 +132,9 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
             var i = 0;
             var fileCounts = files.Count;
             int num = 0;
+            bool failed = false;
 
-            foreach (var file in files)
+            foreach (var file in new List<KeyValuePair<string, long>>(files))
             {
                 // The object key puts the file name under app/ and the bucket name. The local path
                 // joins the chosen folder and the same name, so only the top-level files collected
@@ -153,13 +154,21 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
                     oss.MultiUploadFile(objectName, fileName, partETags, ref uploadId, 0);
                 }).ContinueWith((m) =>
                 {
+                    if (m.IsFaulted)
+                    {
+                        failed = true;
+                        ControlHelper.Invoke(materialLabel2, () => materialLabel2.Text = $"视频上传失败 {file.Key}");
+                        return;
+                    }
                     i += 1;
                     ControlHelper.Invoke(all_label, () => all_label.Text = $"目前共有{fileCounts}个视频待上传，{i}个已上传");
                     // With 3 files, num becomes 3, 6 and then 10 after each file, giving bar
                     // values of 30, 60 and 100.
-                    num = (10 * (i)) / files.Count;  //发生变化时候显示
-                    uploadProgress(num);
+                    num = (10 * (i)) / fileCounts;  //发生变化时候显示
+                    var progress = num;
+                    ControlHelper.Invoke(All_ProgressBar, () => uploadProgress(progress));
                 });
+                if (failed) return;
 
             }
 
