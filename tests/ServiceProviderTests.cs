@@ -235,7 +235,7 @@ namespace TikTokHelper.Tests
             var selectAll = Ui.Find<MaterialCheckbox>(material, "chkSelect");
             typeof(CheckBox).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(selectAll, new object[] { EventArgs.Empty });
             Assert.True(delete.Visible);
-            Assert.Empty(Ui.Run(delete.PerformClick, () => Grid(material).Rows.Count == 0));
+            Assert.Equal(new[] { "素材删除完成" }, Ui.Run(delete.PerformClick, () => Grid(material).Rows.Count == 0));
             Assert.Empty(Directory.GetFiles(Path.Combine(bucket, "app", "shop-videos")));
             form.Close();
         }

@@ -137,14 +137,15 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
                      this.InvokeFunc(() => this.gvList.DataSource = VideoList.DataSoure);
                      // The count assumes total is present in the response; a missing token makes
                      // ToString throw.
-                     this.txtCount.Text = "当前:" + data.SelectToken("total").ToString() + "条素材";
+                     this.InvokeFunc(() => this.txtCount.Text = "当前:" + data.SelectToken("total").ToString() + "条素材");
                  }));
 
-            // Adds a button column bound to ServiceCheckState at position 11; Insert throws unless
-            // the grid already has at least 11 columns.
+            // Adds a button column bound to ServiceCheckState once, at position 11 or at the end
+            // when the grid has fewer columns.
+            if (this.gvList.Columns.Contains("ServiceCheckState")) return;
             DataGridViewButtonColumn dvclomn = new DataGridViewButtonColumn();
             dvclomn.DataPropertyName = "ServiceCheckState";
-            this.gvList.Columns.Insert(11, dvclomn);
+            this.gvList.Columns.Insert(Math.Min(11, this.gvList.Columns.Count), dvclomn);
             dvclomn.Name = "ServiceCheckState";
             dvclomn.HeaderText = "留痕 检测";
             dvclomn.UseColumnTextForButtonValue = true;
@@ -250,7 +251,7 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
                          return;
                      }
                      this.InvokeFunc(() => this.gvList.DataSource = VideoList.DataSoure);
-                     this.txtCount.Text = "当前:" + data.SelectToken("total").ToString() + "条素材";
+                     this.InvokeFunc(() => this.txtCount.Text = "当前:" + data.SelectToken("total").ToString() + "条素材");
                  }));
         }
 
@@ -266,6 +267,7 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
         private void btnDelAllSelected_Click(object sender, EventArgs e)
         {
             var cout = 0;
+            var sent = 0;
             // Walks rows from last to first, so a row removed while the loop runs never shifts the
             // indices still to be visited.
             for (int i = gvList.Rows.Count - 1; i >= 0; i--)
@@ -281,6 +283,7 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
                     var row = gvList.Rows[i];
                     // FileKey names the file to delete; a null FileKey cell throws here.
                     var keyValues = gvList.Rows[i].Cells["FileKey"].Value.ToString();
+                    sent++;
                     ShopAPI.DelFileAsync(PoiId, keyValues, GetSuccessHandler<string>((result, scusses) =>
                     {
                         if (scusses == false)
@@ -293,11 +296,11 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
                             {
                                 gvList.Rows.Remove(row);
                                 cout++;
+                                if (cout == sent) ShowInfo("素材删除完成");
                             });
                           
                         }
                     }));
-                    if (cout > 0) ShowInfo("素材删除完成");
                 }
             }
 
@@ -373,7 +376,7 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
                          return;
                      }
                      this.InvokeFunc(() => this.gvList.DataSource = MV.DataSoure);
-                     this.txtCount.Text = "当前:" + data.SelectToken("total").ToString() + "条素材";
+                     this.InvokeFunc(() => this.txtCount.Text = "当前:" + data.SelectToken("total").ToString() + "条素材");
                  }));
         }
 
