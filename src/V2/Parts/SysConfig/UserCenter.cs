@@ -84,10 +84,13 @@ namespace TikTokHelper.V2.Parts.SysConfig
 
                 // Comments go to labCountAW, likes to labCountDigg, published videos to
                 // labCount_Account and fans to labCountFans, each assigned as received.
-                this.labCountAW.Text = info.Data.post_comment;
-                this.labCountDigg.Text = info.Data.post_like;
-                this.labCount_Account.Text = info.Data.video_publish;
-                this.labCountFans.Text = info.Data.fans;
+                this.Invoke(new MethodInvoker(() =>
+                {
+                    this.labCountAW.Text = info.Data.post_comment;
+                    this.labCountDigg.Text = info.Data.post_like;
+                    this.labCount_Account.Text = info.Data.video_publish;
+                    this.labCountFans.Text = info.Data.fans;
+                }));
 
             }
 
@@ -136,10 +139,9 @@ namespace TikTokHelper.V2.Parts.SysConfig
 
         private void pictureBox1_DoubleClick(object sender, EventArgs e)
         {
-            // url always starts with the QR link prefix, so IsNullOrEmpty is true only when both
-            // GData values are null or empty.
+            // Nothing is generated while the stored mobile number is null or empty.
             var url = GData.QrCodeLink + GData.MobileNumber;
-            if (string.IsNullOrEmpty(url))
+            if (string.IsNullOrEmpty(GData.MobileNumber))
             {
                 return;
             }
