@@ -67,7 +67,14 @@ namespace TikTokHelper.V2.Parts.SysConfig
 
                 foreach (var s in fileArray)
                 {
-                    File.Delete(s);
+                    try
+                    {
+                        File.Delete(s);
+                    }
+                    catch (IOException)
+                    {
+                        // A file still open by a running task is kept; the rest are cleared.
+                    }
                 }
 
                 this.CalSize();
