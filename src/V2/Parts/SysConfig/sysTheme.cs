@@ -428,9 +428,10 @@ namespace TikTokHelper.V2.Parts.SysConfig
                     return;
             }
 
-            // Values are compared by ToString on TextColor, DarkPrimary, LightPrimary and
-            // AccentColor; PrimaryColor is not among them.
+            // Values are compared by ToString on TextColor, PrimaryColor, DarkPrimary, LightPrimary
+            // and AccentColor.
             if (SkinManager.Instance.ColorScheme.TextColor.ToString() == colorScheme.TextColor.ToString() &&
+                SkinManager.Instance.ColorScheme.PrimaryColor.ToString() == colorScheme.PrimaryColor.ToString() &&
                 SkinManager.Instance.ColorScheme.DarkPrimary.ToString() == colorScheme.DarkPrimary.ToString() &&
                 SkinManager.Instance.ColorScheme.LightPrimary.ToString() == colorScheme.LightPrimary.ToString() &&
                 SkinManager.Instance.ColorScheme.AccentColor.ToString() == colorScheme.AccentColor.ToString()
