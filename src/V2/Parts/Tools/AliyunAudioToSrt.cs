@@ -286,7 +286,7 @@ namespace TikTokHelper.V2.Parts.Tools
 
             MaterialSkin.Controls.MaterialCheckbox chk = sender as MaterialSkin.Controls.MaterialCheckbox;
 
-            if (chk.Checked != this.DisplayBorder)
+            if (chk.Checked != Properties.Settings.Default.AliyunDisplayBorder)
             {
                 Properties.Settings.Default.AliyunDisplayBorder = this.DisplayBorder;
                 Properties.Settings.Default.Save();
