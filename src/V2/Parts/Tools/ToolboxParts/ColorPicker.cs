@@ -52,7 +52,12 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
             {
                 components.Dispose();
             }
+            Image background = disposing ? BackgroundImage : null;
             base.Dispose(disposing);
+            if (background != null)
+            {
+                background.Dispose();
+            }
         }
 
         /// <summary>
