@@ -291,8 +291,11 @@ namespace TikTokHelper.V2.Parts.Tools
                         else
                         {
                             Message.Warning($"{req.Message}");
-                            btnUseTemplate.Enabled = true;
-                            btnViewTemplate.Enabled = true;
+                            this.FindForm().Invoke(new Action(() =>
+                            {
+                                btnUseTemplate.Enabled = true;
+                                btnViewTemplate.Enabled = true;
+                            }));
                         }
                     }
                     else
@@ -310,10 +313,12 @@ namespace TikTokHelper.V2.Parts.Tools
                             Directory.CreateDirectory(templatePathName);
                         }
 
-                        var wc = new WebClient();
-                        // This download is synchronous on the worker thread. A network failure
-                        // throws and is handled by the outer catch.
-                        wc.DownloadFile(mExeData, compressName);
+                        using (var wc = new WebClient())
+                        {
+                            // This download is synchronous on the worker thread. A network failure
+                            // throws and is handled by the outer catch.
+                            wc.DownloadFile(mExeData, compressName);
+                        }
 
                         var compress = new CompressHelper();
 
@@ -422,8 +427,11 @@ namespace TikTokHelper.V2.Parts.Tools
                 {
                     // Any exception on either branch ends here with the full exception text shown.
                     Message.Error(ex.ToString());
-                    btnUseTemplate.Enabled = true;
-                    btnViewTemplate.Enabled = true;
+                    this.FindForm().Invoke(new Action(() =>
+                    {
+                        btnUseTemplate.Enabled = true;
+                        btnViewTemplate.Enabled = true;
+                    }));
                 }
             });
         }
@@ -436,7 +444,10 @@ namespace TikTokHelper.V2.Parts.Tools
         {
             // Draws a one-pixel outline inset by one pixel. For example, a 165×235 control gets a
             // rectangle at (1,1) sized 163×233.
-            e.Graphics.DrawRectangle(new Pen(Color.FromArgb(207, 210, 216)), new Rectangle(1, 1, this.Width - 2, this.Height - 2));
+            using (var pen = new Pen(Color.FromArgb(207, 210, 216)))
+            {
+                e.Graphics.DrawRectangle(pen, new Rectangle(1, 1, this.Width - 2, this.Height - 2));
+            }
         }
 
         /// <summary>
@@ -508,8 +519,10 @@ namespace TikTokHelper.V2.Parts.Tools
                         var url = Utils.ExeUrlPath(mExeData, "data", item.path);
 
                         var localFilePath = Path.Combine(dataFilePath, $"{name}{ext}");
-                        WebClient dataClient = new WebClient();
-                        dataClient.DownloadFile(url, localFilePath);
+                        using (WebClient dataClient = new WebClient())
+                        {
+                            dataClient.DownloadFile(url, localFilePath);
+                        }
 
                         if (Configs.IsOpenEditNotice)
                         {
@@ -669,11 +682,22 @@ namespace TikTokHelper.V2.Parts.Tools
                                 }));
                             }
                         }
+
+                        if (!req.IsSuccess || req.Data.Count <= 0)
+                        {
+                            this.FindForm().Invoke(new Action(() =>
+                            {
+                                btnUseTemplate.Enabled = true;
+                            }));
+                        }
                     }
                     catch (Exception ex)
                     {
                         Message.Error(ex.ToString());
-                        btnUseTemplate.Enabled = true;
+                        this.FindForm().Invoke(new Action(() =>
+                        {
+                            btnUseTemplate.Enabled = true;
+                        }));
                     }
                 });
             }
