@@ -79,6 +79,7 @@ namespace TikTokHelper.Tests
         [Fact]
         public void StyleStringCarriesColoursBorderAndPosition()
         {
+            Properties.Settings.Default.VolcEngineDisplayBorder = false;
             var part = new VolcEngineAudioToSrt();
             using (Host(part))
             {
@@ -89,6 +90,9 @@ namespace TikTokHelper.Tests
                 Ui.Find<MaterialComboBox>(part, "cbbFonts").Text = "Arial";
                 Ui.Find<MaterialComboBox>(part, "cbbFontSize").Text = "24";
                 Assert.Equal("FontName=Arial,Fontsize=24,PrimaryColour=&H0080FF,Outline=1,BorderStyle=3,Alignment=5,Outlinecolour=&H000000,MarginV=20,MarginL=20,MarginR=20", part.ForceStyle);
+                Assert.True(Properties.Settings.Default.VolcEngineDisplayBorder);
+                part.SrtColor = "Red"; // a named colour
+                Assert.Contains("PrimaryColour=&H0000FF,", part.ForceStyle);
             }
         }
     }

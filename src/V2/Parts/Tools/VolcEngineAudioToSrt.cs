@@ -86,8 +86,8 @@ namespace TikTokHelper.V2.Parts.Tools
 
         public string SrtColor
         {
-            // Returns an HTML string such as "#FF8000" for the panel colour, which ForceStyle then
-            // slices by character position.
+            // Returns an HTML string such as "#FF8000" for the panel colour, or a colour name for
+            // named colours.
             get => ColorTranslator.ToHtml(this.LabForceColor.BackColor);
             set => this.LabForceColor.BackColor = ColorTranslator.FromHtml(value);
         }
@@ -122,11 +122,10 @@ namespace TikTokHelper.V2.Parts.Tools
         {
             get
             {
-                // Reorders "#RRGGBB" into "&HBBGGRR" by taking characters 5-6, then 3-4, then 1-2.
-                // For example, "#FF8000" becomes "&H0080FF". A colour string shorter than seven
-                // characters makes Substring throw ArgumentOutOfRangeException.
-                var Primarycolour = $"&H{this.SrtColor.Substring(5, 2)}{this.SrtColor.Substring(3, 2)}{this.SrtColor.Substring(1, 2)}";
-                var BorderColor = $"&H{this.BorderColor.Substring(5, 2)}{this.BorderColor.Substring(3, 2)}{this.BorderColor.Substring(1, 2)}";
+                // Writes each colour as "&HBBGGRR" from its blue, green and red components.
+                // For example, "#FF8000" becomes "&H0080FF".
+                var Primarycolour = $"&H{this.LabForceColor.BackColor.B:X2}{this.LabForceColor.BackColor.G:X2}{this.LabForceColor.BackColor.R:X2}";
+                var BorderColor = $"&H{this.btnBorderColor.BackColor.B:X2}{this.btnBorderColor.BackColor.G:X2}{this.btnBorderColor.BackColor.R:X2}";
 
                 // A checked border gives BorderStyle 3 and an unchecked one gives 1. Outline and
                 // the three margins are fixed values in the string below.
@@ -194,7 +193,10 @@ namespace TikTokHelper.V2.Parts.Tools
             }
 
             e.DrawBackground();
-            e.Graphics.DrawString(this.cbbFonts.Items[e.Index].ToString(), new Font(((ComboBox)sender).Items[e.Index].ToString(), 10, FontStyle.Regular), Brushes.Black, e.Bounds);
+            using (Font font = new Font(((ComboBox)sender).Items[e.Index].ToString(), 10, FontStyle.Regular))
+            {
+                e.Graphics.DrawString(this.cbbFonts.Items[e.Index].ToString(), font, Brushes.Black, e.Bounds);
+            }
         }
 
         /// <summary>
@@ -262,7 +264,7 @@ namespace TikTokHelper.V2.Parts.Tools
 
             MaterialSkin.Controls.MaterialCheckbox chk = sender as MaterialSkin.Controls.MaterialCheckbox;
 
-            if (chk.Checked != this.DisplayBorder)
+            if (chk.Checked != Properties.Settings.Default.VolcEngineDisplayBorder)
             {
                 Properties.Settings.Default.VolcEngineDisplayBorder = this.DisplayBorder;
                 Properties.Settings.Default.Save();
