@@ -188,7 +188,7 @@ namespace TikTokHelper.Tests
                 closer.Start();
                 Call(part, "btnDoWork_Click", null, EventArgs.Empty);
                 closer.Dispose();
-            });
+            }, () => Log(part).Contains("所有任务完成"), 120000);
             Assert.Equal(new[] { "所有任务已经完成" }, shown);
             var done = Path.Combine(work, "ai", "test1");
             foreach (var (n, seconds, audio) in new[] { (1, 2.0, true), (2, 1.5, true) })

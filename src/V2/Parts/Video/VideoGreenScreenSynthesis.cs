@@ -325,8 +325,12 @@ namespace TikTokHelper.V2.Parts.Video
                 if (cutPic.Status == ConversionStatus.Completed && File.Exists(cutPic.CommandOutput))
                 {
                     mediaPic = cutPic.CommandOutput;
-                    Image resultImage = Image.FromFile(mediaPic);
+                    Image resultImage;
+                    using (var loadedImage = Image.FromFile(mediaPic))
+                        resultImage = new Bitmap(loadedImage);
+                    var oldImage = this.viewPicbox.Image;
                     this.viewPicbox.Image = resultImage;
+                    oldImage?.Dispose();
                     // Sizing the canvas to the image keeps mouse positions equal to pixel
                     // positions, which CreateVideo relies on when it crops mediaPic with
                     // mediaRect.
@@ -614,7 +618,8 @@ namespace TikTokHelper.V2.Parts.Video
                     // The picture is read through a stream opened with shared read, not through
                     // Image.FromFile.
                     using var fileStream = new FileStream(cutPic.CommandOutput, FileMode.Open, FileAccess.Read, FileShare.Read);
-                    this.pictureBox1.Image = Image.FromStream(fileStream);
+                    using var streamImage = Image.FromStream(fileStream);
+                    this.pictureBox1.Image = new Bitmap(streamImage);
                 }
             }
         }
@@ -691,7 +696,7 @@ namespace TikTokHelper.V2.Parts.Video
                         // music box, while the returned value stays the curRuningDir pair path.
                         var newFile = Path.Combine(Config.curRuningDir, $"source{Path.GetExtension(file)}");
                         AppendLog($"复制{file}到软件根目录{newFile}");
-                        File.Copy(file, newFile);
+                        File.Copy(file, newFile, true);
                         txtMusicPath.Text = newFile;
                     }
                 }
@@ -908,6 +913,7 @@ namespace TikTokHelper.V2.Parts.Video
             // The result is written next to souceMedia under a new GUID name, so it never collides
             // with the clip it is made from.
             var newOutput = Path.Combine(Path.GetDirectoryName(this.souceMedia), $"{Guid.NewGuid().ToString()}.mp4");
+            bool reachedEnd = false;
             // Slider values are passed as strings for the source volume and the inserted music
             // volume, together with the bgVideo path.
             await ModifyAudio(this.souceMedia, this.volVideo.Value.ToString(),
@@ -925,17 +931,20 @@ namespace TikTokHelper.V2.Parts.Video
                     this.metroProgressBar_All.BarValue = (int)ctx.Current.TotalSeconds;
                     if (metroProgressBar_All.BarValue == metroProgressBar_All.BarMaximum)
                     {
-
-                        AppendLog($"ffmpeg执行进度：{copyFile}拷贝{newOutput}覆盖{copyFile}");
-                        // Overwrites souceMedia, which is the same file as copyFile, so every
-                        // batch task started afterwards copies the adjusted clip.
-                        File.Copy(newOutput, this.souceMedia, true);
-
-                        stopwatch.Stop();
-                        AppendLog($"处理视频完成|" + stopwatch.Elapsed);
+                        reachedEnd = true;
                     }
                 });
 
+            if (reachedEnd)
+            {
+                AppendLog($"ffmpeg执行进度：{copyFile}拷贝{newOutput}覆盖{copyFile}");
+                // Overwrites souceMedia, which is the same file as copyFile, so every
+                // batch task started afterwards copies the adjusted clip.
+                File.Copy(newOutput, this.souceMedia, true);
+
+                stopwatch.Stop();
+                AppendLog($"处理视频完成|" + stopwatch.Elapsed);
+            }
 
             AppendLog("成功 合成视频 转移新文件");
 
@@ -963,7 +972,7 @@ namespace TikTokHelper.V2.Parts.Video
 
             MessageBox.Show($"正在终止任务", "终止任务");
         }
-        private void btnDoWork_Click(object sender, EventArgs e)
+        private async void btnDoWork_Click(object sender, EventArgs e)
         {
             btnDoWork.Enabled = false;
             // The flag is cleared at the start so a stop from an earlier run does not end this one
@@ -1023,7 +1032,7 @@ namespace TikTokHelper.V2.Parts.Video
                 }
 
                 // 等待所有任务完成
-                taskManager.WaitAll();
+                await Task.Run(() => taskManager.WaitAll());
 
                 var kd = "";
                 foreach (var item in this.bgVideoFiles.ToList())
@@ -1321,7 +1330,7 @@ namespace TikTokHelper.V2.Parts.Video
                     bool flag = true;//循环复制所有的资源文件到指定工作目录下 直到没有为止
                     // Each pass lists the matching files in videoDir; for each name that also
                     // exists in dir, the file in dir replaces any file at Path.Combine(bgVideoDir,
-                    // name); the loop ends when the listing comes back empty.
+                    // name); the loop ends after one pass, or at once when the listing is empty.
                     while (flag)
                     {
                         videoDir1 = TikTokHelper.V2.Parts.TKHelper.FileHelper.GetInterferenceFiles(videoDir, files);
@@ -1349,6 +1358,7 @@ namespace TikTokHelper.V2.Parts.Video
                                 AppendLog(ex.Message);
                             }
                         }
+                        flag = false;
                     }
                     //从备份源视频删除其中的资源文件 保留成品文件
                     files = Config.AllowTypes;
@@ -1390,7 +1400,8 @@ namespace TikTokHelper.V2.Parts.Video
                 {
                     //复制
                     mp3 = Path.Combine(mp3Folder.FullName, $"{mp3Folder.Name}.mp3");
-                    File.Copy(files.FirstOrDefault(), mp3, true);
+                    if (!string.Equals(files.FirstOrDefault(), mp3, StringComparison.OrdinalIgnoreCase))
+                        File.Copy(files.FirstOrDefault(), mp3, true);
                     mp3Dic.Add(mp3, Path.Combine(mp3Folder.FullName, $"{mp3Folder.Name}.srt"));
                 }
             }
