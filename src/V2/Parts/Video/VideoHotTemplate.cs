@@ -49,6 +49,8 @@ namespace TikTokHelper.V2.Parts.Video
         private void GetTemplateType()
         {
             // The strip is cleared before the request, so a failed reply leaves it empty.
+            for (var i = this.panel_templateType.Controls.Count - 1; i >= 0; i--)
+                this.panel_templateType.Controls[i].Dispose();
             this.panel_templateType.Controls.Clear();
             //访问素材模板列表
             var jArray = API.调用接口("/Home/Index/GetTemplateCategory", new
@@ -97,6 +99,8 @@ namespace TikTokHelper.V2.Parts.Video
         {
             // The list is cleared at once, while new items are added only later by the background
             // task.
+            for (var i = panel_templateList.Controls.Count - 1; i >= 0; i--)
+                panel_templateList.Controls[i].Dispose();
             panel_templateList.Controls.Clear();
             //访问素材模板列表
             var jArray = API.调用接口("/Home/Index/GetTemplateList", new
