@@ -58,10 +58,10 @@ namespace TikTokHelper.V2.Parts.Video
             {
                 if (!value.StartsWith("http"))
                 {
-                    // The cache key is the file name alone, e.g. "covers/x.jpg" maps to BasePath +
-                    // "Template/Cover/x.jpg", so covers with the same name in different folders
-                    // share one cached file.
-                    string objPath = @$"{Utilities.BasePath}Template/Cover/{System.IO.Path.GetFileName(value)}";
+                    // The cache key is the whole relative path, escaped into one file name, e.g.
+                    // "covers/x.jpg" maps to BasePath + "Template/Cover/covers%2Fx.jpg", so covers
+                    // with the same name in different folders get separate cached files.
+                    string objPath = @$"{Utilities.BasePath}Template/Cover/{Uri.EscapeDataString(value.Replace("\\", "/"))}";
                     if (File.Exists(objPath))
                     {
                         this.pictureBox1.Image = ImageCommon.ReadtoImg(objPath);
