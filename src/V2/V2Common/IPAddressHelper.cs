@@ -37,9 +37,7 @@ namespace TikTokHelper.V2.V2Common
                 // here as exceptions and are caught below.
                 var response = client.GetAsync(Url).Result;
                 string result = response.Content.ReadAsStringAsync().Result;
-                // Every backslash is stripped before parsing, so escape sequences in the reply
-                // lose their backslash instead of being decoded by the JSON reader.
-                result = result.Replace(@"\", "");
+                // The reply is parsed as received, so the JSON reader decodes any escape sequences.
                 JObject obj = (JObject)JsonConvert.DeserializeObject(result);
                 // Entries are added only when the service reports code "0"; any other code gives
                 // an empty dictionary.
@@ -74,19 +72,21 @@ namespace TikTokHelper.V2.V2Common
             request.UserAgent = ".NET Framework Example Client";
             // A null Proxy sends the request directly instead of through the system default proxy.
             request.Proxy = null;
-            HttpWebResponse response = request.GetResponse() as HttpWebResponse;
-
-            // Error statuses make GetResponse throw WebException before this check, and that
-            // exception is not caught here; other non-OK statuses leave the empty string.
-            if (response.StatusCode == HttpStatusCode.OK)
+            using (HttpWebResponse response = request.GetResponse() as HttpWebResponse)
             {
-                // read data from response stream
-                System.IO.Stream receiveStream = response.GetResponseStream();
-                // encoding
-                Encoding encode = System.Text.Encoding.UTF8;
-                System.IO.StreamReader readStream = new System.IO.StreamReader(receiveStream, encode);
-
-                ipStringResult = readStream.ReadToEnd().Trim();
+                // Error statuses make GetResponse throw WebException before this check, and that
+                // exception is not caught here; other non-OK statuses leave the empty string.
+                if (response.StatusCode == HttpStatusCode.OK)
+                {
+                    // read data from response stream
+                    System.IO.Stream receiveStream = response.GetResponseStream();
+                    // encoding
+                    Encoding encode = System.Text.Encoding.UTF8;
+                    using (System.IO.StreamReader readStream = new System.IO.StreamReader(receiveStream, encode))
+                    {
+                        ipStringResult = readStream.ReadToEnd().Trim();
+                    }
+                }
             }
 
             return ipStringResult;
