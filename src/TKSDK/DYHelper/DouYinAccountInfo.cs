@@ -1,6 +1,7 @@
 /*
  * Asks the backend for Douyin account details through the douyin_GetAccountInfo call, sending the
- * signed-in cookies; a 200 reply gives DouYinUid, any other reply is logged and kept in ErrorMsg.
+ * signed-in cookies; a 200 reply gives DouYinUid, any other reply is logged, kept in ErrorMsg and
+ * returns false.
  * The constructor stores the cookies and the account Guid.
  */
 using System;
@@ -46,12 +47,13 @@ namespace TikTokHelper.TKSDK.DYHelper
             {
                 this.ErrorMsg = ret.Msg;
                 LogHelper.GetLog4Net().Error(ret.Msg);
+                return false;
             }
             else
             {
                 this.DouYinUid = ret.MsgPack["uid"].ToString();
             }
-            // Returns true whatever the reply code, so a failure shows only in the log.
+            // Only a 200 reply reaches here.
             return true;
         }
     }
