@@ -1034,13 +1034,13 @@ namespace TikTokHelper.V2.Parts.Video
                 // 等待所有任务完成
                 await Task.Run(() => taskManager.WaitAll());
 
-                var kd = "";
+                var backgroundList = "";
                 foreach (var item in this.bgVideoFiles.ToList())
                 {
-                    kd += $"{item.Key}|{item.Value}\r\n";
+                    backgroundList += $"{item.Key}|{item.Value}\r\n";
                 }
 
-                AppendLog($"所有任务完成./l/{kd}" + "\r\n");
+                AppendLog($"所有任务完成./l/{backgroundList}" + "\r\n");
 
             }
             finally
@@ -1362,8 +1362,8 @@ namespace TikTokHelper.V2.Parts.Video
                     }
                     //从备份源视频删除其中的资源文件 保留成品文件
                     files = Config.AllowTypes;
-                    var dddd = TikTokHelper.V2.Parts.TKHelper.FileHelper.GetInterferenceFiles(videoDir, files);
-                    foreach (var file in dddd)
+                    var workFiles = TikTokHelper.V2.Parts.TKHelper.FileHelper.GetInterferenceFiles(videoDir, files);
+                    foreach (var file in workFiles)
                     {
                         File.Delete(file);
                     }
