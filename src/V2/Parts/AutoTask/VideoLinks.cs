@@ -131,8 +131,8 @@ namespace TikTokHelper.V2.Parts.AutoTask
 
         private void comLinkType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool vx = VideoLinksType.NoLinks == this.GetLinkType();
-            if (vx)
+            bool noLinks = VideoLinksType.NoLinks == this.GetLinkType();
+            if (noLinks)
             {
                 this.txtLinkValue.Text = string.Empty;
                 this.txtLinkValue.Enabled = false;
