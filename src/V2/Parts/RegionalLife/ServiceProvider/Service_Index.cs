@@ -280,10 +280,10 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
                 FilterForm filter = new FilterForm("", "", poi);
                 var dialog=filter.ShowDialog();
                 filter.Dispose();
-                var ss=LocalServiceAPI.CurrentPoi_TuanItemRequestOption.DelPoi;
-                if(dialog==DialogResult.OK  && ss!=null)
+                var delPoi=LocalServiceAPI.CurrentPoi_TuanItemRequestOption.DelPoi;
+                if(dialog==DialogResult.OK  && delPoi!=null)
                 {       
-                    var res =await DouYin_OpenApi_Static_Fn.DelShopInfoAsync(ss.bind_id.ToString());
+                    var res =await DouYin_OpenApi_Static_Fn.DelShopInfoAsync(delPoi.bind_id.ToString());
 
                     this.searchKey = "0";
                     this.searchValue = "";
