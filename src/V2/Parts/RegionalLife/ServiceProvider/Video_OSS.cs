@@ -143,12 +143,12 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
             // Adds a button column bound to ServiceCheckState once, at position 11 or at the end
             // when the grid has fewer columns.
             if (this.gvList.Columns.Contains("ServiceCheckState")) return;
-            DataGridViewButtonColumn dvclomn = new DataGridViewButtonColumn();
-            dvclomn.DataPropertyName = "ServiceCheckState";
-            this.gvList.Columns.Insert(Math.Min(11, this.gvList.Columns.Count), dvclomn);
-            dvclomn.Name = "ServiceCheckState";
-            dvclomn.HeaderText = "留痕 检测";
-            dvclomn.UseColumnTextForButtonValue = true;
+            DataGridViewButtonColumn checkColumn = new DataGridViewButtonColumn();
+            checkColumn.DataPropertyName = "ServiceCheckState";
+            this.gvList.Columns.Insert(Math.Min(11, this.gvList.Columns.Count), checkColumn);
+            checkColumn.Name = "ServiceCheckState";
+            checkColumn.HeaderText = "留痕 检测";
+            checkColumn.UseColumnTextForButtonValue = true;
         }
 
 
@@ -266,7 +266,7 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
         /// <param name="e"></param>
         private void btnDelAllSelected_Click(object sender, EventArgs e)
         {
-            var cout = 0;
+            var deleted = 0;
             var sent = 0;
             // Walks rows from last to first, so a row removed while the loop runs never shifts the
             // indices still to be visited.
@@ -295,8 +295,8 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
                             InvokeFunc(() =>
                             {
                                 gvList.Rows.Remove(row);
-                                cout++;
-                                if (cout == sent) ShowInfo("素材删除完成");
+                                deleted++;
+                                if (deleted == sent) ShowInfo("素材删除完成");
                             });
                           
                         }
