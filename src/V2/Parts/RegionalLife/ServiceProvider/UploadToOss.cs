@@ -165,8 +165,7 @@ namespace TikTokHelper.V2.Parts.RegionalLife.ServiceProvider
                     // With 3 files, num becomes 3, 6 and then 10 after each file, giving bar
                     // values of 30, 60 and 100.
                     num = (10 * (i)) / fileCounts;  //发生变化时候显示
-                    var progress = num;
-                    ControlHelper.Invoke(All_ProgressBar, () => uploadProgress(progress));
+                    ControlHelper.Invoke(All_ProgressBar, () => uploadProgress(num));
                 });
                 if (failed) return;
 
