@@ -307,15 +307,14 @@ namespace TikTokHelper.CEF
 
                     var list = new NameValueCollection(request.Headers);
                     list.Set("origin", "https://imgs.ssl.kscdn.com");
-                    // The cookie header is taken by name. Its
-                    // api_ph pair becomes x-ph-token. For "a=1; api_ph=xyz" the token is "xyz";
-                    // with no api_ph pair it stays empty.
-                    string CookeString = request.Headers["cookie"] ?? "";
-                    String[] list1 = CookeString.Split(';');
+                    // The cookie header is taken by name. Its api_ph pair becomes x-ph-token. For
+                    // "a=1; api_ph=xyz" the token is "xyz"; with no api_ph pair it stays empty.
+                    string cookieString = request.Headers["cookie"] ?? "";
+                    String[] cookiePairs = cookieString.Split(';');
                     String value = "";
-                    foreach (var item2 in list1)
+                    foreach (var pair in cookiePairs)
                     {
-                        String[] item = item2.Split('=');
+                        String[] item = pair.Split('=');
                         // Only the text between the first and second '=' is kept as the value.
                         if (item[0].Trim().Equals("api_ph"))
                         {
