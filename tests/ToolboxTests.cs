@@ -52,9 +52,10 @@ namespace TikTokHelper.Tests
         private static void Click(Control tool, string button) => Ui.Find<MaterialButton>(tool, button).PerformClick();
 
         /// <summary>Starts the tool and pumps until it logs that it is done; returns the outputs named with guids guids.</summary>
-        private static string[] StartAndWait(Control tool, string outDir, int guids, int timeoutMs = 60000)
+        private static string[] StartAndWait(Control tool, string outDir, int guids, int timeoutMs = 60000, Action started = null)
         {
             Click(tool, "btnStart");
+            started?.Invoke();
             Assert.True(Ui.Pump(() => Log(tool).Contains("处理已经完成了！"), timeoutMs), string.Join("\n", Log(tool)));
             return Directory.GetFiles(outDir).Where(f => Path.GetFileName(f).Length > 32 * guids + 4 && Path.GetFileName(f).Substring(0, 32 * guids).All(Uri.IsHexDigit)
                 && !Uri.IsHexDigit(Path.GetFileName(f)[32 * guids])).ToArray();
@@ -63,7 +64,8 @@ namespace TikTokHelper.Tests
         [Fact]
         public void BgMusicMixesTheTrackUnderTheSoundInBothOrders()
         {
-            var src = Dir("x.mp4", "y.mp4");
+            // three clips for the one worker: 挨个选用 hands them over as it frees up, without holding the UI thread
+            var src = Dir("x.mp4", "y.mp4", "z.mp4");
             var music = Path.Combine(src, "music");
             Directory.CreateDirectory(music);
             Exec("ffmpeg", $"-v error -y -f lavfi -i sine=frequency=1500:duration=3 \"{Path.Combine(music, "m1.mp3")}\"");
@@ -78,8 +80,9 @@ namespace TikTokHelper.Tests
                 // 大文件优先 with one chosen mp3, 挨个选用 with the music folder
                 Ui.SetFolder(tool, "folderSelect_bgm", ascending ? music : Path.Combine(music, "m1.mp3"));
                 Ui.Find<MaterialRadioButton>(tool, "RadBgmAsc").Checked = ascending;
-                var outs = StartAndWait(tool, outDir, 2);
-                Assert.Equal(2, outs.Length);
+                var outs = StartAndWait(tool, outDir, 2, started: () => Assert.True(!ascending || ((TKSDK.JobHelper.QueueManager)typeof(Tool_BgMusic)
+                    .GetField("taskManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tool))._MaxIndex < 3, "the click returns before the last clip is queued"));
+                Assert.Equal(3, outs.Length);
                 foreach (var o in outs)
                 {
                     Assert.Equal("h264\naac", Probe(o, "stream=codec_name").Replace("\r", ""));

@@ -200,7 +200,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
         }
 
         //开始工作按钮
-        private void btnStart_Click(object sender, EventArgs e)
+        private async void btnStart_Click(object sender, EventArgs e)
         {
             // The folder checks come first, so a missing folder is reported before any running
             // queue is touched.
@@ -274,16 +274,16 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
                 {
                     index++;
 
-                    // Polls every 300 ms on the clicking thread until fewer tasks wait than
-                    // numWorkCount.Value or a stop is flagged, and the check after the loop then
-                    // ends the feed on a stop.
+                    // Polls every 300 ms, awaiting so the UI thread stays free (the stop button
+                    // still works), until fewer tasks wait than numWorkCount.Value or a stop is
+                    // flagged, and the check after the loop then ends the feed on a stop.
                     while (true)
                     {
                         if (this.isStop == true || this.taskManager.WaitingCount < this.numWorkCount.Value)
                         {
                             break;
                         }
-                        Thread.Sleep(300);
+                        await Task.Delay(300);
                     }
 
                     if (this.isStop == true)
