@@ -23,13 +23,14 @@ namespace TikTokHelper.Tests
             return text.Trim();
         }
 
-        /// <summary>Library with one effect folder "fx.mp4" holding 转场视频.mp4 (a 2 s 160x120 clip with sound).</summary>
+        /// <summary>Library with one effect folder "fx.mp4" holding 转场视频.mp4 (a 2 s 160x120 clip with sound) and a loose copy a.mp4.</summary>
         private static string Library()
         {
             var lib = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Accounts", "视频特效");
             if (Directory.Exists(lib)) Directory.Delete(lib, true);
             var fx = Directory.CreateDirectory(Path.Combine(lib, "fx.mp4")).FullName;
             Run("ffmpeg", $"-y -v error -f lavfi -i testsrc=duration=2:size=160x120:rate=25 -f lavfi -i sine=duration=2 -shortest \"{Path.Combine(fx, "转场视频.mp4")}\"");
+            File.Copy(Path.Combine(fx, "转场视频.mp4"), Path.Combine(lib, "a.mp4")); // a loose clip, listed ahead of the folder, has no folder for previews
             return fx;
         }
 

@@ -285,12 +285,12 @@ namespace TikTokHelper.V2.Forms.Video
 				Console.WriteLine(ex);
 			}
 			// Preview generation runs on a worker task so that ffmpeg calls don't block the UI;
-			// archives are skipped because they have no folder to write into.
+			// archives and loose files are skipped because they have no folder to write into.
 			await Task.Run(delegate
 			{
 				foreach (string fileName2 in fileNameList)
 				{
-					if (fileName2 == "压缩包")
+					if (fileName2 == "压缩包" || !Directory.Exists(FileHelper.appDir + "Accounts\\视频特效\\" + fileName2))
 					{
 						continue;
 					}
