@@ -362,10 +362,11 @@ namespace TikTokHelper.V2.Forms
                 var result = MessageBoxEx.Show(this, $"您确认退出{Application.ProductName}工具嘛！", "友情提示！", MessageBoxButtons.YesNo);
                 if (result == DialogResult.Yes)
                 {
-                    // On Yes, the form is made invisible through Opacity and a centred loading
-                    // indicator appears. The drivers are killed on a worker task, and only after
-                    // that is the UI restored on its own thread and Application.Exit called.
-                    e.Cancel = false;
+                    // On Yes, the close is cancelled and the form is made invisible through Opacity
+                    // while a centred loading indicator appears. The drivers are killed on a worker
+                    // task, and only after that is the UI restored on its own thread, this handler
+                    // unhooked so the exit does not ask again, and Application.Exit called.
+                    e.Cancel = true;
                     this.Opacity = 0;
 
                     EFHelps.StartLoading(this, position: EFHelps.StartLoadingPosition.CenterScreen);
@@ -381,6 +382,7 @@ namespace TikTokHelper.V2.Forms
                             c.Invalidate();
                             c.Refresh();
                             EFHelps.CloseLoading(c);
+                            c.FormClosing -= c.Index_FormClosing;
                         });
                         Application.Exit();
                     });
