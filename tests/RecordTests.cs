@@ -227,6 +227,9 @@ namespace TikTokHelper.Tests
         public void RecordingWindowOpensFromTheListAndRecordsIntoTheSaveFolder()
         {
             var save = Temp();
+            // the program the window launches, which the user has already quit when the window is closed
+            File.WriteAllText(Path.Combine(save, "抖音热点视频3.0.exe"), "#!/bin/sh\n");
+            Run("chmod", "+x \"" + Path.Combine(save, "抖音热点视频3.0.exe") + "\"");
             var list = Open();
             using (Host(list))
             using (Answer(f => f.GetType().Name == "MessageBoxForm" && f.Text == "波波短视频助手", f => Ok(f).PerformClick()))
@@ -252,6 +255,7 @@ namespace TikTokHelper.Tests
                 Ui.Pump(() => item.IsDisposed, 10000);
                 Assert.True(resumed.HasExited);
                 Assert.Equal(3, item.RecordVideo);
+                Assert.True(item.gameplay.HasExited);
             }
             var videos = Directory.GetFiles(save, "*.mp4");
             Assert.Equal(2, videos.Length);

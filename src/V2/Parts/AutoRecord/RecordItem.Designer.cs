@@ -224,7 +224,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                         bool flag4 = this.RecordVideo == 1 || this.RecordVideo == 2;
                         if (flag4)
                         {
-                            bool flag5 = this.gameplay != null;
+                            bool flag5 = this.gameplay != null && !this.gameplay.HasExited;
                             if (flag5)
                             {
                                 this.gameplay.Kill();
