@@ -109,6 +109,20 @@ namespace TikTokHelper.Tests
             public string Name { get; set; }
         }
 
+        public class DictionarySample
+        {
+            public IDictionary<string, string> Tags { get; set; }
+        }
+
+        [Fact]
+        public void SetPropertyValueMergesPairsIntoADictionaryProperty()
+        {
+            var sample = new DictionarySample();
+            Assert.True(sample.SetPropertyValue("tags", new[] { new KeyValuePair<string, string>("a", "1") }));
+            Assert.True(sample.SetPropertyValue("Tags", new[] { new KeyValuePair<object, object>("a", "2"), new KeyValuePair<object, object>("b", "3") }));
+            Assert.Equal(new Dictionary<string, string> { ["a"] = "2", ["b"] = "3" }, sample.Tags);
+        }
+
         private static DataTable Table()
         {
             var table = new DataTable();

@@ -162,22 +162,23 @@ namespace TikTokHelper.Common
                 // path; one typed as a concrete Dictionary<,> is assigned directly below.
                 if (prop.PropertyType.IsGenericType && prop.PropertyType.GetGenericTypeDefinition() == typeof(IDictionary<,>))
                 {
-                    // Here value must be a KeyValuePair<object, object>[] and the current property
-                    // value a non-null IDictionary<object, object>, otherwise the casts or the
-                    // loop throw.
-                    KeyValuePair<object, object>[] arraykvs = (KeyValuePair<object, object>[])value;
-                    IDictionary<object, object> dicvalue = (IDictionary<object, object>)prop.GetValue(entity, null);
+                    // Here value is a sequence of key/value pairs of any types, and the current
+                    // property value a dictionary, or null, for which a new Dictionary of the
+                    // property's key and value types is made.
+                    var arraykvs = ((System.Collections.IEnumerable)value).Cast<dynamic>();
+                    var dicvalue = (System.Collections.IDictionary)(prop.GetValue(entity, null) ?? Activator.CreateInstance(typeof(Dictionary<,>).MakeGenericType(prop.PropertyType.GetGenericArguments())));
                     foreach (var item in arraykvs)
                     {
                         // Merges instead of replacing: existing keys get the new value, new keys
                         // are added and other keys stay, so {a:1} merged with [a:2, b:3] becomes
                         // {a:2, b:3}.
-                        if (dicvalue.ContainsKey(item.Key))
+                        if (dicvalue.Contains(item.Key))
                             dicvalue[item.Key] = item.Value;
                         else
-                            dicvalue.Add(item);
+                            dicvalue.Add(item.Key, item.Value);
                     }
-                    // Writes back the same dictionary instance that was just updated in place.
+                    // Writes back the dictionary that was just updated in place (the same instance
+                    // when the property already held one).
                     prop.SetValue(entity, dicvalue, null);
                 }
                 else
