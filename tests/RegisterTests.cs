@@ -51,6 +51,8 @@ namespace TikTokHelper.Tests
                 var mobile = "13600136000";
                 Ui.Find<TextBox>(host, "ForgetMobile").Text = mobile;
                 Assert.Empty(Ui.Run(Ui.Find<Button>(host, "btnForgetSendSms").PerformClick, () => fixture.Server.CodeSentTo(mobile) != null));
+                Ui.Pump(() => false, 500);
+                Assert.False(Ui.Find<Button>(host, "btnForgetSendSms").Enabled); // the countdown goes on once the code is sent
                 Ui.Find<TextBox>(host, "ForgetCode").Text = fixture.Server.CodeSentTo(mobile);
                 Ui.Find<TextBox>(host, "ForgetPwd").Text = "abcdef";
                 Assert.Equal(new[] { "密码已重置" }, Ui.Run(Ui.Find<Button>(host, "btnForget").PerformClick));

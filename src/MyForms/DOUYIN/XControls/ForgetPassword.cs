@@ -38,7 +38,11 @@ namespace TikTokHelper.MyForms.DOUYIN.XControls
             {
                 MessageBoxHelper.ShowMessageBoxError(api.Message);
             }
-            this.ReSetTimer1();
+            // A sent code keeps the countdown running; only a failed send allows a resend at once.
+            if (!(e.Result is TikTokHelper.Helpers.ApiResult sent && sent.Success))
+            {
+                this.ReSetTimer1();
+            }
         }
 
         private void timer1_Tick_1(object sender, EventArgs e)
