@@ -359,7 +359,10 @@ namespace TikTokHelper.Tests
             Db.AutoLog.Add(new AutoLogEntity { TaskId = id, Message = "旧日志" });
             Db.SettingAutoVideoType.Add(new SettingAutoVideoTypeEntity { TaskId = id, Vid = "d" + id });
             Db.SaveChanges();
+            var stopped = NewDouyinTask(Unique("已停止"));
             var index = OpenIndex(out var host);
+            // a task that is already stopped is deleted without being paused first
+            Assert.Equal(new[] { "删除任务成功！" }, Ui.Run(() => index.DeleteTask(stopped), () => index.Controls.Find("task" + stopped, true).Length == 0));
             var card = index.Controls.Find("task" + id, true).Single();
             using (Confirming()) Ui.Find<Button>(card, "btnDel").PerformClick();
             Assert.True(Ui.Pump(() => !AutoTaskService.GetList().Result.Result.Any(t => t.Id == id)));

@@ -188,8 +188,8 @@ namespace TikTokHelper.V2.Parts.AutoTask
         }
 
         /// <summary>
-        /// Returns false at once for a task that is already Stoped, and DeleteTask reports that
-        /// case as a pause failure. Otherwise it returns the status update's IsSuccess, and
+        /// Returns false at once for a task that is already Stoped, so DeleteTask does not ask it
+        /// for such a task. Otherwise it returns the status update's IsSuccess, and
         /// returns false when an exception is thrown.
         /// </summary>
         public async Task<bool> SinglePause(int taskId)
@@ -230,14 +230,14 @@ namespace TikTokHelper.V2.Parts.AutoTask
         }
 
         /// <summary>
-        /// Deletion happens only after SinglePause returns true. Both failure paths log an error,
-        /// show a message and return without reloading. Success reloads the list and then shows a
-        /// confirmation.
+        /// Deletion happens only for a task already Stoped or after SinglePause returns true. Both
+        /// failure paths log an error, show a message and return without reloading. Success
+        /// reloads the list and then shows a confirmation.
         /// </summary>
         public async void DeleteTask(int taskId)
         {
             AutoTaskResponse t = autoTaskRequests.Where(x => x.Id == taskId).FirstOrDefault();
-            if (await SinglePause(taskId))
+            if (t.Status == WorkerStatus.Stoped.GetCnName() || await SinglePause(taskId))
             {
                 var response = await AutoTaskService.Delete(taskId);
                 if (response.IsSuccess)
