@@ -205,6 +205,8 @@ namespace TikTokHelper.Tests
             TikTokHelper.TikTokServices.AccountManager.CurrentLoginAccount = "p2";
             var texts = RunSayingYes(() => Ui.Find<Button>(cards[0], "btnPrivateAweme").PerformClick());
             Assert.Equal(new[] { "操作失败，错误码：8" }, texts);
+            Assert.Equal(new[] { "视频删除失败" }, RunSayingYes(() => Ui.Find<Button>(cards[1], "btnDeleteAweme").PerformClick()));
+            Assert.Equal("视频状态：正常", Ui.Find<Button>(cards[1], "btnStatus").Text);
             TikTokHelper.TikTokServices.AccountManager.CurrentLoginAccount = "p1";
             texts = RunSayingYes(() => Ui.Find<Button>(cards[0], "btnPrivateAweme").PerformClick());
             Assert.Equal("状态：私密", Ui.Find<Button>(cards[0], "btnStatus").Text);

@@ -151,7 +151,8 @@ namespace TikTokHelper.V2.Parts.DouYin
                 {
                     long deleted_Status = 0;
                     // RemovingAweme reports its result through deleted_Status. The local record is
-                    // set to state 1 only when that value is 5 or 6.
+                    // set to state 1 only when that value is 5 or 6; any other value is reported
+                    // and leaves the card as it was.
                     var api = DouYinApi.RemovingAweme(this.Aweme_Id, out deleted_Status);
 
                     if (deleted_Status == 5 || deleted_Status == 6)
@@ -159,9 +160,14 @@ namespace TikTokHelper.V2.Parts.DouYin
                         DbAccessService.SetAwemeState(this.Aweme_Id, 1);
                         V2.Forms.Index.Instance.ShowMessage("视频已成功删除");
                     }
+                    else
+                    {
+                        V2.Forms.Index.Instance.ShowMessage("视频删除失败");
+                        return;
+                    }
                 }
-                // These labels switch to deleted and withdraw whatever the remote result was, so
-                // the next click takes the withdraw branch.
+                // These labels switch to deleted and withdraw, so the next click takes the
+                // withdraw branch.
                 this.btnStatus.Text = "已被删除";
                 this.btnDeleteAweme.Text = "撤回";
             }
