@@ -12,13 +12,22 @@ namespace TikTokHelper.Tests
         public void CollectButtonShowsTheComputerFactsAndEndsTheLoadingLabel()
         {
             var info = new ComputerInfo();
-            using (Ui.Host(info))
+            Control.CheckForIllegalCrossThreadCalls = true; // as on Windows under a debugger: labels written from a worker thread throw
+            try
             {
-                var loading = Ui.Find<Label>(info, "labLoading");
-                Ui.Run(Ui.Find<Button>(info, "btnGetComputerInfo").PerformClick, () => loading.Visible);
-                Assert.True(Ui.Pump(() => !loading.Visible));
-                Assert.Equal(System.Net.Dns.GetHostName(), Ui.Find<Label>(info, "labComputerName").Text);
-                Assert.Equal(Environment.UserName, Ui.Find<Label>(info, "labUser").Text);
+                using (Ui.Host(info))
+                {
+                    var loading = Ui.Find<Label>(info, "labLoading");
+                    Ui.Run(Ui.Find<Button>(info, "btnGetComputerInfo").PerformClick, () => loading.Visible);
+                    Assert.True(Ui.Pump(() => !loading.Visible));
+                    Assert.Equal(System.Net.Dns.GetHostName(), Ui.Find<Label>(info, "labComputerName").Text);
+                    Assert.Equal(Environment.UserName, Ui.Find<Label>(info, "labUser").Text);
+                    Assert.StartsWith($"{Environment.OSVersion.Platform} {Environment.OSVersion.Version.Major}.{Environment.OSVersion.Version.Minor}.", Ui.Find<Control>(info, "txtDisplayInfo").Text);
+                }
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
             }
         }
 

@@ -1,10 +1,11 @@
 /*
  * Shows local machine details on the system-info tab. On load, a background task waits 200 ms and
- * asks HttpHelper for the public IP, filling txtWan only when a non-empty value comes back. The
- * collect button runs GetComputerInfo on a worker thread, with the loading label and the loading
- * flag set around the call so repeated clicks are ignored until it finishes. GetComputerInfo reads
- * the host name, IPv4 address, MAC, OS version, board product, processor id and user name. Each
- * read sits in its own try block, so one failure is logged and the rest still run.
+ * asks HttpHelper for the public IP, filling txtWan on the UI thread only when a non-empty value
+ * comes back. The collect button has a worker task invoke GetComputerInfo on the UI thread, with
+ * the loading label and the loading flag set around the call so repeated clicks are ignored until
+ * it finishes. GetComputerInfo reads the host name, IPv4 address, MAC, OS version, board product,
+ * processor id and user name. Each read sits in its own try block, so one failure is logged and
+ * the rest still run.
  */
 using MaterialSkin.Controls;
 using System;
@@ -54,10 +55,11 @@ namespace TikTokHelper.V2.Parts.SysConfig
             await Task.Delay(500);
 
             // GetComputerInfo catches and logs its own exceptions, so this await completes
-            // normally and the label and flag are always reset.
+            // normally and the label and flag are always reset. It writes the labels, so it is
+            // invoked on the UI thread.
             await Task.Run(() =>
             {
-                GetComputerInfo();
+                this.Invoke(new Action(GetComputerInfo));
             });
 
             await Task.Delay(500);
@@ -186,7 +188,7 @@ namespace TikTokHelper.V2.Parts.SysConfig
             {
                 return;
             }
-            this.txtWan.Text = wanip;
+            this.Invoke(new Action(() => this.txtWan.Text = wanip));
 
 
         }
