@@ -386,13 +386,15 @@ namespace TikTokHelper.V2.Parts.Video
             // -y overwrites the output and -stream_loop -1 repeats the music input without end.
             // -c:v copy keeps the video stream without re-encoding, and the maps take the picture
             // from the first input and the sound from the music. -shortest ends the output with
-            // the shorter stream, which with endless music is the video.
+            // the shorter stream, which with endless music is the video. The new video's path is
+            // returned.
+            var output = this.folderSelect_Output.Folder + "\\" + Guid.NewGuid().ToString() + ".mp4";
             result = platform + " -y -i " + repalceFileName(workPath) //添加背景音乐
                 + " -stream_loop -1 -i " + repalceFileName(this.GetMusicFile())
-                + " -c:v copy -c:a aac -map 0:v -map 1:a -shortest " + repalceFileName(this.folderSelect_Output.Folder + "\\" + Guid.NewGuid().ToString() + ".mp4");
+                + " -c:v copy -c:a aac -map 0:v -map 1:a -shortest " + repalceFileName(output);
             var read = CMDHelper.CMD(result);
 
-            return repalceFileName(result);
+            return output;
         }
 
 
@@ -447,12 +449,12 @@ namespace TikTokHelper.V2.Parts.Video
             // The subtitles filter reads the file at SrtLocation and draws the text into the
             // picture, so the video is re-encoded. force_style gets SrtColor and SrtForceStyle
             // joined by a comma.
-            result = platform + " -y -i " + repalceFileName(workPath)
+            var cmd = platform + " -y -i " + repalceFileName(workPath)
                 + " -vf " + " subtitles=" + repalceFileName(srtLocation)
                 + ":force_style=\"" + repalceFileName(srtcolor) + "," + srtForceStyle + "\""
                 + " "
                 + repalceFileName(result);
-            var read = CMDHelper.CMD(result);
+            var read = CMDHelper.CMD(cmd);
 
             //删除视频
             if (this.deleteVideos)
