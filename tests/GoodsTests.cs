@@ -57,6 +57,8 @@ namespace TikTokHelper.Tests
             var form = new SelectDouYinGoods();
             form.Show();
             Assert.True(Ui.Pump(() => Goods(form).Length == 10));
+            var goods = Ui.Find<Control>(form, "goodIndex1");
+            Assert.Same(goods, form.GetChildAtPoint(new System.Drawing.Point(goods.Left + goods.Width / 2, goods.Top + goods.Height / 2))); // the list is in front
             form.Close();
         }
     }

@@ -73,8 +73,8 @@ namespace TikTokHelper.V2.Forms.Accounts
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(969, 381);
-            this.Controls.Add(this.panel1);
             this.Controls.Add(this.goodIndex1);
+            this.Controls.Add(this.panel1);
             this.Name = "SelectDouYinGoods";
             this.Padding = new System.Windows.Forms.Padding(4, 45, 4, 12);
             this.Sizable = false;
