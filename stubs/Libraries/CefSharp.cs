@@ -357,6 +357,9 @@ namespace CefSharp
         /// <summary>No script engine behind the stand-in: the script is accepted and nothing runs.</summary>
         public static void ExecuteScriptAsync(this IWebBrowser browser, string script) { }
 
+        /// <summary>As ExecuteScriptAsync, once the page has loaded: accepted, and nothing runs.</summary>
+        public static void ExecuteScriptAsyncWhenPageLoaded(this IWebBrowser browser, string script, bool oneTime = true) { }
+
         /// <summary>The stand-in has no developer tools window: nothing opens.</summary>
         public static void ShowDevTools(this IWebBrowser browser) { }
     }

@@ -1,7 +1,7 @@
 /*
  * Shows one article in an embedded Chromium browser opened at TaskInfoUtils.IndexDomainName. Once
- * the form is shown, it asks the page script to open the article whose id is in aId, and it
- * disposes the browser when the form closes.
+ * the form is shown and the page has loaded, it asks the page script to open the article whose id
+ * is in aId, and it disposes the browser when the form closes.
  */
 using CefSharp;
 using CefSharp.WinForms;
@@ -63,7 +63,7 @@ namespace TikTokHelper.V2.Forms
         {
             // aId is inserted into the script exactly as written, so it must be set before Show
             // and form a valid script value; for example, 42 yields openArticlePage(42).
-            this.browser.ExecuteScriptAsync($"controllerApi.indexController.openArticlePage({this.aId})");
+            this.browser.ExecuteScriptAsyncWhenPageLoaded($"controllerApi.indexController.openArticlePage({this.aId})");
 
         }
     }
