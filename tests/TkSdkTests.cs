@@ -91,9 +91,11 @@ namespace TikTokHelper.Tests
         public void DouyinUploadPublishesTheVideoWithItsMentions()
         {
             var upload = Uploader(out var video, "张三,123|李四,456");
+            upload.anchorType = 2;
             Assert.True(upload.DouYinUpload(out var link), link);
             using (var c = new WebClient()) Assert.Equal(video, c.DownloadData(link));
             var post = JObject.Parse(Get(link.Replace("/video?", "/detail?")));
+            Assert.Equal("2", (string)post["anchor_type"]);
             Assert.Equal("@张三 @李四 #日常记录", (string)post["desc"]);
             Assert.Equal(new[] { "123", "456" }, post["mentions"].Select(m => (string)m["id"]));
             // A second publish from the same settings mentions each account once.

@@ -44,7 +44,7 @@ namespace StandInServer
                 routes[$"/{platform}/publish"] = f => Publish(platform, f);
                 rawRoutes[$"/{platform}/video"] = c => Reply(c, posts.TryGetValue(c.Request.QueryString["id"] ?? "", out var p) ? videos[p.VideoId] : null, "video/mp4");
                 routes[$"/{platform}/detail"] = f => posts.TryGetValue(f["id"] ?? "", out var p)
-                    ? (object)new { status_code = 0, uid = p.Uid, desc = p.Desc, mentions = p.Mentions, nickname = p.Form["nickname"], poi_id = p.Form["poi_id"], challenge_id = p.Form["challenge_id"] }
+                    ? (object)new { status_code = 0, uid = p.Uid, desc = p.Desc, mentions = p.Mentions, nickname = p.Form["nickname"], poi_id = p.Form["poi_id"], challenge_id = p.Form["challenge_id"], anchor_type = p.Form["anchor_type"] }
                     : new { status_code = 4, status_msg = "作品不存在" };
             }
         }
