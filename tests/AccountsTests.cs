@@ -214,9 +214,11 @@ namespace TikTokHelper.Tests
             Assert.Equal(new[] { "操作成功，若需查看私密视频请至 我的—>发布列表—>私密作品", "视频已成功删除" }, texts);
             Assert.Equal(1, TikTokHelper.TikTokServices.DbAccessService.GetAwemeState(ids[1]));
 
+            Control.CheckForIllegalCrossThreadCalls = true; // the reload runs on a worker thread: controls written from it throw
             Ui.Find<Button>(form, "btnDelSeeSelf").PerformClick();
             Ui.Pump(() => flow.Controls.Count == 1);
             Ui.Pump(() => false, 300);
+            Control.CheckForIllegalCrossThreadCalls = false;
             Assert.Equal(ids[0], flow.Controls.OfType<AwemeItem>().Single().Aweme_Id); // ids[2] private, ids[1] deleted
             form.Close();
         }
@@ -393,12 +395,15 @@ namespace TikTokHelper.Tests
 
             Ui.Find<Button>(page, "btnHiddenInfo").PerformClick();
             Assert.Equal(40, card.Height);
+            Ui.Find<Button>(page, "btnDiplayModel").PerformClick();
+            Assert.Equal(126, card.Height);
 
             var batch = (List<DouYinAccount>)pageType.GetProperty("CurrentBatchObj").GetValue(page);
             Ui.Find<CheckBox>(card, "chkSelect").Checked = true;
             Assert.Equal("u7", batch.Single().mainUserId);
             Ui.Find<Button>(page, "btnRefshAccountList").PerformClick();
             Assert.Equal("批量发布(1)", Ui.Find<Button>(page, "btnKSPush").Text);
+            Assert.All(flow.Controls.OfType<AccountPushItem>(), c => Assert.Equal(126, c.Height)); // a reload keeps the chosen mode
 
             var add = new Timer { Interval = 50 };
             add.Tick += (s, e) =>

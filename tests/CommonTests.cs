@@ -123,6 +123,14 @@ namespace TikTokHelper.Tests
             Assert.Equal(new Dictionary<string, string> { ["a"] = "2", ["b"] = "3" }, sample.Tags);
         }
 
+        [Fact]
+        public void BuildQueryEscapesEachValueSoItArrivesWhole()
+        {
+            var fields = System.Web.HttpUtility.ParseQueryString(HttpHelpers.BuildQuery(new Dictionary<string, string> { ["text"] = "R&D 部门=1+1", ["format"] = "mp3" }));
+            Assert.Equal("R&D 部门=1+1", fields["text"]);
+            Assert.Equal("mp3", fields["format"]);
+        }
+
         private static DataTable Table()
         {
             var table = new DataTable();

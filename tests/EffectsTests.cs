@@ -1,4 +1,4 @@
-// Video effects window: a library effect gets its 300-px preview clip made by ffmpeg; a choice whose cache input is missing is refused.
+// Video effects window: a library effect gets its 300-px preview clip made by ffmpeg; a double-click on its tile chooses it.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -35,7 +35,7 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
-        public void OpeningMakesPreviewsAndMissingCacheChoiceIsRefused()
+        public void OpeningMakesPreviewsAndDoubleClickChoosesTheEffect()
         {
             var fx = Library();
             var preview = Path.Combine(fx, ".preview.mp4");
@@ -45,16 +45,15 @@ namespace TikTokHelper.Tests
             Assert.Equal("300,225", Run("ffprobe", $"-v error -select_streams v:0 -show_entries stream=width,height -of csv=p=0 \"{preview}\""));
             Assert.True(File.Exists(Path.Combine(fx, ".preview.png")) && File.Exists(Path.Combine(fx, ".preview_cut.png")));
 
-            // Second opening: the tile has its preview, so a double-click tries CutEffectPic, whose cache file is missing.
+            // Second opening: the tile has its preview, so a double-click chooses the library effect and closes.
             form = new VideoEffects();
             Ui.Run(() => form.Show(), null, 2000);
             var tile = form.Controls.Find("flowLayoutPanel1", true).Single().Controls.OfType<Panel>()
                 .SelectMany(p => p.Controls.OfType<PanelPlus>()).Single(t => t.AccessibleName == "fx.mp4");
             Assert.NotNull(tile.Image);
-            var texts = Ui.Run(() => typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tile, new object[] { EventArgs.Empty }), null, 5000);
-            Assert.Equal(new[] { "vfcBody.选择错误" }, texts);
-            Assert.True(form.Visible);
-            form.Close();
+            Ui.Run(() => typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tile, new object[] { EventArgs.Empty }), () => !form.Visible, 5000);
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.False(form.Visible);
         }
     }
 }

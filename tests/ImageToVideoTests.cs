@@ -75,6 +75,10 @@ namespace TikTokHelper.Tests
             using (System.Drawing.Bitmap top = new System.Drawing.Bitmap(Path.Combine(src, "b_0.png")), bottom = new System.Drawing.Bitmap(Path.Combine(src, "b_1.png")))
                 Assert.True(top.GetPixel(45, 80).R > 200 && bottom.GetPixel(45, 80).B > 200, "tall image cut into two 90x160 slices, one below the other");
             Assert.True(Ui.Pump(() => Directory.GetFiles(output, "*.mp4").Length == 2, 60000));
+            Func<string[]> merged = () => Ui.Find<MaterialListBox>(part, "logBox").Items.Cast<MaterialSkin.MaterialListBoxItem>().Select(i => i.Text).Where(m => m.StartsWith("视频批量创建结束")).ToArray();
+            Assert.True(Ui.Pump(() => merged().Length == 2, 60000));
+            Assert.Contains(merged(), m => m.Contains("ImageToVideo_0_")); // each of the two jobs merges under its own index
+            Assert.Contains(merged(), m => m.Contains("ImageToVideo_1_"));
             Ui.Pump(() => false, 1000);
             var video = Directory.GetFiles(output, "*.mp4").First();
             var info = Run("ffprobe", $"-v error -show_entries stream=codec_type,width,height:format=duration -of compact \"{video}\"");

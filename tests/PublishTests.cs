@@ -117,7 +117,11 @@ namespace TikTokHelper.Tests
             Ui.Find<TextBox>(form, "txtShopName").Text = "驾校小店";
             Ui.Find<TextBox>(form, "txtMentions").Text = "@教练";
             Ui.Find<TextBox>(form, "txtPoiUrl").Text = "poi://1";
+            Ui.Find<TextBox>(form, "PublishRounds").Text = "1";
             var messages = Ui.Run(() => Ui.Find<Button>(form, "btnStartExecutePublish").PerformClick(), () => Posts(a.OpenId).Count == 1);
+            // 发布轮数 1: a draft added later is not posted by a second round a minute on
+            Post($"{DouYinUrl}/draft/upload?open_id={a.OpenId}&filename=later.mp4", draft);
+            Assert.False(Ui.Pump(() => Posts(a.OpenId).Count == 2, 62000));
             form.Close();
 
             Assert.Empty(messages);
@@ -229,6 +233,10 @@ namespace TikTokHelper.Tests
             form.Show();
             var grid = Ui.Find<DataGridView>(form, "dv1");
             Assert.Equal(new[] { 7, 8 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["List_Id"].Value));
+            // a click on a column header (row -1, as Windows reports it) leaves the marks alone; a click in a row flips that row's mark
+            typeof(SelectAccounts).GetMethod("Dv1_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(2, -1) });
+            typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(2, 1) });
+            Assert.Equal(new object[] { false, true }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["List_IsSelected"].Value));
             Ui.Find<Button>(form, "btnSelAll").PerformClick();
             grid.Rows[0].Cells["LeftMedia"].Value = "2";
             grid.Rows[1].Cells["LeftMedia"].Value = "0";

@@ -100,6 +100,22 @@ namespace TikTokHelper.Tests
         }
 
         [Fact]
+        public void AChosenLocationBecomesTheLinksPoi()
+        {
+            var pois = Path.Combine(Base, "dyserver", "db", "Pois.json");
+            Directory.CreateDirectory(Path.GetDirectoryName(pois));
+            File.WriteAllText(pois, JsonConvert.SerializeObject(new[] { new { uid = "u1", PoiId = "p1", PoiName = "人民广场" }, new { uid = "u1", PoiId = "p2", PoiName = "外滩" } }));
+            var links = new VideoLinks { selDouYinAccountUid = "u1" };
+            var host = Ui.Host(links);
+            var combo = Ui.Find<ComboBox>(links, "cbbPoi");
+            combo.SelectedIndex = 1;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
+            Assert.Equal("p2", links.PoiId);
+            host.Close();
+            File.Delete(pois);
+        }
+
+        [Fact]
         public void DouyinTaskIsSavedListedScheduledAndLoadedBackForEdit()
         {
             var name = Unique("抖音任务");

@@ -55,12 +55,14 @@ namespace TikTokHelper.Tests
             Ui.Run(() =>
             {
                 form.Show();
-                add.PerformClick(); add.PerformClick();
+                add.PerformClick(); add.PerformClick(); add.PerformClick();
                 Assert.True(remove.Enabled);
                 Assert.Same(form, ((VideoTemplateCreator_Item)panel.Controls[1]).FatherControl);
                 remove.PerformClick();
+                Assert.True(remove.Enabled);
+                remove.PerformClick();
                 Assert.Equal(1, panel.Controls.Count);
-                // 只有恰好两个场景时删除按钮可用
+                // 两个及以上场景时删除按钮可用，最后一个场景不能删
                 Assert.False(remove.Enabled);
 
                 Ui.Find<TextBox>(form, "txtTemplateName").Text = "demo";

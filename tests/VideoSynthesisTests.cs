@@ -96,6 +96,25 @@ namespace TikTokHelper.Tests
             Ui.Run(() => F<MaterialButton>(part, "btnOutToFolder").PerformClick(), () => Directory.GetFiles(proj, "*.guid").Length == 2, 120000);
             Assert.Equal(2, Directory.GetFiles(proj, "*.guid").Length);
             Assert.Single(Directory.GetFiles(Path.Combine(proj, "cache"), "s_*.srt"));
+            // a new output folder empties the scene list: the next join takes only the scenes added after it (into their parent)
+            var other = Folder();
+            var pick = new Timer { Interval = 50 };
+            pick.Tick += (s, e) =>
+            {
+                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm" && f.Visible).ToList())
+                {
+                    typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(F<object>(dialog, "owner"), other);
+                    dialog.DialogResult = DialogResult.OK;
+                }
+            };
+            pick.Start();
+            F<MaterialButton>(part, "btnSelectOutPath").PerformClick();
+            pick.Dispose();
+            Call(part, "FolderSelectCallback", new List<string> { sceneB, sceneA });
+            var proj2 = Path.Combine(root, "proj_" + DateTime.Now.ToString("yyyyMMdd"));
+            Ui.Run(() => F<MaterialButton>(part, "btnOutToFolder").PerformClick(), () => Directory.Exists(proj2) && Directory.GetFiles(proj2, "*.guid").Length == 1, 120000);
+            var guids = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Directory.GetFiles(proj2, "*.guid").Single()))["guids"];
+            Assert.Equal(new[] { Path.GetFileName(sceneB), Path.GetFileName(sceneA) }, guids.Select(g => (string)g["ScenesName"]));
             Properties.Settings.Default.AliyunKeyId = "key";
             form.Close();
         }

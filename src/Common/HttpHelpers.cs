@@ -831,11 +831,11 @@ namespace TikTokHelper.Common
                     {
                         postData.Append("&");
                     }
-                    // Names and values are appended without URL encoding, so callers must escape
-                    // them: {a: "1", b: "x&y"} gives "a=1&b=x&y", which reads as three fields.
+                    // Values are URL-encoded, names are not: {a: "1", b: "x&y"} gives
+                    // "a=1&b=x%26y", which reads back as two fields.
                     postData.Append(name);
                     postData.Append("=");
-                    postData.Append(value);
+                    postData.Append(HttpUtility.UrlEncode(value));
                     hasParams = true;
                 }
             }

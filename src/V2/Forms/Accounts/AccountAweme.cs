@@ -47,9 +47,13 @@ namespace TikTokHelper.V2.Forms.Accounts
         {
             Task.Run(async () =>
             {
-                materialLabel1.Text = "";
-                RadioDel.Enabled = true;
-                RadioVisibility.Enabled = true;
+                // The body runs on a pool thread; controls are changed on the UI thread.
+                this.flowLayoutPanel1.Invoke(new Action(() =>
+                {
+                    materialLabel1.Text = "";
+                    RadioDel.Enabled = true;
+                    RadioVisibility.Enabled = true;
+                }));
 
                 // Compares the stored cursor from the previous response, not the cursor parameter;
                 // before the first load max_cursor is null, so nothing is cleared.
@@ -135,8 +139,11 @@ namespace TikTokHelper.V2.Forms.Accounts
                     else
                     {
                         // An empty page disables both radio buttons.
-                        RadioDel.Enabled = false;
-                        RadioVisibility.Enabled = false;
+                        this.flowLayoutPanel1.Invoke(new Action(() =>
+                        {
+                            RadioDel.Enabled = false;
+                            RadioVisibility.Enabled = false;
+                        }));
                     }
 
                     this.flowLayoutPanel1.Invoke(new Action(() =>

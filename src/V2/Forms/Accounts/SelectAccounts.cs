@@ -77,7 +77,11 @@ namespace TikTokHelper.V2.Forms.Accounts
         private void Dv1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Any cell click flips the row's selection flag; the cast expects the cell to hold a
-            // bool.
+            // bool. A click on a column header (row -1) has no row to flip.
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             bool myIsSelected = (bool)this.dv1.Rows[e.RowIndex].Cells["List_IsSelected"].Value;
             if (myIsSelected)
             {

@@ -186,9 +186,9 @@ namespace TikTokHelper.V2.Forms.Accounts
                     argAccountList = accountGroup[(rounds - 1) % accountGroup.Count]; //当前账号组
                 }
 
-                // A timer is armed only while rounds is at most pushCount. A run past that count
-                // still posts but schedules nothing further.
-                if (rounds <= pushCount)
+                // A timer is armed only while rounds is below pushCount, so pushCount rounds are
+                // posted in all; the first round always runs, so 0 and 1 both give one round.
+                if (rounds < pushCount)
                 {
                     if (timeSpanTimer == null)
                     {

@@ -178,6 +178,12 @@ namespace TikTokHelper.V2.Forms.Video
 		/// </summary>
 		private void Application_Idle(object sender, EventArgs e)
 		{
+			// 播放器窗口在启动之后才建好：还没有句柄时每次空闲都重新读取
+			if (this.WindowHandle == IntPtr.Zero && this.proApp != null && !this.proApp.HasExited)
+			{
+				this.proApp.Refresh();
+				this.WindowHandle = this.proApp.MainWindowHandle;
+			}
 			// 播放器窗口还没有句柄（或不在 Windows 上）时无可嵌入
 			if (this.WindowHandle == IntPtr.Zero)
 			{

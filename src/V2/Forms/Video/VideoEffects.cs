@@ -248,12 +248,12 @@ namespace TikTokHelper.V2.Forms.Video
 							}
 							AddCheckBoxControlIntoPicBox(p_PicBox2);
 							p_PicBox2.Click += picBox_Click;
-							// Library-path entries close immediately. Entries ending in .mp4, .rar
-							// or .zip need CutEffectPic to succeed first; otherwise an error
-							// message is shown and the form stays open.
+							// Entries whose full path (Key) lies in the library close immediately.
+							// Entries ending in .mp4, .rar or .zip need CutEffectPic to succeed
+							// first; otherwise an error message is shown and the form stays open.
 							p_PicBox2.DoubleClick += async delegate
 							{
-								if (i2.Value.StartsWith(FileHelper.appDir + "Accounts\\视频特效\\"))
+								if (i2.Key.StartsWith(directoryInfo.FullName))
 								{
 									effectName = FileHelper.RemoveSemicolon(i2.Key);
 									effectsFolder = i2.Value;

@@ -133,8 +133,8 @@ namespace TikTokHelper.V2.Parts.Accounts
 
                 CategoryChange();
 
-                // Invoked directly so the freshly built cards take on the current ListMode.
-                btnDiplayModel_Click(this.btnDiplayModel, new EventArgs());
+                // Invoked without a sender so the freshly built cards take on the current ListMode.
+                btnDiplayModel_Click(null, new EventArgs());
 
                 UpdateMiniButton();
 
@@ -397,8 +397,13 @@ namespace TikTokHelper.V2.Parts.Accounts
 
         private void btnDiplayModel_Click(object sender, EventArgs e)
         {
-
-            ListMode = !ListMode;
+            // A click switches the mode once, in the branch below. A call without a sender,
+            // after the cards are rebuilt, flips it here first, so the branch puts it back and
+            // the new cards only take on the current mode.
+            if (sender == null)
+            {
+                ListMode = !ListMode;
+            }
             btnDiplayModel.Text = ListMode ? "简洁模式" : "详细模式";
             if (ListMode)
             {

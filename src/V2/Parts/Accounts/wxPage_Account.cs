@@ -134,9 +134,9 @@ namespace TikTokHelper.V2.Parts.Accounts
 
                 CategoryChange();
 
-                // Called with the button as sender so that ListMode is pushed onto the cards that
-                // were just created.
-                btnDiplayModel_Click(this.btnDiplayModel, new EventArgs());
+                // Called without a sender so that the current ListMode is pushed onto the cards
+                // that were just created.
+                btnDiplayModel_Click(null, new EventArgs());
 
                 UpdateMiniButton();
 
@@ -402,8 +402,13 @@ namespace TikTokHelper.V2.Parts.Accounts
 
         private void btnDiplayModel_Click(object sender, EventArgs e)
         {
-
-            ListMode = !ListMode;
+            // A click switches the mode once, in the branch below. A call without a sender,
+            // after the cards are rebuilt, flips it here first, so the branch puts it back and
+            // the new cards only take on the current mode.
+            if (sender == null)
+            {
+                ListMode = !ListMode;
+            }
             btnDiplayModel.Text = ListMode ? "简洁模式" : "详细模式";
             if (ListMode)
             {

@@ -128,6 +128,7 @@ namespace TikTokHelper.V2.Parts.AutoTask
             this.cbbPoi.Size = new System.Drawing.Size(660, 35);
             this.cbbPoi.StartIndex = 0;
             this.cbbPoi.TabIndex = 6;
+            this.cbbPoi.SelectionChangeCommitted += new System.EventHandler(this.cbbPoi_SelectionChangeCommitted);
             AutoScaleDimensions = new System.Drawing.SizeF(6f, 12f);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             Controls.Add(this.tableLayoutPanel1);

@@ -3,8 +3,8 @@
  * selDouYinAccountUid. That uid must be set before Load, because every AccountDataSet lookup is
  * keyed on it. PoiId is not stored. It is looked up from the current location name on each read,
  * and setting it writes the matching name back into the controls. Any change to the name text
- * re-filters the location combo. The link-type combo's index is read and written as a
- * VideoLinksType.
+ * re-filters the location combo, and a location picked in the combo becomes that name. The
+ * link-type combo's index is read and written as a VideoLinksType.
  */
 using System;
 using System.Data;
@@ -158,6 +158,15 @@ namespace TikTokHelper.V2.Parts.AutoTask
         private void txtPoiName_TextChanged(object sender, EventArgs e)
         {
             setPoi(this.txtPoiName.Text);
+        }
+
+        /// <summary>
+        /// The location the user picks becomes the name that PoiId is looked up by; the name box
+        /// itself is read-only.
+        /// </summary>
+        private void cbbPoi_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            this.PoiName = this.cbbPoi.Text;
         }
     }
 }

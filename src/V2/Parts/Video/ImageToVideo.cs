@@ -288,9 +288,11 @@ namespace TikTokHelper.V2.Parts.Video
                 }
 
                 // The second argument is the estimated length plus 30, e.g. 3 × 40 + 30 = 150.
+                // Each job takes its own index (0, 1, 2, ...) for its subtitle file and merge name.
+                var jobIndex = index++;
                 taskManager.AddJobWork(() =>
                 {
-                    CreateVideo(index);
+                    CreateVideo(jobIndex);
 
                 }, ImageSecond * this.files.Count + 30);
             }

@@ -264,8 +264,9 @@ namespace TikTokHelper.V2.Parts.Video
         /// <param name="e"></param>
         private void btnSelectOutPath_Click(object sender, EventArgs e)
         {
-            // Picking a folder that exists replaces the output path and empties the grid rows. The
-            // button state is refreshed even when the chosen path did not exist.
+            // Picking a folder that exists replaces the output path and empties the scene list and
+            // its grid rows together. The button state is refreshed even when the chosen path did
+            // not exist.
             using (var ofd = new FolderBrowserDialog())
             {
                 if (ofd.ShowDialog() == DialogResult.OK)
@@ -274,6 +275,7 @@ namespace TikTokHelper.V2.Parts.Video
                     if (Directory.Exists(ofd.SelectedPath))
                     {
                         txtOutPath.Text = ofd.SelectedPath;
+                        FolderFiles.Clear();
                         folderGrid.Items.Clear();
                     }
 

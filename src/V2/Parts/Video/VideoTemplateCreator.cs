@@ -369,9 +369,9 @@ namespace TikTokHelper.V2.Parts.Video
                 Margin = new Padding(0, 0, 0, 10),
                 Dock = DockStyle.Top,
             });
-            // The remove and preview buttons are on only when the panel holds exactly two controls
-            // after the change; any other count turns them off.
-            if (template_panle.Controls.Count == 2)
+            // The remove and preview buttons are on while the panel holds two or more controls
+            // after the change; with one or none they are off, so the last scene stays.
+            if (template_panle.Controls.Count >= 2)
             {
                 btnRemoveScene.Enabled = btnView.Enabled = true;
             }
@@ -390,8 +390,8 @@ namespace TikTokHelper.V2.Parts.Video
                 template_panle.Controls.RemoveAt(i);
                 break;
             }
-            // Uses the same exactly-two rule as btnAddScene_Click.
-            if (template_panle.Controls.Count == 2)
+            // Uses the same two-or-more rule as btnAddScene_Click.
+            if (template_panle.Controls.Count >= 2)
             {
                 btnRemoveScene.Enabled = btnView.Enabled = true;
             }
