@@ -39,16 +39,36 @@ namespace TikTokHelper.Tests
             var form = Ui.Host(part);
             int progress = 0;
             string done = null;
-            using (CloseWhen<DownLoadInfo>(d => Ui.Find<MaterialButton>(d, "materialButton1").Visible, d =>
+            void Download()
             {
-                progress = Ui.Find<MaterialProgressBar>(d, "materialProgressBar1").Value;
-                done = Ui.Find<MaterialLabel>(d, "materialLabel4").Text;
-            }))
-                Assert.Empty(Ui.Run(Ui.Find<MaterialButton>(part, "btnDownload").PerformClick));
-            Assert.Equal(100, progress);
-            Assert.Equal("下载成功!", done);
-            Assert.Equal(4 * 1024 * 1024, new FileInfo(Path.Combine(part.ModelDir, "sd-v1-5.safetensors")).Length);
+                using (CloseWhen<DownLoadInfo>(d => Ui.Find<MaterialButton>(d, "materialButton1").Visible, d =>
+                {
+                    progress = Ui.Find<MaterialProgressBar>(d, "materialProgressBar1").Value;
+                    done = Ui.Find<MaterialLabel>(d, "materialLabel4").Text;
+                }))
+                    Assert.Empty(Ui.Run(Ui.Find<MaterialButton>(part, "btnDownload").PerformClick));
+                Assert.Equal(100, progress);
+                Assert.Equal("下载成功!", done);
+            }
+            Download();
+            var model = Path.Combine(part.ModelDir, "sd-v1-5.safetensors");
+            Assert.Equal(4 * 1024 * 1024, new FileInfo(model).Length);
             Assert.Equal(new[] { "sd-v1-5.safetensors" }, Ui.Find<ListBox>(part, "listModels").Items.Cast<string>());
+            // a model of a few KB ends at 100 % too
+            var ini = new V2.V2Common.IniFileHelper("config.ini");
+            var url = ini.IniReadValue("AI", "ModelUrl");
+            File.Delete(model);
+            try
+            {
+                ini.IniWriteValue("AI", "ModelUrl", url.Replace("size=4", "size=0.002"));
+                progress = 0;
+                Download();
+                Assert.Equal(2097, new FileInfo(model).Length);
+            }
+            finally
+            {
+                ini.IniWriteValue("AI", "ModelUrl", url);
+            }
             form.Close();
         }
 

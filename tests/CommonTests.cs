@@ -129,6 +129,15 @@ namespace TikTokHelper.Tests
             var fields = System.Web.HttpUtility.ParseQueryString(HttpHelpers.BuildQuery(new Dictionary<string, string> { ["text"] = "R&D 部门=1+1", ["format"] = "mp3" }));
             Assert.Equal("R&D 部门=1+1", fields["text"]);
             Assert.Equal("mp3", fields["format"]);
+
+            // a query already in the address is kept and the parameters join it
+            var listener = new System.Net.HttpListener();
+            listener.Prefixes.Add("http://localhost:18231/");
+            listener.Start();
+            var served = listener.GetContextAsync().ContinueWith(t => { var query = t.Result.Request.Url.Query; t.Result.Response.Close(); return query; });
+            new HttpHelpers().DoGet("http://localhost:18231/q?a=1", new Dictionary<string, string> { ["b"] = "2" });
+            listener.Stop();
+            Assert.Equal("?a=1&b=2", served.Result);
         }
 
         private static DataTable Table()

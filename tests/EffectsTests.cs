@@ -39,6 +39,7 @@ namespace TikTokHelper.Tests
         {
             var fx = Library();
             var preview = Path.Combine(fx, ".preview.mp4");
+            File.WriteAllText(Path.Combine(Path.GetDirectoryName(fx), "b.rar"), "Rar!"); // an archive that only unrar could open
             var form = new VideoEffects();
             Ui.Run(() => form.Show(), () => File.Exists(Path.Combine(fx, ".preview_cut.png")), 30000);
             form.Close();

@@ -215,12 +215,15 @@ namespace TikTokHelper.Tests
         [Fact]
         public void NotificationCornerRestoresRunningTasksAndFollowsEvents()
         {
-            Models.LogstTaskUserLogic.Add(new Models.LogstTaskUser { LogType = V2.Forms.NotificationPanel.Enum.LogTypeEnums.DownVideo, Name = "下载作品", Nickname = "小明", State = true });
+            var restored = Models.LogstTaskUserLogic.Add(new Models.LogstTaskUser { LogType = V2.Forms.NotificationPanel.Enum.LogTypeEnums.DownVideo, Name = "下载作品", Nickname = "小明", State = true });
             var corner = new LowerRightCorner();
             corner.Show();
             var list = Ui.Find<ListView>(corner, "lv1");
             string[] Rows() => list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + "|" + i.SubItems[2].Text).ToArray();
             Assert.Contains("下载作品(小明)|查看作品", Rows());
+            // the restored download's own events reach its row
+            V2.Utils.EventHelper.Dispatch(V2.Forms.NotificationPanel.Enum.EventType.PublishVideo, null, new V2.Parts.NotificationPanel.WindowLogstFacade { LogType = V2.Forms.NotificationPanel.Enum.LogTypeEnums.DownVideo, Id = restored.Id, Name = "下载作品", Nickname = "小明" });
+            Assert.Contains("下载作品(小明)|开始下载", Rows());
             var before = list.Items.Count;
             V2.Utils.EventHelper.Dispatch(V2.Forms.NotificationPanel.Enum.EventType.StartBackTask, 7001, "合成视频");
             Assert.Contains("合成视频|-", Rows());

@@ -262,5 +262,22 @@ namespace TikTokHelper.Tests
             foreach (var video in videos)
                 Assert.True(Seconds($"-select_streams v -show_entries stream=duration \"{video}\"") > 0, video);
         }
+
+        [Fact]
+        public void RecordingWindowReportsAMissingPlayerAndStillShowsItsPanel()
+        {
+            var list = Open();
+            var shown = 0;
+            using (Host(list))
+            using (Answer(f => f.GetType().Name == "MessageBoxForm", f => { if (f.Text != "波波短视频助手") shown++; Ok(f).PerformClick(); }))
+            {
+                Ui.Find<MaterialTextBox2>(list, "txtSaveFolder").Text = Temp();
+                Ui.Find<MaterialButton>(list, "BtnAddRecord").PerformClick();
+                var item = Application.OpenForms.OfType<RecordItem>().Single();
+                Assert.True(Ui.Pump(() => shown == 1 && Ui.Find<Panel>(item, "panel1").Visible, 5000));
+                item.Close();
+                Assert.True(Ui.Pump(() => item.IsDisposed, 5000));
+            }
+        }
     }
 }

@@ -106,7 +106,7 @@ namespace TikTokHelper.Tests
         [Fact]
         public void DouyinUploadWithoutValidMentionsPublishesWithoutThem()
         {
-            foreach (var mentions in new[] { "", "张三,abc" })
+            foreach (var mentions in new[] { "", "张三,abc", null })
             {
                 Assert.True(Uploader(out _, mentions).DouYinUpload(out var link), link);
                 var post = JObject.Parse(Get(link.Replace("/video?", "/detail?")));

@@ -207,6 +207,19 @@ namespace TikTokHelper.Tests
             Assert.Equal("处理已经停止完成!", Log(bgm)[0]);
             Assert.DoesNotContain(Directory.GetFiles(outDir), f => Path.GetFileName(f).Length == 64 + 5);
             form.Close();
+
+            // quality and format conversion also hand the clips to the one worker as it frees up, without holding the UI thread
+            foreach (var batchTool in new Control[] { new Tool_ChangeHighDefinition(), new Tool_FormatConversion() })
+            {
+                form = Ui.Host(batchTool);
+                Ui.SetFolder(batchTool, "folderSelect_Source", src);
+                Ui.SetFolder(batchTool, "folderSelect_OutPut", Dir());
+                if (batchTool is Tool_FormatConversion) Ui.Find<MaterialRadioButton>(batchTool, "materialRadioButton1").Checked = true;
+                Click(batchTool, "btnStart");
+                Assert.True(((TKSDK.JobHelper.QueueManager)batchTool.GetType().GetField("taskManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(batchTool))._MaxIndex < 3);
+                Click(batchTool, "btnStop");
+                form.Close();
+            }
         }
 
         [Fact]

@@ -60,9 +60,11 @@ namespace TikTokHelper.Tests
             Assert.True(Wait(QuartzHelper.AddTestJob(task)));
             Assert.True(QuartzHelper.IsJobExists(task.Id));
             Assert.True(Wait(QuartzHelper.IsJobRunning(task.Id)));
+            Assert.False(QuartzHelper.IsJobPaused(task.Id));
 
             Wait(QuartzHelper.PauseJob(task.Id).ContinueWith(t => 0));
             Assert.False(Wait(QuartzHelper.IsJobRunning(task.Id)));
+            Assert.True(QuartzHelper.IsJobPaused(task.Id));
             Wait(QuartzHelper.ResumeJob(task.Id).ContinueWith(t => 0));
             Assert.True(Wait(QuartzHelper.IsJobRunning(task.Id)));
 
@@ -87,6 +89,10 @@ namespace TikTokHelper.Tests
                 ini.IniWriteValue("AutoTask", "AutoPublishRun", "true");
                 Assert.True(Wait(QuartzHelper.AddVideoJobAsync(task)));
                 Assert.True(QuartzHelper.IsJobExists(task.Id));
+                var id = task.Id.ToString();
+                QuartzHelper.ClearJobTrigger(id, id, id);
+                Assert.True(Wait(QuartzHelper.AddVideoJobAsync(task)));
+                Assert.True(Wait(QuartzHelper.IsJobRunning(task.Id)));
                 var bad = new AutoTaskResponse { Id = 90733, CronEx = "每天三点" };
                 Assert.Throws<AggregateException>(() => QuartzHelper.AddVideoJobAsync(bad).Wait());
             }

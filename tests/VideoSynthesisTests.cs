@@ -111,10 +111,13 @@ namespace TikTokHelper.Tests
             F<MaterialButton>(part, "btnSelectOutPath").PerformClick();
             pick.Dispose();
             Call(part, "FolderSelectCallback", new List<string> { sceneB, sceneA });
+            // moving the second scene up joins it first
+            F<MaterialListView>(part, "folderGrid").Items[1].Selected = true;
+            F<MaterialButton>(part, "sceneUP").PerformClick();
             var proj2 = Path.Combine(root, "proj_" + DateTime.Now.ToString("yyyyMMdd"));
             Ui.Run(() => F<MaterialButton>(part, "btnOutToFolder").PerformClick(), () => Directory.Exists(proj2) && Directory.GetFiles(proj2, "*.guid").Length == 1, 120000);
             var guids = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Directory.GetFiles(proj2, "*.guid").Single()))["guids"];
-            Assert.Equal(new[] { Path.GetFileName(sceneB), Path.GetFileName(sceneA) }, guids.Select(g => (string)g["ScenesName"]));
+            Assert.Equal(new[] { Path.GetFileName(sceneA), Path.GetFileName(sceneB) }, guids.Select(g => (string)g["ScenesName"]));
             Properties.Settings.Default.AliyunKeyId = "key";
             form.Close();
         }

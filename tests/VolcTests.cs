@@ -91,6 +91,8 @@ namespace TikTokHelper.Tests
                 Ui.Find<MaterialComboBox>(part, "cbbFontSize").Text = "24";
                 Assert.Equal("FontName=Arial,Fontsize=24,PrimaryColour=&H0080FF,Outline=1,BorderStyle=3,Alignment=5,Outlinecolour=&H000000,MarginV=20,MarginL=20,MarginR=20", part.ForceStyle);
                 Assert.True(Properties.Settings.Default.VolcEngineDisplayBorder);
+                Ui.Find<MaterialComboBox>(part, "cbbFontSize").SelectedItem = "28";
+                Assert.Equal("28", Properties.Settings.Default.VolcEngineFontSize);
                 part.SrtColor = "Red"; // a named colour
                 Assert.Contains("PrimaryColour=&H0000FF,", part.ForceStyle);
             }

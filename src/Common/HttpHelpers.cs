@@ -143,7 +143,7 @@ namespace TikTokHelper.Common
             string content = string.Format("{0}", url.Trim());
             if ((parameters != null) && (parameters.Count > 0))
             {
-                content = string.Format("{0}?{1}", url, BuildQuery(parameters));
+                content = BuildGetUrl(url, parameters);
             }
             _webrequest = (HttpWebRequest)WebRequest.Create(content);
             _webrequest.Method = "GET";
@@ -222,7 +222,7 @@ namespace TikTokHelper.Common
             string content = string.Format("{0}", url.Trim());
             if ((parameters != null) && (parameters.Count > 0))
             {
-                content = string.Format("{0}?{1}", url, BuildQuery(parameters));
+                content = BuildGetUrl(url, parameters);
             }
             _webrequest = (HttpWebRequest)WebRequest.Create(content);
             _webrequest.Method = "GET";

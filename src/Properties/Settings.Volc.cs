@@ -38,6 +38,9 @@ namespace TikTokHelper.Properties
         [UserScopedSetting, DefaultSettingValue("微软雅黑")]
         public string VolcEngineFontName { get => (string)this[nameof(VolcEngineFontName)]; set => this[nameof(VolcEngineFontName)] = value; }
 
+        [UserScopedSetting, DefaultSettingValue("20")]
+        public string VolcEngineFontSize { get => (string)this[nameof(VolcEngineFontSize)]; set => this[nameof(VolcEngineFontSize)] = value; }
+
         [UserScopedSetting, DefaultSettingValue("#000000")]
         public string VolcEngineBorderColor { get => (string)this[nameof(VolcEngineBorderColor)]; set => this[nameof(VolcEngineBorderColor)] = value; }
 

@@ -63,7 +63,7 @@ namespace TikTokHelper.TKSDK
         /// <returns>成功true</returns>
         public bool DouYinUpload(out string uploadMsg)
         {
-            return DouYinHelper.DouYinVideoHelper.DouYinUpload(douYinUid, video_DefaultDir, video_IdeaDir, douYin_Nickname, anchorType, videoLink, poiId, poiName, textTag, challengeId, mentionsUidArr(mentions), out uploadMsg);
+            return DouYinHelper.DouYinVideoHelper.DouYinUpload(douYinUid, video_DefaultDir, video_IdeaDir, douYin_Nickname, anchorType, videoLink, poiId, poiName, textTag, challengeId, mentionsUidArr(mentions ?? ""), out uploadMsg);
         }
 
         /// <summary>

@@ -72,7 +72,11 @@ namespace TikTokHelper.V2.V2Common
             _scheduler.Start();
 
             var jobKey = new JobKey(name, gName);
-            return _scheduler.CheckExists(jobKey).Result;
+            // Paused when one of the stored job's triggers is paused.
+            foreach (var trigger in _scheduler.GetTriggersOfJob(jobKey).Result)
+                if (_scheduler.GetTriggerState(trigger.Key).Result == TriggerState.Paused)
+                    return true;
+            return false;
         }
 
         public static bool IsJobExists(int taskId)
@@ -157,6 +161,8 @@ namespace TikTokHelper.V2.V2Common
                  .UsingJobData("cron", cron)
                  .WithCronSchedule(cron)
                 .Build();
+            // A job still stored under the same key, such as a paused one, is replaced.
+            await _scheduler.DeleteJob(jobDetail.Key);
             // ScheduleJob stores the job and trigger together and returns the trigger's first fire
             // time.
             var result = await _scheduler.ScheduleJob(jobDetail, jobTrigger);

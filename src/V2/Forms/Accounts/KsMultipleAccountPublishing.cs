@@ -182,8 +182,9 @@ namespace TikTokHelper.V2.Forms.Accounts
                     SendMouseClickEvent(browser.GetBrowser().GetHost(), (int)x1 + 5, (int)y + 5, MouseButtonType.Left, true, 2, CefEventFlags.LeftMouseButton);
                     await Task.Delay(5000);
                     KsMultipleAccountPublishing.log.Error("点击开始投稿。");
-                    // A release at (1656,817), far outside the drag area, sent five seconds after
-                    // the upload click.
+                    // A press and release at (1656,817), far outside the drag area, five seconds
+                    // after the upload click.
+                    SendMouseClickEvent(browser.GetBrowser().GetHost(), 1651 + 5, (int)812 + 5, MouseButtonType.Left, false, 2, CefEventFlags.LeftMouseButton);
                     SendMouseClickEvent(browser.GetBrowser().GetHost(), 1651 + 5, (int)812 + 5, MouseButtonType.Left, true, 2, CefEventFlags.LeftMouseButton);
 
                 }

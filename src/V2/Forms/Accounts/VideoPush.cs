@@ -195,14 +195,16 @@ namespace TikTokHelper.V2.Forms.Accounts
                         timeSpanTimer = new System.Timers.Timer();
                         // Minutes to milliseconds: an interval of 2 gives 120000 ms.
                         timeSpanTimer.Interval = pushInterval * 60 * 1000;
+                        timeSpanTimer.AutoReset = false;
                         timeSpanTimer.Enabled = true;
                         timeSpanTimer.Elapsed += (l, m) =>
                         {
-                            action();
+                            lock (accountGroup) action();
                         };
                     }
                     // The timer starts before any posting, so the spacing between rounds counts
-                    // from the start of this run, not its end.
+                    // from the start of this run, not its end; a run that falls due while this one
+                    // still posts waits for it to finish.
                     timeSpanTimer.Start();
                 }
 
@@ -254,7 +256,7 @@ namespace TikTokHelper.V2.Forms.Accounts
                 }
             });
 
-            action();
+            lock (accountGroup) action();
         }
 
         /// <summary>

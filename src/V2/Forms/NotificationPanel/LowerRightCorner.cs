@@ -56,8 +56,8 @@ namespace TikTokHelper.V2.Forms.NotificationPanel
             // on the working area's bottom.
             this.Location = new Point(SystemInformation.WorkingArea.Size.Width - this.Size.Width - 5, SystemInformation.WorkingArea.Size.Height - this.Height);
 
-            // Restored rows are keyed by the numeric LogType followed by the Id as text, so a type
-            // value of 1 and Id 23 give "123". Successful publish rows show an empty state, other
+            // Restored rows are keyed as the events key them, "v" for publishing or "d" for
+            // downloads followed by the Id, so Id 23 gives "v23" or "d23". Successful publish rows show an empty state, other
             // successful types show a fixed view-work label, and failed rows show the stored
             // message.
             var faillogss = TikTokHelper.Models.LogstTaskUserLogic.GetRuningTask();
@@ -65,11 +65,11 @@ namespace TikTokHelper.V2.Forms.NotificationPanel
             {
                 if(item.LogType == Enum.LogTypeEnums.PublishVideo)
                 {
-                    InsertLog((int)item.LogType + "" + item.Id, item.Name + "(" + item.Nickname + ")", item.State? "" : item.Msg);
+                    InsertLog("v" + item.Id, item.Name + "(" + item.Nickname + ")", item.State? "" : item.Msg);
                 }
                 else
                 {
-                    InsertLog((int)item.LogType + "" + item.Id, item.Name + "(" + item.Nickname + ")", item.State ? "查看作品" : item.Msg);
+                    InsertLog("d" + item.Id, item.Name + "(" + item.Nickname + ")", item.State ? "查看作品" : item.Msg);
                 }
             }
 

@@ -245,6 +245,8 @@ namespace TikTokHelper.V2.Forms.Video
 			this.ffplay.Start();
 			this.proApp = this.ffplay;
 			this.WindowHandle = this.ffplay.MainWindowHandle;
+			// One subscription however many players are started; FormClosing removes it.
+			Application.Idle -= this.Application_Idle;
 			Application.Idle += this.Application_Idle;
 			return playParent;
 		}
@@ -270,10 +272,12 @@ namespace TikTokHelper.V2.Forms.Video
 		}
 
 		/// <summary>
-		/// Kills the player, while it still runs, so it doesn't outlive the form.
+		/// Unsubscribes the idle handler and kills the player, while it still runs, so neither
+		/// outlives the form.
 		/// </summary>
 		private void FFplayer_FormClosing(object sender, FormClosingEventArgs e)
 		{
+			Application.Idle -= this.Application_Idle;
 			Process process = this.ffplay;
 			if (process != null && process.Id != 0 && !process.HasExited)
 			{

@@ -78,12 +78,13 @@ namespace TikTokHelper.V2.Forms.Video
 				bool isRar = fileSys.Name.Contains(".rar") || fileSys.Name.Contains(".zip") || fileSys.Name.Contains(".7z");
 				if (isRar)
 				{
-					using (ZipArchive zipArchive = ZipFile.OpenRead(fileSys.FullName))
+					// Only a zip can be opened here; .rar and .7z archives keep their file name.
+					using (ZipArchive zipArchive = fileSys.Name.Contains(".zip") ? ZipFile.OpenRead(fileSys.FullName) : null)
 					{
 						// Entry.Name ignores folders inside the archive, so 转场视频.mp4 at any depth
 						// qualifies. Such archives get the placeholder name 压缩包, which the worker
 						// task skips; other archives keep their file name.
-						if (zipArchive.Entries.Where((ZipArchiveEntry entry) => entry.Name == "转场视频.mp4").Any())
+						if (zipArchive != null && zipArchive.Entries.Where((ZipArchiveEntry entry) => entry.Name == "转场视频.mp4").Any())
 						{
 							effectsFiles.Add(new KeyValuePair<string, string>(value: fileSys.Name, key: fileSys.FullName));
 							filePathList.Add(fileSys.FullName);

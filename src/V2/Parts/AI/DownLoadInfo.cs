@@ -87,9 +87,7 @@ namespace TikTokHelper.V2.Parts.AI
                 this.BeginInvoke(new Action(() => File_ProgressChanged(progress, fileId)));
                 return;
             }
-            // Values of 100 or more are clamped before reaching the bar. The ratio can exceed 100
-            // because AllSize is rounded to two decimals: a 0.014 MB file gets AllSize 0.01, so
-            // the final ratio is 140.
+            // Values of 100 or more are clamped before reaching the bar.
             if (progress >= 100)
             {
                 //下载完成，更新状态
@@ -231,9 +229,9 @@ namespace TikTokHelper.V2.Parts.AI
                     Stream stream = new FileStream(path + filename, FileMode.Create);
                     byte[] buffer = new byte[1024];
                     int size = responseStream.Read(buffer, 0, buffer.Length);
-                    // ContentLength in bytes is converted to MB and rounded to two places; for
-                    // example, 3,145,728 bytes gives 3.0.
-                    BaiduPanApi.AllSize = Math.Round(httpWebRequest.GetResponse().ContentLength / (1024 * 1024.0), 2);
+                    // ContentLength in bytes is converted to MB; for example, 3,145,728 bytes gives
+                    // 3.0. An unknown length (-1) leaves the progress at 0.
+                    BaiduPanApi.AllSize = httpWebRequest.GetResponse().ContentLength / (1024 * 1024.0);
                     // 每次下载从 0 开始计数
                     BaiduPanApi.CurrentSize = 0;
                     while (size > 0)
@@ -245,7 +243,7 @@ namespace TikTokHelper.V2.Parts.AI
                         double currentSize = size / (1024 * 1024.0);
                         BaiduPanApi.CurrentSize+=currentSize;
                         //计算下载百分比
-                        int progress= (int)(BaiduPanApi.CurrentSize/ BaiduPanApi.AllSize*100);
+                        int progress= BaiduPanApi.AllSize > 0 ? (int)(BaiduPanApi.CurrentSize/ BaiduPanApi.AllSize*100) : 0;
                         System.Diagnostics.Debug.WriteLine("BaiduPanApi.CurrentSize:" + BaiduPanApi.CurrentSize + " BaiduPanApi.AllSize:" + BaiduPanApi.AllSize + " size:" + size);
                         stream.Write(buffer, 0, size);
                         size = responseStream.Read(buffer, 0, buffer.Length);

@@ -88,7 +88,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
 
         private void FrameEndFunc(object sender, FrameLoadEndEventArgs e)
         {
-            e.Browser.MainFrame.ExecuteJavaScriptAsync("try{" + this.VideoFolder + ".RecordManage.FullScreen();}catch{}");
+            e.Browser.MainFrame.ExecuteJavaScriptAsync("try{window.RecordManage.FullScreen();}catch{}");
         }
 
         private void WebBrowser_FrameLoadEnd(object sender, FrameLoadEndEventArgs e)
@@ -191,9 +191,16 @@ namespace TikTokHelper.V2.Parts.AutoRecord
         private async Task Record()
         {
             await Task.Delay(TimeSpan.FromMilliseconds(250.0));
-            string fileName = Path.Combine(this.VideoFolder, "抖音热点视频3.0.exe");
-            // 播放程序启动后才记下，找不到它时关闭窗口不去结束它
-            this.gameplay = Process.Start(fileName);
+            try
+            {
+                string fileName = Path.Combine(this.VideoFolder, "抖音热点视频3.0.exe");
+                // 播放程序启动后才记下，找不到它时关闭窗口不去结束它
+                this.gameplay = Process.Start(fileName);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             this.panel1.Visible = true;
         }
 
@@ -444,7 +451,7 @@ namespace TikTokHelper.V2.Parts.AutoRecord
                     {
                         this.labRecordInfo.Text = "取消";
                         this.btnStartRecord.Icon = Resources.Play2;
-                        this.browser.ExecuteScriptAsync("try{" + VideoFolder + ".RecordManage.GetLastVideo();" + "}catch(e){}");
+                        this.browser.ExecuteScriptAsync("try{window.RecordManage.GetLastVideo();" + "}catch(e){}");
                     }
                     catch
                     {

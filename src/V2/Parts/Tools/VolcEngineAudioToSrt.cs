@@ -220,9 +220,8 @@ namespace TikTokHelper.V2.Parts.Tools
         }
 
         /// <summary>
-        /// Saves settings whenever the label text differs, ignoring case, from "大小：" followed by
-        /// the size. No setting is assigned here, so the save only persists values that were
-        /// changed elsewhere.
+        /// Stores the size and saves whenever the label text differs, ignoring case, from "大小："
+        /// followed by the size.
         /// </summary>
         private void cbbFontSize_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -235,6 +234,7 @@ namespace TikTokHelper.V2.Parts.Tools
 
             if (string.Compare(this.materialLabel1.Text, "大小：" + this.FontSize, true) != 0)
             {
+                Properties.Settings.Default.VolcEngineFontSize = this.FontSize;
                 Properties.Settings.Default.Save();
             }
         }

@@ -448,11 +448,11 @@ namespace TikTokHelper.V2.Parts.Video
 
             }
 
-            // The subtitles filter reads the file at SrtLocation and draws the text into the
+            // The subtitles filter reads the converted subtitle file and draws the text into the
             // picture, so the video is re-encoded. force_style gets SrtColor and SrtForceStyle
             // joined by a comma.
             var cmd = platform + " -y -i " + repalceFileName(workPath)
-                + " -vf " + " subtitles=" + repalceFileName(srtLocation)
+                + " -vf " + " subtitles=" + repalceFileName(srtfilename)
                 + ":force_style=\"" + repalceFileName(srtcolor) + "," + srtForceStyle + "\""
                 + " "
                 + repalceFileName(result);

@@ -2,8 +2,8 @@
  * Lets the user build a list of clip folders, picks one clip from each, and joins the clips with
  * an optional opening clip and background music, either as a preview or into a dated project
  * folder. Each added folder is tracked twice: once in FolderFiles, which drives clip selection,
- * and once in a folderGrid row whose fourth cell holds the folder path. Add, remove and clear keep
- * the two in step, but moving rows up or down changes only the grid. Export runs
+ * and once in a folderGrid row whose fourth cell holds the folder path. Add, remove, clear and
+ * moving rows up or down keep the two in step. Export runs
  * SequentialSynthesis on a BackgroundWorker. That method merges the clips, runs speech recognition
  * into a subtitle file, adds the subtitles when enabled, and writes a .guid JSON file beside the
  * result. Stop cancels the worker and kills the media processes.
@@ -519,10 +519,9 @@ namespace TikTokHelper.V2.Parts.Video
                 {
 
                     listbox_log.Addlog("已经删除键:" + node.SubItems[0].Text);
-                    // Removes every FolderFiles entry whose ScenesName matches the row name
-                    // through E. Two folders sharing the same last path segment are therefore both
-                    // removed from the list, while only the selected row leaves the grid.
-                    FolderFiles.RemoveAll(f => f.ScenesName.E(node.SubItems[0].Text));
+                    // Removes the FolderFiles entry whose folder is the row's path (fourth cell), so
+                    // of two folders sharing the same last path segment only the selected one goes.
+                    FolderFiles.RemoveAll(f => f.folder.E(node.SubItems[3].Text));
                     folderGrid.Items.Remove(node);
 
                 }
@@ -567,8 +566,8 @@ namespace TikTokHelper.V2.Parts.Video
         /// <param name="e"></param>
         private void sceneUP_Click(object sender, EventArgs e)
         {
-            // The selected row is removed and reinserted one place higher; the top row stays where
-            // it is. FolderFiles is not reordered.
+            // The selected row is removed and reinserted one place higher, and its FolderFiles
+            // entry with it; the top row stays where it is.
             if (this.folderGrid.SelectedItems.Count > 0 && this.folderGrid.SelectedItems.Count <= 1)
             {
                 var item = folderGrid.SelectedItems[0];
@@ -577,6 +576,7 @@ namespace TikTokHelper.V2.Parts.Video
                 {
                     this.folderGrid.Items.Remove(item);
                     this.folderGrid.Items.Insert(index - 1, item);
+                    this.FolderFiles.Reverse(index - 1, 2);
 
                 }
             }
@@ -607,6 +607,7 @@ namespace TikTokHelper.V2.Parts.Video
                 {
                     this.folderGrid.Items.Remove(item);
                     this.folderGrid.Items.Insert(index + 1, item);
+                    this.FolderFiles.Reverse(index, 2);
                 }
             }
             else if (folderGrid.SelectedItems.Count <= 0)
@@ -809,7 +810,9 @@ namespace TikTokHelper.V2.Parts.Video
                 if (!Directory.Exists(outPath))
                     Directory.CreateDirectory(outPath);
 
-                string filmbegins = FilmHead();
+                // This runs on the worker thread, so the form's fields are read on the UI thread.
+                string filmbegins = (string)Invoke(new Func<string>(FilmHead));
+                string music = (string)Invoke(new Func<string>(() => txt_MusicFile.Text));
                 string filmend = string.Empty;
 
 
@@ -821,7 +824,7 @@ namespace TikTokHelper.V2.Parts.Video
 
                 // Clips are picked again here, so in random mode the exported clips can differ
                 // from the preview.
-                var current = GetVideoByScenesList();
+                var current = (List<string>)Invoke(new Func<List<string>>(GetVideoByScenesList));
 
                 var cachePath = Path.Combine(outPath, "cache");
 
@@ -834,7 +837,7 @@ namespace TikTokHelper.V2.Parts.Video
                 if (AppDataService.IsMisakaEnable)
                     SolvatecUtils.MisakaMergeVideo(current, mergFile);
                 else
-                    CommonService.CommandAsync(FFMpegArgs.CreateScenVideos(current, filmbegins, mergFile, txt_MusicFile.Text, false)).Wait();
+                    CommonService.CommandAsync(FFMpegArgs.CreateScenVideos(current, filmbegins, mergFile, music, false)).Wait();
 
 
                 // The merged clip gets a vm_ name stamped to the second. After the move, this
@@ -866,7 +869,7 @@ namespace TikTokHelper.V2.Parts.Video
                 {
                     //加入字幕
                     CommonService.CommandAsync(
-                       FFMpegArgs.CreateSubtitleStyle(newFle, srt, txt_MusicFile.Text, this.SrtForceStyle, vmm), false);
+                       FFMpegArgs.CreateSubtitleStyle(newFle, srt, music, this.SrtForceStyle, vmm), false);
                 }
                 else
                 {
@@ -913,7 +916,7 @@ namespace TikTokHelper.V2.Parts.Video
                 // Looping is turned off when the video plus the ending is longer than the music;
                 // filmend is always empty here. For example, a 30 s video and 20 s of music give
                 // false, while a 15 s video gives true.
-                if (MediaUtils.GetMediaDuration(vmm, false) + MediaUtils.GetMediaDuration(filmend, false) > MediaUtils.GetMediaDuration(txt_MusicFile.Text, false))
+                if (MediaUtils.GetMediaDuration(vmm, false) + MediaUtils.GetMediaDuration(filmend, false) > MediaUtils.GetMediaDuration(music, false))
                     isMusicLoop = false;
                 else
                     isMusicLoop = true;

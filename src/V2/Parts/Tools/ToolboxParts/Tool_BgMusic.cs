@@ -43,6 +43,9 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
         //用作停止工作标记
         private bool isStop = false;
 
+        //本次已结束的任务数
+        private int finishedCount;
+
         //存储源视频地址
         private Dictionary<string, long> files = new Dictionary<string, long>();
 
@@ -228,6 +231,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
             this.taskManager.Start();
 
             this.isStop = false;
+            this.finishedCount = 0;
 
             // files is not rescanned here; it holds whatever the input-folder callback last
             // collected.
@@ -346,8 +350,8 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
                 return;
             }
 
-            // The index and the total count are fixed when the job is queued, for the completion
-            // callback below to compare.
+            // The index and the total count are fixed when the job is queued; the completion
+            // callback below compares the count with the jobs ended so far.
             ValueWrappers.Int indexWrap = new ValueWrappers.Int(index);
             ValueWrappers.Int countWrap = new ValueWrappers.Int(this.files.Count());
 
@@ -410,9 +414,10 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
                         this.progressBar1.Value++;
                     }
 
-                    // Completion is tied to the job with the last index: with 5 clips, the
-                    // callback of index 4 shows the done message and calls StopWork.
-                    if (indexWrap.Value + 1 == countWrap.Value)
+                    // Completion is tied to the number of jobs that have ended: with 5 clips, the
+                    // fifth callback, whichever job it belongs to, shows the done message and
+                    // calls StopWork.
+                    if (++this.finishedCount == countWrap.Value)
                     {
                         this.ShowInfo("处理已经完成了！", false, true);
                         this.StopWork();

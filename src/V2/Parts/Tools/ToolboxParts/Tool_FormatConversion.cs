@@ -42,6 +42,9 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
         //用作停止工作标记
         private bool isStop = false;
 
+        //本次已结束的任务数
+        private int finishedCount;
+
         //存储源视频地址
         private Dictionary<string, long> files = new Dictionary<string, long>();
 
@@ -103,7 +106,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
         }
 
         //开始工作按钮
-        private void btnStart_Click(object sender, EventArgs e)
+        private async void btnStart_Click(object sender, EventArgs e)
         {
             // None of the four modes is checked by default, so a first start with no choice stops
             // here.
@@ -140,6 +143,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
             this.taskManager.Start();
 
             this.isStop = false;
+            this.finishedCount = 0;
 
             // Only the first checked mode in this order is used. The MOV mode scans "*.mov|*.MOV"
             // and the other modes scan "*.mp4", and changeType is set here before any job reads
@@ -197,8 +201,8 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
                 Thread.Sleep(10);
 
 
-                // Polls every 300 ms on the clicking thread until fewer tasks wait than
-                // numWorkCount.Value or a stop is flagged.
+                // Polls every 300 ms, awaiting so the UI thread stays free (the stop button still
+                // works), until fewer tasks wait than numWorkCount.Value or a stop is flagged.
                 while (true)
                 {
                     if (this.isStop == true || this.taskManager.WaitingCount < this.numWorkCount.Value)
@@ -206,7 +210,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
                         break;
                     }
 
-                    Thread.Sleep(300);
+                    await Task.Delay(300);
                 }
 
                 if (this.isStop == true)
@@ -229,8 +233,8 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
 
             string workPath = sourcePath;
 
-            // The index and the total count are fixed when the job is queued, for the completion
-            // callback below to compare.
+            // The index and the total count are fixed when the job is queued; the completion
+            // callback below compares the count with the jobs ended so far.
             ValueWrappers.Int indexWrap = new ValueWrappers.Int(index);
             ValueWrappers.Int countWrap = new ValueWrappers.Int(this.files.Count());
 
@@ -301,9 +305,10 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
                         this.progressBar1.Value++;
                     }
 
-                    // Completion is tied to the job with the last index: with 4 clips, the
-                    // callback of index 3 shows the done message and calls StopWork.
-                    if (indexWrap.Value + 1 == countWrap.Value)
+                    // Completion is tied to the number of jobs that have ended: with 4 clips, the
+                    // fourth callback, whichever job it belongs to, shows the done message and
+                    // calls StopWork.
+                    if (++this.finishedCount == countWrap.Value)
                     {
                         this.ShowInfo("处理已经完成了！", false, true);
                         this.StopWork();
