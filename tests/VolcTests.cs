@@ -80,6 +80,7 @@ namespace TikTokHelper.Tests
         public void StyleStringCarriesColoursBorderAndPosition()
         {
             Properties.Settings.Default.VolcEngineDisplayBorder = false;
+            Properties.Settings.Default.VolcEngineFontSize = "20";
             var part = new VolcEngineAudioToSrt();
             using (Host(part))
             {
