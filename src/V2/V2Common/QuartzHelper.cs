@@ -74,8 +74,10 @@ namespace TikTokHelper.V2.V2Common
             var jobKey = new JobKey(name, gName);
             // Paused when one of the stored job's triggers is paused.
             foreach (var trigger in _scheduler.GetTriggersOfJob(jobKey).Result)
+            {
                 if (_scheduler.GetTriggerState(trigger.Key).Result == TriggerState.Paused)
                     return true;
+            }
             return false;
         }
 

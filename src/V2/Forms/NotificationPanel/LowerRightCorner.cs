@@ -57,9 +57,9 @@ namespace TikTokHelper.V2.Forms.NotificationPanel
             this.Location = new Point(SystemInformation.WorkingArea.Size.Width - this.Size.Width - 5, SystemInformation.WorkingArea.Size.Height - this.Height);
 
             // Restored rows are keyed as the events key them, "v" for publishing or "d" for
-            // downloads followed by the Id, so Id 23 gives "v23" or "d23". Successful publish rows show an empty state, other
-            // successful types show a fixed view-work label, and failed rows show the stored
-            // message.
+            // downloads followed by the Id, so Id 23 gives "v23" or "d23". Successful publish
+            // rows show an empty state, other successful types show a fixed view-work label, and
+            // failed rows show the stored message.
             var faillogss = TikTokHelper.Models.LogstTaskUserLogic.GetRuningTask();
             foreach (var item in faillogss)
             {
