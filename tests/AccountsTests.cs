@@ -402,6 +402,7 @@ namespace TikTokHelper.Tests
             Ui.Find<CheckBox>(card, "chkSelect").Checked = true;
             Assert.Equal("u7", batch.Single().mainUserId);
             Ui.Find<Button>(page, "btnRefshAccountList").PerformClick();
+            Assert.True(card.IsDisposed, "a reload disposes the cards it replaces");
             Assert.Equal("批量发布(1)", Ui.Find<Button>(page, "btnKSPush").Text);
             Assert.All(flow.Controls.OfType<AccountPushItem>(), c => Assert.Equal(126, c.Height)); // a reload keeps the chosen mode
 

@@ -46,12 +46,14 @@ namespace TikTokHelper.Tests
             Assert.Equal("300,225", Run("ffprobe", $"-v error -select_streams v:0 -show_entries stream=width,height -of csv=p=0 \"{preview}\""));
             Assert.True(File.Exists(Path.Combine(fx, ".preview.png")) && File.Exists(Path.Combine(fx, ".preview_cut.png")));
 
-            // Second opening: the tile has its preview, so a double-click chooses the library effect and closes.
+            // Second opening: the tile has its preview and its saved background, so a double-click chooses the library effect and closes.
+            File.Copy(Path.Combine(fx, ".preview.png"), Path.Combine(fx, ".preview_bg.png"));
             form = new VideoEffects();
             Ui.Run(() => form.Show(), null, 2000);
             var tile = form.Controls.Find("flowLayoutPanel1", true).Single().Controls.OfType<Panel>()
                 .SelectMany(p => p.Controls.OfType<PanelPlus>()).Single(t => t.AccessibleName == "fx.mp4");
             Assert.NotNull(tile.Image);
+            Assert.NotNull(tile.Parent.BackgroundImage);
             Ui.Run(() => typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tile, new object[] { EventArgs.Empty }), () => !form.Visible, 5000);
             Assert.Equal(DialogResult.OK, form.DialogResult);
             Assert.False(form.Visible);

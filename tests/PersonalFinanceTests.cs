@@ -241,6 +241,10 @@ namespace TikTokHelper.Tests
             // with rows left, closing asks first
             Assert.Single(Ui.Run(corner.Close));
             corner.Dispose();
+            // a disposed panel hears no more events
+            var rows = list.Items.Count;
+            V2.Utils.EventHelper.Dispatch(V2.Forms.NotificationPanel.Enum.EventType.StartBackTask, 7002, "合成视频");
+            Assert.Equal(rows, list.Items.Count);
         }
 
         [Fact]

@@ -36,6 +36,11 @@ namespace TikTokHelper.Tests
             Assert.True(Ui.Pump(() => first.HasExited), "the previous player is stopped");
             Ui.Pump(() => false, 500);
             Assert.True(Running(form.ffplay), "ffplay plays the clip");
+            // stabilise: the motion data that vidstabdetect left beside the clip is read
+            Process.Start(new ProcessStartInfo("ffmpeg", $"-v error -y -i \"{form.videoFile}\" -vf vidstabdetect=result={Path.Combine(Path.GetDirectoryName(form.videoFile), "transforms.trf")} -f null -") { UseShellExecute = false }).WaitForExit();
+            Ui.Find<MaterialButton>(form, "materialButton7").PerformClick();
+            Ui.Pump(() => false, 1000);
+            Assert.True(Running(form.ffplay), "ffplay plays the stabilised clip");
             var player = form.ffplay;
             form.Close();
             Assert.True(Ui.Pump(() => player.HasExited));

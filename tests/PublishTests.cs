@@ -239,7 +239,7 @@ namespace TikTokHelper.Tests
             Assert.Equal(new object[] { false, true }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["List_IsSelected"].Value));
             Ui.Find<Button>(form, "btnSelAll").PerformClick();
             grid.Rows[0].Cells["LeftMedia"].Value = "2";
-            grid.Rows[1].Cells["LeftMedia"].Value = "0";
+            grid.Rows[1].Cells["LeftMedia"].Value = null; // left unchosen: queued no time
             var messages = Ui.Run(() => Ui.Find<Button>(form, "confirmSel").PerformClick(), () => form.IsDisposed);
             Assert.Equal(new[] { "未选择代理IP提交的账号，肯能因为登录环境异常而不能发布视频。" }, messages);
             Assert.True(form.IsDisposed);

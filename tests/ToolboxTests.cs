@@ -206,6 +206,12 @@ namespace TikTokHelper.Tests
             Ui.Pump(() => false, 3000);
             Assert.Equal("处理已经停止完成!", Log(bgm)[0]);
             Assert.DoesNotContain(Directory.GetFiles(outDir), f => Path.GetFileName(f).Length == 64 + 5);
+            // 挨个选用 with no music chosen is refused before anything is queued
+            Ui.Find<MaterialRadioButton>(bgm, "RadBgmAsc").Checked = true;
+            Ui.SetFolder(bgm, "folderSelect_bgm", "");
+            Click(bgm, "btnStart");
+            Ui.Pump(() => false, 200);
+            Assert.Equal("请重新选中背景音乐起始文件！", Log(bgm)[0]);
             form.Close();
 
             // quality and format conversion also hand the clips to the one worker as it frees up, without holding the UI thread

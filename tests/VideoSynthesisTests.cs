@@ -90,6 +90,17 @@ namespace TikTokHelper.Tests
             var preview = Application.OpenForms.OfType<FrmPreviewVideo>().Single();
             Assert.InRange(Duration(preview.playUrl), 3.3, 3.8);
             preview.Close();
+            // the Misaka join is finished too before its preview opens
+            new V2.V2Common.IniFileHelper("config.ini").IniWriteValue("Video", "Misaka", "1");
+            try
+            {
+                Ui.Run(() => F<MaterialButton>(part, "btnShowPriveWindow").PerformClick(), () => Application.OpenForms.OfType<CefBrowsers>().Any(), 30000);
+            }
+            finally
+            {
+                new V2.V2Common.IniFileHelper("config.ini").IniWriteValue("Video", "Misaka", "0");
+            }
+            Application.OpenForms.OfType<CefBrowsers>().Single().Close();
             // subtitles off: no recognition is asked (it would be refused without keys), the joined clip is the result
             F<V2.Parts.Tools.AliyunAudioToSrt>(part, "aliyunAudioToSrt1").AutoAddSrt = false;
             Properties.Settings.Default.AliyunKeyId = "";
@@ -119,6 +130,35 @@ namespace TikTokHelper.Tests
             var guids = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Directory.GetFiles(proj2, "*.guid").Single()))["guids"];
             Assert.Equal(new[] { Path.GetFileName(sceneA), Path.GetFileName(sceneB) }, guids.Select(g => (string)g["ScenesName"]));
             Properties.Settings.Default.AliyunKeyId = "key";
+            form.Close();
+        }
+
+        [Fact]
+        public void VideoSynthesis_RandomJoinPicksAnyClipOfEachFolderOnItsOwnAndStopRecordsNoResult()
+        {
+            string root = Folder(), sceneA = Folder(root), sceneB = Folder(root);
+            foreach (var (scene, color) in new[] { (sceneA, "red"), (sceneB, "blue") })
+            {
+                Clip(scene, "1.mp4", 8, "1280x720", color, true);
+                Clip(scene, "2.mp4", 8, "1280x720", color, true);
+            }
+            var part = new VideoSynthesis();
+            var form = Ui.Host(part);
+            Call(part, "FolderSelectCallback", new List<string> { sceneA, sceneB });
+            F<MaterialRadioButton>(part, "rad_VideSortJoin").Checked = true;
+            var picks = Enumerable.Range(0, 30).Select(_ => ((List<string>)part.GetType().GetMethod("GetVideoByScenesList", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(part, null)).Select(Path.GetFileName).ToArray()).ToList();
+            Assert.Contains(picks, p => p[0] == "1.mp4");
+            Assert.Contains(picks, p => p[0] != p[1]);
+            // stop while the clips are joined: the cut-off join is not recorded
+            F<V2.Parts.Tools.AliyunAudioToSrt>(part, "aliyunAudioToSrt1").AutoAddSrt = false;
+            var chosen = Folder();
+            F<MaterialTextBox2>(part, "txtOutPath").Text = chosen;
+            var cache = Path.Combine(chosen, "proj_" + DateTime.Now.ToString("yyyyMMdd"), "cache");
+            F<MaterialButton>(part, "btnOutToFolder").PerformClick();
+            Assert.True(Ui.Pump(() => Directory.Exists(cache) && Directory.GetFiles(cache, "m_*.mp4").Any(), 30000));
+            F<MaterialButton>(part, "btnStop").PerformClick();
+            Assert.True(Ui.Pump(() => !F<System.ComponentModel.BackgroundWorker>(part, "work_CompositeVideo").IsBusy, 30000));
+            Assert.Empty(Directory.GetFiles(Path.GetDirectoryName(cache), "*.guid"));
             form.Close();
         }
 

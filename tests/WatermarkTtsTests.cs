@@ -61,6 +61,8 @@ namespace TikTokHelper.Tests
         {
             var src = Dir(Clip);
             var tool = Watermark(src, Dir(), out var form);
+            Ui.Find<MaterialTextBox2>(tool, "txtWaterX").Text = "";
+            Assert.Equal(new[] { "水印区域请填写整数" }, Ui.Run(() => Ui.Find<MaterialButton>(tool, "btnStart").PerformClick()));
             foreach (var (box, v) in new[] { ("txtWaterX", "40"), ("txtWaterY", "30"), ("txtWaterW", "40"), ("txtWaterH", "30") })
                 Ui.Find<MaterialTextBox2>(tool, box).Text = v;
             Ui.Find<MaterialButton>(tool, "btnStart").PerformClick();
@@ -89,9 +91,18 @@ namespace TikTokHelper.Tests
             Ui.Find<MaterialSlider>(tool, "metroTrackBar1").Value = 60;
             Set(tool, "souceMedia", video);
             Set(tool, "duration", FFmpegHelper.GetVideoDuration(video) * 1000);
-            typeof(Tool_WatermarkRemoval).GetMethod("CutPic", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tool, null);
             var box = Ui.Find<PictureBox>(tool, "pictureBox1");
-            Assert.True(Ui.Pump(() => box.Image != null, 20000));
+            // the worker touches the picture boxes only through the UI thread
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                Assert.Empty(Ui.Run(() => typeof(Tool_WatermarkRemoval).GetMethod("CutPic", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tool, null), () => box.Image != null, 20000));
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+            }
+            Assert.NotNull(box.Image);
             var c = ((Bitmap)box.Image).GetPixel(80, 60);
             Assert.True(c.B > 150 && c.R < 100, c.ToString());
             form.Close();
@@ -109,6 +120,15 @@ namespace TikTokHelper.Tests
             string output = null;
             Assert.True(Ui.Pump(() => (output = Directory.GetFiles(src, "a_*.mp4").FirstOrDefault()) != null && FFmpegHelper.GetVideoDuration(output) > 0, 60000));
             Assert.Contains(Gray(output), b => b > 100);
+            // stop during a batch of six: the two running finish, the waiting ones never start
+            var batch = Dir("-f lavfi -i color=c=black:s=1280x720:d=3");
+            foreach (var n in "bcdef") File.Copy(Path.Combine(batch, "a.mp4"), Path.Combine(batch, n + ".mp4"));
+            Ui.SetFolder(tool, "folderSelect_Source", batch);
+            Ui.Find<MaterialButton>(tool, "btnStart").PerformClick();
+            Assert.True(Ui.Pump(() => Directory.GetFiles(batch, "?_*.mp4").Any(), 30000));
+            Ui.Find<MaterialButton>(tool, "btnStop").PerformClick();
+            Ui.Pump(() => false, 10000);
+            Assert.InRange(Directory.GetFiles(batch, "?_*.mp4").Length, 1, 3);
             form.Close();
         }
 

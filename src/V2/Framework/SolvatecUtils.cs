@@ -10,14 +10,14 @@ namespace TikTokHelper.V2.Framework
     public static class SolvatecUtils
     {
         /// <summary>
-        /// 按顺序拼接 clips 到 output；wait 为 false 时后台执行
+        /// 按顺序拼接 clips 到 output；isAsync 为 true 时后台执行（同 CommonService.CommandAsync）
         /// </summary>
-        public static void MisakaMergeVideo(List<string> clips, string output, bool wait = true)
+        public static void MisakaMergeVideo(List<string> clips, string output, bool isAsync = false)
         {
             var list = Path.Combine(Path.GetDirectoryName(output), Path.GetFileNameWithoutExtension(output) + ".txt");
             File.WriteAllLines(list, clips.Select(c => "file '" + c.Replace('\\', '/').Replace("'", "'\\''") + "'"));
             var task = CommonService.CommandAsync($"-y -f concat -safe 0 -i \"{list.Replace('\\', '/')}\" -c copy \"{output.Replace('\\', '/')}\"");
-            if (wait) task.Wait();
+            if (!isAsync) task.Wait();
         }
     }
 }

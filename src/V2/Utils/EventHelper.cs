@@ -32,6 +32,17 @@ namespace TikTokHelper.V2.Utils
         }
 
         /// <summary>
+        /// 移除方法属于 owner 的全部监听（owner 关闭时调用）
+        /// </summary>
+        public static void RemoveListeners(object owner)
+        {
+            lock (listeners)
+            {
+                foreach (var list in listeners.Values) list.RemoveAll(l => l.Target == owner);
+            }
+        }
+
+        /// <summary>
         /// 触发事件
         /// </summary>
         public static void Dispatch(EventType type, params object[] parms)

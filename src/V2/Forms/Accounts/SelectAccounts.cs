@@ -198,8 +198,10 @@ namespace TikTokHelper.V2.Forms.Accounts
 
                     string batchcount = Convert.ToString(this.dv1.Rows[i].Cells[ "LeftMedia" ].Value);
                     // The chosen count sets how many times the account is queued: with "2"
-                    // selected, PrePublishExecutor.AddAccount receives the account twice.
-                    for (int j = 0; j < Convert.ToInt32(batchcount); j++)
+                    // selected, PrePublishExecutor.AddAccount receives the account twice. A count
+                    // left unchosen queues it no time, as "0" does.
+                    int.TryParse(batchcount, out int count);
+                    for (int j = 0; j < count; j++)
                     {
                         int id = (int)this.dv1.Rows[i].Cells[ "List_Id" ].Value;
                         // The row's List_Id is matched against AccountList, and every account with

@@ -6,6 +6,8 @@ namespace TikTokHelper.V2.Forms.NotificationPanel
 
         protected override void Dispose(bool disposing)
         {
+            // The listeners that Load subscribed go with the panel, so no later event reaches it.
+            Utils.EventHelper.RemoveListeners(this);
             if (disposing && (components != null))
             {
                 components.Dispose();

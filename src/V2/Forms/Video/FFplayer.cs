@@ -360,10 +360,9 @@ namespace TikTokHelper.V2.Forms.Video
 
 		private void materialButton7_Click(object sender, EventArgs e)
 		{
-			// Motion data is read from the video path combined with transforms.trf, so clips\a.mp4
-			// gives clips\a.mp4\transforms.trf; smoothing=30 sets how many frames are used to
-			// smooth the motion.
-			this.vFFplay(this.videoFile, " -vf \"vidstabtransform=smoothing=30:input=" + Path.Combine(this.videoFile, "transforms.trf") + "\"");
+			// Motion data is read from transforms.trf in the video's folder, so clips\a.mp4 gives
+			// clips\transforms.trf; smoothing=30 sets how many frames are used to smooth the motion.
+			this.vFFplay(this.videoFile, " -vf \"vidstabtransform=smoothing=30:input=" + Path.Combine(Path.GetDirectoryName(this.videoFile), "transforms.trf") + "\"");
 		}
 
 		/// <summary>

@@ -157,7 +157,11 @@ namespace TikTokHelper.V2.Forms.Video
 			{
 				MiscHelper.SetText(materialButton1, Translate.Get("EffectGuid.GetMore"));
 				// Resolved once, because every background request below shares its lunxun queue.
+				// Requests left from an earlier opening are dropped once, before this one's.
 				EffectGuid helper = TikTokHelperIoC.Instance.GetService<EffectGuid>();
+				while (helper.lunxun.TryDequeue(out var _))
+				{
+				}
 				foreach (KeyValuePair<string, string> file in effectsFiles)
 				{
 					KeyValuePair<string, string> i2 = file;
@@ -169,11 +173,11 @@ namespace TikTokHelper.V2.Forms.Video
 					};
 					flowLayoutPanel1.Controls.Add(panel);
 					// Entries whose Value doesn't start with the library path look for
-					// .preview_cut.png and .preview_bg.png under a folder named by Key.
+					// .preview_cut.png and .preview_bg.png inside Key, the entry's full path.
 					if (!i2.Value.StartsWith(FileHelper.appDir + "Accounts\\视频特效\\"))
 					{
-						string cutPic = FileHelper.appDir + "Accounts\\视频特效\\" + i2.Key + "\\.preview_cut.png";
-						string bgPicPath = FileHelper.appDir + "Accounts\\视频特效\\" + i2.Key + "\\.preview_bg.png";
+						string cutPic = Path.Combine(i2.Key, ".preview_cut.png");
+						string bgPicPath = Path.Combine(i2.Key, ".preview_bg.png");
 						try
 						{
 							if (!File.Exists(cutPic))
@@ -185,18 +189,11 @@ namespace TikTokHelper.V2.Forms.Video
 							}
 							if (!File.Exists(bgPicPath))
 							{
-								// The worker empties the lunxun queue on the UI thread before
-								// enqueuing, so only requests enqueued after the last clear stay
-								// pending. The Get More button is hidden until a callback arrives.
+								// Every entry's request stays pending in the shared lunxun queue.
+								// The Get More button is hidden until a callback arrives.
 								Task.Run(delegate
 								{
 									materialButton1.Visible = false;
-									Invoke((MethodInvoker)delegate
-									{
-										while (helper.lunxun.TryDequeue(out var _))
-										{
-										}
-									});
 									helper.lunxun.Enqueue(new EntryValue { filepath = file.Key, callback = async delegate (EntryValue entryValue, byte[] screenshotBytes)
 									{
 										// When entryValue.filepath is absolute, Path.Combine

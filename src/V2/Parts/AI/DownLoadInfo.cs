@@ -211,6 +211,7 @@ namespace TikTokHelper.V2.Parts.AI
                 //创建改目录
                 Directory.CreateDirectory(path);
                 HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
+                Stream stream = null;
                 try
                 {
                     //获得所下载的文件
@@ -226,7 +227,7 @@ namespace TikTokHelper.V2.Parts.AI
                         this.OnDownloadFinish(false, path + filename, fileId, "文件已存在");
                         return;
                     }
-                    Stream stream = new FileStream(path + filename, FileMode.Create);
+                    stream = new FileStream(path + filename, FileMode.Create);
                     byte[] buffer = new byte[1024];
                     int size = responseStream.Read(buffer, 0, buffer.Length);
                     // ContentLength in bytes is converted to MB; for example, 3,145,728 bytes gives
@@ -264,6 +265,12 @@ namespace TikTokHelper.V2.Parts.AI
                     // Exceptions are logged and turned into a failure event rather than escaping
                     // the Task.Run.
                     Utils.WriteToLogFile(e.ToString());
+                    // A file cut off midway is removed, so that a retry downloads it again.
+                    if (stream != null)
+                    {
+                        stream.Close();
+                        File.Delete(path + filename);
+                    }
 
                     //更新状态列
                     OnDownloadFinish(false, path + filename, fileId, "文件下载失败");

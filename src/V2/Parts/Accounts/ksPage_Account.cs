@@ -150,6 +150,7 @@ namespace TikTokHelper.V2.Parts.Accounts
             }
             catch (Exception ex)
             {
+                CommonHelper.MessageTip(ex.Message);
             }
         }
 
@@ -168,6 +169,11 @@ namespace TikTokHelper.V2.Parts.Accounts
         private void BindListData(List<DouYinAccount> AccountList)
         {
             flow_AccountPanel.SuspendLayout();
+            // The cards of the last render are disposed, so their handles and handlers go with them.
+            foreach (Control card in flow_AccountPanel.Controls.Cast<Control>().ToList())
+            {
+                card.Dispose();
+            }
             flow_AccountPanel.Controls.Clear();
             PageAccountList.Page.TotalCount = xPages1.TotalCount = AccountList?.Count ?? 0;
             if (AccountList != null && AccountList.Count > 0)

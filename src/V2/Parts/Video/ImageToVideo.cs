@@ -210,6 +210,7 @@ namespace TikTokHelper.V2.Parts.Video
                                         .Replace(".jfif", "_" + k + ".png");
                                     //按照存放图片路径重命名
                                     img1.Save(newName);
+                                    img1.Dispose();
                                     // Slices carry the current time rather than a file time.
                                     // Dictionary.Add throws ArgumentException if a slice name is
                                     // already a key.
@@ -219,6 +220,8 @@ namespace TikTokHelper.V2.Parts.Video
                                 }
                             }
                         }
+                        // Released once measured and cut, so the file is not left open.
+                        img.Dispose();
 
 
 

@@ -231,18 +231,19 @@ namespace TikTokHelper.V2.Parts.Video
                 else if (rad_VideSortJoin.Checked)
                 {
 
-                    // A fresh generator is seeded from the current time stamp multiplied by 100
-                    // for every folder in the loop.
-                    Random r1 = new Random(CommonUtils.DateTimeToStamp(DateTime.Now).ToInt() * 100);
+                    // A fresh generator with its own seed for every folder in the loop, so the
+                    // folders' picks don't follow one another.
+                    Random r1 = new Random(Guid.NewGuid().GetHashCode());
 
                     int rd = 0;
 
 
                     FileInfo[] vs = FileUtils.SceneVideos(FolderFiles[i].scenesValue, FolderFiles[i].ScenesCount);
 
-                    // A folder with only one clip always contributes index 0.
+                    // Any clip of the folder may be picked; one with only one clip always
+                    // contributes index 0.
                     if (vs.Length > 1)
-                        rd = r1.Next(1, vs.Length);
+                        rd = r1.Next(0, vs.Length);
                     else
                     {
                         rd = 0;
@@ -662,8 +663,8 @@ namespace TikTokHelper.V2.Parts.Video
             var ms = FFMpegArgs.CreateScenVideos(fileList, FilmHead(), mergFile, txt_MusicFile.Text, false);
 
 
-            // The ffmpeg branch hands the command to CommandAsync with a progress callback and
-            // does not wait on it.
+            // Both branches finish the merge before the preview below looks for the file: isAsync
+            // false runs CommandAsync in place, and MisakaMergeVideo waits unless told otherwise.
             if (AppDataService.IsMisakaEnable)
                 SolvatecUtils.MisakaMergeVideo(fileList, mergFile, false);
             else
@@ -838,6 +839,11 @@ namespace TikTokHelper.V2.Parts.Video
                     SolvatecUtils.MisakaMergeVideo(current, mergFile);
                 else
                     CommonService.CommandAsync(FFMpegArgs.CreateScenVideos(current, filmbegins, mergFile, music, false)).Wait();
+
+                // Stop kills the merge and asks the worker to cancel: the cut-off merge is not
+                // moved, recognised or recorded.
+                if (work_CompositeVideo.CancellationPending)
+                    return;
 
 
                 // The merged clip gets a vm_ name stamped to the second. After the move, this

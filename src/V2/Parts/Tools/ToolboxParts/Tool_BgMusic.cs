@@ -144,8 +144,13 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
         /// </summary>
         private string GetMusicFile(bool workMode = true)
         {
-            // With a single entry, an .mp3 path is returned unchanged; any other entry is treated
-            // as a folder, and the name from Tools.GetMusicFile is appended to it.
+            // Nothing chosen gives "", which no BgmList holds. With a single entry, an .mp3 path is
+            // returned unchanged; any other entry is treated as a folder, and the name from
+            // Tools.GetMusicFile is appended to it.
+            if (string.IsNullOrEmpty(folderSelect_bgm.SelectePath))
+            {
+                return "";
+            }
             if (folderSelect_bgm.SelectePath.Contains("|") == false)
             {
                 if (folderSelect_bgm.SelectePath.ToFileInfo().Extension.ToLower().Contains(".mp3"))

@@ -180,12 +180,16 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
         {
             this.isStop = true;
 
-            if (this.taskManager != null)
+            // The stop button and a worker may stop at once: one of them tears the queue down.
+            lock (this)
             {
-                this.taskManager.ClearTask();
-                this.taskManager.CancelTask();
-                this.taskManager.TaskStatus = QueueTaskStatus.stop;
-                this.taskManager = null;
+                if (this.taskManager != null)
+                {
+                    this.taskManager.ClearTask();
+                    this.taskManager.CancelTask();
+                    this.taskManager.TaskStatus = QueueTaskStatus.stop;
+                    this.taskManager = null;
+                }
             }
 
             this.ShowInfo("处理已经停止完成!", false, true);

@@ -417,13 +417,17 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
             this.isStop = true;
 
             // Once the field is null, later calls to taskManager?.AddTask queue nothing until
-            // btnStart_Click creates a new queue.
-            if (this.taskManager != null)
+            // btnStart_Click creates a new queue. The stop button and a worker may stop at once:
+            // one of them tears the queue down.
+            lock (this)
             {
-                this.taskManager.ClearTask();
-                this.taskManager.CancelTask();
-                this.taskManager.TaskStatus = QueueTaskStatus.stop;
-                this.taskManager = null;
+                if (this.taskManager != null)
+                {
+                    this.taskManager.ClearTask();
+                    this.taskManager.CancelTask();
+                    this.taskManager.TaskStatus = QueueTaskStatus.stop;
+                    this.taskManager = null;
+                }
             }
 
             this.ShowInfo("处理已经停止完成!", false, true);

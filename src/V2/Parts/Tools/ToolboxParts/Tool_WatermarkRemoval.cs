@@ -180,9 +180,9 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
             workerCutPic.WorkerReportsProgress = true;
             workerCutPic.WorkerSupportsCancellation = true;
 
-            // Runs on a background thread: it resets mediaRect, reuses or cuts the frame, loads it
-            // into pictureBox1, selects the whole image and shows a crop of it in viewPicbox. Any
-            // exception is logged and shown instead of ending the worker silently.
+            // Runs on a background thread: it resets mediaRect, reuses or cuts the frame, and on the
+            // UI thread loads it into pictureBox1, selects the whole image and shows a crop of it in
+            // viewPicbox. Any exception is logged and shown instead of ending the worker silently.
             workerCutPic.DoWork += (sender, e) =>
              {
                  try
@@ -195,7 +195,7 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
                      
                          mediaRect = new Rectangle(0, 0, 0, 0);
 
-                         viewPicbox.Parent = pictureBox1;
+                         Invoke(new Action(() => viewPicbox.Parent = pictureBox1));
 
                          // For D:\v\a.mp4 this is D:\v\a.jpg, the same path the extraction below
                          // writes to.
@@ -223,16 +223,19 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
                          }
                          if (File.Exists(mediaPic))
                          {
-                             // Image.FromFile keeps the .jpg open for as long as the image is
-                             // alive.
-                             pictureBox1.Image = Image.FromFile(mediaPic);
-                             pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
-                             mediaRect = new Rectangle(0, 0, pictureBox1.Image.Width, pictureBox1.Image.Height);
-                             //依据矩形来进行图片裁剪
-                             pictureBox1.SelectionPercentage = 20;
-                             pictureBox1.SelectionArea = mediaRect;
-                             this.viewPicbox.Image = pictureBox1.GetImageCut(pictureBox1.SelectionArea, 10, 5);
-                             this.viewPicbox.SizeMode = PictureBoxSizeMode.Zoom;
+                             Invoke(new Action(() =>
+                             {
+                                 // Image.FromFile keeps the .jpg open for as long as the image is
+                                 // alive.
+                                 pictureBox1.Image = Image.FromFile(mediaPic);
+                                 pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
+                                 mediaRect = new Rectangle(0, 0, pictureBox1.Image.Width, pictureBox1.Image.Height);
+                                 //依据矩形来进行图片裁剪
+                                 pictureBox1.SelectionPercentage = 20;
+                                 pictureBox1.SelectionArea = mediaRect;
+                                 this.viewPicbox.Image = pictureBox1.GetImageCut(pictureBox1.SelectionArea, 10, 5);
+                                 this.viewPicbox.SizeMode = PictureBoxSizeMode.Zoom;
+                             }));
                          }
                  }
                  catch (Exception exp)
@@ -344,11 +347,15 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
             ConfigUtil.LogHelper.Info("进入视频下载器水印修复功能");
 
             // The four rectangle values are read once by control name from taskCard and passed to
-            // every file; empty or non-numeric text makes int.Parse throw FormatException.
-            int WaterMarkX = int.Parse(taskCard.FindControl<MaterialSkin.Controls.MaterialTextBox2>("txtWaterX").Text);
-            int WaterMarkY = int.Parse(taskCard.FindControl<MaterialSkin.Controls.MaterialTextBox2>("txtWaterY").Text);
-            int WaterMarkWidth = int.Parse(taskCard.FindControl<MaterialSkin.Controls.MaterialTextBox2>("txtWaterW").Text);
-            int WaterMarkHeight = int.Parse(taskCard.FindControl<MaterialSkin.Controls.MaterialTextBox2>("txtWaterH").Text);
+            // every file; empty or non-numeric text is reported and no batch starts.
+            if (!int.TryParse(taskCard.FindControl<MaterialSkin.Controls.MaterialTextBox2>("txtWaterX").Text, out int WaterMarkX)
+                || !int.TryParse(taskCard.FindControl<MaterialSkin.Controls.MaterialTextBox2>("txtWaterY").Text, out int WaterMarkY)
+                || !int.TryParse(taskCard.FindControl<MaterialSkin.Controls.MaterialTextBox2>("txtWaterW").Text, out int WaterMarkWidth)
+                || !int.TryParse(taskCard.FindControl<MaterialSkin.Controls.MaterialTextBox2>("txtWaterH").Text, out int WaterMarkHeight))
+            {
+                MessageBox.Show("水印区域请填写整数");
+                return;
+            }
 
             // The progress delegate reads taskManager, which is assigned only after TaskWork
             // returns, so that delegate must not run before then. Progress counts items taken from
@@ -526,6 +533,9 @@ namespace TikTokHelper.V2.Parts.Tools.ToolboxParts
         private void StopWork()
         {
             this.isStop = true;
+
+            // The files still waiting in the batch queue are dropped, and no new ones start.
+            this.taskManager?.StopAtomically();
 
             // Disposing the worker does not interrupt a DoWork run already in progress.
             this.workerCutPic.Dispose();
